@@ -1,0 +1,208 @@
+#pragma warning disable 1591
+
+namespace Brimeria.VidyalayaWin.PortalSyncWebService
+{
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name = "PortalSyncWebServiceSoap", Namespace = "http://tempuri.org/")]
+    public partial class PortalSyncWebService : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+
+        private System.Threading.SendOrPostCallback HelloWorldOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalStudentMaxDateGetOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalStudentDetailsUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalOrgGroupMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalOrgGroupBatchMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalOrganizationMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalBatchMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalClassMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalBatchClassUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalDivisionMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalClassSubjectUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalDepartmentMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalOrgMainGroupMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalOrgSubGroupMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalSubjectMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalTermMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalUserAccessAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalUserOrganizationAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEventTypeMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeMaxDateGetOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeePersonalDetailUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeJobDetailUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeImagesUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeGradeMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeDesignationMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeTypeMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmployeeCommunicationsUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalMonthlyRegisterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalAttendanceMaxDateGetOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalUploadBookLogUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalViewResultAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalViewResultDetailAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalDailyPresenceAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalConfigurationSetupAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEmailConfigurationAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalSMSConfigurationAddOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEventAttendancesUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEventAssignUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalEventScheduleUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalTeacherSubjectUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalTeacherSubjectDivisionUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback CheckNetVidyalayaPortalInConfigFileOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeCollectionGroupUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalExemptionTypeDetailUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalExemptionTypeMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback ReceiptBookOrgwiseUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalReceiptBookMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalReceiptUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalReceiptDeleteOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalReceiptDetailUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalReceiptDetailDeleteOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeAllocationUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeDiscountUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeOptionalUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalHeadMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalHeadOrgwiseUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalMainGroupMasterUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalMainGroupOrgGroupwiseOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalMainGroupOptionalFeeOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeMasterOperationCompleted;
+
+        private System.Threading.SendOrPostCallback PortalFeeSetupOperationCompleted;
+        private string SyncServiceUrl = System.Configuration.ConfigurationManager.AppSettings["SyncServiceUrl"];
+
+        /// <remarks/>
+        public PortalSyncWebService()
+        {
+            try
+            {
+                this.Url = SyncServiceUrl + "/Services/PortalSyncWebService.asmx";
+            }
+            catch { }
+        }
+
+        /// <remarks/>
+        public event HelloWorldCompletedEventHandler HelloWorldCompleted;
+
+        /// <remarks/>
+        public event PortalStudentMaxDateGetCompletedEventHandler PortalStudentMaxDateGetCompleted;
+
+        /// <remarks/>
+        public event PortalStudentDetailsUpdateCompletedEventHandler PortalStudentDetailsUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalOrgGroupMasterUpdateCompletedEventHandler PortalOrgGroupMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalOrgGroupBatchMasterUpdateCompletedEventHandler PortalOrgGroupBatchMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalOrganizationMasterUpdateCompletedEventHandler PortalOrganizationMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalBatchMasterUpdateCompletedEventHandler PortalBatchMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalClassMasterUpdateCompletedEventHandler PortalClassMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalBatchClassUpdateCompletedEventHandler PortalBatchClassUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalDivisionMasterUpdateCompletedEventHandler PortalDivisionMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalClassSubjectUpdateCompletedEventHandler PortalClassSubjectUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalDepartmentMasterUpdateCompletedEventHandler PortalDepartmentMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalOrgMainGroupMasterUpdateCompletedEventHandler PortalOrgMainGroupMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalOrgSubGroupMasterUpdateCompletedEventHandler PortalOrgSubGroupMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalSubjectMasterUpdateCompletedEventHandler PortalSubjectMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalTermMasterUpdateCompletedEventHandler PortalTermMasterUpdateCompleted;
+
+        /// <remarks/>
+        public event PortalUserAccessAddCompletedEventHandler PortalUserAccessAddCompleted;
+
+    }
+}
+#pragma warning restore 1591

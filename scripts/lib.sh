@@ -2,7 +2,7 @@
 # program needs on this machine (MariaDB behind the SQL Server stand-in, the outside-services
 # stand-in). Everything listens on 127.0.0.1 only; data and logs go under .run/ (git-ignored).
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
-RUN="$ROOT/.run"
+RUN="${RUN_DIR:-$ROOT/.run}"
 CONFIG="${CONFIG:-Release}"
 MARIADB_PORT="${MARIADB_PORT:-3307}"
 SQLSERVER_PORT="${SQLSERVER_PORT:-1433}"

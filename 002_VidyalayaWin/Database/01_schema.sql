@@ -1,0 +1,4720 @@
+-- Schema of the year database and the databases beside it (MariaDB 10.11, sql_mode=MSSQL).
+CREATE DATABASE IF NOT EXISTS master;
+DROP DATABASE IF EXISTS PayTime;
+CREATE DATABASE PayTime;
+DROP DATABASE IF EXISTS `Vidyalaya2026-2027`;
+CREATE DATABASE `Vidyalaya2026-2027`;
+USE `Vidyalaya2026-2027`;
+
+CREATE TABLE `ActivityCertificate` (
+  `ActivityDate` int DEFAULT NULL,
+  `ActivityName` varchar(100) DEFAULT NULL,
+  `ActivityNo` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `OrgId` int DEFAULT NULL,
+  `RankNo` int DEFAULT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `ActivityMapping` (
+  `ActivityId` int DEFAULT NULL,
+  `ActivityMappingId` int DEFAULT NULL,
+  `ActivityTypeId` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `RowID` int NOT NULL,
+  `stdId` int DEFAULT NULL,
+  PRIMARY KEY (`RowID`)
+);
+CREATE TABLE `ActivityMappingEntry` (
+  `ActivityId` int DEFAULT NULL,
+  `activityTYpeid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL
+);
+CREATE TABLE `adApplication` (
+  `adId` int DEFAULT NULL,
+  `AppId` int DEFAULT NULL,
+  `BedMeritMark` decimal(18,2) DEFAULT NULL,
+  `ComputerMeritMark` decimal(18,2) DEFAULT NULL,
+  `DegreeMeritMark` decimal(18,2) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `ExperienceMeritMark` decimal(18,2) DEFAULT NULL,
+  `forInterview` varchar(255) DEFAULT NULL,
+  `HscMeritMark` decimal(18,2) DEFAULT NULL,
+  `interviewPresent` varchar(255) DEFAULT NULL,
+  `MedMeritMark` decimal(18,2) DEFAULT NULL,
+  `meritMark` decimal(18,2) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `PgMeritMark` decimal(18,2) DEFAULT NULL,
+  `selected` varchar(255) DEFAULT NULL,
+  `skillMeritMark` decimal(18,2) DEFAULT NULL,
+  `sscMeritMark` decimal(18,2) DEFAULT NULL,
+  `TETMeritMark` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `adCommittee` (
+  `adcomid` int NOT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `adid` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `designation` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  PRIMARY KEY (`adcomid`)
+);
+CREATE TABLE `AdEntry` (
+  `adDate` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AdId` int NOT NULL,
+  `adNewsPaper` varchar(255) DEFAULT NULL,
+  `BEdWeightage` varchar(255) DEFAULT NULL,
+  `ComputerWeightage` varchar(255) DEFAULT NULL,
+  `DegreeWeightage` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExperienceWeightage` varchar(255) DEFAULT NULL,
+  `HSCWeightage` varchar(255) DEFAULT NULL,
+  `InterviewAddress1` varchar(500) DEFAULT NULL,
+  `interviewAddress2` varchar(500) DEFAULT NULL,
+  `InterviewDate` int DEFAULT NULL,
+  `interviewDay` varchar(255) DEFAULT NULL,
+  `interviewTime` varchar(255) DEFAULT NULL,
+  `lastDate` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `MEdWeightage` varchar(255) DEFAULT NULL,
+  `NoOfPost` varchar(255) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `pgWeightage` varchar(255) DEFAULT NULL,
+  `postType` varchar(255) DEFAULT NULL,
+  `PresentApplicant` varchar(255) DEFAULT NULL,
+  `reqExperience` varchar(255) DEFAULT NULL,
+  `reqQualification` varchar(255) DEFAULT NULL,
+  `skillWeightage` varchar(255) DEFAULT NULL,
+  `sscWeightage` varchar(255) DEFAULT NULL,
+  `TETWeightage` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`AdId`)
+);
+CREATE TABLE `AdmissionAgeCriteria` (
+  `DeptId` int DEFAULT NULL,
+  `FromDate` int DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `ToDate` int DEFAULT NULL
+);
+CREATE TABLE `aprAvgTemp` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `auditBoardResult` (
+  `deptId` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL
+);
+CREATE TABLE `BankStatement` (
+  `DEPTId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL
+);
+CREATE TABLE `Birth` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Birthdate` int DEFAULT NULL,
+  `BirthId` int NOT NULL,
+  `BirthNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`BirthId`)
+);
+CREATE TABLE `BirthEng` (
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL
+);
+CREATE TABLE `BoardMarksheet` (
+  `adduser` int DEFAULT NULL,
+  `GRANDKRUPA` varchar(255) DEFAULT NULL,
+  `GRANDOBTAIN` decimal(18,2) DEFAULT NULL,
+  `GRANDSIDDHI` varchar(255) DEFAULT NULL,
+  `GRANDSPECIAL` varchar(255) DEFAULT NULL,
+  `PASSSTATUS` varchar(255) DEFAULT NULL,
+  `percentage` decimal(18,2) DEFAULT NULL,
+  `RANKNO` int DEFAULT NULL,
+  `SID` int DEFAULT NULL,
+  `STUDENTGRADE` varchar(255) DEFAULT NULL,
+  `TOTALSTUDENT` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `Bonafied` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `BonaFiedDate` int DEFAULT NULL,
+  `BonafiedId` int NOT NULL,
+  `BonafiedNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`BonafiedId`)
+);
+CREATE TABLE `BonafiedEng` (
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL
+);
+CREATE TABLE `Caste` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Castedate` int DEFAULT NULL,
+  `CasteId` int NOT NULL,
+  `CasteNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`CasteId`)
+);
+CREATE TABLE `CasteEng` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `caste` varchar(255) DEFAULT NULL,
+  `CASTEDATE` int DEFAULT NULL,
+  `CASTEID` int NOT NULL,
+  `CASTENO` int DEFAULT NULL,
+  `currentYear` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `grno` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `STANDARD` int DEFAULT NULL,
+  `StudentName` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`CASTEID`)
+);
+CREATE TABLE `CBSEStatusCode` (
+  `cbseStatusid` varchar(255) DEFAULT NULL,
+  `CBSESTatusTypeId` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `lngid` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `resultid` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `ChallanEntry` (
+  `BsrCode` int DEFAULT NULL,
+  `ChallanNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `ID` int NOT NULL,
+  `iMonth` int DEFAULT NULL,
+  `iYear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `TAXAMT` decimal(18,2) DEFAULT NULL,
+  `TaxDepositedDate` int DEFAULT NULL,
+  PRIMARY KEY (`ID`)
+);
+CREATE TABLE `Character` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `CharacterDate` int DEFAULT NULL,
+  `CharacterId` int NOT NULL,
+  `CharacterNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`CharacterId`)
+);
+CREATE TABLE `CharacterEng` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Characterdate` int DEFAULT NULL,
+  `CharacterId` int NOT NULL,
+  `CharacterNO` int DEFAULT NULL,
+  `currentYear` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `grno` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `sTANDARD` int DEFAULT NULL,
+  `StudentName` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`CharacterId`)
+);
+CREATE TABLE `ClientCommunication` (
+  `AddDate` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `MessageDate` int DEFAULT NULL,
+  `MessageRemark` varchar(255) DEFAULT NULL,
+  `MessageType` varchar(500) DEFAULT NULL,
+  `ViewStatus` int DEFAULT NULL
+);
+CREATE TABLE `ColorScheme` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `BorderColor` varchar(255) DEFAULT NULL,
+  `DarkColor` varchar(255) DEFAULT NULL,
+  `DarkColorView` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `IsActive` tinyint(1) DEFAULT NULL,
+  `LightColor` varchar(255) DEFAULT NULL,
+  `LightColorView` varchar(255) DEFAULT NULL,
+  `SchemeCode` int NOT NULL,
+  `SchemeName` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`SchemeCode`)
+);
+CREATE TABLE `ConfigurationLevelMaster` (
+  `Id` int DEFAULT NULL,
+  `Title` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `ConfigurationMaster` (
+  `CategoryId` int DEFAULT NULL,
+  `ConfigurationLevelId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `ItemKey` varchar(255) DEFAULT NULL,
+  `ItemValue` int DEFAULT NULL,
+  `SortOrder` int DEFAULT NULL,
+  `ValidationTypeId` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `ConfigurationSetup` (
+  `ConfigurationId` int DEFAULT NULL,
+  `CreatedDateTime` varchar(50) DEFAULT NULL,
+  `CreatedUserId` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `ItemValue` varchar(255) DEFAULT NULL,
+  `SOURCEID` int DEFAULT NULL,
+  `SourceTypeId` int DEFAULT NULL,
+  `UpdatedDateTime` varchar(50) DEFAULT NULL,
+  `updatedUserId` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `conResultSheet` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `conResultSheetHorizontal` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ContinueEvaluationMaster` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `CoScholasticEvaluation` (
+  `adddate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `CoScholasticEvaluationId` int NOT NULL,
+  `deptId` int DEFAULT NULL,
+  `IndicatorId` int DEFAULT NULL,
+  `IsSubject` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`CoScholasticEvaluationId`)
+);
+CREATE TABLE `CoScholasticEvaluationGrade` (
+  `ActivityId` int DEFAULT NULL,
+  `adddate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `CoscholasticEvaluationID` int NOT NULL,
+  `deptId` int DEFAULT NULL,
+  `grade` varchar(255) DEFAULT NULL,
+  `IsSubject` tinyint(1) DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `ResultId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`CoscholasticEvaluationID`)
+);
+CREATE TABLE `DeleteRecord` (
+  `TableName` varchar(100) DEFAULT NULL,
+  `Id` bigint DEFAULT NULL
+);
+CREATE TABLE `Department` (
+  `accYear` varchar(255) DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `deptCode` varchar(255) DEFAULT NULL,
+  `DeptCodeNo` int DEFAULT NULL,
+  `deptId` int NOT NULL,
+  `deptName` varchar(100) DEFAULT NULL,
+  `deptNameEng` varchar(100) DEFAULT NULL,
+  `DeptOrder` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `FromClass` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `RegularTimeFrom` varchar(255) DEFAULT NULL,
+  `RegularTimeTo` varchar(255) DEFAULT NULL,
+  `SatTimeFrom` varchar(255) DEFAULT NULL,
+  `SatTimeTo` varchar(255) DEFAULT NULL,
+  `ToClass` varchar(255) DEFAULT NULL,
+  `WebOrgId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`deptId`)
+);
+CREATE TABLE `depositeFeeReceipt` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AmountInWord` varchar(255) DEFAULT NULL,
+  `BankName` int DEFAULT NULL,
+  `CancelRemark` varchar(500) DEFAULT NULL,
+  `ChequeNo` int DEFAULT NULL,
+  `ChqCity` varchar(100) DEFAULT NULL,
+  `ChqDate` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `FeeDiscountAmt` decimal(18,2) DEFAULT NULL,
+  `IsRefund` tinyint(1) DEFAULT NULL,
+  `PayType` int DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `ReceiptDate` int DEFAULT NULL,
+  `ReceiptId` int NOT NULL,
+  `ReceiptNo` bigint DEFAULT NULL,
+  `RefundDate` int DEFAULT NULL,
+  `RefundReceiptNo` int DEFAULT NULL,
+  `Sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  PRIMARY KEY (`ReceiptId`)
+);
+CREATE TABLE `Division` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `divCode` varchar(255) DEFAULT NULL,
+  `divId` int NOT NULL,
+  `divName` varchar(100) DEFAULT NULL,
+  `divOrder` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `halfday` varchar(255) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `oldDivId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `regularday` varchar(255) DEFAULT NULL,
+  `Remrks` varchar(255) DEFAULT NULL,
+  `roomno` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`divId`)
+);
+CREATE TABLE `dpr` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `appliedForLeave` int DEFAULT NULL,
+  `DEPTID` int DEFAULT NULL,
+  `DprId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EmpId` int DEFAULT NULL,
+  `LeaveTypeNo` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Present` int DEFAULT NULL,
+  `ReadDate` int DEFAULT NULL,
+  `RowId` int DEFAULT NULL,
+  `ShiftId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `Emp` (
+  `ACTIVE` tinyint(1) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AdharCardNo` int DEFAULT NULL,
+  `aliasName` varchar(100) DEFAULT NULL,
+  `BankBranch` text DEFAULT NULL,
+  `BankName` varchar(100) DEFAULT NULL,
+  `bLeft` text DEFAULT NULL,
+  `bMerriage` tinyint(1) DEFAULT NULL,
+  `bNewChange` tinyint(1) DEFAULT NULL,
+  `bPaybill` tinyint(1) DEFAULT NULL,
+  `bSurplus` tinyint(1) DEFAULT NULL,
+  `cAddress1_p` varchar(50) DEFAULT NULL,
+  `cAddress1_pr` text DEFAULT NULL,
+  `cAddress2_p` varchar(50) DEFAULT NULL,
+  `cAddress2_Pr` text DEFAULT NULL,
+  `cBankAcNo` text DEFAULT NULL,
+  `cCaste` text DEFAULT NULL,
+  `cCity_p` varchar(100) DEFAULT NULL,
+  `ccity_Pr` varchar(100) DEFAULT NULL,
+  `CCode3` text DEFAULT NULL,
+  `cDistrict_P` int DEFAULT NULL,
+  `cDistrict_Pr` int DEFAULT NULL,
+  `cFatherEng` varchar(100) DEFAULT NULL,
+  `cGpfNo` int DEFAULT NULL,
+  `cjoinSchool` varchar(255) DEFAULT NULL,
+  `cLeavingRemark` text DEFAULT NULL,
+  `clOpening` varchar(255) DEFAULT NULL,
+  `cMainSubject10` varchar(255) DEFAULT NULL,
+  `cMainSubject12` varchar(255) DEFAULT NULL,
+  `cMainSubjectEdu` varchar(255) DEFAULT NULL,
+  `cMainSubjectEdu2` varchar(255) DEFAULT NULL,
+  `cMainSubjectPro` varchar(255) DEFAULT NULL,
+  `cMainSubjectPro2` varchar(255) DEFAULT NULL,
+  `cNameEng` varchar(100) DEFAULT NULL,
+  `cNameOfNomine` varchar(100) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `cPanNo` varchar(255) DEFAULT NULL,
+  `cPercentage10` decimal(18,2) DEFAULT NULL,
+  `cPercentage12` decimal(18,2) DEFAULT NULL,
+  `cPercentageEdu1` decimal(18,2) DEFAULT NULL,
+  `cPercentageEdu2` decimal(18,2) DEFAULT NULL,
+  `cPercentagePro1` decimal(18,2) DEFAULT NULL,
+  `cPercentagePro2` decimal(18,2) DEFAULT NULL,
+  `cPhoneno` varchar(255) DEFAULT NULL,
+  `cPincode_p` varchar(255) DEFAULT NULL,
+  `cpincode_Pr` varchar(255) DEFAULT NULL,
+  `cPreviousSchool` varchar(255) DEFAULT NULL,
+  `cReasonOfLeave` text DEFAULT NULL,
+  `cReasonOfSurplus` text DEFAULT NULL,
+  `cResult10` varchar(255) DEFAULT NULL,
+  `cResult12` varchar(255) DEFAULT NULL,
+  `cResultEdu` varchar(255) DEFAULT NULL,
+  `cResultEdu2` varchar(255) DEFAULT NULL,
+  `cResultPro` varchar(255) DEFAULT NULL,
+  `cResultPro2` varchar(255) DEFAULT NULL,
+  `csubSubject10` varchar(255) DEFAULT NULL,
+  `csubSubject12` varchar(255) DEFAULT NULL,
+  `cSubSubjectEdu` varchar(255) DEFAULT NULL,
+  `csubSubjectEdu2` varchar(255) DEFAULT NULL,
+  `cSubSubjectPro` varchar(255) DEFAULT NULL,
+  `csubSubjectPro2` varchar(255) DEFAULT NULL,
+  `cSurnameEng` varchar(100) DEFAULT NULL,
+  `cSurplusJoinSchool` varchar(255) DEFAULT NULL,
+  `csurplusOrderNo` int DEFAULT NULL,
+  `cSurplusRemark` text DEFAULT NULL,
+  `cUnivercity10` varchar(100) DEFAULT NULL,
+  `cUnivercity12` varchar(100) DEFAULT NULL,
+  `cUnivercityEdu` varchar(100) DEFAULT NULL,
+  `cUnivercityEdu2` varchar(100) DEFAULT NULL,
+  `cUnivercityPro` varchar(100) DEFAULT NULL,
+  `cUnivercityPro2` varchar(100) DEFAULT NULL,
+  `cYear10` varchar(255) DEFAULT NULL,
+  `cYear12` varchar(255) DEFAULT NULL,
+  `cYearEdu` varchar(255) DEFAULT NULL,
+  `cYearEdu2` varchar(255) DEFAULT NULL,
+  `cYearPro` varchar(255) DEFAULT NULL,
+  `cYearPro2` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `designationId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EmpEmail` varchar(100) DEFAULT NULL,
+  `EmpPhoto` longblob DEFAULT NULL,
+  `empPhotoPath` varchar(255) DEFAULT NULL,
+  `Father` varchar(100) DEFAULT NULL,
+  `fatherFullName` varchar(100) DEFAULT NULL,
+  `FixSalary` tinyint(1) DEFAULT NULL,
+  `gICategoryId` int DEFAULT NULL,
+  `GPFOpening` varchar(255) DEFAULT NULL,
+  `iAppointmentDate` int DEFAULT NULL,
+  `iBasic` varchar(255) DEFAULT NULL,
+  `ibirthdate` varchar(255) DEFAULT NULL,
+  `iCodeNo` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `IFSCCode` int DEFAULT NULL,
+  `iIncrementAmount` decimal(18,2) DEFAULT NULL,
+  `iIncrementMonth` int DEFAULT NULL,
+  `iInterviewDate` int DEFAULT NULL,
+  `iJobjoinDate` int DEFAULT NULL,
+  `ileavingDAte` int DEFAULT NULL,
+  `inoofchildren` varchar(255) DEFAULT NULL,
+  `iNoOfdependent` varchar(255) DEFAULT NULL,
+  `iRetireDate` int DEFAULT NULL,
+  `iSchooljoinDate` int DEFAULT NULL,
+  `iSelectionAttempt` tinyint(1) DEFAULT NULL,
+  `iStopPayDate` int DEFAULT NULL,
+  `isurplusDate` int DEFAULT NULL,
+  `iSurplusPaidSalary` tinyint(1) DEFAULT NULL,
+  `itempJobDays` int DEFAULT NULL,
+  `itempJobMonth` int DEFAULT NULL,
+  `itempJobYear` int DEFAULT NULL,
+  `kBankCodeId` int DEFAULT NULL,
+  `kBloodGroupId` int DEFAULT NULL,
+  `kBudgetHeadCodeId` int DEFAULT NULL,
+  `kCategoryCodeId` int DEFAULT NULL,
+  `kCategoryId` int DEFAULT NULL,
+  `kCLACAtegoryCodeId` int DEFAULT NULL,
+  `kClassCodeId` int DEFAULT NULL,
+  `kDACategoryCodeId` int DEFAULT NULL,
+  `kDesignationCodeId` int DEFAULT NULL,
+  `kDistCodeId` int DEFAULT NULL,
+  `kGpfSchedualCodeId` int DEFAULT NULL,
+  `kGradeCodeId` int DEFAULT NULL,
+  `kHRACategoryCodeId` int DEFAULT NULL,
+  `kPFCategoryCodeId` int DEFAULT NULL,
+  `kProfessionalTaxCodeId` int DEFAULT NULL,
+  `kQualification10Id` varchar(255) DEFAULT NULL,
+  `kQualification12Id` varchar(255) DEFAULT NULL,
+  `kQualificationEduId` varchar(255) DEFAULT NULL,
+  `kQualificationEduId2` varchar(255) DEFAULT NULL,
+  `kQualificationId` varchar(255) DEFAULT NULL,
+  `kQualificationProId` varchar(255) DEFAULT NULL,
+  `kQualificationProId2` varchar(255) DEFAULT NULL,
+  `kReligionId` int DEFAULT NULL,
+  `kschooldeptid` int DEFAULT NULL,
+  `kTypeOfPostCodeId` int DEFAULT NULL,
+  `MedicalBalance` decimal(18,2) DEFAULT NULL,
+  `MedicalOpening` varchar(255) DEFAULT NULL,
+  `MobileNo` varchar(255) DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `oldEmpId` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `paybillOrder` int DEFAULT NULL,
+  `sexId` int DEFAULT NULL,
+  `sortName` varchar(100) DEFAULT NULL,
+  `surname` varchar(100) DEFAULT NULL,
+  `tempBirthdate` int DEFAULT NULL,
+  `tempDay` varchar(255) DEFAULT NULL,
+  `tempMonth` varchar(255) DEFAULT NULL,
+  `TypeId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `empTaxEntry` (
+  `A_arears` text DEFAULT NULL,
+  `A_basic` text DEFAULT NULL,
+  `A_BondDebentureIncome` text DEFAULT NULL,
+  `A_bonus` text DEFAULT NULL,
+  `A_ChildrenEducation` text DEFAULT NULL,
+  `A_CLA` text DEFAULT NULL,
+  `A_da` text DEFAULT NULL,
+  `A_DepostiLoanIncome` text DEFAULT NULL,
+  `A_EducationCess` text DEFAULT NULL,
+  `A_ELSS` text DEFAULT NULL,
+  `A_EPFDeposited` text DEFAULT NULL,
+  `A_ExaminerModratorIncome` text DEFAULT NULL,
+  `A_GovtJamingiriIncome` text DEFAULT NULL,
+  `A_HouseLoss` text DEFAULT NULL,
+  `A_hra` text DEFAULT NULL,
+  `A_HRATaxDeduction` text DEFAULT NULL,
+  `A_InfastructureTelecom` text DEFAULT NULL,
+  `A_kalam80ccc` text DEFAULT NULL,
+  `A_kalam80ccD` text DEFAULT NULL,
+  `A_kalam80D` text DEFAULT NULL,
+  `A_kalam80DD` text DEFAULT NULL,
+  `A_kalam80DDB` text DEFAULT NULL,
+  `A_kalam80E` text DEFAULT NULL,
+  `A_kalam80G` text DEFAULT NULL,
+  `A_kalam80U` text DEFAULT NULL,
+  `A_kalam89IArearsRelief` text DEFAULT NULL,
+  `A_leaveEnCash` text DEFAULT NULL,
+  `A_LeaveEnCashDeduction` text DEFAULT NULL,
+  `A_LICJivandhara` text DEFAULT NULL,
+  `A_LICPremeum` text DEFAULT NULL,
+  `A_ltc` text DEFAULT NULL,
+  `A_LTCTaxDeduction` text DEFAULT NULL,
+  `A_medical` text DEFAULT NULL,
+  `A_MiddleRelief` text DEFAULT NULL,
+  `A_MutualFund` text DEFAULT NULL,
+  `A_NationalHousing` text DEFAULT NULL,
+  `A_NewHouseInvesment` text DEFAULT NULL,
+  `A_NSC8` text DEFAULT NULL,
+  `A_NSS` text DEFAULT NULL,
+  `A_otherEarning` text DEFAULT NULL,
+  `A_OtherSchemeInvesment` text DEFAULT NULL,
+  `A_otherTaxableIncome` text DEFAULT NULL,
+  `A_PaidChallan` text DEFAULT NULL,
+  `A_PaidIncomeTax` decimal(18,2) DEFAULT NULL,
+  `A_PPFInvestment` text DEFAULT NULL,
+  `A_ProfessionalTax` decimal(18,2) DEFAULT NULL,
+  `A_RemainIncomeTaxAfterSurcharge` decimal(18,2) DEFAULT NULL,
+  `A_selfRetire` text DEFAULT NULL,
+  `A_SelfRetireDeduction` text DEFAULT NULL,
+  `A_smallSavingIncome` text DEFAULT NULL,
+  `A_standardDeduction` text DEFAULT NULL,
+  `A_Surcharge` decimal(18,2) DEFAULT NULL,
+  `A_TutionIncome` text DEFAULT NULL,
+  `A_ULIPInvestment` text DEFAULT NULL,
+  `A_VehicalAllowanceDeduction` text DEFAULT NULL,
+  `A_VihicalAllowance` text DEFAULT NULL,
+  `A_washingAllowance` text DEFAULT NULL,
+  `A_WashingAllowanceDeduction` text DEFAULT NULL,
+  `ASSETMENTYEAR` text DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `empTaxId` int NOT NULL,
+  `orgId` int DEFAULT NULL,
+  `PERIODFROM` text DEFAULT NULL,
+  `R_arears` text DEFAULT NULL,
+  `R_basic` text DEFAULT NULL,
+  `R_BondDebentureIncome` text DEFAULT NULL,
+  `R_bonus` text DEFAULT NULL,
+  `R_ChildrenEducation` text DEFAULT NULL,
+  `R_CLA` text DEFAULT NULL,
+  `R_da` text DEFAULT NULL,
+  `R_DepostiLoanIncome` text DEFAULT NULL,
+  `R_EducationCess` text DEFAULT NULL,
+  `R_ELSS` varchar(255) DEFAULT NULL,
+  `R_EPFDeposited` varchar(255) DEFAULT NULL,
+  `R_ExaminerModratorIncome` varchar(255) DEFAULT NULL,
+  `R_GovtJamingiriIncome` varchar(255) DEFAULT NULL,
+  `R_HouseLoss` varchar(255) DEFAULT NULL,
+  `R_hra` varchar(255) DEFAULT NULL,
+  `R_HRATaxDeduction` varchar(255) DEFAULT NULL,
+  `R_InfastructureTelecom` varchar(255) DEFAULT NULL,
+  `R_kalam80ccc` varchar(255) DEFAULT NULL,
+  `R_kalam80ccD` varchar(255) DEFAULT NULL,
+  `R_kalam80D` varchar(255) DEFAULT NULL,
+  `R_kalam80DD` varchar(255) DEFAULT NULL,
+  `R_kalam80DDB` varchar(255) DEFAULT NULL,
+  `R_kalam80E` varchar(255) DEFAULT NULL,
+  `R_kalam80G` varchar(255) DEFAULT NULL,
+  `R_kalam80U` varchar(255) DEFAULT NULL,
+  `R_kalam89IArearsRelief` varchar(255) DEFAULT NULL,
+  `R_leaveEnCash` varchar(255) DEFAULT NULL,
+  `R_LeaveEnCashDeduction` varchar(255) DEFAULT NULL,
+  `R_LICJivandhara` varchar(255) DEFAULT NULL,
+  `R_LICPremeum` varchar(255) DEFAULT NULL,
+  `R_ltc` varchar(255) DEFAULT NULL,
+  `R_LTCTaxDeduction` varchar(255) DEFAULT NULL,
+  `R_medical` varchar(255) DEFAULT NULL,
+  `R_MiddleRelief` varchar(255) DEFAULT NULL,
+  `R_MutualFund` varchar(255) DEFAULT NULL,
+  `R_NationalHousing` varchar(255) DEFAULT NULL,
+  `R_NewHouseInvesment` varchar(255) DEFAULT NULL,
+  `R_NSC8` varchar(255) DEFAULT NULL,
+  `R_NSS` varchar(255) DEFAULT NULL,
+  `R_otherEarning` varchar(255) DEFAULT NULL,
+  `R_OtherSchemeInvesment` varchar(255) DEFAULT NULL,
+  `R_otherTaxableIncome` varchar(255) DEFAULT NULL,
+  `R_PaidChallan` varchar(255) DEFAULT NULL,
+  `R_PaidIncomeTax` decimal(18,2) DEFAULT NULL,
+  `R_PPFInvestment` varchar(255) DEFAULT NULL,
+  `R_ProfessionalTax` decimal(18,2) DEFAULT NULL,
+  `R_RemainIncomeTaxAfterSurcharge` decimal(18,2) DEFAULT NULL,
+  `R_selfRetire` varchar(255) DEFAULT NULL,
+  `R_SelfRetireDeduction` varchar(255) DEFAULT NULL,
+  `R_smallSavingIncome` varchar(255) DEFAULT NULL,
+  `R_standardDeduction` varchar(255) DEFAULT NULL,
+  `R_Surcharge` decimal(18,2) DEFAULT NULL,
+  `R_TutionIncome` varchar(255) DEFAULT NULL,
+  `R_ULIPInvestment` varchar(255) DEFAULT NULL,
+  `R_VehicalAllowanceDeduction` varchar(255) DEFAULT NULL,
+  `R_VihicalAllowance` varchar(255) DEFAULT NULL,
+  `R_washingAllowance` varchar(255) DEFAULT NULL,
+  `R_WashingAllowanceDeduction` varchar(255) DEFAULT NULL,
+  `T_80CTotalInvestment` decimal(18,2) DEFAULT NULL,
+  `T_EducationCess` varchar(255) DEFAULT NULL,
+  `T_HouseLoss` varchar(255) DEFAULT NULL,
+  `T_icomeTax` decimal(18,2) DEFAULT NULL,
+  `T_kalam80ccc` varchar(255) DEFAULT NULL,
+  `T_kalam80ccD` varchar(255) DEFAULT NULL,
+  `T_kalam80U` varchar(255) DEFAULT NULL,
+  `T_netTaxableIncome` varchar(255) DEFAULT NULL,
+  `T_otherEarning` varchar(255) DEFAULT NULL,
+  `T_otherTaxableIncome` varchar(255) DEFAULT NULL,
+  `T_PaidChallan` varchar(255) DEFAULT NULL,
+  `T_PaidIncomeTax` decimal(18,2) DEFAULT NULL,
+  `T_ProfessionalTax` decimal(18,2) DEFAULT NULL,
+  `T_RemainIncomeTaxAfter89I` varchar(255) DEFAULT NULL,
+  `T_RemainIncomeTaxAfterEducationCess` varchar(255) DEFAULT NULL,
+  `T_RemainIncomeTaxAfterSurcharge` decimal(18,2) DEFAULT NULL,
+  `T_SalaryGrossIncome` decimal(18,2) DEFAULT NULL,
+  `T_SalaryNetIncome` decimal(18,2) DEFAULT NULL,
+  `T_SalaryRemainIncome` decimal(18,2) DEFAULT NULL,
+  `T_SelfRetireDeduction` varchar(255) DEFAULT NULL,
+  `T_standardDeduction` varchar(255) DEFAULT NULL,
+  `T_Surcharge` decimal(18,2) DEFAULT NULL,
+  `T_TitalIncomeTax` decimal(18,2) DEFAULT NULL,
+  `T_TotalGrossIncome` decimal(18,2) DEFAULT NULL,
+  `TDSINWORD` int DEFAULT NULL,
+  PRIMARY KEY (`empTaxId`)
+);
+CREATE TABLE `EventsConfiguration` (
+  `DeptId` int DEFAULT NULL,
+  `EventsId` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `IsSMSEnable` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `ExamAnusuchi1` (
+  `deptid` int DEFAULT NULL,
+  `divid` int DEFAULT NULL,
+  `ExamNM11` varchar(255) DEFAULT NULL,
+  `ExamNM12` varchar(255) DEFAULT NULL,
+  `ExamSA` varchar(255) DEFAULT NULL,
+  `ExamsaOpt` varchar(255) DEFAULT NULL,
+  `ExamSAPrac` varchar(255) DEFAULT NULL,
+  `ExamsaPracOpt` varchar(255) DEFAULT NULL,
+  `Opt` varchar(255) DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `ResultCode` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `Stdid` int DEFAULT NULL,
+  `subjectid` int DEFAULT NULL
+);
+CREATE TABLE `ExamConversionMerge` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `editDate` int DEFAULT NULL,
+  `editUser` varchar(255) DEFAULT NULL,
+  `FollowExamId` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `mainexamid` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `ExamLock` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Locked` int DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `Type` int DEFAULT NULL
+);
+CREATE TABLE `ExamMerge` (
+  `addDate` int DEFAULT NULL,
+  `addUser` varchar(255) DEFAULT NULL,
+  `editDate` int DEFAULT NULL,
+  `editUser` int DEFAULT NULL,
+  `FollowExamId` int DEFAULT NULL,
+  `ID` int NOT NULL,
+  `MainExamId` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  PRIMARY KEY (`ID`)
+);
+CREATE TABLE `ExamPrimaryAnusuchiA` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ExamPrimaryAnusuchiB` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ExamPrimaryAnusuchiC` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ExamPrimaryMarksheet` (
+  `sid` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  `TermId` int DEFAULT NULL
+);
+CREATE TABLE `ExamStudentCountGradewise` (
+  `BoysCount` int DEFAULT NULL,
+  `DivId` int DEFAULT NULL,
+  `GirlsCount` int DEFAULT NULL,
+  `Grade` varchar(255) DEFAULT NULL,
+  `Percentage` decimal(18,2) DEFAULT NULL,
+  `ResultId` int DEFAULT NULL,
+  `StudentCount` int DEFAULT NULL,
+  `StudentCount1` varchar(255) DEFAULT NULL,
+  `SubId` int DEFAULT NULL,
+  `TotalCount` int DEFAULT NULL
+);
+CREATE TABLE `feeChoice` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `amount` decimal(18,2) DEFAULT NULL,
+  `choice` tinyint(1) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `exemption` decimal(18,2) DEFAULT NULL,
+  `feeChoiceId` int NOT NULL,
+  `feeSettingId` int DEFAULT NULL,
+  `paid` decimal(18,2) DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `scheduleDate` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `UpdatedDateTime` datetime DEFAULT NULL,
+  PRIMARY KEY (`feeChoiceId`)
+);
+CREATE TABLE `feeGroup` (
+  `DEPTId` int DEFAULT NULL,
+  `feeGroupCode` int DEFAULT NULL,
+  `feeGroupId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL
+);
+CREATE TABLE `feeGroupDetail` (
+  `feeGroupId` int DEFAULT NULL
+);
+CREATE TABLE `FeeHeadDetailTemp` (
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `FeeFromname` varchar(100) DEFAULT NULL,
+  `FeeHEadId` int DEFAULT NULL,
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeToname` varchar(100) DEFAULT NULL
+);
+CREATE TABLE `FEEPOSTING` (
+  `DEPTId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL
+);
+CREATE TABLE `FeeReceipt` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `amountInWord` varchar(255) DEFAULT NULL,
+  `BankledgerNo` int DEFAULT NULL,
+  `BankName` varchar(100) DEFAULT NULL,
+  `BankSlipNo` varchar(255) DEFAULT NULL,
+  `BusRoot` varchar(255) DEFAULT NULL,
+  `cancelRemark` varchar(500) DEFAULT NULL,
+  `CardCharge` decimal(18,2) DEFAULT NULL,
+  `CGST` decimal(18,2) DEFAULT NULL,
+  `chequeNo` varchar(255) DEFAULT NULL,
+  `ChqCity` varchar(100) DEFAULT NULL,
+  `ChqClearDate` int DEFAULT NULL,
+  `ChqClearStatus` varchar(255) DEFAULT NULL,
+  `ChqDate` int DEFAULT NULL,
+  `ChqRemarks` varchar(500) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `fee1` decimal(18,2) DEFAULT NULL,
+  `fee10` decimal(18,2) DEFAULT NULL,
+  `fee11` decimal(18,2) DEFAULT NULL,
+  `fee12` decimal(18,2) DEFAULT NULL,
+  `fee2` decimal(18,2) DEFAULT NULL,
+  `fee3` decimal(18,2) DEFAULT NULL,
+  `fee4` decimal(18,2) DEFAULT NULL,
+  `fee5` decimal(18,2) DEFAULT NULL,
+  `fee6` decimal(18,2) DEFAULT NULL,
+  `fee7` decimal(18,2) DEFAULT NULL,
+  `fee8` decimal(18,2) DEFAULT NULL,
+  `fee9` decimal(18,2) DEFAULT NULL,
+  `FeeDiscountAmt` decimal(18,2) DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
+  `FeeReceiptDetail` decimal(18,2) DEFAULT NULL,
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeReceiptNo` bigint DEFAULT NULL,
+  `feeStructureId` int DEFAULT NULL,
+  `folioid` int DEFAULT NULL,
+  `FromMonth` varchar(255) DEFAULT NULL,
+  `IsFeeGST` tinyint(1) DEFAULT NULL,
+  `noOfMonth` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `payType` varchar(255) DEFAULT NULL,
+  `PickupPoint` varchar(255) DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `SGST` decimal(18,2) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `ToMonth` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `FeeReceiptDelete` (
+  `DeptId` int DEFAULT NULL,
+  `FeeDiscountAmount` decimal(18,2) DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeReceiptNo` int DEFAULT NULL,
+  `GRNO` int DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `ReceiptBook` varchar(255) DEFAULT NULL,
+  `Standard` varchar(255) DEFAULT NULL,
+  `Status` varchar(255) DEFAULT NULL,
+  `StudentName` varchar(100) DEFAULT NULL,
+  `UserName` int DEFAULT NULL
+);
+CREATE TABLE `FeeReceiptDetail` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `FeeChoiceId` int DEFAULT NULL,
+  `feeReceiptDetailId` int DEFAULT NULL,
+  `FeeReceiptId` int DEFAULT NULL
+);
+CREATE TABLE `FeeReceiptdetailDelete` (
+  `DeptId` int DEFAULT NULL,
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `FeeDiscountAmount` decimal(18,2) DEFAULT NULL,
+  `FeeName` varchar(100) DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeReceiptNo` int DEFAULT NULL,
+  `GRNO` int DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `ReceiptBook` varchar(255) DEFAULT NULL,
+  `Standard` varchar(255) DEFAULT NULL,
+  `Status` varchar(255) DEFAULT NULL,
+  `StudentName` varchar(255) DEFAULT NULL,
+  `UserName` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `FeeReceiptDetailTemp` (
+  `feereceiptid` int DEFAULT NULL,
+  `Id` int NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `FeeReceiptRefundRpt` (
+  `payType` varchar(255) DEFAULT NULL,
+  `ReceiptDate` int DEFAULT NULL
+);
+CREATE TABLE `FeeReceiptTemp` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `fee1` decimal(18,2) DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
+  `feeReceiptDetail` varchar(500) DEFAULT NULL,
+  `feereceiptid` varchar(255) DEFAULT NULL,
+  `FeeReceiptNo` bigint DEFAULT NULL,
+  `FOLIOID` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `payType` varchar(255) DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL
+);
+CREATE TABLE `Feerefund` (
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeRefundNo` int DEFAULT NULL,
+  `RefundAmount` decimal(18,2) DEFAULT NULL,
+  `RefundDate` int DEFAULT NULL,
+  `sid` int DEFAULT NULL
+);
+CREATE TABLE `FeeSetting` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `compulsory` smallint DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Editdate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `feeId` int DEFAULT NULL,
+  `feeLedgerId` int DEFAULT NULL,
+  `feeSettingId` int NOT NULL,
+  `FeeStructureId` int DEFAULT NULL,
+  `isPosting` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Rid` int DEFAULT NULL,
+  `scheduleDate` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  PRIMARY KEY (`feeSettingId`)
+);
+CREATE TABLE `FeeStructure` (
+  `feeStructureId` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL,
+  `ReportId` int DEFAULT NULL,
+  `stCode` varchar(255) DEFAULT NULL,
+  `stDepName` varchar(255) DEFAULT NULL,
+  `stOrgName` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `finalResult` (
+  `aplicableSiddhi` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `finalResultId` int NOT NULL,
+  `Grade` varchar(255) DEFAULT NULL,
+  `grandtotalInWord` int DEFAULT NULL,
+  `includeInRank` tinyint(1) DEFAULT NULL,
+  `IsAsPerSCE` tinyint(1) DEFAULT NULL,
+  `IsReTest` tinyint(1) DEFAULT NULL,
+  `IsSiddhiMark` tinyint(1) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PassInNoOfSub` varchar(255) DEFAULT NULL,
+  `pending` tinyint(1) DEFAULT NULL,
+  `percentage` decimal(18,2) DEFAULT NULL,
+  `percentile` decimal(18,2) DEFAULT NULL,
+  `rankno` int DEFAULT NULL,
+  `Remark1` varchar(500) DEFAULT NULL,
+  `Remark2` varchar(500) DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `SHOWRESULTGRADE` tinyint(1) DEFAULT NULL,
+  `SHOWRESULTRANK` tinyint(1) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `status` varchar(255) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `Term1Grade` varchar(255) DEFAULT NULL,
+  `Term1Max` varchar(255) DEFAULT NULL,
+  `Term1Obtain` decimal(18,2) DEFAULT NULL,
+  `Term2Grade` varchar(255) DEFAULT NULL,
+  `Term2Max` varchar(255) DEFAULT NULL,
+  `Term2Obtain` decimal(18,2) DEFAULT NULL,
+  `TermTotal` decimal(18,2) DEFAULT NULL,
+  `TermtotalMax` decimal(18,2) DEFAULT NULL,
+  `totalKrupa` decimal(18,2) DEFAULT NULL,
+  `TotalMark` decimal(18,2) DEFAULT NULL,
+  `totalMiniMark` decimal(18,2) DEFAULT NULL,
+  `TotalObtain` decimal(18,2) DEFAULT NULL,
+  `totalSiddhi` varchar(50) DEFAULT NULL,
+  `totalSpecial` decimal(18,2) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`finalResultId`)
+);
+CREATE TABLE `FirstTrial` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExamCenterNo` int DEFAULT NULL,
+  `examcentre` varchar(255) DEFAULT NULL,
+  `ExamName` varchar(100) DEFAULT NULL,
+  `examYear` int DEFAULT NULL,
+  `FirstTrialDate` int DEFAULT NULL,
+  `FirstTrialId` int NOT NULL,
+  `FirstTrialNo` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `seatno` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `trial` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`FirstTrialId`)
+);
+CREATE TABLE `FirstTrialEng` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExamCentre` varchar(255) DEFAULT NULL,
+  `ExamYear` int DEFAULT NULL,
+  `FirstTrialdate` int DEFAULT NULL,
+  `FirstTrialID` int NOT NULL,
+  `FirstTrialno` int DEFAULT NULL,
+  `grno` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `seatNo` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `StudentName` varchar(100) DEFAULT NULL,
+  `trial` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`FirstTrialID`)
+);
+CREATE TABLE `GatePassEntry` (
+  `GatePassDate` varchar(50) DEFAULT NULL,
+  `GatePassTime` varchar(255) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `InOutStatus` varchar(255) DEFAULT NULL,
+  `ParentICardDetailId` int DEFAULT NULL,
+  `Reason` varchar(255) DEFAULT NULL,
+  `RelativeContactNo` int DEFAULT NULL,
+  `RelativeImage` varchar(255) DEFAULT NULL,
+  `RelativeName` varchar(255) DEFAULT NULL,
+  `SID` int DEFAULT NULL
+);
+CREATE TABLE `Groups` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DelType` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Gr_No` int DEFAULT NULL,
+  `GrpOrder` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `MGroup` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `Trading` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `Holiday` (
+  `addDate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `editDate` int DEFAULT NULL,
+  `editUser` int DEFAULT NULL,
+  `FromDate` int DEFAULT NULL,
+  `HolidayId` int NOT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `ToDate` int DEFAULT NULL,
+  `Type` varchar(255) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`HolidayId`)
+);
+CREATE TABLE `IncomeTaxGroup` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `GroupId` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `IncomeTaxMaster` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `GroupId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `InventoryStock` (
+  `InwardQty` int DEFAULT NULL,
+  `IssueQty` tinyint(1) DEFAULT NULL,
+  `ItemId` int DEFAULT NULL,
+  `OpStock` varchar(255) DEFAULT NULL,
+  `StockDate` int DEFAULT NULL
+);
+CREATE TABLE `InwardRegister` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `answerPending` tinyint(1) DEFAULT NULL,
+  `ByParty` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Details` varchar(500) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `fileId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `InwardFile` smallint DEFAULT NULL,
+  `InwardFileName` varchar(100) DEFAULT NULL,
+  `letterDate` int DEFAULT NULL,
+  `letterNo` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `outwardDateNo` int DEFAULT NULL,
+  `receivedDate` int DEFAULT NULL,
+  `REMARK` varchar(500) DEFAULT NULL
+);
+CREATE TABLE `itemInward` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ItemIssueCode` int DEFAULT NULL,
+  `itemIssueDate` int DEFAULT NULL,
+  `itemIssueId` int NOT NULL,
+  `itemIssueNo` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `REMARK` varchar(500) DEFAULT NULL,
+  PRIMARY KEY (`itemIssueId`)
+);
+CREATE TABLE `itemInwardDetail` (
+  `adddate` int DEFAULT NULL,
+  `adduser` varchar(255) DEFAULT NULL,
+  `itemId` int DEFAULT NULL,
+  `itemIssueId` int DEFAULT NULL,
+  `Location` varchar(255) DEFAULT NULL,
+  `Qty` int DEFAULT NULL,
+  `RATE` decimal(18,2) DEFAULT NULL,
+  `remark` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `itemIssue` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `FromLocationId` int DEFAULT NULL,
+  `itemIssueCode` varchar(255) DEFAULT NULL,
+  `itemIssueDate` int DEFAULT NULL,
+  `ItemIssueId` int NOT NULL,
+  `orgId` int DEFAULT NULL,
+  `SourceTypeId` int DEFAULT NULL,
+  PRIMARY KEY (`ItemIssueId`)
+);
+CREATE TABLE `itemIssueDetail` (
+  `adddate` int DEFAULT NULL,
+  `adduser` varchar(255) DEFAULT NULL,
+  `itemId` decimal(18,2) DEFAULT NULL,
+  `itemIssueId` int DEFAULT NULL,
+  `Qty` int DEFAULT NULL,
+  `remark` varchar(255) DEFAULT NULL,
+  `ToLocation` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `itemMaster` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `inwardqty` decimal(18,2) DEFAULT NULL,
+  `inwardValue` decimal(18,2) DEFAULT NULL,
+  `ItemCode` varchar(255) DEFAULT NULL,
+  `ITEMGROUPID` int DEFAULT NULL,
+  `ItemId` int NOT NULL,
+  `ItemName` varchar(100) DEFAULT NULL,
+  `ItemUnitId` int DEFAULT NULL,
+  `locationId` int DEFAULT NULL,
+  `maxQty` int DEFAULT NULL,
+  `minQty` int DEFAULT NULL,
+  `OpeningStock` int DEFAULT NULL,
+  `openingValue` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `outwardQty` decimal(18,2) DEFAULT NULL,
+  `outwardValue` decimal(18,2) DEFAULT NULL,
+  `RATE` decimal(18,2) DEFAULT NULL,
+  `remark` varchar(500) DEFAULT NULL,
+  `ReOrderQty` int DEFAULT NULL,
+  `stock` varchar(255) DEFAULT NULL,
+  `StockTypeId` int DEFAULT NULL,
+  `StockValue` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`ItemId`)
+);
+CREATE TABLE `itemOutward` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ItemIssueCode` int DEFAULT NULL,
+  `itemIssueDate` int DEFAULT NULL,
+  `itemIssueId` int NOT NULL,
+  `itemIssueNo` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `REMARK` varchar(500) DEFAULT NULL,
+  PRIMARY KEY (`itemIssueId`)
+);
+CREATE TABLE `itemOutwardDetail` (
+  `adddate` int DEFAULT NULL,
+  `adduser` varchar(255) DEFAULT NULL,
+  `itemId` decimal(18,2) DEFAULT NULL,
+  `itemIssueId` int DEFAULT NULL,
+  `Location` varchar(255) DEFAULT NULL,
+  `Qty` int DEFAULT NULL,
+  `RATE` decimal(18,2) DEFAULT NULL,
+  `remark` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `itemStockType` (
+  `StockTypeDesc` varchar(255) DEFAULT NULL,
+  `StockTypeID` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `lbBookIssue` (
+  `bookIssueId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `readerId` int DEFAULT NULL
+);
+CREATE TABLE `lbBookIssueDetail` (
+  `BookIssueId` int DEFAULT NULL
+);
+CREATE TABLE `lbBookPurchase` (
+  `bookPurchaseId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL
+);
+CREATE TABLE `lbBookPurchaseDetail` (
+  `BookPurchaseId` int DEFAULT NULL
+);
+CREATE TABLE `lbBookReturn` (
+  `bookReturnId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `readerId` int DEFAULT NULL
+);
+CREATE TABLE `lbBookReturnDetail` (
+  `BookReturnId` int DEFAULT NULL
+);
+CREATE TABLE `Lc` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Lcdate` int DEFAULT NULL,
+  `LCID` int NOT NULL,
+  `lcNo` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  PRIMARY KEY (`LCID`)
+);
+CREATE TABLE `LcEngGuj` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AdmissionDate` int DEFAULT NULL,
+  `AdmissionStandard_Eng` varchar(255) DEFAULT NULL,
+  `AdmissionStandard_Guj` varchar(255) DEFAULT NULL,
+  `Attandance` varchar(255) DEFAULT NULL,
+  `AttandanceOutOf` varchar(255) DEFAULT NULL,
+  `BankAccountNo` int DEFAULT NULL,
+  `BankIFSCCode` int DEFAULT NULL,
+  `BankName_Eng` varchar(100) DEFAULT NULL,
+  `BankName_Guj` varchar(100) DEFAULT NULL,
+  `BirthDate` int DEFAULT NULL,
+  `BirthDateWord_Eng` varchar(255) DEFAULT NULL,
+  `BirthDateWord_Guj` varchar(255) DEFAULT NULL,
+  `BirthDist_Eng` varchar(255) DEFAULT NULL,
+  `BirthDist_Guj` varchar(255) DEFAULT NULL,
+  `BirthPlace_Eng` varchar(255) DEFAULT NULL,
+  `BirthPlace_Guj` varchar(255) DEFAULT NULL,
+  `BirthTaluka_Eng` varchar(255) DEFAULT NULL,
+  `BirthTaluka_Guj` varchar(255) DEFAULT NULL,
+  `Caste_Eng` varchar(255) DEFAULT NULL,
+  `Caste_Guj` varchar(255) DEFAULT NULL,
+  `Conduct_Eng` varchar(255) DEFAULT NULL,
+  `Conduct_Guj` varchar(255) DEFAULT NULL,
+  `DateOfLeaving` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `GrNo` int DEFAULT NULL,
+  `LcCopyNo` int DEFAULT NULL,
+  `LcDate` int DEFAULT NULL,
+  `LcId` int NOT NULL,
+  `LcNo` int DEFAULT NULL,
+  `LcRemark_Eng` varchar(500) DEFAULT NULL,
+  `LcRemark_Guj` varchar(500) DEFAULT NULL,
+  `LeavingStandard_Eng` varchar(255) DEFAULT NULL,
+  `LeavingStandard_Guj` varchar(255) DEFAULT NULL,
+  `MotherName_Eng` varchar(100) DEFAULT NULL,
+  `MotherName_Guj` varchar(100) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `PreviousSchool_Eng` varchar(255) DEFAULT NULL,
+  `PreviousSchool_Guj` varchar(255) DEFAULT NULL,
+  `Progress_Eng` varchar(255) DEFAULT NULL,
+  `Progress_Guj` varchar(255) DEFAULT NULL,
+  `ReasonOfLeaving_Eng` varchar(500) DEFAULT NULL,
+  `ReasonOfLeaving_Guj` varchar(500) DEFAULT NULL,
+  `Religion_Eng` varchar(255) DEFAULT NULL,
+  `Religion_Guj` varchar(255) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `StudentName_Eng` varchar(100) DEFAULT NULL,
+  `StudentName_Guj` varchar(100) DEFAULT NULL,
+  `SubCaste_Eng` varchar(255) DEFAULT NULL,
+  `SubCaste_Guj` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`LcId`)
+);
+CREATE TABLE `LcEngLISH` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `admissionDate` int DEFAULT NULL,
+  `admissionStandard` varchar(255) DEFAULT NULL,
+  `Attandance` varchar(255) DEFAULT NULL,
+  `birthdate` int DEFAULT NULL,
+  `birthDateWord` varchar(255) DEFAULT NULL,
+  `conduct` varchar(255) DEFAULT NULL,
+  `dateOfLeaving` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `grno` int DEFAULT NULL,
+  `lcCopyNo` int DEFAULT NULL,
+  `Lcdate` int DEFAULT NULL,
+  `LCID` int NOT NULL,
+  `lcNo` int DEFAULT NULL,
+  `LcRemark` varchar(500) DEFAULT NULL,
+  `leavingStanard` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `outOf` varchar(255) DEFAULT NULL,
+  `placeOfBirth` varchar(255) DEFAULT NULL,
+  `previousSchool` varchar(255) DEFAULT NULL,
+  `progress` varchar(255) DEFAULT NULL,
+  `ReasonOfLeaving` varchar(500) DEFAULT NULL,
+  `religionCaste` varchar(255) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `StudentName` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`LCID`)
+);
+CREATE TABLE `LeaveEntry` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `fromDate` int DEFAULT NULL,
+  `halfFull` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LeaveDaysCount` int DEFAULT NULL,
+  `LeaveNo` int DEFAULT NULL,
+  `LeaveReason` varchar(500) DEFAULT NULL,
+  `leaveReportNo` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `reportDate` int DEFAULT NULL,
+  `Todate` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `LeaveMaster` (
+  `cDesc` varchar(500) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LeaveNo` int DEFAULT NULL,
+  `MaxforAdNonTeaching` varchar(255) DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `Ledgers` (
+  `accYear` varchar(255) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` varchar(255) DEFAULT NULL,
+  `Balance` tinyint(1) DEFAULT NULL,
+  `CAPITALSHARE` varchar(255) DEFAULT NULL,
+  `DelType` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Gr_No` int DEFAULT NULL,
+  `L_Id` decimal(18,2) DEFAULT NULL,
+  `L_No` int DEFAULT NULL,
+  `ledOrder` int DEFAULT NULL,
+  `Modify` smallint DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `Op_Balance` decimal(18,2) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Temp_op_balance` decimal(18,2) DEFAULT NULL,
+  `Type` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `libBookIssue` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `bookCardNo` int DEFAULT NULL,
+  `bookId` int DEFAULT NULL,
+  `bookIssueId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `isReturn` tinyint(1) DEFAULT NULL,
+  `issueDate` int DEFAULT NULL,
+  `issueRemark` varchar(500) DEFAULT NULL,
+  `issueUptoDate` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `penaltyAmount` decimal(18,2) DEFAULT NULL,
+  `penaltyDays` int DEFAULT NULL,
+  `penaltyRate` decimal(18,2) DEFAULT NULL,
+  `Qty` int DEFAULT NULL,
+  `readerCode` int DEFAULT NULL,
+  `readerId` int DEFAULT NULL,
+  `ReturnDate` int DEFAULT NULL,
+  `returnRemark` varchar(500) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `libBookMaster` (
+  `AuthorId` int DEFAULT NULL,
+  `Authority` varchar(255) DEFAULT NULL,
+  `BillDate` int DEFAULT NULL,
+  `billNo` int DEFAULT NULL,
+  `bookCancel` varchar(255) DEFAULT NULL,
+  `BookCategoryId` int DEFAULT NULL,
+  `bookCode` int DEFAULT NULL,
+  `BookId` int DEFAULT NULL,
+  `BookLngId` int DEFAULT NULL,
+  `BookName` varchar(255) DEFAULT NULL,
+  `BookSubjectId` int DEFAULT NULL,
+  `cancelDate` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `edition` varchar(255) DEFAULT NULL,
+  `issuable` tinyint(1) DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `price` varchar(255) DEFAULT NULL,
+  `PublisherId` int DEFAULT NULL,
+  `PurchasedId` int DEFAULT NULL,
+  `qty` int DEFAULT NULL,
+  `recNo` int DEFAULT NULL,
+  `REMARK` varchar(255) DEFAULT NULL,
+  `subRecNo` int DEFAULT NULL,
+  `VoucherDate` int DEFAULT NULL,
+  `VoucherNo` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `markEntry` (
+  `adddate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `choice` tinyint(1) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `Edituser` int DEFAULT NULL,
+  `examId` int DEFAULT NULL,
+  `markEntryId` int NOT NULL AUTO_INCREMENT,
+  `maxiMark` decimal(18,2) DEFAULT NULL,
+  `obtain` decimal(18,2) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PR` decimal(18,2) DEFAULT NULL,
+  `Present` tinyint(1) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `subOrder` int DEFAULT NULL,
+  PRIMARY KEY (`markEntryId`)
+);
+CREATE TABLE `markSetting` (
+  `Adddate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `AnswerLang` varchar(255) DEFAULT NULL,
+  `CancleQueNo` int DEFAULT NULL,
+  `ChapterRemark` varchar(500) DEFAULT NULL,
+  `CombineOMR` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExamDate` int DEFAULT NULL,
+  `examId` int DEFAULT NULL,
+  `ExamTime` decimal(18,2) DEFAULT NULL,
+  `ExamTypeId` int DEFAULT NULL,
+  `MarkGrade` varchar(255) DEFAULT NULL,
+  `MarkInDecimal` int DEFAULT NULL,
+  `MarkInNegative` int DEFAULT NULL,
+  `markSettingid` int DEFAULT NULL,
+  `maxi` decimal(18,2) DEFAULT NULL,
+  `NoOfOMRQuetions` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `QueStart` varchar(255) DEFAULT NULL,
+  `RowId` int NOT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `subOrder` int DEFAULT NULL,
+  PRIMARY KEY (`RowId`)
+);
+CREATE TABLE `MarksheetReportConfiguration` (
+  `deptid` int DEFAULT NULL,
+  `MarksheetReportId` int DEFAULT NULL
+);
+CREATE TABLE `MarksheetReportMaster` (
+  `CodeNo` int DEFAULT NULL,
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `MGroup` (
+  `LngId` int DEFAULT NULL,
+  `MNo` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL
+);
+CREATE TABLE `monthlyPresence` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `MPR` (
+  `absent` int DEFAULT NULL,
+  `AbsentDays` varchar(255) DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `Imonth` int DEFAULT NULL,
+  `MPRID` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Percentage` decimal(18,2) DEFAULT NULL,
+  `Presence` int DEFAULT NULL,
+  `SId` int DEFAULT NULL,
+  `StdID` int DEFAULT NULL,
+  `Strenth` varchar(255) DEFAULT NULL,
+  `TermId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `WorkingDays` int DEFAULT NULL
+);
+CREATE TABLE `mprAvg` (
+  `deptId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iYear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL
+);
+CREATE TABLE `mstActivity` (
+  `ActivityTypeId` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `boardId` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstActivityDetail` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LNGID` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstActivityType` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `boardid` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `codeno` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstArea` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBank` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBankCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBirthplace` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBloodGroup` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBookAuthor` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBookCategory` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `mstBookLanguage` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBookPublisher` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBookSubject` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBudgetHeadCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBus` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBusRoot` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstBusShift` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstCaste` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstCatagory` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `MstCategoryCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstCBSEOtherStatus` (
+  `cbseOtherTypeId` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `id` int DEFAULT NULL
+);
+CREATE TABLE `mstCBSEOtherStatusType` (
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `MstCertificate` (
+  `Certificate` varchar(255) DEFAULT NULL,
+  `CertiNo` int DEFAULT NULL,
+  `sid` int DEFAULT NULL
+);
+CREATE TABLE `mstChargeName` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstCity` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `district` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `pincode` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstCLACategoryCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstClassCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstCompanyCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstDACategoryCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstDeductionCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstDesignation` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderindex` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `mstDesignationCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstDistrict` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstDistrictCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstEarningCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstEmployeeDepartment` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LNGID` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstEmployeeType` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LNGID` int DEFAULT NULL,
+  `orderindex` int DEFAULT NULL
+);
+CREATE TABLE `mstEvents` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `mstExam` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `MstExamType` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDESC` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `DeptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `iD` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL
+);
+CREATE TABLE `mstFee` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `feeHeadId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstFeeCategory` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `codeno` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstFeeHead` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstFile` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstFolio` (
+  `AccountNo` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `BankAddress` varchar(500) DEFAULT NULL,
+  `BankName` varchar(100) DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `Codeno` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `mstFormula` (
+  `AddDate` int DEFAULT NULL,
+  `AddUSer` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstGICategory` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `code` varchar(255) DEFAULT NULL,
+  `codeNo` int NOT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  PRIMARY KEY (`codeNo`)
+);
+CREATE TABLE `mstGPFScheduAlCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstGradeCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstGroup1` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc1` varchar(500) DEFAULT NULL,
+  `cdesc2` varchar(500) DEFAULT NULL,
+  `cdesc3` varchar(500) DEFAULT NULL,
+  `cdesc4` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstGroup2` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc1` varchar(500) DEFAULT NULL,
+  `cdesc2` varchar(500) DEFAULT NULL,
+  `cdesc3` varchar(500) DEFAULT NULL,
+  `cdesc4` varchar(500) DEFAULT NULL,
+  `cdesc5` varchar(500) DEFAULT NULL,
+  `cdesc6` varchar(500) DEFAULT NULL,
+  `cdesc7` varchar(500) DEFAULT NULL,
+  `cdesc8` varchar(500) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `lngid` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstGroup3` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `msthetu` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  `subid` int DEFAULT NULL,
+  `termid` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstHobby` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstHostel` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstHouse` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstHRACategoryCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstIndicator` (
+  `ActivityId` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `boardid` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Grade` varchar(255) DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstItemGroup` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cdesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstItemLocation` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstItemUnit` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstLanguage` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `code` int DEFAULT NULL,
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `mstLcConduct` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstLcProgress` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstLcRemark` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstLeaveType` (
+  `cdesc` varchar(255) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `LeaveTypeNo` varchar(255) DEFAULT NULL,
+  `lngid` int DEFAULT NULL
+);
+CREATE TABLE `mstLoanCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstLoanHeadCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstNodeRegistration` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cdesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `codeno` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `lngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `SnNo` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstOccupation` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstParty` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstPayBillFieldMapping` (
+  `DisplayName` varchar(100) DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `PaybillFieldName` varchar(100) DEFAULT NULL,
+  `PayType` int DEFAULT NULL
+);
+CREATE TABLE `mstPayType` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `codeno` int DEFAULT NULL,
+  `id` int DEFAULT NULL
+);
+CREATE TABLE `mstPFCategoryCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstPickUpPoint` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstProfessionalTaxCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstQualification` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstReasonOfLeaving` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstRelation` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `mstReligion` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstRemark` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstResanCardHolder` (
+  `cDesc` varchar(500) DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL
+);
+CREATE TABLE `mstResult` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDESC` varchar(255) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `orderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstScholarshipCatagory` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstSchool` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstSchoolType` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstSex` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `mstShift` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ShiftName` varchar(100) DEFAULT NULL,
+  `ShiftNo` int NOT NULL,
+  PRIMARY KEY (`ShiftNo`)
+);
+CREATE TABLE `mstState` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL
+);
+CREATE TABLE `mstStatus_Eng` (
+  `id` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `mstStream` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `stdid` int NOT NULL,
+  PRIMARY KEY (`stdid`)
+);
+CREATE TABLE `mstStudentSelfAwarness` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL
+);
+CREATE TABLE `mstSubcaste` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstSubject` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` varchar(255) DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `SortName` varchar(100) DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `mstSubjectIndicator` (
+  `cDesc` varchar(255) DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `SubjectId` int DEFAULT NULL
+);
+CREATE TABLE `mstSurname` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `caste` varchar(255) DEFAULT NULL,
+  `categoryId` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `ORDERINDEX` int DEFAULT NULL,
+  `ReligionId` int DEFAULT NULL,
+  `subcaste` varchar(255) DEFAULT NULL,
+  `surname` varchar(100) DEFAULT NULL,
+  `surnameEng` varchar(100) DEFAULT NULL,
+  `surnameId` int NOT NULL,
+  `surnameNo` int DEFAULT NULL,
+  PRIMARY KEY (`surnameId`)
+);
+CREATE TABLE `MstSwipeCharge` (
+  `PayTypeId` int DEFAULT NULL,
+  `sFormula` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `mstterm` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstTimeTableCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `CDESC` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Lngid` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `MstTransport` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstTypeOfPostCode` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Cdesc` varchar(255) DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `Object` (
+  `CategoryCode` int DEFAULT NULL,
+  `ObjectCode` int DEFAULT NULL,
+  `ObjectDescription` varchar(500) DEFAULT NULL,
+  `ObjectDescription_Guj` varchar(255) DEFAULT NULL,
+  `ObjectName` varchar(100) DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `ObjectCategory` (
+  `CategoryCode` int DEFAULT NULL,
+  `ObjectCategory` varchar(255) DEFAULT NULL,
+  `ObjectCategory_guj` varchar(255) DEFAULT NULL,
+  `SchemeCode` int DEFAULT NULL
+);
+CREATE TABLE `OLDgR` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `OMRAnsKeyAnalysis` (
+  `ExamId` int DEFAULT NULL,
+  `FalseAns` varchar(255) DEFAULT NULL,
+  `MAAns` varchar(255) DEFAULT NULL,
+  `NAAns` varchar(255) DEFAULT NULL,
+  `qurNo` int DEFAULT NULL,
+  `StdID` int DEFAULT NULL,
+  `SubID` int DEFAULT NULL,
+  `TrueAns` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `OMRPaperSetting` (
+  `examid` int DEFAULT NULL,
+  `Questionno` int DEFAULT NULL
+);
+CREATE TABLE `OMRParameter` (
+  `AutoCrop` varchar(255) DEFAULT NULL,
+  `AutoPaperSettingEnable` varchar(255) DEFAULT NULL,
+  `AutoPaperSettingStudentCode` int DEFAULT NULL,
+  `DoubleScanning` varchar(255) DEFAULT NULL,
+  `EnableMultiTrue` varchar(255) DEFAULT NULL,
+  `GSEBPattern` varchar(255) DEFAULT NULL,
+  `IsOverwrite` tinyint(1) DEFAULT NULL,
+  `MultiAttempDeductEnable` varchar(255) DEFAULT NULL,
+  `MultiAttempDeductMark` decimal(18,2) DEFAULT NULL,
+  `NegativeMarkDeduct` int DEFAULT NULL,
+  `NegativeMarkDeductEnable` varchar(255) DEFAULT NULL,
+  `NonAttemptMarkDeducationEnable` varchar(255) DEFAULT NULL,
+  `NonAttemptMarkDeduct` int DEFAULT NULL,
+  `StandardWiseScanning` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `OMRScanHistory` (
+  `AnsKeyString` varchar(255) DEFAULT NULL,
+  `AttemptScanString` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `examId` int DEFAULT NULL,
+  `MarkasperOMR` varchar(255) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL
+);
+CREATE TABLE `OMRScanHistory_check` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `Organization` (
+  `AcdYear` int DEFAULT NULL,
+  `ACTIVITYGRADE` text DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `Address1` text DEFAULT NULL,
+  `Address2` text DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AdminType` varchar(255) DEFAULT NULL,
+  `alignDeptName` int DEFAULT NULL,
+  `alignOrgAddressReport` int DEFAULT NULL,
+  `alignOrgNameReport` int DEFAULT NULL,
+  `alignTrustDetailReport` int DEFAULT NULL,
+  `alignTrustNameReport` int DEFAULT NULL,
+  `Area_Room` varchar(255) DEFAULT NULL,
+  `baxiFemale` varchar(255) DEFAULT NULL,
+  `baxiMale` varchar(255) DEFAULT NULL,
+  `Change_Bldg_InYear` int DEFAULT NULL,
+  `City` varchar(100) DEFAULT NULL,
+  `companycode` int DEFAULT NULL,
+  `CompRegiNo` int DEFAULT NULL,
+  `Dist` varchar(255) DEFAULT NULL,
+  `divHiSecondary` varchar(255) DEFAULT NULL,
+  `divSecondary` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `emailno` varchar(100) DEFAULT NULL,
+  `engAddress1` text DEFAULT NULL,
+  `engCity` varchar(100) DEFAULT NULL,
+  `engDist` varchar(255) DEFAULT NULL,
+  `engName` varchar(100) DEFAULT NULL,
+  `engPincode` int DEFAULT NULL,
+  `engTaLuka` varchar(255) DEFAULT NULL,
+  `EstablishDate` int DEFAULT NULL,
+  `Excess_Rent_Paid` int DEFAULT NULL,
+  `faxno` int DEFAULT NULL,
+  `headClerkRecruited` varchar(255) DEFAULT NULL,
+  `headClerkVacant` varchar(255) DEFAULT NULL,
+  `HSC_Result` varchar(255) DEFAULT NULL,
+  `HscIndexNo` int DEFAULT NULL,
+  `ID` int DEFAULT NULL,
+  `ImageSupress` tinyint(1) DEFAULT NULL,
+  `isGrant` tinyint(1) DEFAULT NULL,
+  `IsShift` tinyint(1) DEFAULT NULL,
+  `juniorClerkRecruited` varchar(255) DEFAULT NULL,
+  `juniorClerkVacant` varchar(255) DEFAULT NULL,
+  `LibrarianRecruited` varchar(255) DEFAULT NULL,
+  `librarianVacant` varchar(255) DEFAULT NULL,
+  `LicenceNo` int DEFAULT NULL,
+  `lngId` int DEFAULT NULL,
+  `Loan_Passed_Each_Room` varchar(255) DEFAULT NULL,
+  `MobileNoOrg` varchar(255) DEFAULT NULL,
+  `Name_Bldg` varchar(100) DEFAULT NULL,
+  `No_ClassRoom` varchar(255) DEFAULT NULL,
+  `No_Standards` varchar(255) DEFAULT NULL,
+  `NoOfSubject` varchar(255) DEFAULT NULL,
+  `OBTAINGRID` int DEFAULT NULL,
+  `obtainTeacherHiSecondary` decimal(18,2) DEFAULT NULL,
+  `obtainTeacherSecondary` decimal(18,2) DEFAULT NULL,
+  `OrgId` int NOT NULL,
+  `orgName` varchar(100) DEFAULT NULL,
+  `orgNameEng` varchar(100) DEFAULT NULL,
+  `orgPanNo` int DEFAULT NULL,
+  `orgTanNo` int DEFAULT NULL,
+  `osRecruited` varchar(255) DEFAULT NULL,
+  `osVacant` varchar(255) DEFAULT NULL,
+  `otherFemale` varchar(255) DEFAULT NULL,
+  `otherMale` varchar(255) DEFAULT NULL,
+  `otherRecruited` varchar(255) DEFAULT NULL,
+  `otherVacant` varchar(255) DEFAULT NULL,
+  `OwnerName` varchar(100) DEFAULT NULL,
+  `Paid_Rent_Room` varchar(255) DEFAULT NULL,
+  `PBLB` varchar(255) DEFAULT NULL,
+  `peonRecruited` varchar(255) DEFAULT NULL,
+  `peonVacant` varchar(255) DEFAULT NULL,
+  `Phone` varchar(255) DEFAULT NULL,
+  `PinCode` int DEFAULT NULL,
+  `Principal` varchar(255) DEFAULT NULL,
+  `principalAcno` int DEFAULT NULL,
+  `PrincipalEng` varchar(255) DEFAULT NULL,
+  `QDCNO` int DEFAULT NULL,
+  `RecruitedTeacherHiSecondary` varchar(255) DEFAULT NULL,
+  `recruitedTeacherSecondary` varchar(255) DEFAULT NULL,
+  `Remarks` text DEFAULT NULL,
+  `Rent_Building` varchar(255) DEFAULT NULL,
+  `Rent_Each_Room` varchar(255) DEFAULT NULL,
+  `scFemale` varchar(255) DEFAULT NULL,
+  `SchoolBoard` int DEFAULT NULL,
+  `schoolCode` int DEFAULT NULL,
+  `SchoolLogo` longblob DEFAULT NULL,
+  `SchoolType` varchar(255) DEFAULT NULL,
+  `schoolUrl` varchar(255) DEFAULT NULL,
+  `scMale` varchar(255) DEFAULT NULL,
+  `SCTYPE` varchar(255) DEFAULT NULL,
+  `seniorClerkRecruited` varchar(255) DEFAULT NULL,
+  `seniorClerkVacant` varchar(255) DEFAULT NULL,
+  `showDeptName` tinyint(1) DEFAULT NULL,
+  `showOrgAddressReport` tinyint(1) DEFAULT NULL,
+  `showOrgNameReport` tinyint(1) DEFAULT NULL,
+  `showTrustDetailReport` tinyint(1) DEFAULT NULL,
+  `showTrustNameReport` tinyint(1) DEFAULT NULL,
+  `SSC_Result` varchar(255) DEFAULT NULL,
+  `SscIndexNo` int DEFAULT NULL,
+  `SSCRESULTGRADE` varchar(255) DEFAULT NULL,
+  `stFemale` varchar(255) DEFAULT NULL,
+  `stMale` varchar(255) DEFAULT NULL,
+  `SVSNO` int DEFAULT NULL,
+  `Taluka` varchar(255) DEFAULT NULL,
+  `TeachingMedium` varchar(255) DEFAULT NULL,
+  `Total_NonTeaching_Staff` decimal(18,2) DEFAULT NULL,
+  `Total_Room` decimal(18,2) DEFAULT NULL,
+  `Total_Room_Use` decimal(18,2) DEFAULT NULL,
+  `Total_Teachers` decimal(18,2) DEFAULT NULL,
+  `Total_UnTrained_Teacher` decimal(18,2) DEFAULT NULL,
+  `trustDetailReport` text DEFAULT NULL,
+  `TrustName` int DEFAULT NULL,
+  `trustNameReport` varchar(100) DEFAULT NULL,
+  `trustRepresent` varchar(255) DEFAULT NULL,
+  `Use_Room_Details` text DEFAULT NULL,
+  `vacantTeacherHiSecondary` varchar(255) DEFAULT NULL,
+  `vacantTeacherSecondary` varchar(255) DEFAULT NULL,
+  `WebOrgId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`OrgId`)
+);
+CREATE TABLE `OutwardRegister` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `ByParty` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Details` varchar(500) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `fileId` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `letterDate` int DEFAULT NULL,
+  `letterNo` varchar(255) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `OutwardFile` smallint DEFAULT NULL,
+  `OutwardFileName` varchar(100) DEFAULT NULL,
+  `partyAddress` varchar(500) DEFAULT NULL,
+  `partyCity` varchar(100) DEFAULT NULL,
+  `postExpense` varchar(255) DEFAULT NULL,
+  `receivedDate` int DEFAULT NULL,
+  `REMARK` varchar(500) DEFAULT NULL
+);
+CREATE TABLE `P_Ledgers_Guj` (
+  `DelType` varchar(255) DEFAULT NULL,
+  `Gr_No` int DEFAULT NULL,
+  `L_No` int DEFAULT NULL,
+  `Modify` varchar(255) DEFAULT NULL,
+  `Name` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `ParentsICard` (
+  `Id` int DEFAULT NULL,
+  `SID` int DEFAULT NULL
+);
+CREATE TABLE `ParentsICardDetail` (
+  `Address` varchar(50) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `ParentImage` varchar(255) DEFAULT NULL,
+  `ParentsICardId` int DEFAULT NULL,
+  `PhoneNo` varchar(255) DEFAULT NULL,
+  `Relation` varchar(255) DEFAULT NULL,
+  `Relation1` varchar(255) DEFAULT NULL,
+  `Relation2` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `patrak5` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `PatrakA` (
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PatrakId` int DEFAULT NULL
+);
+CREATE TABLE `PatrakADetail` (
+  `patrakId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL
+);
+CREATE TABLE `PayElement` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Choice` varchar(255) DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `DisplayName` varchar(100) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EffectFrom` varchar(255) DEFAULT NULL,
+  `FieldHeaderName` varchar(100) DEFAULT NULL,
+  `ID` int NOT NULL,
+  `orgid` int DEFAULT NULL,
+  `Param` varchar(255) DEFAULT NULL,
+  `PaybillFieldMappingId` int DEFAULT NULL,
+  `payelementValue` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`ID`)
+);
+CREATE TABLE `printDayBook` (
+  `addDate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `cramount` decimal(18,2) DEFAULT NULL,
+  `crparticular` varchar(255) DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `dramount` decimal(18,2) DEFAULT NULL,
+  `drparticular` varchar(255) DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `tdate` int DEFAULT NULL
+);
+CREATE TABLE `PROFolloup` (
+  `Divid` int DEFAULT NULL,
+  `prodate` int DEFAULT NULL,
+  `ProId` int NOT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `shiftid` int DEFAULT NULL,
+  `Sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  PRIMARY KEY (`ProId`)
+);
+CREATE TABLE `PROFolloupDetail` (
+  `fromdate` int DEFAULT NULL,
+  `ProDetId` int NOT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `ToDate` int DEFAULT NULL,
+  PRIMARY KEY (`ProDetId`)
+);
+CREATE TABLE `ProjectMarkEntry` (
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL
+);
+CREATE TABLE `pyPaybill` (
+  `accYear` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `idCMFund` varchar(255) DEFAULT NULL,
+  `idCpf` varchar(255) DEFAULT NULL,
+  `idCreSoc` varchar(255) DEFAULT NULL,
+  `idDeoTot` varchar(255) DEFAULT NULL,
+  `idFanAdv` varchar(255) DEFAULT NULL,
+  `idFanInt` varchar(255) DEFAULT NULL,
+  `idFesAdv` varchar(255) DEFAULT NULL,
+  `idFgAdv` varchar(255) DEFAULT NULL,
+  `idGpf` int DEFAULT NULL,
+  `idGPfAdv` varchar(255) DEFAULT NULL,
+  `idGpfHm` varchar(255) DEFAULT NULL,
+  `idGriDeo` int DEFAULT NULL,
+  `idGriHm` varchar(255) DEFAULT NULL,
+  `idHbaInt` varchar(255) DEFAULT NULL,
+  `idHbaPri` varchar(255) DEFAULT NULL,
+  `idHdfc` int DEFAULT NULL,
+  `idHmTot` varchar(255) DEFAULT NULL,
+  `idITAx` decimal(18,2) DEFAULT NULL,
+  `idLic` int DEFAULT NULL,
+  `idMISr1` int DEFAULT NULL,
+  `idMisR2` varchar(255) DEFAULT NULL,
+  `idOther` varchar(255) DEFAULT NULL,
+  `idPayREc` varchar(255) DEFAULT NULL,
+  `idPfAdNL` varchar(255) DEFAULT NULL,
+  `idPli` int DEFAULT NULL,
+  `idPTax` decimal(18,2) DEFAULT NULL,
+  `idRbRec` varchar(255) DEFAULT NULL,
+  `idRecDed` varchar(255) DEFAULT NULL,
+  `idSgiGen` varchar(255) DEFAULT NULL,
+  `idSgiIns` varchar(255) DEFAULT NULL,
+  `idSgiSav` varchar(255) DEFAULT NULL,
+  `idSociety` varchar(255) DEFAULT NULL,
+  `idTotalDeduction` decimal(18,2) DEFAULT NULL,
+  `ieAddDa` varchar(255) DEFAULT NULL,
+  `ieArr1` varchar(255) DEFAULT NULL,
+  `ieArr2` varchar(255) DEFAULT NULL,
+  `ieArrea` int DEFAULT NULL,
+  `ieBasic` int DEFAULT NULL,
+  `ieBcAll` varchar(255) DEFAULT NULL,
+  `ieBonus` int DEFAULT NULL,
+  `ieCaph` varchar(255) DEFAULT NULL,
+  `ieCasAll` varchar(255) DEFAULT NULL,
+  `ieCLA` int DEFAULT NULL,
+  `ieDa` int DEFAULT NULL,
+  `ieDpay` decimal(18,2) DEFAULT NULL,
+  `ieHRA` int DEFAULT NULL,
+  `ieHsAll` varchar(255) DEFAULT NULL,
+  `ieIntre2` varchar(255) DEFAULT NULL,
+  `ieIntre3` varchar(255) DEFAULT NULL,
+  `ieIR` varchar(255) DEFAULT NULL,
+  `ieLevEnc` int DEFAULT NULL,
+  `ieLTC` int DEFAULT NULL,
+  `ieMedAll` int DEFAULT NULL,
+  `ieNpALL` varchar(255) DEFAULT NULL,
+  `ieOther` varchar(255) DEFAULT NULL,
+  `ieOther1` varchar(255) DEFAULT NULL,
+  `iePTAll` int DEFAULT NULL,
+  `ieRonAll` varchar(255) DEFAULT NULL,
+  `ieSPPay` decimal(18,2) DEFAULT NULL,
+  `ieSupAll` varchar(255) DEFAULT NULL,
+  `ieTotalEarning` decimal(18,2) DEFAULT NULL,
+  `ieTraveAl` varchar(255) DEFAULT NULL,
+  `ieWashAl` int DEFAULT NULL,
+  `iMonth` int DEFAULT NULL,
+  `iNetPay` decimal(18,2) DEFAULT NULL,
+  `iPermanent` varchar(255) DEFAULT NULL,
+  `iStatus` varchar(255) DEFAULT NULL,
+  `iYear` int DEFAULT NULL,
+  `kEmpId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PresentDays` int DEFAULT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `rid` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `pyRecordType1` (
+  `DEPTId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iyear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType10` (
+  `DEPTId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iyear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType10Detail` (
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType12` (
+  `DEPTId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iyear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType12Detail` (
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType3` (
+  `DEPTId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iyear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType3Detail` (
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType5` (
+  `DEPTId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iyear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyRecordType5Detail` (
+  `RecordId` int DEFAULT NULL
+);
+CREATE TABLE `pyTempAnnualSalary` (
+  `April` int DEFAULT NULL,
+  `Aprilad` varchar(255) DEFAULT NULL,
+  `August` int DEFAULT NULL,
+  `Augustad` varchar(255) DEFAULT NULL,
+  `December` int DEFAULT NULL,
+  `Decemberad` varchar(255) DEFAULT NULL,
+  `February` int DEFAULT NULL,
+  `Februaryad` varchar(255) DEFAULT NULL,
+  `HeadName` varchar(100) DEFAULT NULL,
+  `January` int DEFAULT NULL,
+  `Januaryad` varchar(255) DEFAULT NULL,
+  `July` int DEFAULT NULL,
+  `Julyad` varchar(255) DEFAULT NULL,
+  `June` int DEFAULT NULL,
+  `Junead` varchar(255) DEFAULT NULL,
+  `KEMPId` int DEFAULT NULL,
+  `March` int DEFAULT NULL,
+  `Marchad` varchar(255) DEFAULT NULL,
+  `May` int DEFAULT NULL,
+  `Mayad` varchar(255) DEFAULT NULL,
+  `Month1` varchar(255) DEFAULT NULL,
+  `Month2` varchar(255) DEFAULT NULL,
+  `Month3` varchar(255) DEFAULT NULL,
+  `November` int DEFAULT NULL,
+  `Novemberad` varchar(255) DEFAULT NULL,
+  `October` int DEFAULT NULL,
+  `Octoberad` varchar(255) DEFAULT NULL,
+  `OrderNo` int DEFAULT NULL,
+  `September` int DEFAULT NULL,
+  `Septemberad` varchar(255) DEFAULT NULL,
+  `show` int DEFAULT NULL,
+  `Type` int DEFAULT NULL
+);
+CREATE TABLE `ReportMaster` (
+  `reportGroup` int DEFAULT NULL,
+  `reportName` varchar(255) DEFAULT NULL,
+  `ReportNo` int DEFAULT NULL,
+  `reportOrder` int DEFAULT NULL,
+  `reportSelect` smallint DEFAULT NULL,
+  `reportSelectExamsetup` smallint DEFAULT NULL
+);
+CREATE TABLE `resultEntry` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AnnualMax` varchar(255) DEFAULT NULL,
+  `AnnualObtain` decimal(18,2) DEFAULT NULL,
+  `choice` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `ExtraExam1Max` varchar(255) DEFAULT NULL,
+  `ExtraExam1Obtain` decimal(18,2) DEFAULT NULL,
+  `ExtraExam2Max` varchar(255) DEFAULT NULL,
+  `ExtraExam2Obtain` decimal(18,2) DEFAULT NULL,
+  `ExtraExam3Max` varchar(255) DEFAULT NULL,
+  `ExtraExam3Obtain` decimal(18,2) DEFAULT NULL,
+  `ExtraExam4Max` varchar(255) DEFAULT NULL,
+  `ExtraExam4Obtain` decimal(18,2) DEFAULT NULL,
+  `FA1` varchar(255) DEFAULT NULL,
+  `FA1MAX` varchar(255) DEFAULT NULL,
+  `FA2` varchar(255) DEFAULT NULL,
+  `FA2MAX` varchar(255) DEFAULT NULL,
+  `FA3` varchar(255) DEFAULT NULL,
+  `FA3MAX` varchar(255) DEFAULT NULL,
+  `FA4` varchar(255) DEFAULT NULL,
+  `FA4MAX` varchar(255) DEFAULT NULL,
+  `finalResultId` int DEFAULT NULL,
+  `firstMax` varchar(255) DEFAULT NULL,
+  `firstObtain` decimal(18,2) DEFAULT NULL,
+  `FirstSubGrade` varchar(255) DEFAULT NULL,
+  `FirstSubIndicator` varchar(255) DEFAULT NULL,
+  `HeighestMark` decimal(18,2) DEFAULT NULL,
+  `include` tinyint(1) DEFAULT NULL,
+  `InternalMax` varchar(255) DEFAULT NULL,
+  `InternalObtain` decimal(18,2) DEFAULT NULL,
+  `KrupaMaxi` decimal(18,2) DEFAULT NULL,
+  `markInword` varchar(255) DEFAULT NULL,
+  `Max` varchar(255) DEFAULT NULL,
+  `Maxi` decimal(18,2) DEFAULT NULL,
+  `mini` decimal(18,2) DEFAULT NULL,
+  `miniForGrace` varchar(255) DEFAULT NULL,
+  `obtain` decimal(18,2) DEFAULT NULL,
+  `obtainKrupa` decimal(18,2) DEFAULT NULL,
+  `obtainSiddhi` decimal(18,2) DEFAULT NULL,
+  `obtainSpecial` decimal(18,2) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `present` tinyint(1) DEFAULT NULL,
+  `remark` varchar(255) DEFAULT NULL,
+  `ReportwithDecimal` smallint DEFAULT NULL,
+  `resultEntryId` int NOT NULL AUTO_INCREMENT,
+  `resultId` int DEFAULT NULL,
+  `SA1` varchar(255) DEFAULT NULL,
+  `SA1MAX` varchar(255) DEFAULT NULL,
+  `SA2` varchar(255) DEFAULT NULL,
+  `SA2MAX` varchar(255) DEFAULT NULL,
+  `SecondMax` varchar(255) DEFAULT NULL,
+  `SecondObtain` decimal(18,2) DEFAULT NULL,
+  `SecondSubGrade` varchar(255) DEFAULT NULL,
+  `SecondSubIndicator` varchar(255) DEFAULT NULL,
+  `showInMarksheet` varchar(255) DEFAULT NULL,
+  `showSubGrade` tinyint(1) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `SiddhiMaxi` decimal(18,2) DEFAULT NULL,
+  `SpecialMaxi` decimal(18,2) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subGrade` varchar(255) DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `subOrder` int DEFAULT NULL,
+  `SubRank` int DEFAULT NULL,
+  `Term1Grade` varchar(255) DEFAULT NULL,
+  `Term1Max` int DEFAULT NULL,
+  `Term1Obtain` decimal(18,2) DEFAULT NULL,
+  `Term1Print` int DEFAULT NULL,
+  `Term2Grade` varchar(255) DEFAULT NULL,
+  `Term2Max` int DEFAULT NULL,
+  `Term2Obtain` decimal(18,2) DEFAULT NULL,
+  `Term2Print` int DEFAULT NULL,
+  `TermMax` decimal(18,2) DEFAULT NULL,
+  `TermTotal` decimal(18,2) DEFAULT NULL,
+  `TermTotalGrade` decimal(18,2) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`resultEntryId`)
+);
+CREATE TABLE `ResultIndicator` (
+  `ActivityId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `finalresultId` int DEFAULT NULL,
+  `FirstIndicator` varchar(255) DEFAULT NULL,
+  `FirstTermGrade` varchar(255) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `ResultIndicatorId` int DEFAULT NULL,
+  `SecondIndicator` varchar(255) DEFAULT NULL,
+  `SecondTermGrade` varchar(255) DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `ResultMerge` (
+  `Result1Id` int DEFAULT NULL,
+  `Result2Id` int DEFAULT NULL,
+  `stdid` int DEFAULT NULL
+);
+CREATE TABLE `ResultSCEFASArange` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ResultSCEOptionalSubjectGrade` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ResultSCESubjectGrade` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ResultSetting` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Include` tinyint(1) DEFAULT NULL,
+  `IsAsPerPrimary` tinyint(1) DEFAULT NULL,
+  `IsAsPerReportwirhSubreport` tinyint(1) DEFAULT NULL,
+  `IsAsPerSCE` tinyint(1) DEFAULT NULL,
+  `IsStdWisePR` tinyint(1) DEFAULT NULL,
+  `KrupaMaxi` decimal(18,2) DEFAULT NULL,
+  `MarksheetReportCategoryId` int DEFAULT NULL,
+  `MarksheetReportId` int DEFAULT NULL,
+  `Maxi` decimal(18,2) DEFAULT NULL,
+  `Mini` decimal(18,2) DEFAULT NULL,
+  `miniForGrace` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `ReportwithDecimal` smallint DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `resultSettingId` int DEFAULT NULL,
+  `ROWId` int NOT NULL,
+  `SHOWGRADE` tinyint(1) DEFAULT NULL,
+  `showInMarksheet` varchar(255) DEFAULT NULL,
+  `SHOWRANKNO` tinyint(1) DEFAULT NULL,
+  `ShowSubGrade` varchar(255) DEFAULT NULL,
+  `SiddhiMaxi` decimal(18,2) DEFAULT NULL,
+  `specialMaxi` decimal(18,2) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `SubGradeString` varchar(255) DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `subOrder` int DEFAULT NULL,
+  PRIMARY KEY (`ROWId`)
+);
+CREATE TABLE `ResultSettingDetail` (
+  `DisplayTitle` varchar(255) DEFAULT NULL,
+  `ExamName1` varchar(100) DEFAULT NULL,
+  `ExamName2` varchar(100) DEFAULT NULL,
+  `ExamName3` varchar(100) DEFAULT NULL,
+  `ExamName4` varchar(100) DEFAULT NULL,
+  `ExamName5` varchar(100) DEFAULT NULL,
+  `ExamName6` varchar(100) DEFAULT NULL,
+  `ExtraSignText` varchar(500) DEFAULT NULL,
+  `GradeStringRemark` varchar(500) DEFAULT NULL,
+  `IsDisplayAttendance` tinyint(1) DEFAULT NULL,
+  `IsDisplayBirthDate` tinyint(1) DEFAULT NULL,
+  `IsDisplayGradeString` tinyint(1) DEFAULT NULL,
+  `IsDisplayHeightWeight` tinyint(1) DEFAULT NULL,
+  `IsDisplayPhoto` tinyint(1) DEFAULT NULL,
+  `IsDisplaySchoolName` tinyint(1) DEFAULT NULL,
+  `IsOnPrePrinted` tinyint(1) DEFAULT NULL,
+  `IsOptionalSubRemark` tinyint(1) DEFAULT NULL,
+  `IsPercentage` tinyint(1) DEFAULT NULL,
+  `IsPercentile` tinyint(1) DEFAULT NULL,
+  `IsResultStatus` tinyint(1) DEFAULT NULL,
+  `IsStudentRemark` tinyint(1) DEFAULT NULL,
+  `IsTermWiseResult` tinyint(1) DEFAULT NULL,
+  `OptionalSubjectRemark` varchar(500) DEFAULT NULL,
+  `Remark1` varchar(500) DEFAULT NULL,
+  `Remark2` varchar(500) DEFAULT NULL,
+  `ReportId` int DEFAULT NULL,
+  `ResultId` int DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `Term1ResultId` int DEFAULT NULL,
+  `Term2ResultId` int DEFAULT NULL,
+  `TotalAsTermTotal` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `RESULTSHEET` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `RESULTSTATASTIC` (
+  `AbsentStudent` varchar(255) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `appearStudent` varchar(255) DEFAULT NULL,
+  `BoardResult` varchar(255) DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExamMonth` int DEFAULT NULL,
+  `ExamYear` varchar(255) DEFAULT NULL,
+  `failStudent` varchar(255) DEFAULT NULL,
+  `GraceStudent` varchar(255) DEFAULT NULL,
+  `NoOfpersonalStudent` varchar(255) DEFAULT NULL,
+  `NoOfRepeator` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PassStudent` varchar(255) DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `ResultAppear` varchar(255) DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `resultStatasticId` int NOT NULL,
+  `ResultTotal` decimal(18,2) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `TotalStudent` decimal(18,2) DEFAULT NULL,
+  PRIMARY KEY (`resultStatasticId`)
+);
+CREATE TABLE `RESULTSTATASTICDETAIL` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AppearStudentInSubject` int DEFAULT NULL,
+  `DEPTID` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `ORGID` int DEFAULT NULL,
+  `PassStudentInSubject` int DEFAULT NULL,
+  `PercentageInSubject` decimal(18,2) DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `resultStatasticDetailId` int DEFAULT NULL,
+  `resultStatasticId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL
+);
+CREATE TABLE `ResultStatisticTemp` (
+  `addUser` int DEFAULT NULL,
+  `AppearedStudent` varchar(255) DEFAULT NULL,
+  `AppearedStuSub` varchar(255) DEFAULT NULL,
+  `DivId` int DEFAULT NULL,
+  `FailStudent` varchar(255) DEFAULT NULL,
+  `GracedStudent` varchar(255) DEFAULT NULL,
+  `PassedStudent` varchar(255) DEFAULT NULL,
+  `PassedStuSub` varchar(255) DEFAULT NULL,
+  `percentage` decimal(18,2) DEFAULT NULL,
+  `ResultId` int DEFAULT NULL,
+  `ResultOnAppeared` varchar(255) DEFAULT NULL,
+  `ReteatorStudent` varchar(255) DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `subid` int DEFAULT NULL,
+  `TotalResult` decimal(18,2) DEFAULT NULL,
+  `TotalStudent` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `resultWeightage` (
+  `deptId` int DEFAULT NULL,
+  `examId` int DEFAULT NULL,
+  `GradeFormula` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `resultweightId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `weightage` int DEFAULT NULL
+);
+CREATE TABLE `Rights` (
+  `Add_Access` int DEFAULT NULL,
+  `Certify_Access` smallint DEFAULT NULL,
+  `Check_Access` smallint DEFAULT NULL,
+  `Delete_Access` smallint DEFAULT NULL,
+  `Edit_Access` smallint DEFAULT NULL,
+  `Export_Access` smallint DEFAULT NULL,
+  `ObjectCode` int DEFAULT NULL,
+  `Print_Access` smallint DEFAULT NULL,
+  `RightsCode` int DEFAULT NULL,
+  `RoleCode` int DEFAULT NULL,
+  `View_Access` smallint DEFAULT NULL
+);
+CREATE TABLE `Roles` (
+  `RoleCode` int NOT NULL AUTO_INCREMENT,
+  `RoleDescription` varchar(500) DEFAULT NULL,
+  PRIMARY KEY (`RoleCode`)
+);
+CREATE TABLE `ScholasticEvaluation` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ScholasticEvaluationGrade` (
+  `adddate` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Grade` varchar(255) DEFAULT NULL,
+  `IndicatorID` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `resultid` int DEFAULT NULL,
+  `scholasticEvaluationId` int NOT NULL,
+  `sid` int DEFAULT NULL,
+  `SubjectID` int DEFAULT NULL,
+  PRIMARY KEY (`scholasticEvaluationId`)
+);
+CREATE TABLE `ScholasticResultIndicator` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `SelfAwarness` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ShiftAllocation` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `SMSConfig` (
+  `EnableSSL` int DEFAULT NULL,
+  `FromMail` varchar(255) DEFAULT NULL,
+  `LoginId` int DEFAULT NULL,
+  `LoginPassword` varchar(255) DEFAULT NULL,
+  `LoginsenderId` int DEFAULT NULL,
+  `Multisingle` int DEFAULT NULL,
+  `PEID` int DEFAULT NULL,
+  `SendPassword` varchar(255) DEFAULT NULL,
+  `SendUserName` varchar(100) DEFAULT NULL,
+  `SMSCreditURL` varchar(255) DEFAULT NULL,
+  `SMSURL` varchar(255) DEFAULT NULL,
+  `smsXMLURL` varchar(255) DEFAULT NULL,
+  `SMTPPort` varchar(255) DEFAULT NULL,
+  `SMTPServer` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `SmsCredit` (
+  `adduser` int DEFAULT NULL,
+  `credit` varchar(255) DEFAULT NULL,
+  `creditdate` datetime DEFAULT NULL
+);
+CREATE TABLE `SmsHistory` (
+  `AddDate` datetime DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `GrNo` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `Message` varchar(500) DEFAULT NULL,
+  `MobileNo` int DEFAULT NULL,
+  `ResultMessage` varchar(500) DEFAULT NULL,
+  `SID` int DEFAULT NULL,
+  `SMSType` varchar(255) DEFAULT NULL,
+  `status` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `SmsResponse` (
+  `ResponseDate` datetime DEFAULT NULL,
+  `ResponseStr` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `SMSTemplate` (
+  `SMSParameter` varchar(255) DEFAULT NULL,
+  `SMSText` varchar(500) DEFAULT NULL,
+  `SMSTypeId` int DEFAULT NULL,
+  `TEMPID` int DEFAULT NULL
+);
+CREATE TABLE `SmsType` (
+  `ID` int DEFAULT NULL,
+  `SmsType` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `sscSubChoice` (
+  `Board10th` varchar(255) DEFAULT NULL,
+  `code1` varchar(255) DEFAULT NULL,
+  `code2` varchar(255) DEFAULT NULL,
+  `code3` varchar(255) DEFAULT NULL,
+  `code4` varchar(255) DEFAULT NULL,
+  `code5` varchar(255) DEFAULT NULL,
+  `code6` varchar(255) DEFAULT NULL,
+  `code7` varchar(255) DEFAULT NULL,
+  `code8` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Group11th` varchar(255) DEFAULT NULL,
+  `HandicapBenifit10th` varchar(255) DEFAULT NULL,
+  `lng1` varchar(255) DEFAULT NULL,
+  `lng2` varchar(255) DEFAULT NULL,
+  `lng3` varchar(255) DEFAULT NULL,
+  `lng4` varchar(255) DEFAULT NULL,
+  `lng5` varchar(255) DEFAULT NULL,
+  `lng6` varchar(255) DEFAULT NULL,
+  `lng7` varchar(255) DEFAULT NULL,
+  `lng8` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PassingMonth10th` varchar(255) DEFAULT NULL,
+  `PassingMonth11th` varchar(255) DEFAULT NULL,
+  `PassingYear10th` varchar(255) DEFAULT NULL,
+  `PassingYear11th` varchar(255) DEFAULT NULL,
+  `Percentile10th` varchar(255) DEFAULT NULL,
+  `Result10th` varchar(255) DEFAULT NULL,
+  `SchoolIndex10th` varchar(255) DEFAULT NULL,
+  `SchoolIndex11th` varchar(255) DEFAULT NULL,
+  `SeatNo10th` varchar(255) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `sub1` varchar(255) DEFAULT NULL,
+  `sub2` varchar(255) DEFAULT NULL,
+  `sub3` varchar(255) DEFAULT NULL,
+  `sub4` varchar(255) DEFAULT NULL,
+  `sub5` varchar(255) DEFAULT NULL,
+  `sub6` varchar(255) DEFAULT NULL,
+  `sub7` varchar(255) DEFAULT NULL,
+  `sub8` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `Standard` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `AvailableStrength` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `Code` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `FEEGROUP` varchar(255) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `miniInternal` varchar(255) DEFAULT NULL,
+  `oldStdId` int DEFAULT NULL,
+  `OpeningDetail` varchar(500) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `ResultDetail` varchar(500) DEFAULT NULL,
+  `SIDDHIPERCENT` varchar(255) DEFAULT NULL,
+  `stdCode` varchar(255) DEFAULT NULL,
+  `stdGrpNo` int DEFAULT NULL,
+  `stdId` int NOT NULL,
+  `stdIndex` int DEFAULT NULL,
+  `stdInWords` int DEFAULT NULL,
+  `stdName` varchar(100) DEFAULT NULL,
+  `stdNo` int DEFAULT NULL,
+  `stdOrder` int DEFAULT NULL,
+  `streamId` int DEFAULT NULL,
+  `VacationDetail` varchar(500) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`stdId`)
+);
+CREATE TABLE `StandardGroup` (
+  `addDate` varchar(50) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `code` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `LngId` int DEFAULT NULL,
+  `oldStdGrpNo` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `stdgrpNo` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `stdTerm` (
+  `deptId` int DEFAULT NULL,
+  `FromDate` int DEFAULT NULL,
+  `SAPR` varchar(255) DEFAULT NULL,
+  `SAUG` varchar(255) DEFAULT NULL,
+  `SDEC` varchar(255) DEFAULT NULL,
+  `SFEB` varchar(255) DEFAULT NULL,
+  `SJAN` varchar(255) DEFAULT NULL,
+  `SJUL` varchar(255) DEFAULT NULL,
+  `SJUN` varchar(255) DEFAULT NULL,
+  `SMAR` varchar(255) DEFAULT NULL,
+  `SMAY` varchar(255) DEFAULT NULL,
+  `SNOV` varchar(255) DEFAULT NULL,
+  `SOCT` varchar(255) DEFAULT NULL,
+  `SSEP` varchar(255) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `stdTermId` int DEFAULT NULL,
+  `TermId` int DEFAULT NULL,
+  `ToDate` int DEFAULT NULL,
+  `wApr` int DEFAULT NULL,
+  `wAug` int DEFAULT NULL,
+  `wDec` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `wFeb` int DEFAULT NULL,
+  `wJan` int DEFAULT NULL,
+  `wJul` int DEFAULT NULL,
+  `wJun` int DEFAULT NULL,
+  `wMar` int DEFAULT NULL,
+  `wMay` int DEFAULT NULL,
+  `wNov` int DEFAULT NULL,
+  `wOct` int DEFAULT NULL,
+  `wSep` int DEFAULT NULL
+);
+CREATE TABLE `Student` (
+  `AcademicId` int DEFAULT NULL,
+  `ACTIVE` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `address1` text DEFAULT NULL,
+  `address2` text DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `AdmissionDate` int DEFAULT NULL,
+  `AdmissionRegNo` int DEFAULT NULL,
+  `AdmissionStandard` int DEFAULT NULL,
+  `admissionyear` text DEFAULT NULL,
+  `APAARID` int DEFAULT NULL,
+  `Area` text DEFAULT NULL,
+  `ascorder` int DEFAULT NULL,
+  `attandance` int DEFAULT NULL,
+  `attandanceOutOf` int DEFAULT NULL,
+  `BankAccountHolder` text DEFAULT NULL,
+  `BatchId` tinyint(1) DEFAULT NULL,
+  `birthdate` int DEFAULT NULL,
+  `birthDateWord` int DEFAULT NULL,
+  `birthDist` text DEFAULT NULL,
+  `birthPlace` text DEFAULT NULL,
+  `birthTaluka` text DEFAULT NULL,
+  `bLeft` tinyint(1) DEFAULT NULL,
+  `bloodgroupId` int DEFAULT NULL,
+  `Bus` text DEFAULT NULL,
+  `BusRoot` text DEFAULT NULL,
+  `BusShift` text DEFAULT NULL,
+  `caste` text DEFAULT NULL,
+  `CastInEng` text DEFAULT NULL,
+  `catagoryId` int DEFAULT NULL,
+  `city` varchar(100) DEFAULT NULL,
+  `Conduct` text DEFAULT NULL,
+  `currentStandardAdmissionDate` int DEFAULT NULL,
+  `CurrentYear` int DEFAULT NULL,
+  `dateofleaving` int DEFAULT NULL,
+  `defectRemark` text DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Dist` varchar(255) DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `earDefect` tinyint(1) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ExamSeatNo` varchar(255) DEFAULT NULL,
+  `exSeatNo` int DEFAULT NULL,
+  `eyeDefect` tinyint(1) DEFAULT NULL,
+  `father` varchar(100) DEFAULT NULL,
+  `fatherAge` varchar(100) DEFAULT NULL,
+  `FatherEng` varchar(100) DEFAULT NULL,
+  `FatherEngorder` int DEFAULT NULL,
+  `FatherMobileNo` varchar(100) DEFAULT NULL,
+  `fatherName` varchar(100) DEFAULT NULL,
+  `fatherOccupationId` varchar(100) DEFAULT NULL,
+  `fatherQualificationId` varchar(100) DEFAULT NULL,
+  `feeCardNo` int DEFAULT NULL,
+  `FormNo` int DEFAULT NULL,
+  `grno` bigint DEFAULT NULL,
+  `GyanSadhana` tinyint(1) DEFAULT NULL,
+  `GyanSetu` tinyint(1) DEFAULT NULL,
+  `handicaptDefect` tinyint(1) DEFAULT NULL,
+  `height` varchar(255) DEFAULT NULL,
+  `hobbyId1` varchar(255) DEFAULT NULL,
+  `hobbyId2` varchar(255) DEFAULT NULL,
+  `hostel` tinyint(1) DEFAULT NULL,
+  `hostelName` varchar(100) DEFAULT NULL,
+  `hostelRoomno` int DEFAULT NULL,
+  `HouseId` int DEFAULT NULL,
+  `inActiveDate` int DEFAULT NULL,
+  `INACTIVEREASON` text DEFAULT NULL,
+  `Income` int DEFAULT NULL,
+  `IsRTE` tinyint(1) DEFAULT NULL,
+  `lastExam` varchar(255) DEFAULT NULL,
+  `lastExamObtainMark` decimal(18,2) DEFAULT NULL,
+  `lastExamPercentage` decimal(18,2) DEFAULT NULL,
+  `lastExamResult` varchar(255) DEFAULT NULL,
+  `lastExamTotalMark` decimal(18,2) DEFAULT NULL,
+  `lastExamYear` int DEFAULT NULL,
+  `LastStandard` varchar(255) DEFAULT NULL,
+  `LCBOOKNO` int DEFAULT NULL,
+  `LCCOPY` varchar(255) DEFAULT NULL,
+  `lcDate` int DEFAULT NULL,
+  `LcNo` int DEFAULT NULL,
+  `lcRemark` text DEFAULT NULL,
+  `leftStandard` int DEFAULT NULL,
+  `leftYear` varchar(255) DEFAULT NULL,
+  `minority` tinyint(1) DEFAULT NULL,
+  `MobileNo` varchar(255) DEFAULT NULL,
+  `ModeOfTransport` int DEFAULT NULL,
+  `mother` varchar(100) DEFAULT NULL,
+  `MotherAddress` varchar(255) DEFAULT NULL,
+  `motherAge` varchar(100) DEFAULT NULL,
+  `MotherEng` varchar(100) DEFAULT NULL,
+  `MotherMobileNo` varchar(100) DEFAULT NULL,
+  `MotherName` varchar(100) DEFAULT NULL,
+  `motherOccupationId` varchar(100) DEFAULT NULL,
+  `motherQualificationId` varchar(100) DEFAULT NULL,
+  `name` varchar(100) DEFAULT NULL,
+  `NameEng` varchar(100) DEFAULT NULL,
+  `Namolakshmi` tinyint(1) DEFAULT NULL,
+  `NamoSaraswati` tinyint(1) DEFAULT NULL,
+  `noOfAttempt` smallint DEFAULT NULL,
+  `officeAddress1` text DEFAULT NULL,
+  `officeAddress2` text DEFAULT NULL,
+  `OfficeArea` varchar(255) DEFAULT NULL,
+  `officeCity` varchar(100) DEFAULT NULL,
+  `officeDist` varchar(255) DEFAULT NULL,
+  `officePhone` varchar(255) DEFAULT NULL,
+  `officepincode` varchar(255) DEFAULT NULL,
+  `oldGrno` int DEFAULT NULL,
+  `oldLcDate` int DEFAULT NULL,
+  `oldLcNo` int DEFAULT NULL,
+  `oldLcstd` varchar(255) DEFAULT NULL,
+  `oldLeavingDate` int DEFAULT NULL,
+  `orderId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `otherDefect` tinyint(1) DEFAULT NULL,
+  `overseaseDefect` tinyint(1) DEFAULT NULL,
+  `PastTotalWorkingDay` decimal(18,2) DEFAULT NULL,
+  `PENNo` int DEFAULT NULL,
+  `phone` varchar(255) DEFAULT NULL,
+  `photoPath` varchar(255) DEFAULT NULL,
+  `PickUpPoint` varchar(255) DEFAULT NULL,
+  `pincode` varchar(255) DEFAULT NULL,
+  `presence` varchar(255) DEFAULT NULL,
+  `previousSchool` varchar(255) DEFAULT NULL,
+  `previousschooltypeId` int DEFAULT NULL,
+  `Progress` varchar(255) DEFAULT NULL,
+  `ReadDate` int DEFAULT NULL,
+  `ReasonOfLeave` text DEFAULT NULL,
+  `relationAge` varchar(255) DEFAULT NULL,
+  `relationAge2` varchar(255) DEFAULT NULL,
+  `relationId` varchar(255) DEFAULT NULL,
+  `relationId2` varchar(255) DEFAULT NULL,
+  `relationName` varchar(100) DEFAULT NULL,
+  `relationName2` varchar(100) DEFAULT NULL,
+  `relationOccupationId` varchar(255) DEFAULT NULL,
+  `relationOccupationId2` varchar(255) DEFAULT NULL,
+  `relationQualificationId` varchar(255) DEFAULT NULL,
+  `relationQualificationId2` varchar(255) DEFAULT NULL,
+  `ReligionId` int DEFAULT NULL,
+  `Remark1` text DEFAULT NULL,
+  `remark2` text DEFAULT NULL,
+  `rollno` int DEFAULT NULL,
+  `Scholarshipcatagoryid` int DEFAULT NULL,
+  `SetROLLNO` int DEFAULT NULL,
+  `sexId` int DEFAULT NULL,
+  `sId` int NOT NULL,
+  `StateName` varchar(100) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `StudentBankAccountNo` int DEFAULT NULL,
+  `StudentBankBranch` varchar(255) DEFAULT NULL,
+  `StudentBankName` varchar(100) DEFAULT NULL,
+  `StudentEmail` varchar(100) DEFAULT NULL,
+  `StudentId` int DEFAULT NULL,
+  `StudentPhoto` longblob DEFAULT NULL,
+  `subcaste` varchar(255) DEFAULT NULL,
+  `SubCastInEng` varchar(255) DEFAULT NULL,
+  `SUID` int DEFAULT NULL,
+  `surname` varchar(100) DEFAULT NULL,
+  `surnameEng` varchar(100) DEFAULT NULL,
+  `surnameEngorder` varchar(255) DEFAULT NULL,
+  `TCActivity` varchar(255) DEFAULT NULL,
+  `tcboardAnnualResult` varchar(255) DEFAULT NULL,
+  `TCExamFailTwice` varchar(255) DEFAULT NULL,
+  `TCFeeConcesion` varchar(255) DEFAULT NULL,
+  `TCissueDate` int DEFAULT NULL,
+  `TCLastExamStatus` varchar(255) DEFAULT NULL,
+  `TCLastExamStd` varchar(255) DEFAULT NULL,
+  `TCLastFee` decimal(18,2) DEFAULT NULL,
+  `TCNCC` varchar(255) DEFAULT NULL,
+  `TCPromotionStd` varchar(255) DEFAULT NULL,
+  `TCRemarks` text DEFAULT NULL,
+  `TCSubject` varchar(255) DEFAULT NULL,
+  `tempGr` tinyint(1) DEFAULT NULL,
+  `ThroatDefect` tinyint(1) DEFAULT NULL,
+  `UID` varchar(255) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `weight` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`sId`)
+);
+CREATE TABLE `studentAchievment` (
+  `AchievmentId` int DEFAULT NULL,
+  `DEPTId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL
+);
+CREATE TABLE `studentAchievmentDetail` (
+  `AchievmentId` int DEFAULT NULL
+);
+CREATE TABLE `StudentActivity` (
+  `ActivityId` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Date` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Details` varchar(500) DEFAULT NULL,
+  `DetailSMS` varchar(500) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `orgid` int DEFAULT NULL,
+  `REMARK` varchar(500) DEFAULT NULL,
+  `StudentId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `studentAdmission` (
+  `AadharCardNo` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `Address1` varchar(500) DEFAULT NULL,
+  `Address2` varchar(500) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AdmissionStatusId` int DEFAULT NULL,
+  `AllSubjectMarks` decimal(18,2) DEFAULT NULL,
+  `Area` varchar(255) DEFAULT NULL,
+  `birthdate` int DEFAULT NULL,
+  `BirthPlace` varchar(255) DEFAULT NULL,
+  `CasteId` varchar(255) DEFAULT NULL,
+  `categoryID` int DEFAULT NULL,
+  `City` varchar(100) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Dist` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Email` varchar(100) DEFAULT NULL,
+  `FAtherMobileNo` int DEFAULT NULL,
+  `fathername` varchar(100) DEFAULT NULL,
+  `FormDate` int DEFAULT NULL,
+  `FormNo` int DEFAULT NULL,
+  `Grade` varchar(255) DEFAULT NULL,
+  `GroupName` varchar(100) DEFAULT NULL,
+  `Id` int NOT NULL,
+  `MeritMarks` decimal(18,2) DEFAULT NULL,
+  `MobileNo` int DEFAULT NULL,
+  `ModeOfTransport` int DEFAULT NULL,
+  `MotherMobileno` int DEFAULT NULL,
+  `MotherName` varchar(100) DEFAULT NULL,
+  `name` varchar(100) DEFAULT NULL,
+  `Old_New` tinyint(1) DEFAULT NULL,
+  `oldGrNo` int DEFAULT NULL,
+  `OptionalSubject` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PercentileRank` varchar(255) DEFAULT NULL,
+  `Phone` varchar(255) DEFAULT NULL,
+  `Pincode` int DEFAULT NULL,
+  `PreviousSchool` varchar(255) DEFAULT NULL,
+  `ReligionId` int DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `SexId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `SubCasteId` varchar(255) DEFAULT NULL,
+  `Surname` varchar(100) DEFAULT NULL,
+  `Taluka` varchar(255) DEFAULT NULL,
+  `UID` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `studentEnquiry` (
+  `AddDate` int DEFAULT NULL,
+  `Address` varchar(500) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Area` varchar(255) DEFAULT NULL,
+  `Birthdate` int DEFAULT NULL,
+  `City` varchar(100) DEFAULT NULL,
+  `CounselorName` varchar(100) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `District` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Email` varchar(100) DEFAULT NULL,
+  `EnquiryDate` int DEFAULT NULL,
+  `EnquiryNo` int DEFAULT NULL,
+  `Fathername` varchar(100) DEFAULT NULL,
+  `FatherNameEng` varchar(100) DEFAULT NULL,
+  `FollowUpDate` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `MobileNo` int DEFAULT NULL,
+  `Mothername` varchar(100) DEFAULT NULL,
+  `MotherNameEng` varchar(100) DEFAULT NULL,
+  `name` varchar(100) DEFAULT NULL,
+  `NameEng` varchar(100) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PreviousSchool` varchar(255) DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `SexId` int DEFAULT NULL,
+  `StatusId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `Surname` varchar(100) DEFAULT NULL,
+  `SurnameEng` varchar(100) DEFAULT NULL,
+  `Taluka` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `StudentImage` (
+  `SID` int DEFAULT NULL,
+  `StudentPhoto` longblob DEFAULT NULL
+);
+CREATE TABLE `StudentOtherDetails` (
+  `AbhaNo` int DEFAULT NULL,
+  `ADHARCARDNO` varchar(255) DEFAULT NULL,
+  `IFSCCode` int DEFAULT NULL,
+  `IsScholarshipEligible` tinyint(1) DEFAULT NULL,
+  `RTEAppNo` int DEFAULT NULL,
+  `RTEBankName` varchar(100) DEFAULT NULL,
+  `Sid` int DEFAULT NULL,
+  `StickyNotes` varchar(500) DEFAULT NULL
+);
+CREATE TABLE `StudentPeltanex` (
+  `CastePeltanex` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `fatherPeltanex` varchar(100) DEFAULT NULL,
+  `MotherPeltanex` varchar(100) DEFAULT NULL,
+  `NamePeltanex` varchar(100) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `SubCastePeltanex` varchar(255) DEFAULT NULL,
+  `surnamePeltanex` varchar(100) DEFAULT NULL
+);
+CREATE TABLE `StudentPortalTemp` (
+  `Number` varchar(255) DEFAULT NULL,
+  `StudentId` int DEFAULT NULL
+);
+CREATE TABLE `StudentSelfAwarness` (
+  `cDesc` varchar(500) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `id` int NOT NULL,
+  `lngId` int DEFAULT NULL,
+  `ORGID` int DEFAULT NULL,
+  `SelfAwarenessId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
+);
+CREATE TABLE `StudentTCDetail` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `studentTemp` (
+  `addUser` int DEFAULT NULL,
+  `AveragePresence` varchar(255) DEFAULT NULL,
+  `feeAmount` decimal(18,2) DEFAULT NULL,
+  `feeDetail` varchar(500) DEFAULT NULL,
+  `prApr` varchar(255) DEFAULT NULL,
+  `prAprWorking` varchar(255) DEFAULT NULL,
+  `prAug` varchar(255) DEFAULT NULL,
+  `prAugWorking` varchar(255) DEFAULT NULL,
+  `prDeC` varchar(255) DEFAULT NULL,
+  `prDeCWorking` varchar(255) DEFAULT NULL,
+  `prFeb` varchar(255) DEFAULT NULL,
+  `prFebWorking` varchar(255) DEFAULT NULL,
+  `prJan` varchar(255) DEFAULT NULL,
+  `prJanWorking` varchar(255) DEFAULT NULL,
+  `prJul` varchar(255) DEFAULT NULL,
+  `prJulWorking` varchar(255) DEFAULT NULL,
+  `prJun` varchar(255) DEFAULT NULL,
+  `prJunWorking` varchar(255) DEFAULT NULL,
+  `prMar` varchar(255) DEFAULT NULL,
+  `prMarWorking` varchar(255) DEFAULT NULL,
+  `prMay` varchar(255) DEFAULT NULL,
+  `prMayWorking` varchar(255) DEFAULT NULL,
+  `prNov` varchar(255) DEFAULT NULL,
+  `prNovWorking` varchar(255) DEFAULT NULL,
+  `prOct` varchar(255) DEFAULT NULL,
+  `prOctWorking` varchar(255) DEFAULT NULL,
+  `prSep` varchar(255) DEFAULT NULL,
+  `prSepWorking` varchar(255) DEFAULT NULL,
+  `rankNo` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `studentPhoto` longblob DEFAULT NULL
+);
+CREATE TABLE `studentTerm` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DivId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `imonth` int DEFAULT NULL,
+  `rowid` int NOT NULL,
+  `ShiftId` int DEFAULT NULL,
+  `Sid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `WorkingDay` int DEFAULT NULL,
+  PRIMARY KEY (`rowid`)
+);
+CREATE TABLE `subChoice` (
+  `choice` tinyint(1) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subChoiceId` int NOT NULL,
+  `subId` int DEFAULT NULL,
+  PRIMARY KEY (`subChoiceId`)
+);
+CREATE TABLE `subSetting` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `compulsory` tinyint(1) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `MARKSHEETORDER` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Practical_sub` tinyint(1) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `subOrder` int DEFAULT NULL,
+  `subSettingId` int NOT NULL,
+  PRIMARY KEY (`subSettingId`)
+);
+CREATE TABLE `SysPara` (
+  `AbsentResultStatus` varchar(255) DEFAULT NULL,
+  `autoInternalMark` decimal(18,2) DEFAULT NULL,
+  `AutoMaxiMarkInResultSetting` varchar(255) DEFAULT NULL,
+  `BiomatricsDBName` varchar(255) DEFAULT NULL,
+  `BirthPrePrinted` varchar(255) DEFAULT NULL,
+  `BonafiedPrePrinted` varchar(255) DEFAULT NULL,
+  `CastePrePrinted` varchar(255) DEFAULT NULL,
+  `changeYear` int DEFAULT NULL,
+  `CharacterPrePrinted` varchar(255) DEFAULT NULL,
+  `DefualtYear` varchar(255) DEFAULT NULL,
+  `displayOptionalSubject` varchar(255) DEFAULT NULL,
+  `EncryptLicenseNo` int DEFAULT NULL,
+  `examAsPerExamSeatNo` int DEFAULT NULL,
+  `examlocking` varchar(255) DEFAULT NULL,
+  `examOrderBy` varchar(255) DEFAULT NULL,
+  `ExamTimeTable` decimal(18,2) DEFAULT NULL,
+  `FeeBankinEng` int DEFAULT NULL,
+  `FeeDiscount` int DEFAULT NULL,
+  `FeeReceiptHeadwithDetail` varchar(255) DEFAULT NULL,
+  `generateFeeOnGrEntry` decimal(18,2) DEFAULT NULL,
+  `IsFeeGST` int DEFAULT NULL,
+  `IsLocalReportPath` int DEFAULT NULL,
+  `LcPrePrinted` varchar(255) DEFAULT NULL,
+  `LeftStudentRollNoSet0` varchar(255) DEFAULT NULL,
+  `LicenseNo` int DEFAULT NULL,
+  `manualResultEntry` varchar(255) DEFAULT NULL,
+  `MarkinDecimal` varchar(255) DEFAULT NULL,
+  `marksheetPrePrinted` varchar(255) DEFAULT NULL,
+  `MaxSid` int DEFAULT NULL,
+  `moveSiddhiRankLast` varchar(255) DEFAULT NULL,
+  `NetWorkServre` varchar(255) DEFAULT NULL,
+  `NewYrFlg` tinyint(1) DEFAULT NULL,
+  `NoofNode` int DEFAULT NULL,
+  `OrgGrpId` int DEFAULT NULL,
+  `PaymentVoucherOpen` varchar(255) DEFAULT NULL,
+  `RemoveFailPercentage` decimal(18,2) DEFAULT NULL,
+  `RemoveSiddhiKrupaMarksOfFailStudent` varchar(255) DEFAULT NULL,
+  `removeSiddhiRank` varchar(255) DEFAULT NULL,
+  `removeSpecialRank` varchar(255) DEFAULT NULL,
+  `ScienceExam` int DEFAULT NULL,
+  `showHeighestMark` decimal(18,2) DEFAULT NULL,
+  `showPassInNoOfSub` varchar(255) DEFAULT NULL,
+  `showSpecialMark` decimal(18,2) DEFAULT NULL,
+  `subGradeInWord` varchar(255) DEFAULT NULL,
+  `TravelPassPrePrinted` varchar(255) DEFAULT NULL,
+  `TrialPrePrinted` varchar(255) DEFAULT NULL,
+  `VersionName` varchar(100) DEFAULT NULL,
+  `VersionNo` varchar(255) DEFAULT NULL,
+  `VIEWSTUDENT` int DEFAULT NULL,
+  `WebLicence` int DEFAULT NULL
+);
+CREATE TABLE `TaskMaster` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AssignedTo` varchar(255) DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `iCompleted` tinyint(1) DEFAULT NULL,
+  `iDate` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `MobileNo` int DEFAULT NULL,
+  `Remark1` varchar(500) DEFAULT NULL,
+  `Remark2` varchar(500) DEFAULT NULL,
+  `TaskId` int DEFAULT NULL
+);
+CREATE TABLE `tblTran` (
+  `accYear` varchar(255) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `amountInWords` varchar(255) DEFAULT NULL,
+  `Bank_Name` varchar(100) DEFAULT NULL,
+  `Bank_Tran` varchar(255) DEFAULT NULL,
+  `Bill_No` int DEFAULT NULL,
+  `Cheque_No` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `ImportFlg` int DEFAULT NULL,
+  `Narration` varchar(500) DEFAULT NULL,
+  `OldYear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `PROFITANDLOSS` smallint DEFAULT NULL,
+  `RepeatLedger` varchar(255) DEFAULT NULL,
+  `T_No` int NOT NULL,
+  `tDate` int DEFAULT NULL,
+  `Transaction_Type` varchar(255) DEFAULT NULL,
+  `V_No` int DEFAULT NULL,
+  `V_Type` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`T_No`)
+);
+CREATE TABLE `tblTran_Detail` (
+  `accYear` varchar(255) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `L_No` int DEFAULT NULL,
+  `OldYear` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `Sr_No` int DEFAULT NULL,
+  `T_No` int DEFAULT NULL,
+  `Td_No` int DEFAULT NULL,
+  `tDate` int DEFAULT NULL,
+  `To_By` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tblTranDetail` (
+  `DEPTId` int DEFAULT NULL
+);
+CREATE TABLE `TBook` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `cramount` decimal(18,2) DEFAULT NULL,
+  `crparticular` varchar(255) DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `dramount` decimal(18,2) DEFAULT NULL,
+  `drparticular` varchar(255) DEFAULT NULL,
+  `orgid` int DEFAULT NULL
+);
+CREATE TABLE `tDivision` (
+  `ClassID` int DEFAULT NULL,
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `temp` (
+  `AgeGrp` varchar(255) DEFAULT NULL,
+  `cntStud` varchar(255) DEFAULT NULL,
+  `DeptId` int DEFAULT NULL,
+  `divid` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `sexid` int DEFAULT NULL,
+  `StdId` int DEFAULT NULL
+);
+CREATE TABLE `tempBalanceSheet` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `tempDeadStock` (
+  `addUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `inwardStock` varchar(255) DEFAULT NULL,
+  `inwardValue` varchar(255) DEFAULT NULL,
+  `itemName` varchar(255) DEFAULT NULL,
+  `netStock` varchar(255) DEFAULT NULL,
+  `netValue` varchar(255) DEFAULT NULL,
+  `OpenigValue` varchar(255) DEFAULT NULL,
+  `OpeningStock` varchar(255) DEFAULT NULL,
+  `opInwardStock` varchar(255) DEFAULT NULL,
+  `opInwardValue` varchar(255) DEFAULT NULL,
+  `orderNo` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `outwardStock` varchar(255) DEFAULT NULL,
+  `outwardValue` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempFeeChoice` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `tempfeeChoiceDetail` (
+  `sId` int DEFAULT NULL,
+  `feeSettingId` int DEFAULT NULL,
+  `Choice` tinyint(1) DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `Exemption` decimal(18,2) DEFAULT NULL,
+  `Paid` decimal(18,2) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `Pending` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `tempFeeReceipt` (
+  `addUser` int DEFAULT NULL,
+  `feeAmount` decimal(18,2) DEFAULT NULL,
+  `feeDetail` varchar(255) DEFAULT NULL,
+  `ReDate` int DEFAULT NULL,
+  `ReNo` int DEFAULT NULL,
+  `tempFeeChoiceId` int DEFAULT NULL,
+  `tempFeeReceiptId` int DEFAULT NULL
+);
+CREATE TABLE `tempFeeSummary` (
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `DivId` int DEFAULT NULL,
+  `FeeId` int DEFAULT NULL,
+  `FeeStatus` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempFeeVasul` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `TempInventoryLocation` (
+  `Location` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempLeave` (
+  `AddUser` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `leaveId` int DEFAULT NULL,
+  `RemainLeave` varchar(255) DEFAULT NULL,
+  `TotalLeave` decimal(18,2) DEFAULT NULL,
+  `UsedLeave` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempLedger` (
+  `addUser` int DEFAULT NULL,
+  `closingBalance` decimal(18,2) DEFAULT NULL,
+  `ClosingCredit` varchar(255) DEFAULT NULL,
+  `ClosingDebit` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `groupId` int DEFAULT NULL,
+  `LedgerId` int DEFAULT NULL,
+  `LedgerName` varchar(100) DEFAULT NULL,
+  `opening` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `TranCredit` varchar(255) DEFAULT NULL,
+  `TranDebit` varchar(255) DEFAULT NULL,
+  `type` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempLedgerBook` (
+  `addUser` int DEFAULT NULL,
+  `chequeNo` varchar(255) DEFAULT NULL,
+  `ClosingCredit` varchar(255) DEFAULT NULL,
+  `ClosingDebit` varchar(255) DEFAULT NULL,
+  `CurrentCredit` varchar(255) DEFAULT NULL,
+  `CurrentDebit` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `ledgerDate` varchar(255) DEFAULT NULL,
+  `ledgerId` int DEFAULT NULL,
+  `Narration` varchar(500) DEFAULT NULL,
+  `openingCredit` varchar(255) DEFAULT NULL,
+  `openingDebit` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `particular` varchar(255) DEFAULT NULL,
+  `toBy` varchar(255) DEFAULT NULL,
+  `TranCredit` varchar(255) DEFAULT NULL,
+  `TranDebit` varchar(255) DEFAULT NULL,
+  `vNo` varchar(255) DEFAULT NULL,
+  `vType` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `tempmarkentry` (
+  `ChapterRemark` varchar(255) DEFAULT NULL,
+  `combineOMR` smallint DEFAULT NULL,
+  `ExamDate` int DEFAULT NULL,
+  `ExamId` int DEFAULT NULL,
+  `ExamTypeId` varchar(255) DEFAULT NULL,
+  `HighestMark` decimal(18,2) DEFAULT NULL,
+  `Maximark` decimal(18,2) DEFAULT NULL,
+  `obtain` decimal(18,2) DEFAULT NULL,
+  `Per` int DEFAULT NULL,
+  `PR` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `SubId` int DEFAULT NULL
+);
+CREATE TABLE `tempMonthlyFee` (
+  `deptId` int DEFAULT NULL,
+  `FeeStructureId` int DEFAULT NULL
+);
+CREATE TABLE `tempNonGrantedPaybill` (
+  `CurrentMonthCL` int DEFAULT NULL,
+  `ElementName` varchar(100) DEFAULT NULL,
+  `ElementValue` varchar(255) DEFAULT NULL,
+  `EmpId` int DEFAULT NULL,
+  `Imonth` varchar(255) DEFAULT NULL,
+  `Iyear` int DEFAULT NULL,
+  `PayType` int DEFAULT NULL,
+  `PresentDays` int DEFAULT NULL,
+  `RemainCL` varchar(255) DEFAULT NULL,
+  `TotalCL` decimal(18,2) DEFAULT NULL,
+  `UsedCL` varchar(255) DEFAULT NULL,
+  `WorkingDays` int DEFAULT NULL
+);
+CREATE TABLE `tempPatrak10` (
+  `addUser` int DEFAULT NULL,
+  `DeptId` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `Orgid` int DEFAULT NULL
+);
+CREATE TABLE `tempPatrak5` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `tempPatrak6` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `tempPaybillReconcilation` (
+  `addUser` int DEFAULT NULL,
+  `idCPF` varchar(255) DEFAULT NULL,
+  `idCreSoc` varchar(255) DEFAULT NULL,
+  `idGPF` varchar(255) DEFAULT NULL,
+  `idITax` decimal(18,2) DEFAULT NULL,
+  `idLic` varchar(255) DEFAULT NULL,
+  `idPTax` decimal(18,2) DEFAULT NULL,
+  `idTotalDeduction` decimal(18,2) DEFAULT NULL,
+  `ieArrea` varchar(255) DEFAULT NULL,
+  `ieBasic` varchar(255) DEFAULT NULL,
+  `ieCLA` varchar(255) DEFAULT NULL,
+  `ieDa` varchar(255) DEFAULT NULL,
+  `ieDPay` decimal(18,2) DEFAULT NULL,
+  `ieHRA` varchar(255) DEFAULT NULL,
+  `ieHSAll` varchar(255) DEFAULT NULL,
+  `ieMedAll` varchar(255) DEFAULT NULL,
+  `ieOther1` varchar(255) DEFAULT NULL,
+  `ieTotalEarning` decimal(18,2) DEFAULT NULL,
+  `iLastMonth` varchar(255) DEFAULT NULL,
+  `iLastYear` int DEFAULT NULL,
+  `IMONTH` varchar(255) DEFAULT NULL,
+  `iNetPay` decimal(18,2) DEFAULT NULL,
+  `iPermanent` varchar(255) DEFAULT NULL,
+  `iStatus` varchar(255) DEFAULT NULL,
+  `IYEAR` int DEFAULT NULL,
+  `kEmpId` int DEFAULT NULL,
+  `rid` int DEFAULT NULL
+);
+CREATE TABLE `tempPresence` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `TempResultConsolidate` (
+  `ExamName` varchar(255) DEFAULT NULL,
+  `FinalResultId` int DEFAULT NULL,
+  `MarksOrder` int DEFAULT NULL,
+  `Obtain` decimal(18,2) DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `Sid` int DEFAULT NULL,
+  `SubId` int DEFAULT NULL
+);
+CREATE TABLE `TempSalaryChange` (
+  `addUser` int DEFAULT NULL,
+  `dBasic` varchar(255) DEFAULT NULL,
+  `dCla` varchar(255) DEFAULT NULL,
+  `dDa` varchar(255) DEFAULT NULL,
+  `dHra` varchar(255) DEFAULT NULL,
+  `dOther` varchar(255) DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `iBasic` varchar(255) DEFAULT NULL,
+  `iCla` varchar(255) DEFAULT NULL,
+  `iDa` varchar(255) DEFAULT NULL,
+  `iHra` varchar(255) DEFAULT NULL,
+  `iOther` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `TEMPSTRENGH` (
+  `addUser` int DEFAULT NULL,
+  `baxiFemale` varchar(255) DEFAULT NULL,
+  `baxiMale` varchar(255) DEFAULT NULL,
+  `BaxiTotal` decimal(18,2) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `iMonth` varchar(255) DEFAULT NULL,
+  `iYear` int DEFAULT NULL,
+  `NoOfDiv` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `otherFemale` varchar(255) DEFAULT NULL,
+  `otherMale` varchar(255) DEFAULT NULL,
+  `OtherTotal` decimal(18,2) DEFAULT NULL,
+  `scFemale` varchar(255) DEFAULT NULL,
+  `scMale` varchar(255) DEFAULT NULL,
+  `scTotal` decimal(18,2) DEFAULT NULL,
+  `stdGrpNo` int DEFAULT NULL,
+  `stFemale` varchar(255) DEFAULT NULL,
+  `stMale` varchar(255) DEFAULT NULL,
+  `stTotal` decimal(18,2) DEFAULT NULL,
+  `toalLast` varchar(255) DEFAULT NULL,
+  `totalFemale` decimal(18,2) DEFAULT NULL,
+  `totalLastFemale` decimal(18,2) DEFAULT NULL,
+  `totalLastMale` decimal(18,2) DEFAULT NULL,
+  `totalLeft` decimal(18,2) DEFAULT NULL,
+  `totalLeftFemale` decimal(18,2) DEFAULT NULL,
+  `totalLeftMale` decimal(18,2) DEFAULT NULL,
+  `totalMale` decimal(18,2) DEFAULT NULL,
+  `totalNet` decimal(18,2) DEFAULT NULL,
+  `totalNetFemale` decimal(18,2) DEFAULT NULL,
+  `totalNetMale` decimal(18,2) DEFAULT NULL,
+  `totalNew` decimal(18,2) DEFAULT NULL,
+  `totalNewFemale` decimal(18,2) DEFAULT NULL,
+  `totalNewMale` decimal(18,2) DEFAULT NULL,
+  `totalStudent` decimal(18,2) DEFAULT NULL
+);
+CREATE TABLE `tempStrength` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `tempStudentStrength` (
+  `AdminCancel` varchar(255) DEFAULT NULL,
+  `AdminGiven` varchar(255) DEFAULT NULL,
+  `AvailableStrength` varchar(255) DEFAULT NULL,
+  `Class` varchar(255) DEFAULT NULL,
+  `CurrentStrength` varchar(255) DEFAULT NULL,
+  `StdId` int DEFAULT NULL,
+  `TotalLastYear` int DEFAULT NULL
+);
+CREATE TABLE `tempTrialBalance` (
+  `addUser` int DEFAULT NULL,
+  `closingBalance` decimal(18,2) DEFAULT NULL,
+  `ClosingCredit` varchar(255) DEFAULT NULL,
+  `ClosingDebit` varchar(255) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `groupId` int DEFAULT NULL,
+  `GroupName` varchar(255) DEFAULT NULL,
+  `LedgerId` int DEFAULT NULL,
+  `LedgerName` varchar(255) DEFAULT NULL,
+  `MainGroupName` varchar(255) DEFAULT NULL,
+  `opening` varchar(255) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `TranCredit` varchar(255) DEFAULT NULL,
+  `TranDebit` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `TmpLeniFeeSummary` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `Tran` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `TravelPass` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `TravelPassdate` int DEFAULT NULL,
+  `TravelPassId` int NOT NULL,
+  `TravelPassNo` int DEFAULT NULL,
+  `VILLAGENAME` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`TravelPassId`)
+);
+CREATE TABLE `TrusteeDonation` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `donationAmount` decimal(18,2) DEFAULT NULL,
+  `donationDate` int DEFAULT NULL,
+  `donationId` int NOT NULL,
+  `donationNo` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `Remark` varchar(500) DEFAULT NULL,
+  `trusteeId` int DEFAULT NULL,
+  `trustId` int DEFAULT NULL,
+  PRIMARY KEY (`donationId`)
+);
+CREATE TABLE `TrusteeMaster` (
+  `AddDate` int DEFAULT NULL,
+  `Address1` varchar(500) DEFAULT NULL,
+  `Address2` varchar(500) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `iActive` tinyint(1) DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `JoiningDate` int DEFAULT NULL,
+  `kDesignationId` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `mobileNo` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `Phone` varchar(255) DEFAULT NULL,
+  `TOTALDonation` decimal(18,2) DEFAULT NULL,
+  `TrusteeId` int NOT NULL,
+  `TrustId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`TrusteeId`)
+);
+CREATE TABLE `TrustMaster` (
+  `LngId` int DEFAULT NULL,
+  `TrustId` int DEFAULT NULL,
+  `TrustName` varchar(255) DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+);
+CREATE TABLE `ttDivisionwiseWorkLoad` (
+  `addDate` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `DivisionwiseWorkloadId` int NOT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `noOfLecture` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  PRIMARY KEY (`DivisionwiseWorkloadId`)
+);
+CREATE TABLE `tTeacherWorkLoad` (
+  `DivId` int DEFAULT NULL,
+  `EmpId` int DEFAULT NULL,
+  `SubId` int DEFAULT NULL,
+  `TimeTableCode` int DEFAULT NULL
+);
+CREATE TABLE `ttExcelExportLog` (
+  `DatabaseName` varchar(255) DEFAULT NULL,
+  `DeptId` int DEFAULT NULL,
+  `ExportDate` varchar(50) DEFAULT NULL,
+  `ExportScreenName` varchar(255) DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `UserCode` int DEFAULT NULL
+);
+CREATE TABLE `ttSchoolTimeTablePrint` (
+  `Id` int DEFAULT NULL
+);
+CREATE TABLE `ttTeacherwiseWorkLoad` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `NOOFLECTURE` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL,
+  `teacherwiseWorkloadId` int NOT NULL,
+  PRIMARY KEY (`teacherwiseWorkloadId`)
+);
+CREATE TABLE `tttempData` (
+  `Col1` bigint DEFAULT NULL,
+  `Col2` decimal(18,2) DEFAULT NULL,
+  `Col3` varchar(255) DEFAULT NULL,
+  `Col4` bigint DEFAULT NULL,
+  `Col5` bigint DEFAULT NULL,
+  `Col6` bigint DEFAULT NULL,
+  `Col7` bigint DEFAULT NULL
+);
+CREATE TABLE `ttTimeTable` (
+  `DayName` varchar(100) DEFAULT NULL,
+  `dayno` bigint DEFAULT NULL,
+  `dayOrder` bigint DEFAULT NULL,
+  `deptId` bigint DEFAULT NULL,
+  `divId` bigint DEFAULT NULL,
+  `empId` bigint DEFAULT NULL,
+  `lockColour` varchar(255) DEFAULT NULL,
+  `lockno` bigint DEFAULT NULL,
+  `orgId` bigint DEFAULT NULL,
+  `stdId` bigint DEFAULT NULL,
+  `subId` bigint DEFAULT NULL,
+  `TimeTableCode` bigint DEFAULT NULL,
+  `ttid` bigint NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`ttid`)
+);
+CREATE TABLE `ttTimetablePrint` (
+  `ADDUSER` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `EmpId` int DEFAULT NULL,
+  `Fri` varchar(255) DEFAULT NULL,
+  `mon` varchar(255) DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `periodNo` int DEFAULT NULL,
+  `Sat` varchar(255) DEFAULT NULL,
+  `stdid` int DEFAULT NULL,
+  `Thi` varchar(255) DEFAULT NULL,
+  `Thu` varchar(255) DEFAULT NULL,
+  `Tue` varchar(255) DEFAULT NULL,
+  `Wed` varchar(255) DEFAULT NULL,
+  `wen` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `ttUserLog` (
+  `Action` varchar(255) DEFAULT NULL,
+  `DatabaseName` varchar(100) DEFAULT NULL,
+  `Date` datetime DEFAULT NULL,
+  `DeptId` int DEFAULT NULL,
+  `id` int DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `RecordNo` varchar(255) DEFAULT NULL,
+  `ScreenName` varchar(100) DEFAULT NULL,
+  `TableName` varchar(100) DEFAULT NULL,
+  `UserCode` int DEFAULT NULL
+);
+CREATE TABLE `UserMapping` (
+  `deptid` int DEFAULT NULL,
+  `Id` int NOT NULL,
+  `orgid` int DEFAULT NULL,
+  `UserId` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
+);
+CREATE TABLE `Users` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `DEPTID` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `isActive` tinyint(1) DEFAULT NULL,
+  `ORGID` int DEFAULT NULL,
+  `Password` varchar(255) DEFAULT NULL,
+  `RoleCode` int DEFAULT NULL,
+  `UpdateFlg` tinyint(1) DEFAULT NULL,
+  `UserCode` int NOT NULL,
+  `UserName` varchar(100) DEFAULT NULL,
+  PRIMARY KEY (`UserCode`)
+);
+CREATE TABLE `versionconfiguration` (
+  `categorycode` int DEFAULT NULL,
+  `choice` tinyint(1) DEFAULT NULL,
+  `menuname` varchar(255) DEFAULT NULL,
+  `ObjectCategory` varchar(255) DEFAULT NULL
+);
+CREATE TABLE `VisitorEntry` (
+  `VisitDate` varchar(50) DEFAULT NULL
+);
+CREATE TABLE `WorkingDays` (
+  `DEPTID` int DEFAULT NULL,
+  `iYear` int DEFAULT NULL,
+  `ORGID` int DEFAULT NULL
+);
+
+USE PayTime;
+CREATE TABLE EmpMaster (
+  EmpCode int DEFAULT NULL,
+  SourceId int DEFAULT NULL,
+  DeptCode int DEFAULT NULL,
+  SourceTypeId int DEFAULT NULL
+);
+CREATE TABLE AllDataSub (
+  EmpCode int DEFAULT NULL,
+  Attn_Dt datetime DEFAULT NULL
+);

@@ -40,14 +40,13 @@ namespace CommunicationDll2
         /// <returns></returns>
         public TallyDepResponse DepositImport(string XMLDepInput)
         {
-            // The request goes to this same machine by its name, so the accounting package must be
-            // listening locally.
-            SystemName1 = System.Environment.MachineName.ToString();
+            // The request goes to the host and port the settings name (TallyHost, TallyPort).
+            SystemName1 = MySettings.Default.TallyHost;
 
       
             // Create XML Document For Submission of Request to Server
             ServerXMLHTTP50 oXMLHTTP = new ServerXMLHTTP50Class();
-            string Port = "9000"; // Port on Which Tally is Configured to accept the Request
+            string Port = MySettings.Default.TallyPort; // Port on Which Tally is Configured to accept the Request
             // The third argument false makes the request synchronous: send blocks until the reply
             // arrives, which lets responseText be read straight after.
             oXMLHTTP.open("POST", "http://" + Strings.Trim(SystemName1) + ":" + Strings.Trim(Port), false, Missing.Value, Missing.Value);
@@ -106,18 +105,18 @@ namespace CommunicationDll2
             // On Error return a TallyResponse with the Response set to Null
             TallyResponse TR = new TallyResponse();
             TR.ifTallyNotOpenened = "";
-            SystemName1 = System.Environment.MachineName.ToString();
+            SystemName1 = MySettings.Default.TallyHost;
 
 
             ServerXMLHTTP50 oXMLHTTP;
             String strResponseStr = "";
-            String Placeholder = "9000";
+            String Placeholder = MySettings.Default.TallyPort;
             oXMLHTTP = new ServerXMLHTTP50Class();
             String strErrorResponce = "";
 
             try
             {
-                // Same local host and port as DepositImport, synchronous.
+                // Same host and port as DepositImport, synchronous.
                 oXMLHTTP.open("POST", "http://" + Strings.Trim(SystemName1) + ":" + Strings.Trim(Placeholder), false, Missing.Value, Missing.Value);
                 oXMLHTTP.send(XmlInput);
             }

@@ -26,6 +26,24 @@ namespace CommunicationDll2.My
                 return defaultInstance;
             }
         }
+
+        [ApplicationScopedSetting(), DebuggerNonUserCode(), DefaultSettingValue("127.0.0.1")]
+        public string TallyHost
+        {
+            get
+            {
+                return (string)this["TallyHost"];
+            }
+        }
+
+        [ApplicationScopedSetting(), DebuggerNonUserCode(), DefaultSettingValue("9000")]
+        public string TallyPort
+        {
+            get
+            {
+                return (string)this["TallyPort"];
+            }
+        }
     }
 }
 

@@ -1,0 +1,354 @@
+-- Stored procedures and the function the program calls, in MariaDB 10.11 SQL (sql_mode=MSSQL).
+-- Loaded after 01_schema.sql. Each procedure is written from what its caller passes and reads back;
+-- the SQL Server stand-in calls them with the caller's named parameters (@rX -> rX or p_rX).
+-- A procedure's last SELECT is the result set the caller reads (Tables[0]).
+
+USE `Vidyalaya2026-2027`;
+
+DELIMITER $$
+
+-- 20261214 -> '14/12/2026'; 0 or a value that is no date -> ''.
+DROP FUNCTION IF EXISTS fGetDateFromNumber $$
+CREATE FUNCTION fGetDateFromNumber(p_num BIGINT) RETURNS VARCHAR(10) DETERMINISTIC
+BEGIN
+    IF p_num IS NULL THEN
+        RETURN NULL;
+    END IF;
+    IF p_num < 10000101 OR p_num > 99991231 THEN
+        RETURN '';
+    END IF;
+    RETURN CONCAT(LPAD(p_num MOD 100, 2, '0'), '/', LPAD(p_num DIV 100 MOD 100, 2, '0'), '/', p_num DIV 10000);
+END $$
+
+-- A grade string of a result setting: 'OM >= 90,A1;OM >= 75,A2;...;C' -> the grade of the first
+-- step whose floor the mark reaches; an item without 'OM >= ' is the grade below every step.
+DROP FUNCTION IF EXISTS fGradeFromString $$
+CREATE FUNCTION fGradeFromString(p_grades VARCHAR(1000), p_mark DECIMAL(18,2)) RETURNS VARCHAR(255) DETERMINISTIC
+BEGIN
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_n INT;
+    DECLARE v_item VARCHAR(255);
+    DECLARE v_last VARCHAR(255);
+    IF p_grades IS NULL OR TRIM(p_grades) = '' THEN
+        RETURN '';
+    END IF;
+    SET v_n = LENGTH(p_grades) - LENGTH(REPLACE(p_grades, ';', '')) + 1;
+    SET v_last = TRIM(SUBSTRING_INDEX(p_grades, ';', -1));
+    WHILE v_i <= v_n DO
+        SET v_item = TRIM(SUBSTRING_INDEX(SUBSTRING_INDEX(p_grades, ';', v_i), ';', -1));
+        IF LOCATE('OM >= ', v_item) > 0 AND LOCATE(',', v_item) > 0 THEN
+            IF p_mark >= CAST(TRIM(SUBSTRING(v_item, LOCATE('OM >= ', v_item) + 6,
+                    LOCATE(',', v_item) - LOCATE('OM >= ', v_item) - 6)) AS DECIMAL(18,2)) THEN
+                RETURN TRIM(SUBSTRING(v_item, LOCATE(',', v_item) + 1));
+            END IF;
+        ELSE
+            RETURN v_last;
+        END IF;
+        SET v_i = v_i + 1;
+    END WHILE;
+    RETURN TRIM(SUBSTRING(v_item, LOCATE(',', v_item) + 1));
+END $$
+
+DELIMITER ;
+
+DELIMITER $$
+
+-- FeeReceipt (add mode): the receipt, its lines from @rXMl (<Table><FeeReceiptDetail FeeChoiceId='..'
+-- FeeAmount='..'/></Table>), the penalty added to its fee choice, the student's paid amounts
+-- recomputed from all receipt lines. Returns the new FeeReceiptId, or -101 when the receipt number
+-- is taken in the receipt book (feeStructureId). Receipt number 0 takes the book's next number.
+DROP PROCEDURE IF EXISTS spFeeReceiptAdd $$
+CREATE PROCEDURE spFeeReceiptAdd(
+    rDeptId BIGINT, rOrgId BIGINT, rfeeStructureId BIGINT, rSID BIGINT, rStdId BIGINT,
+    rFeeReceiptNo BIGINT, rFeeReceiptDate BIGINT, rreceiptAmount DOUBLE, rFeeDiscountAmt DOUBLE,
+    rCardCharge DECIMAL(18,2), rpayType VARCHAR(255), rBankledgerNo BIGINT, rBankName VARCHAR(255),
+    rchequeNo VARCHAR(255), rChqDate BIGINT, rChqCity VARCHAR(255), rcancelRemark VARCHAR(1000),
+    ramountInWord VARCHAR(1000), rBankSlipNo VARCHAR(255), rIsFeeGST INT, rCGST DOUBLE, rSGST DOUBLE,
+    rAddUser BIGINT, rAddDate BIGINT, rEditUser BIGINT, rEditDate BIGINT,
+    rPenaltyFeeAmount DOUBLE, rPenaltyFeeChoiceId BIGINT, rXMl LONGTEXT)
+BEGIN
+    DECLARE v_id BIGINT;
+    DECLARE v_no BIGINT;
+    DECLARE v_detail BIGINT;
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_n INT;
+    DECLARE v_choice BIGINT;
+    DECLARE v_amount DECIMAL(18,2);
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+
+    START TRANSACTION;
+    SET v_no = IFNULL(rFeeReceiptNo, 0);
+    IF v_no = 0 THEN
+        SELECT IFNULL(MAX(FeeReceiptNo), 0) + 1 INTO v_no FROM FeeReceipt WHERE feeStructureId = rfeeStructureId;
+    END IF;
+    IF EXISTS (SELECT 1 FROM FeeReceipt WHERE FeeReceiptNo = v_no AND feeStructureId = rfeeStructureId) THEN
+        ROLLBACK;
+        SELECT -101 AS FeeReceiptId;
+    ELSE
+        SELECT IFNULL(MAX(FeeReceiptId), 0) + 1 INTO v_id FROM FeeReceipt;
+        INSERT INTO FeeReceipt (FeeReceiptId, deptId, orgId, feeStructureId, sId, stdId, FeeReceiptNo,
+            FeeReceiptDate, ReceiptAmount, FeeDiscountAmt, CardCharge, payType, BankledgerNo, BankName,
+            chequeNo, ChqDate, ChqCity, cancelRemark, amountInWord, BankSlipNo, IsFeeGST, CGST, SGST,
+            AddUser, AddDate, EditUser, EditDate, BusRoot, PickupPoint)
+        SELECT v_id, rDeptId, rOrgId, rfeeStructureId, rSID, rStdId, v_no,
+            rFeeReceiptDate, rreceiptAmount, rFeeDiscountAmt, IFNULL(rCardCharge, 0), rpayType, rBankledgerNo, rBankName,
+            rchequeNo, rChqDate, rChqCity, rcancelRemark, ramountInWord, rBankSlipNo, IFNULL(rIsFeeGST, 0), rCGST, rSGST,
+            rAddUser, rAddDate, rEditUser, rEditDate,
+            (SELECT S.BusRoot FROM Student S WHERE S.sId = rSID), (SELECT S.PickUpPoint FROM Student S WHERE S.sId = rSID);
+
+        SET v_n = ExtractValue(rXMl, 'count(/Table/FeeReceiptDetail)');
+        WHILE v_i <= v_n DO
+            SET v_choice = CAST(NULLIF(TRIM(ExtractValue(rXMl, CONCAT('/Table/FeeReceiptDetail[', v_i, ']/@FeeChoiceId'))), '') AS SIGNED);
+            SET v_amount = CAST(NULLIF(TRIM(ExtractValue(rXMl, CONCAT('/Table/FeeReceiptDetail[', v_i, ']/@FeeAmount'))), '') AS DECIMAL(18,2));
+            IF IFNULL(v_amount, 0) > 0 THEN
+                SELECT IFNULL(MAX(feeReceiptDetailId), 0) + 1 INTO v_detail FROM FeeReceiptDetail;
+                INSERT INTO FeeReceiptDetail (feeReceiptDetailId, FeeReceiptId, FeeChoiceId, FeeAmount, AddUser, AddDate)
+                VALUES (v_detail, v_id, v_choice, v_amount, rAddUser, rAddDate);
+            END IF;
+            SET v_i = v_i + 1;
+        END WHILE;
+
+        IF IFNULL(rPenaltyFeeAmount, 0) <> 0 AND IFNULL(rPenaltyFeeChoiceId, 0) <> 0 THEN
+            UPDATE FeeChoice SET amount = IFNULL(amount, 0) + rPenaltyFeeAmount
+            WHERE feeChoiceId = rPenaltyFeeChoiceId AND sId = rSID;
+        END IF;
+        UPDATE FeeChoice FC SET FC.paid = (SELECT IFNULL(SUM(D.FeeAmount), 0) FROM FeeReceiptDetail D WHERE D.FeeChoiceId = FC.feeChoiceId),
+            FC.UpdatedDateTime = NOW()
+        WHERE FC.sId = rSID;
+        COMMIT;
+        SELECT v_id AS FeeReceiptId;
+    END IF;
+END $$
+
+-- StudentGR (add mode): the GR register row in Student and its StudentOtherDetails row. Returns the
+-- new sId, or -101 when the GR number is taken in the department.
+DROP PROCEDURE IF EXISTS spStudentGrAdd $$
+CREATE PROCEDURE spStudentGrAdd(
+    rGrno BIGINT, rUID VARCHAR(255), rFormNo BIGINT, rFeeCardNo BIGINT, rExSeatNo BIGINT, rTempGr TINYINT,
+    rSurName VARCHAR(255), rName VARCHAR(255), rFather VARCHAR(255), rMother VARCHAR(255),
+    rSurNameEng VARCHAR(255), rNameEng VARCHAR(255), rFatherEng VARCHAR(255), rMotherEng VARCHAR(255),
+    rSexId BIGINT, rReligionId BIGINT, rCaste VARCHAR(255), rCastInEng VARCHAR(255), rSubCaste VARCHAR(255),
+    rSubCastInEng VARCHAR(255), rBirthDate BIGINT, rBirthPlace VARCHAR(255), rBirthTaluka VARCHAR(255),
+    rBirthDist VARCHAR(255), rStateName VARCHAR(255), rBirthDateWord VARCHAR(500), rCatagoryId BIGINT,
+    rPreviousSchool VARCHAR(255), rActive TINYINT, rInActiveDate BIGINT, rBLeft TINYINT, rAdmissionDate BIGINT,
+    rAdmissionYear VARCHAR(255), rAdmissionStandard BIGINT, rNoOfAttempt INT, rCurrentStandardAdmissionDate BIGINT,
+    rCurrentYear VARCHAR(255), rStdId BIGINT, rDivId BIGINT, rRollNo BIGINT, rDateOfLeaving BIGINT,
+    rLeftYear VARCHAR(255), rLeftStandard BIGINT, rINACTIVEREASON VARCHAR(500), rReasonOfLeave VARCHAR(500),
+    rProgress VARCHAR(255), rConduct VARCHAR(255), rAttandance INT, rAttandanceOutOf INT, rLcNo BIGINT,
+    rLcBookNo VARCHAR(255), rLcDate BIGINT, rLcRemark VARCHAR(500), rLCCOPY BIGINT, rMinority TINYINT,
+    rIsRTE TINYINT, rOldGrNo BIGINT, rScholarshipCatagoryId BIGINT, rModeOfTransport VARCHAR(255),
+    rStudentBankName VARCHAR(255), rPreviousschoolTypeId BIGINT, rBloodgroupId BIGINT,
+    rStudentBankAccountNo VARCHAR(255), rBankAccountHolderName VARCHAR(255), rRemark1 VARCHAR(500),
+    rStudentBankBranch VARCHAR(255), rStudentEmail VARCHAR(255), rMobileNo VARCHAR(255),
+    rFatherMobileNo VARCHAR(255), rMotherMobileNo VARCHAR(255), rSUID VARCHAR(255), rPenNo VARCHAR(255),
+    rAddress1 VARCHAR(500), rAddress2 VARCHAR(500), rArea VARCHAR(255), rCity VARCHAR(255), rDist VARCHAR(255),
+    rPincode VARCHAR(255), rPhone VARCHAR(255), rBusShift VARCHAR(255), rBus VARCHAR(255), rBusRoot VARCHAR(255),
+    rPickUpPoint VARCHAR(255), rPhotoPath VARCHAR(500), rOfficeAddress1 VARCHAR(500), rOfficeAddress2 VARCHAR(500),
+    rOfficeArea VARCHAR(255), rOfficeCity VARCHAR(255), rOfficeDist VARCHAR(255), rOfficepincode VARCHAR(255),
+    rOfficePhone VARCHAR(255), rFatherName VARCHAR(255), rFatherAge TINYINT, rFatherOccupationId VARCHAR(255),
+    rFatherQualificationId VARCHAR(255), rMotherName VARCHAR(255), rMotherAge TINYINT,
+    rMotherOccupationId VARCHAR(255), rMotherQualificationId VARCHAR(255), rRelationName VARCHAR(255),
+    rRelationAge TINYINT, rRelationOccupationId VARCHAR(255), rRelationQualificationId VARCHAR(255),
+    rRelationId VARCHAR(255), rRelationName2 VARCHAR(255), rRelationAge2 TINYINT,
+    rRelationOccupationId2 VARCHAR(255), rRelationQualificationId2 VARCHAR(255), rRelationId2 VARCHAR(255),
+    rIncome DOUBLE, rHostel TINYINT, rHostelName VARCHAR(255), rHostelRoomno VARCHAR(255), rEarDefect TINYINT,
+    rThroatDefect TINYINT, rEyeDefect TINYINT, rHandicaptDefect TINYINT, rOverseaseDefect TINYINT,
+    rOtherDefect TINYINT, rHeight DOUBLE, rWeight DOUBLE, rHobbyId1 VARCHAR(255), rHobbyId2 VARCHAR(255),
+    rDefectRemark VARCHAR(500), rAddUser BIGINT, rAddDate BIGINT, rEditUser BIGINT, rEditDate BIGINT,
+    rDeptId BIGINT, rOrgId BIGINT, rIFSCCode VARCHAR(255), rADHARCARDNO VARCHAR(255), rRTEAppNo VARCHAR(255),
+    rRTEBankName VARCHAR(255), rAbhaNo VARCHAR(255), rGyanSadhana TINYINT, rGyanSetu TINYINT,
+    rNamolakshmi TINYINT, rNamoSaraswati TINYINT, rAPAARID BIGINT)
+BEGIN
+    DECLARE v_sid BIGINT;
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+
+    START TRANSACTION;
+    IF EXISTS (SELECT 1 FROM Student WHERE deptId = rDeptId AND grno = rGrno) THEN
+        ROLLBACK;
+        SELECT -101 AS sId;
+    ELSE
+        SELECT IFNULL(MAX(sId), 0) + 1 INTO v_sid FROM Student;
+        INSERT INTO Student (sId, grno, UID, FormNo, feeCardNo, exSeatNo, tempGr, surname, name, father, mother,
+            surnameEng, NameEng, FatherEng, MotherEng, sexId, ReligionId, caste, CastInEng, subcaste, SubCastInEng,
+            birthdate, birthPlace, birthTaluka, birthDist, StateName, birthDateWord, catagoryId, previousSchool,
+            ACTIVE, inActiveDate, bLeft, AdmissionDate, admissionyear, AdmissionStandard, noOfAttempt,
+            currentStandardAdmissionDate, CurrentYear, stdId, divId, rollno, dateofleaving, leftYear, leftStandard,
+            INACTIVEREASON, ReasonOfLeave, Progress, Conduct, attandance, attandanceOutOf, LcNo, LCBOOKNO, lcDate,
+            lcRemark, LCCOPY, minority, IsRTE, oldGrno, Scholarshipcatagoryid, ModeOfTransport, StudentBankName,
+            previousschooltypeId, bloodgroupId, StudentBankAccountNo, BankAccountHolder, Remark1, StudentBankBranch,
+            StudentEmail, MobileNo, FatherMobileNo, MotherMobileNo, SUID, PENNo, address1, address2, Area, city,
+            Dist, pincode, phone, BusShift, Bus, BusRoot, PickUpPoint, photoPath, officeAddress1, officeAddress2,
+            OfficeArea, officeCity, officeDist, officepincode, officePhone, fatherName, fatherAge,
+            fatherOccupationId, fatherQualificationId, MotherName, motherAge, motherOccupationId,
+            motherQualificationId, relationName, relationAge, relationOccupationId, relationQualificationId,
+            relationId, relationName2, relationAge2, relationOccupationId2, relationQualificationId2, relationId2,
+            Income, hostel, hostelName, hostelRoomno, earDefect, ThroatDefect, eyeDefect, handicaptDefect,
+            overseaseDefect, otherDefect, height, weight, hobbyId1, hobbyId2, defectRemark, addUser, AddDate,
+            EditUser, EditDate, deptId, orgId, GyanSadhana, GyanSetu, Namolakshmi, NamoSaraswati, APAARID)
+        VALUES (v_sid, rGrno, rUID, rFormNo, rFeeCardNo, rExSeatNo, rTempGr, rSurName, rName, rFather, rMother,
+            rSurNameEng, rNameEng, rFatherEng, rMotherEng, rSexId, rReligionId, rCaste, rCastInEng, rSubCaste, rSubCastInEng,
+            rBirthDate, rBirthPlace, rBirthTaluka, rBirthDist, rStateName, rBirthDateWord, rCatagoryId, rPreviousSchool,
+            rActive, rInActiveDate, rBLeft, rAdmissionDate, rAdmissionYear, rAdmissionStandard, rNoOfAttempt,
+            rCurrentStandardAdmissionDate, rCurrentYear, rStdId, rDivId, rRollNo, rDateOfLeaving, rLeftYear, rLeftStandard,
+            rINACTIVEREASON, rReasonOfLeave, rProgress, rConduct, rAttandance, rAttandanceOutOf, rLcNo, rLcBookNo, rLcDate,
+            rLcRemark, rLCCOPY, rMinority, rIsRTE, rOldGrNo, rScholarshipCatagoryId, rModeOfTransport, rStudentBankName,
+            rPreviousschoolTypeId, rBloodgroupId, rStudentBankAccountNo, rBankAccountHolderName, rRemark1, rStudentBankBranch,
+            rStudentEmail, rMobileNo, rFatherMobileNo, rMotherMobileNo, rSUID, rPenNo, rAddress1, rAddress2, rArea, rCity,
+            rDist, rPincode, rPhone, rBusShift, rBus, rBusRoot, rPickUpPoint, rPhotoPath, rOfficeAddress1, rOfficeAddress2,
+            rOfficeArea, rOfficeCity, rOfficeDist, rOfficepincode, rOfficePhone, rFatherName, rFatherAge,
+            rFatherOccupationId, rFatherQualificationId, rMotherName, rMotherAge, rMotherOccupationId,
+            rMotherQualificationId, rRelationName, rRelationAge, rRelationOccupationId, rRelationQualificationId,
+            rRelationId, rRelationName2, rRelationAge2, rRelationOccupationId2, rRelationQualificationId2, rRelationId2,
+            rIncome, rHostel, rHostelName, rHostelRoomno, rEarDefect, rThroatDefect, rEyeDefect, rHandicaptDefect,
+            rOverseaseDefect, rOtherDefect, rHeight, rWeight, rHobbyId1, rHobbyId2, rDefectRemark, rAddUser, rAddDate,
+            rEditUser, rEditDate, rDeptId, rOrgId, rGyanSadhana, rGyanSetu, rNamolakshmi, rNamoSaraswati, rAPAARID);
+        DELETE FROM StudentOtherDetails WHERE Sid = v_sid;
+        INSERT INTO StudentOtherDetails (Sid, IFSCCode, ADHARCARDNO, RTEAppNo, RTEBankName, AbhaNo)
+        VALUES (v_sid, rIFSCCode, rADHARCARDNO, rRTEAppNo, rRTEBankName, rAbhaNo);
+        COMMIT;
+        SELECT v_sid AS sId;
+    END IF;
+END $$
+
+-- StudentEnquiryForm (add and edit): inserts the enquiry @rId (returns 1) or updates it (returns 2).
+DROP PROCEDURE IF EXISTS spStudentEnquiryAdd $$
+CREATE PROCEDURE spStudentEnquiryAdd(
+    rId BIGINT, rEnquiryNo BIGINT, rEnquiryDate BIGINT, rStdId BIGINT, rSurName VARCHAR(255), rName VARCHAR(255),
+    rFather VARCHAR(255), rMother VARCHAR(255), rSurNameEng VARCHAR(255), rNameEng VARCHAR(255),
+    rFatherEng VARCHAR(255), rMotherEng VARCHAR(255), rSexId BIGINT, rBirthDate BIGINT, rPreviousSchool VARCHAR(255),
+    rStatusId BIGINT, rCounselorName VARCHAR(255), rRemark VARCHAR(1000), rEmail VARCHAR(255), rMobileNo VARCHAR(255),
+    rAddress VARCHAR(1000), rArea VARCHAR(255), rCity VARCHAR(255), rFollowUpDate BIGINT, rDist VARCHAR(255),
+    rTaluka VARCHAR(255), rAddUser BIGINT, rAddDate BIGINT, rEditUser BIGINT, rEditDate BIGINT, rDeptId BIGINT,
+    rOrgId BIGINT)
+BEGIN
+    DECLARE v_id BIGINT;
+    DECLARE v_no BIGINT;
+    SET v_id = IFNULL(rId, 0);
+    IF v_id > 0 AND EXISTS (SELECT 1 FROM studentEnquiry WHERE Id = v_id) THEN
+        UPDATE studentEnquiry SET EnquiryNo = rEnquiryNo, EnquiryDate = rEnquiryDate, stdId = rStdId,
+            Surname = rSurName, name = rName, Fathername = rFather, Mothername = rMother, SurnameEng = rSurNameEng,
+            NameEng = rNameEng, FatherNameEng = rFatherEng, MotherNameEng = rMotherEng, SexId = rSexId,
+            Birthdate = rBirthDate, PreviousSchool = rPreviousSchool, StatusId = rStatusId,
+            CounselorName = rCounselorName, Remark = rRemark, Email = rEmail, MobileNo = rMobileNo,
+            Address = rAddress, Area = rArea, City = rCity, FollowUpDate = rFollowUpDate, District = rDist,
+            Taluka = rTaluka, EditUser = rEditUser, EditDate = rEditDate, deptId = rDeptId, orgId = rOrgId
+        WHERE Id = v_id;
+        SELECT 2 AS Result;
+    ELSE
+        IF v_id <= 0 THEN
+            SELECT IFNULL(MAX(Id), 0) + 1 INTO v_id FROM studentEnquiry;
+        END IF;
+        SET v_no = IFNULL(rEnquiryNo, 0);
+        IF v_no = 0 THEN
+            SELECT IFNULL(MAX(EnquiryNo), 0) + 1 INTO v_no FROM studentEnquiry WHERE deptId = rDeptId;
+        END IF;
+        INSERT INTO studentEnquiry (Id, EnquiryNo, EnquiryDate, stdId, Surname, name, Fathername, Mothername,
+            SurnameEng, NameEng, FatherNameEng, MotherNameEng, SexId, Birthdate, PreviousSchool, StatusId,
+            CounselorName, Remark, Email, MobileNo, Address, Area, City, FollowUpDate, District, Taluka,
+            AddUser, AddDate, EditUser, EditDate, deptId, orgId)
+        VALUES (v_id, v_no, rEnquiryDate, rStdId, rSurName, rName, rFather, rMother,
+            rSurNameEng, rNameEng, rFatherEng, rMotherEng, rSexId, rBirthDate, rPreviousSchool, rStatusId,
+            rCounselorName, rRemark, rEmail, rMobileNo, rAddress, rArea, rCity, rFollowUpDate, rDist, rTaluka,
+            rAddUser, rAddDate, rEditUser, rEditDate, rDeptId, rOrgId);
+        SELECT 1 AS Result;
+    END IF;
+END $$
+
+-- ItemIssueStudent (add mode): the issue (itemIssue, SourceTypeId from the form, empId = the
+-- student's sId) and its lines from @rXMl (<Table><ItemIssueDetail itemId Qty remark ToLocation/>).
+-- Returns the new ItemIssueId.
+DROP PROCEDURE IF EXISTS spItemIssuetoStudentAdd $$
+CREATE PROCEDURE spItemIssuetoStudentAdd(
+    rDeptId BIGINT, rOrgId BIGINT, ritemissueDate BIGINT, rEmpID BIGINT, rAddUser BIGINT, rAddDate BIGINT,
+    rEditUser BIGINT, rEditDate BIGINT, rFromLocationId BIGINT, rSourceTypeId INT, ritemIssueCode VARCHAR(255),
+    rXMl LONGTEXT)
+BEGIN
+    DECLARE v_id BIGINT;
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_n INT;
+    DECLARE v_row VARCHAR(100);
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+
+    START TRANSACTION;
+    SELECT IFNULL(MAX(ItemIssueId), 0) + 1 INTO v_id FROM itemIssue;
+    INSERT INTO itemIssue (ItemIssueId, DEPTId, orgId, itemIssueDate, empId, AddUser, AddDate, EditUser, EditDate,
+        FromLocationId, SourceTypeId, itemIssueCode)
+    VALUES (v_id, rDeptId, rOrgId, ritemissueDate, rEmpID, rAddUser, rAddDate, rEditUser, rEditDate,
+        rFromLocationId, rSourceTypeId, IF(IFNULL(ritemIssueCode, '') = '', CAST(v_id AS CHAR), ritemIssueCode));
+    SET v_n = ExtractValue(rXMl, 'count(/Table/ItemIssueDetail)');
+    WHILE v_i <= v_n DO
+        SET v_row = CONCAT('/Table/ItemIssueDetail[', v_i, ']/@');
+        INSERT INTO itemIssueDetail (itemIssueId, itemId, Qty, remark, ToLocation, adduser, adddate)
+        VALUES (v_id, CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'itemId')), '') AS SIGNED),
+            CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'Qty')), '') AS DECIMAL(18,2)),
+            ExtractValue(rXMl, CONCAT(v_row, 'remark')), ExtractValue(rXMl, CONCAT(v_row, 'ToLocation')),
+            rAddUser, rAddDate);
+        SET v_i = v_i + 1;
+    END WHILE;
+    COMMIT;
+    SELECT v_id AS ItemIssueId;
+END $$
+
+-- DailyPresence: one dpr row per student of @rXMl (<Table><DailyPresence SId Present appliedForLeave
+-- LeaveTypeNo/>) for the date and shift. Rows already there for those students, date and shift are
+-- replaced and keep their RowId (the presence sheet's number); a new sheet takes the department's
+-- next RowId.
+DROP PROCEDURE IF EXISTS pDprAdd $$
+CREATE PROCEDURE pDprAdd(
+    rDeptId BIGINT, rOrgId INT, rAddUser BIGINT, rAddDate BIGINT, rStdId BIGINT, rDivId BIGINT, rEmpId BIGINT,
+    rShiftId INT, rReadDate BIGINT, rXMl LONGTEXT)
+BEGIN
+    DECLARE v_rowid BIGINT;
+    DECLARE v_dprid BIGINT;
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_n INT;
+    DECLARE v_sid BIGINT;
+    DECLARE v_row VARCHAR(100);
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
+
+    START TRANSACTION;
+    SET v_n = ExtractValue(rXMl, 'count(/Table/DailyPresence)');
+    SET v_rowid = NULL;
+    WHILE v_i <= v_n AND v_rowid IS NULL DO
+        SET v_sid = CAST(NULLIF(ExtractValue(rXMl, CONCAT('/Table/DailyPresence[', v_i, ']/@SId')), '') AS SIGNED);
+        SELECT MIN(RowId) INTO v_rowid FROM dpr
+        WHERE sid = v_sid AND ReadDate = rReadDate AND ShiftId = rShiftId AND DEPTID = rDeptId;
+        SET v_i = v_i + 1;
+    END WHILE;
+    IF v_rowid IS NULL THEN
+        SELECT IFNULL(MAX(RowId), 0) + 1 INTO v_rowid FROM dpr WHERE DEPTID = rDeptId;
+    END IF;
+    SET v_i = 1;
+    WHILE v_i <= v_n DO
+        SET v_row = CONCAT('/Table/DailyPresence[', v_i, ']/@');
+        SET v_sid = CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'SId')), '') AS SIGNED);
+        DELETE FROM dpr WHERE sid = v_sid AND ReadDate = rReadDate AND ShiftId = rShiftId AND DEPTID = rDeptId;
+        SELECT IFNULL(MAX(DprId), 0) + 1 INTO v_dprid FROM dpr;
+        INSERT INTO dpr (DprId, RowId, orgId, DEPTID, StdId, sid, Present, ReadDate, EmpId, AddUser, AddDate,
+            EditUser, EditDate, appliedForLeave, LeaveTypeNo, ShiftId, WebUpdateFlg)
+        VALUES (v_dprid, v_rowid, rOrgId, rDeptId, rStdId, v_sid,
+            IFNULL(CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'Present')), '') AS SIGNED), 0),
+            rReadDate, rEmpId, rAddUser, rAddDate, 0, 0,
+            IFNULL(CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'appliedForLeave')), '') AS SIGNED), 0),
+            IFNULL(CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'LeaveTypeNo')), '') AS SIGNED), 0),
+            rShiftId, 0);
+        SET v_i = v_i + 1;
+    END WHILE;
+    COMMIT;
+    SELECT v_rowid AS RowId;
+END $$
+
+-- One row of the export log (ModMain.CreateExcelExportLog, frmAdminUtility) that frmExportLogDetails lists.
+DROP PROCEDURE IF EXISTS pExcelExportLogAdd $$
+CREATE PROCEDURE pExcelExportLogAdd(
+    rOrgId INT, rDeptId INT, rUserCode BIGINT, rDataBaseName VARCHAR(255), rExportScreenName VARCHAR(255),
+    rExportDate DATETIME)
+BEGIN
+    DECLARE v_id BIGINT;
+    SELECT IFNULL(MAX(id), 0) + 1 INTO v_id FROM ttExcelExportLog;
+    INSERT INTO ttExcelExportLog (id, OrgId, DeptId, UserCode, DatabaseName, ExportScreenName, ExportDate)
+    VALUES (v_id, rOrgId, rDeptId, rUserCode, rDataBaseName, rExportScreenName, IFNULL(rExportDate, NOW()));
+    SELECT v_id AS id;
+END $$
+
+DELIMITER ;

@@ -49,6 +49,11 @@ BEGIN
     RETURN TRIM(SUBSTRING(v_item, LOCATE(',', v_item) + 1));
 END $$
 
+-- Attribute text as the code escapes it (SecurityElement.Escape) -> plain text.
+DROP FUNCTION IF EXISTS fXmlText $$
+CREATE FUNCTION fXmlText(p_text VARCHAR(4000)) RETURNS VARCHAR(4000) DETERMINISTIC
+    RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(p_text, '&lt;', '<'), '&gt;', '>'), '&quot;', '"'), '&apos;', ''''), '&amp;', '&') $$
+
 DELIMITER ;
 
 DELIMITER $$
@@ -281,7 +286,7 @@ BEGIN
         INSERT INTO itemIssueDetail (itemIssueId, itemId, Qty, remark, ToLocation, adduser, adddate)
         VALUES (v_id, CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'itemId')), '') AS SIGNED),
             CAST(NULLIF(ExtractValue(rXMl, CONCAT(v_row, 'Qty')), '') AS DECIMAL(18,2)),
-            ExtractValue(rXMl, CONCAT(v_row, 'remark')), ExtractValue(rXMl, CONCAT(v_row, 'ToLocation')),
+            fXmlText(ExtractValue(rXMl, CONCAT(v_row, 'remark'))), fXmlText(ExtractValue(rXMl, CONCAT(v_row, 'ToLocation'))),
             rAddUser, rAddDate);
         SET v_i = v_i + 1;
     END WHILE;
@@ -349,6 +354,122 @@ BEGIN
     INSERT INTO ttExcelExportLog (id, OrgId, DeptId, UserCode, DatabaseName, ExportScreenName, ExportDate)
     VALUES (v_id, rOrgId, rDeptId, rUserCode, rDataBaseName, rExportScreenName, IFNULL(rExportDate, NOW()));
     SELECT v_id AS id;
+END $$
+
+DELIMITER ;
+
+DELIMITER $$
+
+-- GenerateMarkEntry (procedure mode): for the standard's mark settings of the exam (one subject when
+-- @rSubId > 0), a markEntry row for every student holding that subject in subChoice (of the division
+-- when @DivId > 0): new rows start present with 0 marks; existing rows take the setting's maximum,
+-- order and the student's choice, and a dropped subject (choice 0) has its marks cleared.
+DROP PROCEDURE IF EXISTS MarkEntryGenerate $$
+CREATE PROCEDURE MarkEntryGenerate(p_StdId BIGINT, p_ExamId BIGINT, p_DeptId BIGINT, p_DivId BIGINT, rSubId BIGINT)
+BEGIN
+    DECLARE v_today INT DEFAULT CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS SIGNED);
+    DECLARE v_id BIGINT;
+
+    UPDATE markEntry ME
+    INNER JOIN markSetting MS ON MS.stdId = ME.stdId AND MS.examId = ME.examId AND MS.subId = ME.subId
+    INNER JOIN subChoice SC ON SC.sId = ME.sid AND SC.subId = ME.subId AND SC.stdId = ME.stdId
+    SET ME.choice = SC.choice, ME.subOrder = MS.subOrder, ME.maxiMark = MS.maxi, ME.EditDate = v_today,
+        ME.obtain = IF(IFNULL(SC.choice, 0) = 0, 0, ME.obtain)
+    WHERE ME.stdId = p_StdId AND ME.examId = p_ExamId AND (IFNULL(rSubId, 0) = 0 OR ME.subId = rSubId)
+      AND (IFNULL(p_DivId, 0) = 0 OR ME.sid IN (SELECT S.sId FROM Student S WHERE S.divId = p_DivId));
+
+    SELECT IFNULL(MAX(markEntryId), 0) INTO v_id FROM markEntry;
+    INSERT INTO markEntry (markEntryId, stdId, examId, subId, Present, sid, obtain, maxiMark, choice, deptId, orgId,
+        subOrder, adduser, adddate)
+    SELECT v_id + ROW_NUMBER() OVER (ORDER BY SC.sId, MS.subId), p_StdId, p_ExamId, MS.subId, 1, SC.sId, 0, MS.maxi,
+        SC.choice, p_DeptId, (SELECT D.orgId FROM Department D WHERE D.deptId = p_DeptId LIMIT 1), MS.subOrder, 0, v_today
+    FROM markSetting MS
+    INNER JOIN subChoice SC ON SC.stdId = MS.stdId AND SC.subId = MS.subId
+    WHERE MS.stdId = p_StdId AND MS.examId = p_ExamId AND (IFNULL(rSubId, 0) = 0 OR MS.subId = rSubId)
+      AND (IFNULL(p_DivId, 0) = 0 OR SC.sId IN (SELECT S.sId FROM Student S WHERE S.divId = p_DivId))
+      AND NOT EXISTS (SELECT 1 FROM markEntry ME WHERE ME.sid = SC.sId AND ME.examId = p_ExamId AND ME.subId = MS.subId);
+    SELECT ROW_COUNT() AS Added;
+END $$
+
+-- GenerateSubjectChoice (procedure mode): for the standard (every standard of the department when
+-- @StdId = 0), a subChoice row (choice 1) for each of its students and each subject set for it
+-- (one subject when @rSubId > 0) that the student does not have yet. Existing choices stay.
+DROP PROCEDURE IF EXISTS SubjectChoiceGenerate $$
+CREATE PROCEDURE SubjectChoiceGenerate(p_StdId BIGINT, p_DeptId BIGINT, rSubId BIGINT)
+BEGIN
+    DECLARE v_id BIGINT;
+    SELECT IFNULL(MAX(subChoiceId), 0) INTO v_id FROM subChoice;
+    INSERT INTO subChoice (subChoiceId, sId, stdId, deptId, choice, subId)
+    SELECT v_id + ROW_NUMBER() OVER (ORDER BY S.sId, SS.subId), S.sId, S.stdId, S.deptId, 1, SS.subId
+    FROM Standard STD
+    INNER JOIN subSetting SS ON SS.stdId = STD.stdId AND SS.deptId = p_DeptId
+    INNER JOIN Student S ON S.stdId = STD.stdId
+    WHERE STD.deptId = p_DeptId AND (IFNULL(p_StdId, 0) = 0 OR STD.stdId = p_StdId)
+      AND (IFNULL(rSubId, 0) = 0 OR SS.subId = rSubId)
+      AND NOT EXISTS (SELECT 1 FROM subChoice SC WHERE SC.sId = S.sId AND SC.subId = SS.subId);
+    SELECT ROW_COUNT() AS Added;
+END $$
+
+-- GenerateFeeOther (procedure mode): for the department's active students (of the standard and
+-- division when given; RTE students only when the 'RTE Student Fee Generation' setting is on), a
+-- FeeChoice row for every fee setting of the student's standard that the student does not have yet
+-- (chosen when the fee is compulsory, the setting's amount and schedule date); then each transport
+-- fee (fee head code 1001 in the language @lngId) not yet paid on any receipt takes the fee of the
+-- student's pick-up point.
+DROP PROCEDURE IF EXISTS sp_FeeGeneratation $$
+CREATE PROCEDURE sp_FeeGeneratation(p_StdId BIGINT, p_DivId BIGINT, p_lngId BIGINT, p_DeptId BIGINT)
+BEGIN
+    DECLARE v_id BIGINT;
+    DECLARE v_rte INT DEFAULT 0;
+    DECLARE v_today INT DEFAULT CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS SIGNED);
+
+    SELECT IFNULL(MAX(CAST(IFNULL(CS.ItemValue, C.ItemValue) AS SIGNED)), 0) INTO v_rte
+    FROM ConfigurationMaster C
+    LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id AND CS.SOURCEID = p_DeptId
+    WHERE C.ItemKey = 'RTE Student Fee Generation';
+
+    DROP TEMPORARY TABLE IF EXISTS tmpFeeStudent;
+    CREATE TEMPORARY TABLE tmpFeeStudent AS
+    SELECT S.sId, S.stdId, S.deptId, S.PickUpPoint FROM Student S
+    WHERE IFNULL(S.ACTIVE, 0) = 1 AND S.deptId = p_DeptId
+      AND (IFNULL(p_StdId, 0) = 0 OR S.stdId = p_StdId) AND (IFNULL(p_DivId, 0) = 0 OR S.divId = p_DivId)
+      AND (v_rte <> 0 OR IFNULL(S.IsRTE, 0) = 0);
+
+    SELECT IFNULL(MAX(feeChoiceId), 0) INTO v_id FROM FeeChoice;
+    INSERT INTO FeeChoice (feeChoiceId, sId, stdId, deptId, choice, feeSettingId, amount, exemption, paid,
+        scheduleDate, UpdatedDateTime, addDate, addUser)
+    SELECT v_id + ROW_NUMBER() OVER (ORDER BY T.sId, FS.feeSettingId), T.sId, T.stdId, T.deptId,
+        IF(IFNULL(FS.compulsory, 0) <> 0, 1, 0), FS.feeSettingId, IFNULL(FS.Amount, 0), 0, 0,
+        FS.scheduleDate, NOW(), v_today, 0
+    FROM tmpFeeStudent T
+    INNER JOIN FeeSetting FS ON FS.stdId = T.stdId AND FS.deptId = p_DeptId
+    WHERE NOT EXISTS (SELECT 1 FROM FeeChoice FC WHERE FC.sId = T.sId AND FC.feeSettingId = FS.feeSettingId AND FC.deptId = p_DeptId);
+
+    UPDATE FeeChoice FC
+    INNER JOIN tmpFeeStudent T ON T.sId = FC.sId
+    INNER JOIN FeeSetting FS ON FS.feeSettingId = FC.feeSettingId
+    INNER JOIN mstFee F ON F.Id = FS.feeId
+    INNER JOIN mstFeeHead H ON H.id = F.feeHeadId AND H.codeNo = 1001 AND H.lngid = p_lngId
+    INNER JOIN mstPickUpPoint P ON P.cDesc = T.PickUpPoint
+    SET FC.amount = P.pickupPointFee
+    WHERE FC.deptId = p_DeptId AND P.pickupPointFee IS NOT NULL
+      AND NOT EXISTS (SELECT 1 FROM FeeReceiptDetail D WHERE D.FeeChoiceId = FC.feeChoiceId);
+
+    DROP TEMPORARY TABLE IF EXISTS tmpFeeStudent;
+    SELECT 1 AS Result;
+END $$
+
+-- GenerateFeeOther's fee update: the paid amount of the department's fee choices (of the standard
+-- and division when given) is rebuilt from the receipt lines.
+DROP PROCEDURE IF EXISTS sp_FeeUpdate $$
+CREATE PROCEDURE sp_FeeUpdate(p_StdId BIGINT, p_DivId BIGINT, p_lngId BIGINT, p_DeptId BIGINT)
+BEGIN
+    UPDATE FeeChoice FC
+    INNER JOIN Student S ON S.sId = FC.sId
+    SET FC.paid = (SELECT IFNULL(SUM(D.FeeAmount), 0) FROM FeeReceiptDetail D WHERE D.FeeChoiceId = FC.feeChoiceId)
+    WHERE FC.deptId = p_DeptId AND (IFNULL(p_StdId, 0) = 0 OR FC.stdId = p_StdId)
+      AND (IFNULL(p_DivId, 0) = 0 OR S.divId = p_DivId);
+    SELECT 1 AS Result;
 END $$
 
 DELIMITER ;

@@ -473,3 +473,196 @@ BEGIN
 END $$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- A mark's digits in words, as the result's mark-in-words column shows them: 75 -> 'Seven Five'.
+DROP FUNCTION IF EXISTS fDigitWords $$
+CREATE FUNCTION fDigitWords(p_mark DECIMAL(18,2)) RETURNS VARCHAR(255) DETERMINISTIC
+BEGIN
+    DECLARE v_digits VARCHAR(40) DEFAULT CAST(ABS(ROUND(p_mark, 0)) AS CHAR);
+    DECLARE v_words VARCHAR(255) DEFAULT '';
+    DECLARE v_i INT DEFAULT 1;
+    IF p_mark IS NULL THEN
+        RETURN '';
+    END IF;
+    WHILE v_i <= LENGTH(v_digits) DO
+        SET v_words = CONCAT(v_words, IF(v_i > 1, ' ', ''), ELT(CAST(SUBSTRING(v_digits, v_i, 1) AS UNSIGNED) + 1,
+            'Zero', 'One', 'Two', 'Three', 'Four', 'Five', 'Six', 'Seven', 'Eight', 'Nine'));
+        SET v_i = v_i + 1;
+    END WHILE;
+    RETURN IF(ROUND(p_mark, 0) < 0, CONCAT('Negative ', v_words), v_words);
+END $$
+
+-- GenerateResult (procedure mode) for the result @rResultId of the standard (one division when
+-- @rDivId > 0). For every student and every subject of the result setting: the marks of the
+-- result's exams (markEntry), each weighted by resultWeightage, scaled to the subject's maximum
+-- (rounded unless the setting reports decimals) into resultEntry with the subject grade, the mark in
+-- words, presence and the student's subject choice. Then per student finalResult: totals of the
+-- included chosen subjects, percentage, PASS/FAIL (a subject under its minimum fails), whether the
+-- result is shown with grade and rank; then the rank (by percentage, among passed students in rank
+-- of the division, or of the standard when IsStdWisePR) and the percentile (share of students with
+-- a lower total).
+DROP PROCEDURE IF EXISTS GenerateResult $$
+CREATE PROCEDURE GenerateResult(rStdId BIGINT, rDivId BIGINT, rResultId BIGINT)
+BEGIN
+    DECLARE v_today INT DEFAULT CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS SIGNED);
+    DECLARE v_id BIGINT;
+    DECLARE v_stdwise INT DEFAULT 0;
+    DECLARE v_showgrade INT DEFAULT 0;
+    DECLARE v_showrank INT DEFAULT 0;
+
+    SELECT IFNULL(MAX(IsStdWisePR), 0), IFNULL(MAX(SHOWGRADE), 0), IFNULL(MAX(SHOWRANKNO), 0)
+    INTO v_stdwise, v_showgrade, v_showrank
+    FROM ResultSetting WHERE resultId = rResultId AND stdId = rStdId;
+
+    DROP TEMPORARY TABLE IF EXISTS tmpResStudent;
+    CREATE TEMPORARY TABLE tmpResStudent AS
+    SELECT S.sId, S.deptId, S.orgId, S.divId, CAST(NULL AS SIGNED) AS finalResultId, 0 AS pend
+    FROM Student S WHERE S.stdId = rStdId AND (IFNULL(rDivId, 0) = 0 OR S.divId = rDivId);
+
+    -- subject marks: weighted maximum (TW) and weighted obtained marks (TWR) over the result's exams
+    DROP TEMPORARY TABLE IF EXISTS tmpResSubject;
+    CREATE TEMPORARY TABLE tmpResSubject AS
+    SELECT T.sId, T.deptId, T.orgId, RS.subId, RS.Maxi, RS.Mini, RS.SiddhiMaxi, RS.KrupaMaxi, RS.specialMaxi,
+        RS.miniForGrace, RS.Include, RS.showInMarksheet, RS.subOrder, RS.ReportwithDecimal, RS.ShowSubGrade,
+        RS.SubGradeString,
+        SUM(CASE WHEN MS.stdId IS NOT NULL THEN MS.maxi * W.weightage / 100 END) AS TW,
+        SUM(CASE WHEN MS.stdId IS NULL THEN NULL WHEN IFNULL(RS.ReportwithDecimal, 0) = 1
+            THEN IFNULL(ME.obtain, 0) * W.weightage / 100 ELSE ROUND(IFNULL(ME.obtain, 0) * W.weightage / 100, 0) END) AS TWR,
+        COUNT(ME.sid) AS nMarks,
+        SUM(CASE WHEN ME.sid IS NOT NULL AND ME.Present = 0 THEN 1 ELSE 0 END) AS nAbsent,
+        MAX(CASE WHEN ME.Present = 0 AND ME.choice = 1 THEN 1 ELSE 0 END) AS pend,
+        CAST(NULL AS DECIMAL(18,2)) AS obtain, CAST(NULL AS SIGNED) AS choice
+    FROM tmpResStudent T
+    INNER JOIN ResultSetting RS ON RS.resultId = rResultId AND RS.stdId = rStdId
+    LEFT JOIN resultWeightage W ON W.resultId = rResultId AND W.stdId = rStdId
+    LEFT JOIN markEntry ME ON ME.sid = T.sId AND ME.subId = RS.subId AND ME.examId = W.examId AND ME.stdId = rStdId
+    LEFT JOIN markSetting MS ON MS.stdId = ME.stdId AND MS.examId = ME.examId AND MS.subId = ME.subId
+    GROUP BY T.sId, RS.ROWId;
+
+    UPDATE tmpResSubject X SET
+        X.obtain = CASE WHEN IFNULL(X.TW, 0) = 0 THEN 0 WHEN IFNULL(X.ReportwithDecimal, 0) = 1
+            THEN X.Maxi * X.TWR / X.TW ELSE ROUND(X.Maxi * X.TWR / X.TW, 0) END,
+        X.choice = (SELECT MAX(SC.choice) FROM subChoice SC WHERE SC.sId = X.sId AND SC.subId = X.subId AND SC.stdId = rStdId);
+
+    -- the student's finalResult id: the one there, else the next free ones
+    UPDATE tmpResStudent T SET
+        T.finalResultId = (SELECT MIN(FR.finalResultId) FROM finalResult FR
+            WHERE FR.resultId = rResultId AND FR.sid = T.sId AND FR.deptId = T.deptId),
+        T.pend = IFNULL((SELECT MAX(X.pend) FROM tmpResSubject X WHERE X.sId = T.sId), 0);
+    SELECT IFNULL(MAX(finalResultId), 0) INTO v_id FROM finalResult;
+    DROP TEMPORARY TABLE IF EXISTS tmpResNewId;
+    CREATE TEMPORARY TABLE tmpResNewId AS
+    SELECT sId, v_id + ROW_NUMBER() OVER (ORDER BY sId) AS newId FROM tmpResStudent WHERE finalResultId IS NULL;
+    UPDATE tmpResStudent T INNER JOIN tmpResNewId N ON N.sId = T.sId SET T.finalResultId = N.newId;
+
+    UPDATE resultEntry RE
+    INNER JOIN tmpResSubject X ON X.sId = RE.sid AND X.subId = RE.subId AND X.deptId = RE.deptId
+    INNER JOIN tmpResStudent T ON T.sId = X.sId
+    SET RE.stdId = rStdId, RE.finalResultId = T.finalResultId, RE.obtain = X.obtain, RE.Maxi = X.Maxi,
+        RE.mini = X.Mini, RE.SiddhiMaxi = X.SiddhiMaxi, RE.KrupaMaxi = X.KrupaMaxi, RE.SpecialMaxi = X.specialMaxi,
+        RE.miniForGrace = X.miniForGrace, RE.include = X.Include, RE.showInMarksheet = X.showInMarksheet,
+        RE.orgId = X.orgId, RE.subOrder = X.subOrder, RE.ReportwithDecimal = X.ReportwithDecimal,
+        RE.present = IF(X.nMarks = 0 OR X.nAbsent > 0, 0, 1), RE.choice = X.choice
+    WHERE RE.resultId = rResultId;
+
+    SELECT IFNULL(MAX(resultEntryId), 0) INTO v_id FROM resultEntry;
+    INSERT INTO resultEntry (resultEntryId, stdId, resultId, finalResultId, subId, sid, obtain, Maxi, mini, SiddhiMaxi,
+        KrupaMaxi, SpecialMaxi, miniForGrace, include, showInMarksheet, orgId, deptId, subOrder, ReportwithDecimal,
+        AddDate, AddUser, present, choice)
+    SELECT v_id + ROW_NUMBER() OVER (ORDER BY X.sId, X.subOrder, X.subId), rStdId, rResultId, T.finalResultId, X.subId,
+        X.sId, X.obtain, X.Maxi, X.Mini, X.SiddhiMaxi, X.KrupaMaxi, X.specialMaxi, X.miniForGrace, X.Include,
+        X.showInMarksheet, X.orgId, X.deptId, X.subOrder, X.ReportwithDecimal, v_today, 0,
+        IF(X.nMarks = 0 OR X.nAbsent > 0, 0, 1), X.choice
+    FROM tmpResSubject X INNER JOIN tmpResStudent T ON T.sId = X.sId
+    WHERE NOT EXISTS (SELECT 1 FROM resultEntry RE WHERE RE.sid = X.sId AND RE.resultId = rResultId
+        AND RE.subId = X.subId AND RE.deptId = X.deptId);
+
+    UPDATE resultEntry RE INNER JOIN tmpResSubject X ON X.sId = RE.sid AND X.subId = RE.subId AND X.deptId = RE.deptId
+    SET RE.showSubGrade = IF(X.ShowSubGrade = '1', 1, 0),
+        RE.subGrade = IF(IFNULL(RE.choice, 0) = 0 OR IFNULL(X.ShowSubGrade, '') <> '1', '', fGradeFromString(X.SubGradeString, RE.obtain)),
+        RE.markInword = IF(IFNULL(RE.choice, 0) = 0, '', fDigitWords(RE.obtain))
+    WHERE RE.resultId = rResultId;
+
+    -- finalResult: totals of the included, chosen subjects
+    DROP TEMPORARY TABLE IF EXISTS tmpResTotal;
+    CREATE TEMPORARY TABLE tmpResTotal AS
+    SELECT T.sId, T.deptId, T.orgId, T.finalResultId, T.pend,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.Maxi END) AS TotalMark,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.obtain END) AS TotalObtain,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.obtainSiddhi END) AS totalSiddhi,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.obtainKrupa END) AS totalKrupa,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.obtainSpecial END) AS totalSpecial,
+        SUM(CASE WHEN RE.include = 1 AND RE.choice = 1 THEN RE.mini END) AS totalMiniMark,
+        MAX(CASE WHEN RE.include = 1 AND RE.choice = 1 AND IFNULL(RE.obtain, 0) + IFNULL(RE.obtainSiddhi, 0)
+            + IFNULL(RE.obtainSpecial, 0) + IFNULL(RE.obtainKrupa, 0) < IFNULL(RE.mini, 0) THEN 1 ELSE 0 END) AS failed
+    FROM tmpResStudent T
+    LEFT JOIN resultEntry RE ON RE.sid = T.sId AND RE.resultId = rResultId AND RE.deptId = T.deptId
+    GROUP BY T.sId;
+
+    UPDATE finalResult FR INNER JOIN tmpResTotal X ON X.finalResultId = FR.finalResultId
+    SET FR.TotalMark = X.TotalMark, FR.TotalObtain = X.TotalObtain, FR.totalSiddhi = X.totalSiddhi,
+        FR.totalKrupa = X.totalKrupa, FR.totalSpecial = X.totalSpecial, FR.totalMiniMark = X.totalMiniMark,
+        FR.stdId = rStdId, FR.percentage = IF(IFNULL(X.TotalMark, 0) = 0, 0, ROUND(100 * X.TotalObtain / X.TotalMark, 2)),
+        FR.includeInRank = IF(X.pend = 1, 0, 1), FR.pending = IF(FR.pending = 1, 1, 0),
+        FR.IsReTest = IF(FR.IsReTest = 1, 1, 0), FR.orgId = X.orgId, FR.EditDate = v_today, FR.EditUser = 0;
+    INSERT INTO finalResult (finalResultId, sid, TotalMark, TotalObtain, totalSiddhi, totalKrupa, totalSpecial,
+        totalMiniMark, stdId, resultId, percentage, includeInRank, pending, IsReTest, deptId, orgId)
+    SELECT X.finalResultId, X.sId, X.TotalMark, X.TotalObtain, X.totalSiddhi, X.totalKrupa, X.totalSpecial,
+        X.totalMiniMark, rStdId, rResultId, IF(IFNULL(X.TotalMark, 0) = 0, 0, ROUND(100 * X.TotalObtain / X.TotalMark, 2)),
+        IF(X.pend = 1, 0, 1), 0, 0, X.deptId, X.orgId
+    FROM tmpResTotal X WHERE NOT EXISTS (SELECT 1 FROM finalResult FR WHERE FR.finalResultId = X.finalResultId);
+
+    UPDATE finalResult FR INNER JOIN tmpResTotal X ON X.finalResultId = FR.finalResultId
+    SET FR.SHOWRESULTGRADE = v_showgrade, FR.SHOWRESULTRANK = v_showrank,
+        FR.status = IF(IFNULL(FR.pending, 0) = 1, FR.status, IF(X.failed = 1, 'FAIL', 'PASS'));
+
+    -- rank and percentile, over the division (or the standard) of active students
+    DROP TEMPORARY TABLE IF EXISTS tmpResRank;
+    CREATE TEMPORARY TABLE tmpResRank AS
+    SELECT FR.finalResultId,
+        CASE WHEN IFNULL(FR.IsReTest, 0) = 0 AND IFNULL(FR.pending, 0) <> 1 AND FR.includeInRank = 1 AND FR.status = 'PASS'
+            THEN RANK() OVER (PARTITION BY IF(v_stdwise = 1, 0, S.divId),
+                IFNULL(FR.IsReTest, 0) = 0 AND IFNULL(FR.pending, 0) <> 1 AND FR.includeInRank = 1 AND FR.status = 'PASS'
+                ORDER BY IFNULL(FR.IsSiddhiMark, 0), FR.percentage DESC)
+            ELSE 0 END AS rankno,
+        ROUND(100 * (SELECT COUNT(*) FROM finalResult F2 INNER JOIN Student S2 ON S2.sId = F2.sid
+                WHERE F2.resultId = rResultId AND F2.deptId = FR.deptId AND IFNULL(F2.IsReTest, 0) = 0 AND S2.ACTIVE = 1
+                  AND S2.stdId = rStdId AND (v_stdwise = 1 OR S2.divId = S.divId)
+                  AND ROUND(F2.TotalObtain, 0) < FR.TotalObtain)
+            / NULLIF((SELECT COUNT(*) FROM finalResult F3 INNER JOIN Student S3 ON S3.sId = F3.sid
+                WHERE F3.resultId = rResultId AND F3.deptId = FR.deptId AND S3.ACTIVE = 1
+                  AND S3.stdId = rStdId AND (v_stdwise = 1 OR S3.divId = S.divId)), 0), 2) AS percentile
+    FROM finalResult FR INNER JOIN Student S ON S.sId = FR.sid
+    WHERE FR.resultId = rResultId AND S.stdId = rStdId AND S.ACTIVE = 1
+      AND FR.deptId IN (SELECT T.deptId FROM tmpResStudent T);
+    UPDATE finalResult FR INNER JOIN tmpResStudent T ON T.finalResultId = FR.finalResultId SET FR.rankno = 0, FR.percentile = 0;
+    UPDATE finalResult FR INNER JOIN tmpResRank R ON R.finalResultId = FR.finalResultId
+    SET FR.rankno = R.rankno, FR.percentile = IFNULL(R.percentile, 0);
+
+    DROP TEMPORARY TABLE IF EXISTS tmpResRank;
+    DROP TEMPORARY TABLE IF EXISTS tmpResTotal;
+    DROP TEMPORARY TABLE IF EXISTS tmpResNewId;
+    DROP TEMPORARY TABLE IF EXISTS tmpResSubject;
+    SELECT COUNT(*) AS Students FROM tmpResStudent;
+    DROP TEMPORARY TABLE IF EXISTS tmpResStudent;
+END $$
+
+-- GenerateResult's primary marksheet (result settings marked IsAsPerPrimary): the term's
+-- ExamPrimaryMarksheet rows of the standard (of the division when @rDivId > 0) are rebuilt, one per
+-- student with a generated result for the term.
+DROP PROCEDURE IF EXISTS GenerateExamPrimaryMarksheet $$
+CREATE PROCEDURE GenerateExamPrimaryMarksheet(rResultId BIGINT, rStdId BIGINT, rDivId BIGINT)
+BEGIN
+    DELETE FROM ExamPrimaryMarksheet
+    WHERE TermId = rResultId AND stdid = rStdId
+      AND (IFNULL(rDivId, 0) = 0 OR sid IN (SELECT S.sId FROM Student S WHERE S.divId = rDivId));
+    INSERT INTO ExamPrimaryMarksheet (sid, stdid, TermId)
+    SELECT DISTINCT FR.sid, rStdId, rResultId
+    FROM finalResult FR INNER JOIN Student S ON S.sId = FR.sid
+    WHERE FR.resultId = rResultId AND S.stdId = rStdId AND (IFNULL(rDivId, 0) = 0 OR S.divId = rDivId);
+    SELECT ROW_COUNT() AS Added;
+END $$
+
+DELIMITER ;

@@ -666,3 +666,104 @@ BEGIN
 END $$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- frmAdminUtility's fee web export, sheet 1: one row per fee line of the receipts (of the receipt
+-- book, department, standard and receipt date when given; 0 = all). The first column is the line's
+-- id (not exported). A single column Result = -1 reports a failure.
+DROP PROCEDURE IF EXISTS FeeReceiptSummaryForWebGet $$
+CREATE PROCEDURE FeeReceiptSummaryForWebGet(rFeeStructureId INT, rDeptid INT, rStdId INT, rFeeReceiptDate BIGINT)
+BEGIN
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION SELECT -1 AS Result;
+    SELECT D.feeReceiptDetailId, S.grno AS GRNo, CONCAT_WS(' ', S.surname, S.name, S.father) AS StudentName,
+        STD.stdName AS Standard, DV.divName AS Division, FST.stOrgName AS ReceiptBook, FR.FeeReceiptNo AS ReceiptNo,
+        fGetDateFromNumber(FR.FeeReceiptDate) AS ReceiptDate, FR.payType AS PayType, F.cDesc AS FeeName,
+        D.FeeAmount AS FeeAmount, FR.ReceiptAmount AS ReceiptAmount
+    FROM FeeReceipt FR
+    INNER JOIN FeeReceiptDetail D ON D.FeeReceiptId = FR.FeeReceiptId
+    INNER JOIN Student S ON S.sId = FR.sId
+    LEFT JOIN Standard STD ON STD.stdId = S.stdId
+    LEFT JOIN Division DV ON DV.divId = S.divId
+    LEFT JOIN FeeStructure FST ON FST.feeStructureId = FR.feeStructureId
+    LEFT JOIN FeeChoice FC ON FC.feeChoiceId = D.FeeChoiceId
+    LEFT JOIN FeeSetting FS ON FS.feeSettingId = FC.feeSettingId
+    LEFT JOIN mstFee F ON F.Id = FS.feeId
+    WHERE IFNULL(D.FeeAmount, 0) <> 0
+      AND (IFNULL(rFeeStructureId, 0) = 0 OR FR.feeStructureId = rFeeStructureId)
+      AND (IFNULL(rDeptid, 0) = 0 OR FR.deptId = rDeptid)
+      AND (IFNULL(rStdId, 0) = 0 OR S.stdId = rStdId)
+      AND (IFNULL(rFeeReceiptDate, 0) = 0 OR FR.FeeReceiptDate = rFeeReceiptDate)
+    ORDER BY FR.FeeReceiptDate, FR.FeeReceiptNo, D.feeReceiptDetailId;
+END $$
+
+-- The same export, sheet 2: the optional fees (fee settings not compulsory) of each student, whether
+-- chosen, with amount, exemption, paid and balance. The first column is the choice's id.
+DROP PROCEDURE IF EXISTS OptionalFeeSummaryForWebGet $$
+CREATE PROCEDURE OptionalFeeSummaryForWebGet(rFeeStructureId INT, rDeptid INT, rStdId INT)
+BEGIN
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION SELECT -1 AS Result;
+    SELECT FC.feeChoiceId, S.grno AS GRNo, CONCAT_WS(' ', S.surname, S.name, S.father) AS StudentName,
+        STD.stdName AS Standard, DV.divName AS Division, FST.stOrgName AS ReceiptBook, F.cDesc AS FeeName,
+        IF(FC.choice = 1, 'Yes', 'No') AS Chosen, IFNULL(FC.amount, 0) AS Amount, IFNULL(FC.exemption, 0) AS Exemption,
+        IFNULL(FC.paid, 0) AS Paid, IFNULL(FC.amount, 0) - IFNULL(FC.exemption, 0) - IFNULL(FC.paid, 0) AS Balance
+    FROM FeeChoice FC
+    INNER JOIN FeeSetting FS ON FS.feeSettingId = FC.feeSettingId
+    INNER JOIN Student S ON S.sId = FC.sId
+    LEFT JOIN Standard STD ON STD.stdId = S.stdId
+    LEFT JOIN Division DV ON DV.divId = S.divId
+    LEFT JOIN FeeStructure FST ON FST.feeStructureId = FS.FeeStructureId
+    LEFT JOIN mstFee F ON F.Id = FS.feeId
+    WHERE IFNULL(FS.compulsory, 0) = 0
+      AND (IFNULL(rFeeStructureId, 0) = 0 OR FS.FeeStructureId = rFeeStructureId)
+      AND (IFNULL(rDeptid, 0) = 0 OR FC.deptId = rDeptid)
+      AND (IFNULL(rStdId, 0) = 0 OR S.stdId = rStdId)
+    ORDER BY STD.stdOrder, S.divId, S.grno, F.orderIndex;
+END $$
+
+-- TimeTable's sync: the periods of @rXMLDoc (<Table><TimeTable Id TimeTableSchemaId EmpId DivId SubId
+-- DayNo DayOrder LockNo LockColour .../></Table>) are written into ttTimeTable by schema, division,
+-- day and period: teacher, subject and lock updated, a missing period added. Returns '1'.
+DROP PROCEDURE IF EXISTS pTimeTableAdd $$
+CREATE PROCEDURE pTimeTableAdd(rOrgGroupId BIGINT, rXMLDoc LONGTEXT)
+BEGIN
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_n INT;
+    DECLARE v_row VARCHAR(100);
+    DECLARE v_code BIGINT;
+    DECLARE v_div BIGINT;
+    DECLARE v_day BIGINT;
+    DECLARE v_order BIGINT;
+    DECLARE v_emp BIGINT;
+    DECLARE v_sub BIGINT;
+    DECLARE v_lock BIGINT;
+    DECLARE v_colour VARCHAR(255);
+    DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; SELECT '0' AS Result; END;
+
+    START TRANSACTION;
+    SET v_n = ExtractValue(rXMLDoc, 'count(/Table/TimeTable)');
+    WHILE v_i <= v_n DO
+        SET v_row = CONCAT('/Table/TimeTable[', v_i, ']/@');
+        SET v_code = CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'TimeTableSchemaId')), '') AS SIGNED);
+        SET v_div = CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'DivId')), '') AS SIGNED);
+        SET v_day = CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'DayNo')), '') AS SIGNED);
+        SET v_order = CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'DayOrder')), '') AS SIGNED);
+        SET v_emp = IFNULL(CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'EmpId')), '') AS SIGNED), 0);
+        SET v_sub = IFNULL(CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'SubId')), '') AS SIGNED), 0);
+        SET v_lock = CAST(NULLIF(ExtractValue(rXMLDoc, CONCAT(v_row, 'LockNo')), '') AS SIGNED);
+        SET v_colour = fXmlText(ExtractValue(rXMLDoc, CONCAT(v_row, 'LockColour')));
+        IF EXISTS (SELECT 1 FROM ttTimeTable WHERE TimeTableCode = v_code AND divId = v_div AND dayno = v_day AND dayOrder = v_order) THEN
+            UPDATE ttTimeTable SET empId = v_emp, subId = v_sub, lockno = v_lock, lockColour = v_colour
+            WHERE TimeTableCode = v_code AND divId = v_div AND dayno = v_day AND dayOrder = v_order;
+        ELSE
+            INSERT INTO ttTimeTable (TimeTableCode, divId, stdId, deptId, orgId, dayno, dayOrder, empId, subId, lockno, lockColour)
+            SELECT v_code, v_div, D.stdId, D.deptId, D.orgId, v_day, v_order, v_emp, v_sub, v_lock, v_colour
+            FROM (SELECT 1 AS one) X LEFT JOIN Division D ON D.divId = v_div LIMIT 1;
+        END IF;
+        SET v_i = v_i + 1;
+    END WHILE;
+    COMMIT;
+    SELECT '1' AS Result;
+END $$
+
+DELIMITER ;

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using DalsaLix;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // 005's data-access jobs through the Enterprise Library stand-in and the SQL Server stand-in, on the
+    // database the scripts create (03_seed.sql: user admin / admin123, the SMS and mail settings rows).
+    public class DalsaLixDataTests
+    {
+        [Theory]
+        [InlineData("admin123", true)]
+        [InlineData("admin124", false)]
+        public void ValidateLogin_AcceptsOnlyTheStoredPassword(string password, bool accepted)
+        {
+            int adminCode = new ManualSMSDAL().GetAdminUserId();
+            Assert.True(adminCode > 0);
+            Assert.Equal(accepted ? adminCode : 0, new Login().ValidateLogin("admin", password));
+        }
+
+        [Fact]
+        public void GetSMSCredit_IsTheCreditsBoughtLessTheSmsDelivered()
+        {
+            SmsConfiguration sms = new SmsConfiguration();
+            int before = sms.GetSMSCredit();
+            sms.SetSMSCredit(100, 1);
+            new ManualSMSDAL().InsertSMSHistory(0, 0, "Credit", "9800000001", 1, "", "Custom", 1);
+            Assert.Equal(before + 99, sms.GetSMSCredit());
+        }
+
+        [Fact]
+        public void GetEmailConfiguration_ReadsTheMailSettings()
+        {
+            EmailService mail = new EmailService();
+            DataRow config = mail.GetEmailConfiguration().Tables[0].Rows[0];
+            Assert.Equal("127.0.0.1", mail.DecryptURL(config["SMTPServer"].ToString()));
+            Assert.Equal("2525", config["SMTPPort"].ToString());
+            Assert.Equal("0", config["EnableSSL"].ToString());
+            Assert.Equal("school@vidyalaya.local", mail.DecryptURL(config["FromMail"].ToString()));
+        }
+
+        [Fact]
+        public void SetSMSURL_StoresWhatGetSMSURLReadsBack()
+        {
+            SmsConfiguration sms = new SmsConfiguration();
+            DataRow old = sms.GetSMSURL().Tables[0].Rows[0];
+            Func<DataRow, string, string> text = (row, column) => General.DecryptURL(row[column].ToString());
+            try
+            {
+                sms.SetSMSURL("http://127.0.0.1:8090/sms/send?to=[mobileno]", "http://127.0.0.1:8090/sms/credit", 0, "school", "secret",
+                    "SCHOOL", "http://127.0.0.1:8090/sms/xml", "localhost", "2526", 1, "office", "mail", "office@vidyalaya.local");
+                DataRow row = sms.GetSMSURL().Tables[0].Rows[0];
+                Assert.Equal("http://127.0.0.1:8090/sms/send?to=[mobileno]", text(row, "smsURL"));
+                Assert.Equal("school", text(row, "LoginId"));
+                Assert.Equal("SCHOOL", text(row, "LoginsenderId"));
+                Assert.Equal("localhost", text(row, "SMTPServer"));
+                Assert.Equal("2526", row["SMTPPort"].ToString());
+                Assert.Equal("1", row["EnableSSL"].ToString());
+                Assert.Equal("0", row["Multisingle"].ToString());
+            }
+            finally
+            {
+                sms.SetSMSURL(text(old, "smsURL"), text(old, "SMSCreditURL"), Convert.ToInt32(old["Multisingle"]), text(old, "LoginId"),
+                    text(old, "LoginPassword"), text(old, "LoginsenderId"), text(old, "smsXMLURL"), text(old, "SMTPServer"),
+                    old["SMTPPort"].ToString(), Convert.ToInt32(old["EnableSSL"]), text(old, "SendUserName"), text(old, "SendPassword"),
+                    text(old, "FromMail"));
+            }
+        }
+
+        [Fact]
+        public void InsertSMSHistory_IsListedByGetSMSHistory_AndUpdateSMSHistorySetsItsStatus()
+        {
+            ManualSMSDAL dal = new ManualSMSDAL();
+            string mobile = "97" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+            dal.InsertSMSHistory(0, 0, "Parents' meeting on Monday", mobile, 0, "queued", "Custom", 1);
+
+            DataRow row = History(dal, mobile);
+            Assert.Equal("Parents' meeting on Monday", row["Message"]);
+            Assert.Equal("InProcess", row["StatusDesc"]);
+            Assert.Equal("admin", row["UserName"]);
+
+            dal.UpdateSMSHistory(Convert.ToInt64(row["Id"]), 8);
+            Assert.Equal("Delivrd", History(dal, mobile)["StatusDesc"]);
+        }
+
+        private static DataRow History(ManualSMSDAL dal, string mobile)
+        {
+            DataTable rows = dal.GetSMSHistory(0, 0, 0, 0, 0, "Custom", DateTime.MinValue, DateTime.MinValue, mobile, -1).Tables[0];
+            Assert.Single(rows.Rows);
+            return rows.Rows[0];
+        }
+
+        [Fact]
+        public void UpdateSMSTemplate_ChangesTheTextGetSMSTemplateTextReturns()
+        {
+            ManualSMSDAL dal = new ManualSMSDAL();
+            DataRow type = dal.GetSmsType().Tables[0].Select("SmsType = 'Fee Unpaid'")[0];
+            int typeId = Convert.ToInt32(type["Id"]);
+            dal.UpdateSMSTemplate(typeId, "Fees of [Name] are due");
+            Assert.Equal(" Fees of [Name] are due", dal.GetSMSTemplateText(typeId));
+            Assert.Equal(" Fees of [Name] are due", dal.GetSMSTemplateText("Fee Unpaid"));
+        }
+    }
+}

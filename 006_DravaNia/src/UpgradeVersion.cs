@@ -29,7 +29,7 @@ namespace DravaNia
                 string fileName = Application.StartupPath + @"\WelnedorWin.rar";
 
                 string UnRarPath = Application.StartupPath + @"\Vid_Backup\Rar.exe";
-                string url = "http://version.updates.example/welnedor.rar";
+                string url = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"];
                 Console.WriteLine("Please Wait New Version Downloading in Progress...");
                 WebClient myWebClient = new WebClient();
                 bool isDownloaded = true;

@@ -767,3 +767,179 @@ BEGIN
 END $$
 
 DELIMITER ;
+
+USE master;
+
+DELIMITER $$
+
+-- ChangeYearForm: makes the next year's database @TargetDBName (names come bracketed, e.g.
+-- '[VIDYALAYA2027-2028]') from @SourceDBName: every table with its rows (the form then empties the
+-- year's records in the copy and keeps masters and settings), the views, and the procedures and
+-- functions. A table already in the target is left as it is. @TargetPath (the server's data folder)
+-- has no use here: the server keeps its databases in its own data directory.
+DROP PROCEDURE IF EXISTS sp_CreateNewYear $$
+CREATE PROCEDURE sp_CreateNewYear(p_SourceDBName VARCHAR(255), p_TargetDBName VARCHAR(255), p_TargetPath VARCHAR(1000))
+BEGIN
+    DECLARE v_src VARCHAR(255) DEFAULT LOWER(TRIM(REPLACE(REPLACE(REPLACE(p_SourceDBName, '[', ''), ']', ''), '`', '')));
+    DECLARE v_dst VARCHAR(255) DEFAULT LOWER(TRIM(REPLACE(REPLACE(REPLACE(p_TargetDBName, '[', ''), ']', ''), '`', '')));
+    DECLARE v_name VARCHAR(255);
+    DECLARE v_type VARCHAR(20);
+    DECLARE v_def LONGTEXT;
+    DECLARE v_done INT DEFAULT 0;
+    DECLARE c_name, c_specific, c_definer, c_charset, c_collation, c_dbcollation VARCHAR(400);
+    DECLARE c_type, c_language, c_access, c_deterministic, c_security, c_aggregate VARCHAR(40);
+    DECLARE c_sqlmode VARCHAR(1000);
+    DECLARE c_comment TEXT;
+    DECLARE c_params, c_returns, c_body, c_bodyutf8 LONGBLOB;
+    DECLARE cur CURSOR FOR
+        SELECT T.TABLE_NAME, T.TABLE_TYPE FROM information_schema.TABLES T
+        WHERE T.TABLE_SCHEMA = v_src
+          AND NOT EXISTS (SELECT 1 FROM information_schema.TABLES X WHERE X.TABLE_SCHEMA = v_dst AND X.TABLE_NAME = T.TABLE_NAME)
+        ORDER BY T.TABLE_TYPE, T.TABLE_NAME;
+    DECLARE curProc CURSOR FOR
+        SELECT P.name, P.type, P.specific_name, P.language, P.sql_data_access, P.is_deterministic, P.security_type,
+            P.param_list, P.returns, P.body, P.definer, P.sql_mode, P.comment, P.character_set_client,
+            P.collation_connection, P.db_collation, P.body_utf8, P.aggregate
+        FROM mysql.proc P
+        WHERE P.db = v_src AND NOT EXISTS (SELECT 1 FROM mysql.proc Q WHERE Q.db = v_dst AND Q.name = P.name AND Q.type = P.type);
+    DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_done = 1;
+
+    IF v_src = '' OR v_dst = '' OR v_src = v_dst
+        OR NOT EXISTS (SELECT 1 FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = v_src) THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'sp_CreateNewYear: unknown source database or bad target name';
+    END IF;
+    SET @sqlNewYear = CONCAT('CREATE DATABASE IF NOT EXISTS `', v_dst, '`');
+    PREPARE stmt FROM @sqlNewYear; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+
+    OPEN cur;
+    copy_loop: LOOP
+        FETCH cur INTO v_name, v_type;
+        IF v_done = 1 THEN
+            LEAVE copy_loop;
+        END IF;
+        IF v_type = 'VIEW' THEN
+            SELECT VIEW_DEFINITION INTO v_def FROM information_schema.VIEWS WHERE TABLE_SCHEMA = v_src AND TABLE_NAME = v_name;
+            SET @sqlNewYear = CONCAT('CREATE VIEW `', v_dst, '`.`', v_name, '` AS ', REPLACE(v_def, CONCAT('`', v_src, '`.'), CONCAT('`', v_dst, '`.')));
+            PREPARE stmt FROM @sqlNewYear; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+        ELSE
+            SET @sqlNewYear = CONCAT('CREATE TABLE `', v_dst, '`.`', v_name, '` LIKE `', v_src, '`.`', v_name, '`');
+            PREPARE stmt FROM @sqlNewYear; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+            SET @sqlNewYear = CONCAT('INSERT INTO `', v_dst, '`.`', v_name, '` SELECT * FROM `', v_src, '`.`', v_name, '`');
+            PREPARE stmt FROM @sqlNewYear; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+        END IF;
+    END LOOP;
+    CLOSE cur;
+
+    -- procedures and functions: copied as the server stores them (mysql.proc), under the new database;
+    -- the server takes a row there only from plain values, so one routine at a time
+    SET v_done = 0;
+    OPEN curProc;
+    proc_loop: LOOP
+        FETCH curProc INTO c_name, c_type, c_specific, c_language, c_access, c_deterministic, c_security, c_params,
+            c_returns, c_body, c_definer, c_sqlmode, c_comment, c_charset, c_collation, c_dbcollation, c_bodyutf8, c_aggregate;
+        IF v_done = 1 THEN
+            LEAVE proc_loop;
+        END IF;
+        INSERT INTO mysql.proc (db, name, type, specific_name, language, sql_data_access, is_deterministic, security_type,
+            param_list, returns, body, definer, created, modified, sql_mode, comment, character_set_client,
+            collation_connection, db_collation, body_utf8, aggregate)
+        VALUES (v_dst, c_name, c_type, c_specific, c_language, c_access, c_deterministic, c_security, c_params,
+            c_returns, c_body, c_definer, NOW(), NOW(), c_sqlmode, c_comment, c_charset, c_collation, c_dbcollation,
+            c_bodyutf8, c_aggregate);
+    END LOOP;
+    CLOSE curProc;
+    SELECT 1 AS Result;
+END $$
+
+DELIMITER ;
+
+USE PayTime;
+
+DELIMITER $$
+
+-- NonGrantedPayElement's monthly attendance from the biometric punches (AllDataSub: one row per
+-- punch) of the employees in @ArgsXml (<DocumentElement><XMLData><EmpCode>..</EmpCode></XMLData>...),
+-- from @FromDt to @ToDt ('yyyy-M-d'). One row per employee, columns by position as the caller reads
+-- them: 0 empcode, 1 SourceId, 2 DeptCode, 3 FromDt, 4 ToDt, 5 Days; 6-36 the status of day 1-31
+-- (P = in and out punches, E = a single punch, A = none, WO = Sunday without punches, '' = past the
+-- month); 37-67 first punch, 68-98 last punch, 99-129 hours worked; 130 tot_attn (P days); 131-161
+-- late hours per day ('00:00': the device database holds no shift times); then tot_Holiday,
+-- TOT_WEEKOFF, tot_Absent.
+DROP PROCEDURE IF EXISTS GenDailyRegReportMonthly $$
+CREATE PROCEDURE GenDailyRegReportMonthly(p_FromDt VARCHAR(20), p_ToDt VARCHAR(20), p_ArgsXml LONGTEXT)
+BEGIN
+    DECLARE v_from DATE DEFAULT STR_TO_DATE(p_FromDt, '%Y-%c-%e');
+    DECLARE v_to DATE DEFAULT STR_TO_DATE(p_ToDt, '%Y-%c-%e');
+    DECLARE v_n INT;
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_day VARCHAR(400);
+    DECLARE v_cols LONGTEXT DEFAULT '';
+    DECLARE v_sundays INT DEFAULT 0;
+    DECLARE v_weekoffWorked VARCHAR(300);
+
+    DROP TEMPORARY TABLE IF EXISTS tmpRegEmp;
+    CREATE TEMPORARY TABLE tmpRegEmp (EmpCode INT);
+    SET v_n = ExtractValue(p_ArgsXml, 'count(/DocumentElement/XMLData)');
+    WHILE v_i <= v_n DO
+        INSERT INTO tmpRegEmp VALUES (CAST(NULLIF(TRIM(ExtractValue(p_ArgsXml, CONCAT('/DocumentElement/XMLData[', v_i, ']/EmpCode'))), '') AS SIGNED));
+        SET v_i = v_i + 1;
+    END WHILE;
+
+    DROP TEMPORARY TABLE IF EXISTS tmpRegPunch;
+    CREATE TEMPORARY TABLE tmpRegPunch AS
+    SELECT A.EmpCode, DAY(A.Attn_Dt) AS d, COUNT(*) AS n, MIN(A.Attn_Dt) AS firstT, MAX(A.Attn_Dt) AS lastT
+    FROM AllDataSub A
+    WHERE A.Attn_Dt >= v_from AND A.Attn_Dt < v_to + INTERVAL 1 DAY AND A.EmpCode IN (SELECT EmpCode FROM tmpRegEmp)
+    GROUP BY A.EmpCode, DATE(A.Attn_Dt);
+
+    SET v_i = 0;
+    WHILE v_from + INTERVAL v_i DAY <= v_to DO
+        SET v_sundays = v_sundays + (DAYOFWEEK(v_from + INTERVAL v_i DAY) = 1);
+        SET v_i = v_i + 1;
+    END WHILE;
+
+    SET v_i = 1;
+    WHILE v_i <= 31 DO
+        SET v_day = CONCAT('v_from + INTERVAL ', v_i - 1, ' DAY');
+        SET v_cols = CONCAT(v_cols, ', CASE WHEN ', v_day, ' > ''', v_to, ''' THEN '''' WHEN MAX(P.d = ', v_i, ' AND P.n > 1) = 1 THEN ''P''',
+            ' WHEN MAX(P.d = ', v_i, ') = 1 THEN ''E'' WHEN DAYOFWEEK(', v_day, ') = 1 THEN ''WO'' ELSE ''A'' END AS D', v_i);
+        SET v_i = v_i + 1;
+    END WHILE;
+    SET v_cols = REPLACE(v_cols, 'v_from', CONCAT('DATE''', v_from, ''''));
+    SET v_i = 1;
+    WHILE v_i <= 31 DO
+        SET v_cols = CONCAT(v_cols, ', IFNULL(DATE_FORMAT(MAX(CASE WHEN P.d = ', v_i, ' THEN P.firstT END), ''%H:%i''), '''') AS In', v_i);
+        SET v_i = v_i + 1;
+    END WHILE;
+    SET v_i = 1;
+    WHILE v_i <= 31 DO
+        SET v_cols = CONCAT(v_cols, ', IFNULL(DATE_FORMAT(MAX(CASE WHEN P.d = ', v_i, ' AND P.n > 1 THEN P.lastT END), ''%H:%i''), '''') AS Out', v_i);
+        SET v_i = v_i + 1;
+    END WHILE;
+    SET v_i = 1;
+    WHILE v_i <= 31 DO
+        SET v_cols = CONCAT(v_cols, ', IFNULL(TIME_FORMAT(MAX(CASE WHEN P.d = ', v_i, ' THEN TIMEDIFF(P.lastT, P.firstT) END), ''%H:%i''), ''00:00'') AS WH', v_i);
+        SET v_i = v_i + 1;
+    END WHILE;
+    SET v_cols = CONCAT(v_cols, ', IFNULL(SUM(P.n > 1), 0) AS tot_attn');
+    SET v_i = 1;
+    WHILE v_i <= 31 DO
+        SET v_cols = CONCAT(v_cols, ', ''00:00'' AS LT', v_i);
+        SET v_i = v_i + 1;
+    END WHILE;
+
+    SET v_weekoffWorked = CONCAT('COUNT(DISTINCT CASE WHEN DAYOFWEEK(DATE''', v_from, ''' + INTERVAL P.d - 1 DAY) = 1 THEN P.d END)');
+    SET @sqlReg = CONCAT('SELECT E.EmpCode AS empcode, MAX(M.SourceId) AS SourceId, MAX(M.DeptCode) AS DeptCode, ''',
+        v_from, ''' AS FromDt, ''', v_to, ''' AS ToDt, ', DATEDIFF(v_to, v_from) + 1, ' AS Days', v_cols,
+        ', 0 AS tot_Holiday, ', v_sundays, ' - ', v_weekoffWorked, ' AS TOT_WEEKOFF, ',
+        DATEDIFF(v_to, v_from) + 1 - v_sundays, ' - COUNT(DISTINCT P.d) + ', v_weekoffWorked, ' AS tot_Absent',
+        ' FROM tmpRegEmp E LEFT JOIN EmpMaster M ON M.EmpCode = E.EmpCode LEFT JOIN tmpRegPunch P ON P.EmpCode = E.EmpCode',
+        ' WHERE E.EmpCode IS NOT NULL GROUP BY E.EmpCode ORDER BY E.EmpCode');
+    PREPARE stmt FROM @sqlReg;
+    EXECUTE stmt;
+    DEALLOCATE PREPARE stmt;
+    DROP TEMPORARY TABLE IF EXISTS tmpRegPunch;
+    DROP TEMPORARY TABLE IF EXISTS tmpRegEmp;
+END $$
+
+DELIMITER ;

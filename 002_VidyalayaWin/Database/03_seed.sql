@@ -2,6 +2,8 @@
 -- 02_procedures.sql). No students, fees or marks: the jobs create those.
 -- Administrator: user admin, password admin123 (stored as the login compares it, see Users below).
 USE `Vidyalaya2026-2027`;
+-- As in T-SQL, a backslash in a string literal is just a backslash.
+SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES');
 
 -- Menu categories: the English captions are the names treeView1_DoubleClick dispatches on, the second caption the
 -- one it takes when LngId is 2. VersionConfiguration (Choice=1) decides which categories SetMenu_TreeView shows.
@@ -449,7 +451,7 @@ INSERT INTO ColorScheme (SchemeCode, SchemeName, DarkColor, LightColor, BorderCo
 -- SMS gateway and mail settings on the local stand-ins (SMS at 127.0.0.1:8090, SMTP at 127.0.0.1:2525), stored as
 -- SmsConfiguration.SetSMSURL stores them: every text but the port through General.EncryptURL.
 INSERT INTO SMSConfig (SMSURL, SMSCreditURL, LoginId, LoginPassword, LoginsenderId, smsXMLURL, SMTPServer, SendUserName, SendPassword, FromMail, Multisingle, SMTPPort, EnableSSL)
-  VALUES ('gsso9..016-/-/-097/8/.rlr.rdmc>trdqm`ld<uhcx`k`x`%o`rrvnqc<rlr012%rdmcdq<UHCX@K%lnahkdmn<Zlnahkdmn\\%ldrr`fd<Zldrr`fd\\',
+  VALUES ('gsso9..016-/-/-097/8/.rlr.rdmc>trdqm`ld<uhcx`k`x`%o`rrvnqc<rlr012%rdmcdq<UHCX@K%lnahkdmn<Zlnahkdmn\%ldrr`fd<Zldrr`fd\',
     'gsso9..016-/-/-097/8/.rlr.bqdchs>trdqm`ld<uhcx`k`x`%o`rrvnqc<rlr012',
     'uhcx`k`x`',
     'rlr012',

@@ -511,6 +511,26 @@ BEGIN
     DECLARE v_stdwise INT DEFAULT 0;
     DECLARE v_showgrade INT DEFAULT 0;
     DECLARE v_showrank INT DEFAULT 0;
+    DECLARE v_std BIGINT;
+    DECLARE v_done INT DEFAULT 0;
+    DECLARE curStd CURSOR FOR
+        SELECT DISTINCT RS.stdId FROM ResultSetting RS WHERE RS.resultId = rResultId
+          AND (IFNULL(rDivId, 0) = 0 OR RS.stdId IN (SELECT D.stdId FROM Division D WHERE D.divId = rDivId));
+    DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_done = 1;
+
+    -- no standard chosen: every standard the result is set for
+    IF IFNULL(rStdId, 0) = 0 THEN
+        SET @@max_sp_recursion_depth = GREATEST(@@max_sp_recursion_depth, 1);
+        OPEN curStd;
+        std_loop: LOOP
+            FETCH curStd INTO v_std;
+            IF v_done = 1 THEN
+                LEAVE std_loop;
+            END IF;
+            CALL GenerateResult(v_std, rDivId, rResultId);
+        END LOOP;
+        CLOSE curStd;
+    ELSE
 
     SELECT IFNULL(MAX(IsStdWisePR), 0), IFNULL(MAX(SHOWGRADE), 0), IFNULL(MAX(SHOWRANKNO), 0)
     INTO v_stdwise, v_showgrade, v_showrank
@@ -647,6 +667,7 @@ BEGIN
     DROP TEMPORARY TABLE IF EXISTS tmpResSubject;
     SELECT COUNT(*) AS Students FROM tmpResStudent;
     DROP TEMPORARY TABLE IF EXISTS tmpResStudent;
+    END IF;
 END $$
 
 -- GenerateResult's primary marksheet (result settings marked IsAsPerPrimary): the term's

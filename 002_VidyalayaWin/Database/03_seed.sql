@@ -464,7 +464,8 @@ INSERT INTO SMSConfig (SMSURL, SMSCreditURL, LoginId, LoginPassword, Loginsender
 -- Initial SMS credit, as SetSMSCredit stores it (Security.Encrypt leaves the number as it is).
 INSERT INTO SmsCredit (credit, creditdate, adduser) VALUES ('500', '2026-06-01 00:00:00', 1);
 
--- The SMS types ManualSMS and ManualSMSDAL dispatch on, each with an empty template SMSTemplate edits.
+-- The SMS types ManualSMS and ManualSMSDAL dispatch on, each with an empty template SMSTemplate edits. Custom Division
+-- has the id 605 ManualSMS lists a department's divisions for.
 INSERT INTO SmsType (ID, SmsType) VALUES
   (1, 'Absent Student'),
   (2, 'Absent Student Morning'),
@@ -487,7 +488,7 @@ INSERT INTO SmsType (ID, SmsType) VALUES
   (19, 'Without Uniform'),
   (20, 'Activity Master'),
   (21, 'Custom'),
-  (22, 'Custom Division'),
+  (605, 'Custom Division'),
   (23, 'Custom Email'),
   (24, 'Custom Eng'),
   (25, 'Custom Guj'),

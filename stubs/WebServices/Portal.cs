@@ -1,11 +1,14 @@
 // Stands in for the maker's web portal sync service (SOAP PortalSyncWebService and
 // WindowPortalDataSynchService, and their REST twins): the operations the program calls.
 // Uploads are kept in the portal tables portal.sql makes; WindowPortalGetQueryData runs the SQL
-// Server SQL it is sent against them, after the few rewrites MariaDB needs.
+// Server SQL it is sent against them, after the few rewrites MariaDB needs. Also its two JSON
+// routes: /api/alert/sendnotification (kept in portal.Notification) and
+// /api/GenralAssessment/windowportalviewresultdelete.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using MySqlConnector;
@@ -52,9 +55,50 @@ namespace WebServices
 
         public static void Register(Dictionary<string, Func<Args, object>> ops)
         {
-            ops["WindowPortalGetQueryData"] = a => Program.Query(ToMariaDb(a.S(0)));
+            ops["WindowPortalGetQueryData"] = a =>
+            {
+                DataSet ds = Program.Query(ToMariaDb(a.S(0)));
+                // Unnamed columns are named as SqlClient names them.
+                foreach (DataTable t in ds.Tables)
+                    for (int i = 0, n = 0; i < t.Columns.Count; i++)
+                        if (!Regex.IsMatch(t.Columns[i].ColumnName, @"^\w+$"))
+                            t.Columns[i].ColumnName = "Column" + ++n;
+                return ds;
+            };
             foreach (KeyValuePair<string, string[]> u in Uploads)
                 ops[u.Key] = a => Upload(u.Value, a);
+        }
+
+        const string Notify = "/api/alert/sendnotification", ResultDelete = "/api/GenralAssessment/windowportalviewresultdelete";
+
+        public static bool IsApi(string path) =>
+            path.EndsWith(Notify, StringComparison.OrdinalIgnoreCase) || path.EndsWith(ResultDelete, StringComparison.OrdinalIgnoreCase);
+
+        public static string Api(string path, string body)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(body))
+            {
+                JsonElement j = doc.RootElement;
+                if (path.EndsWith(Notify, StringComparison.OrdinalIgnoreCase))
+                {
+                    // A list of {StudentID, AcademicYear, OrgId, DepartmentID, TypeId, Name, ResultDetails, StandardID, DivisionID}.
+                    foreach (JsonElement n in j.EnumerateArray())
+                        Program.Execute("INSERT INTO portal.Notification (OrgId, StudentId, TypeId, Name, Body) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                            n.GetProperty("OrgId").GetInt64(), n.GetProperty("StudentID").GetInt64(), n.GetProperty("TypeId").GetInt32(),
+                            n.GetProperty("Name").GetString(), n.GetRawText());
+                    return JsonSerializer.Serialize(new { sent = j.GetArrayLength() });
+                }
+                else
+                {
+                    // {BatchId, ClassId, DivisionId, ExamTypeId, ExamId, OrgId, OrgGroupId}: that exam's results of the division.
+                    object[] v = new[] { "OrgId", "ExamId", "ExamTypeId", "BatchId", "ClassId", "DivisionId" }
+                        .Select(k => (object)j.GetProperty(k).GetInt64()).ToArray();
+                    string where = " WHERE OrgId=@p0 AND ExamId=@p1 AND ResultTypeId=@p2 AND BatchId=@p3 AND ClassId=@p4 AND (@p5=0 OR DivisionId=@p5)";
+                    int deleted = Program.Execute("DELETE FROM sCommunication.tViewResultDetail" + where, v);
+                    deleted += Program.Execute("DELETE FROM sCommunication.tViewResult" + where, v);
+                    return JsonSerializer.Serialize(new { deleted });
+                }
+            }
         }
 
         /// <summary>Stores every element of the uploaded XML (the argument starting with '&lt;'); answers the rows stored.</summary>

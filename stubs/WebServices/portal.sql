@@ -174,3 +174,7 @@ CREATE TABLE IF NOT EXISTS portal.Ticket (Id INT AUTO_INCREMENT PRIMARY KEY, Pro
     VidyalayaExecutiveName VARCHAR(100), VidyalayaTicketNumber VARCHAR(30), IsDeleted BIT DEFAULT 0);
 CREATE TABLE IF NOT EXISTS portal.TicketLog (Id INT AUTO_INCREMENT PRIMARY KEY, TicketId INT, UserName VARCHAR(100),
     Activity VARCHAR(100), Remark TEXT, AuditDate DATETIME DEFAULT NOW());
+
+-- Notifications the program asks the portal to send (/api/alert/sendnotification).
+CREATE TABLE IF NOT EXISTS portal.Notification (Id INT AUTO_INCREMENT PRIMARY KEY, OrgId BIGINT, StudentId BIGINT, TypeId INT,
+    Name VARCHAR(200), Body TEXT, SentAt DATETIME DEFAULT NOW());

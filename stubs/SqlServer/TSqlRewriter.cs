@@ -26,9 +26,6 @@ namespace SqlServer
             public string Last => Kind == K.Name ? Parts[Parts.Count - 1] : Kind == K.Word ? S : null;
         }
 
-        /// <summary>Optional: tells whether a column name holds text, for `a + b` with no other sign of text.</summary>
-        public static Func<string, bool> IsTextColumn = _ => false;
-
         // MariaDB reserved words the program uses as names (a table Character, a column Show, an alias DIV).
         static readonly HashSet<string> ReservedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "CHARACTER", "SHOW", "DIV", "RANGE", "CONDITION", "USAGE", "RELEASE", "READ", "WRITE", "OPTION" };
@@ -323,11 +320,21 @@ namespace SqlServer
                         return "SET @_tsql_exec = IFNULL(" + Render(Fix(l[1].Kids)) + ", 'DO 0'); PREPARE _tsql_stmt FROM @_tsql_exec; "
                             + "EXECUTE _tsql_stmt; DEALLOCATE PREPARE _tsql_stmt";
                     }
-                    if (l.Count > 1)
+                    int k = 1;
+                    while (k < l.Count && l[k].Is(".")) k++;                 // exec ..sp_tablecollations_90
+                    if (k < l.Count && (l[k].Last ?? "").StartsWith("sp_tablecollations", StringComparison.OrdinalIgnoreCase) && k + 1 < l.Count && l[k + 1].Kind == K.Str)
                     {
-                        var args = SplitArgs(Fix(l.Skip(2).ToList())).Where(a => a.Count > 0)
+                        // SqlBulkCopy asks for the collation of each text column of its target table
+                        string table = l[k + 1].S.Replace("[", "").Replace("]", "").Split('.').Last().Replace("'", "''");
+                        return "SELECT ORDINAL_POSITION AS colid, COLUMN_NAME AS name, IF(DATA_TYPE LIKE '%char' OR DATA_TYPE LIKE '%text', "
+                            + "'SQL_Latin1_General_CP1_CI_AS', NULL) AS collation FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '"
+                            + table + "' ORDER BY ORDINAL_POSITION";
+                    }
+                    if (k < l.Count)
+                    {
+                        var args = SplitArgs(Fix(l.Skip(k + 1).ToList())).Where(a => a.Count > 0)
                             .Select(a => a.Count > 2 && a[0].Kind == K.Var && a[1].Is("=") ? a.Skip(2).ToList() : a);
-                        return "CALL " + Render(Fix(new List<N> { l[1] })) + "(" + string.Join(", ", args.Select(Render)) + ")";
+                        return "CALL " + Render(Fix(new List<N> { l[k] })) + "(" + string.Join(", ", args.Select(Render)) + ")";
                     }
                     return "";
                 case "USE":
@@ -513,6 +520,23 @@ namespace SqlServer
             return SelectAliases(l);
         }
 
+        // The names (alias, else table) of the tables a FROM clause at l[from] lists.
+        static List<string> FromTables(List<N> l, int from)
+        {
+            var r = new List<string>();
+            for (int i = from + 1; i < l.Count; i++)
+            {
+                var n = l[i];
+                if (n.Kind == K.Word && (n.Is("WHERE") || n.Is("GROUP") || n.Is("ORDER") || n.Is("UNION") || n.Is("HAVING"))) break;
+                if (!(l[i - 1].Is("FROM") || l[i - 1].Is(",") || l[i - 1].Is("JOIN"))) continue;
+                int a = i + 1 < l.Count && l[i + 1].Is("AS") ? i + 2 : i + 1;
+                bool alias = a < l.Count && (l[a].Kind == K.Name || (l[a].Kind == K.Word && !Keywords.Contains(l[a].S)));
+                if (alias) r.Add(l[a].Last);
+                else if (n.Kind == K.Name || n.Kind == K.Word) r.Add(n.Last);
+            }
+            return r;
+        }
+
         // SELECT alias = expr, ...  ->  SELECT expr AS alias, ...
         static List<N> SelectAliases(List<N> l)
         {
@@ -526,6 +550,10 @@ namespace SqlServer
                 bool stop = i == l.Count || (l[i].Kind == K.Word && (l[i].Is("FROM") || l[i].Is("INTO") || l[i].Is("WHERE") || l[i].Is("UNION") || l[i].Is("ORDER") || l[i].Is("GROUP")));
                 if (stop || l[i].Is(","))
                 {
+                    // a bare * after other columns: MariaDB wants it qualified, one t.* per table
+                    if (item.Count == 1 && item[0].Is("*") && r.Count > sel + 1 && i < l.Count && l[i].Is("FROM"))
+                        item = string.Join(", ", FromTables(l, i).Select(t => Ident(t, true) + ".*")) is string all && all.Length > 0
+                            ? new List<N> { new N(K.Raw, all) } : item;
                     if (item.Count > 2 && item[1].Is("=") && ((item[0].Kind == K.Word && !Keywords.Contains(item[0].S)) || (item[0].Kind == K.Name && item[0].Parts.Count == 1)))
                         item = item.Skip(2).Concat(new[] { new N(K.Word, "AS"), item[0] }).ToList();
                     r.AddRange(item);
@@ -746,7 +774,8 @@ namespace SqlServer
                 if (i < l.Count && (l[i].Is("-") || l[i].Is("+"))) i++;
                 if (i >= l.Count) return -1;
                 var n = l[i];
-                if (n.Kind == K.Op || n.Kind == K.Raw || (n.Kind == K.Word && Keywords.Contains(n.S))) return -1;
+                bool call = i + 1 < l.Count && l[i + 1].Kind == K.Group && (n.Is("LEFT") || n.Is("RIGHT"));
+                if (n.Kind == K.Op || n.Kind == K.Raw || (n.Kind == K.Word && Keywords.Contains(n.S) && !call)) return -1;
                 i++;
                 if ((n.Kind == K.Word || n.Kind == K.Name) && i < l.Count && l[i].Kind == K.Group) i++;
                 if (i < l.Count && (l[i].Is("*") || l[i].Is("/") || l[i].Is("%"))) { i++; continue; }
@@ -768,7 +797,6 @@ namespace SqlServer
                             return true;
                     return false;
                 }
-                if (n.Kind == K.Word || n.Kind == K.Name) return IsTextColumn(n.Last);
                 return false;
             }
             if (t.Count == 2 && (t[0].Kind == K.Word || t[0].Kind == K.Name) && t[1].Kind == K.Group)

@@ -43,9 +43,10 @@ namespace SqlServer
                     if (ps[i].Output) { Exec("SET " + ps[i].Name + " = @v", Value("@v", ps[i].Value)); outputs.Add(new KeyValuePair<int, string>(i, ps[i].Name)); }
                     else mps.Add(Value(ps[i].Name, ps[i].Value));
                 }
-                Run(TSqlRewriter.Rewrite(Convert.ToString(ps[0].Value)), mps, w, 0xFF);
+                lastTsql = Convert.ToString(ps[0].Value);
+                Run(TSqlRewriter.Rewrite(lastTsql), mps, w, 0xFF);
             }
-            else Call(name, ps, outputs, w);
+            else { lastTsql = "exec " + name; Call(name, ps, outputs, w); }
             w.ReturnStatus(0);
             if (outputs.Count > 0)
             {
@@ -189,7 +190,8 @@ namespace SqlServer
                     for (int c = 0; c < cols.Count; c++) { names.Add("@b" + i + "_" + c); mps.Add(Value("@b" + i + "_" + c, rows[i][c])); }
                     values.Add("(" + string.Join(", ", names) + ")");
                 }
-                using (var cmd = new MySqlCommand(TSqlRewriter.Rewrite(head + string.Join(", ", values)), my))
+                lastSql = TSqlRewriter.Rewrite(head + string.Join(", ", values));
+                using (var cmd = new MySqlCommand(lastSql, my))
                 {
                     cmd.Parameters.AddRange(mps.ToArray());
                     cmd.ExecuteNonQuery();

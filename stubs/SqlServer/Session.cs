@@ -66,6 +66,7 @@ namespace SqlServer
         byte[] Request(byte type, byte status, byte[] data, TdsWriter w)
         {
             byte final = type == 0x03 ? (byte)0xFE : (byte)0xFD;
+            lastTsql = lastSql = "";
             try
             {
                 if ((status & 0x18) != 0) Reset((status & 0x08) != 0, w);
@@ -83,6 +84,8 @@ namespace SqlServer
             }
         }
 
+        static string Cut(string s) { return s.Length > 400 ? s.Substring(0, 400) + "..." : s; }
+
         static int AllHeadersLength(byte[] data) { return BitConverter.ToInt32(data, 0); }
 
         void SendError(TdsWriter w, Exception ex)
@@ -96,7 +99,8 @@ namespace SqlServer
                 if (!map.TryGetValue(mex.Number, out number)) number = 50000;
             }
             else if (ex is SqlError se) number = se.Number;
-            Console.WriteLine("error " + number + ": " + ex.Message);
+            Console.WriteLine("error " + number + ": " + ex.Message + "\n    T-SQL: " + Cut(lastTsql) + "\n    MariaDB: " + Cut(lastSql));
+            lastTsql = lastSql = "";
             w.Error(number, 16, ex.Message);
             if (my != null && my.State != ConnectionState.Open)
             {
@@ -133,7 +137,7 @@ namespace SqlServer
                 my = new MySqlConnection(csb.ConnectionString);
                 my.Open();
                 Setup();
-                if (loginDb == "") { try { Use("master"); } catch (MySqlException) { } }
+                if (loginDb == "") Use("master");
             }
             catch (MySqlException ex)
             {
@@ -165,7 +169,11 @@ namespace SqlServer
         // T-SQL has no backslash escapes in string literals.
         void Setup() { Exec("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')"); }
 
-        void Use(string db) { if (db != "") Exec("USE `" + db.Replace("`", "``") + "`"); }
+        void Use(string db)
+        {
+            try { Exec("USE `" + db.Replace("`", "``") + "`"); }
+            catch (MySqlException) when (db == "master") { }
+        }
 
         void Exec(string sql, params MySqlParameter[] ps)
         {
@@ -186,7 +194,7 @@ namespace SqlServer
                 Setup();
             }
             curDb = loginDb == "" ? "master" : loginDb;
-            Use(loginDb == "" ? "" : loginDb);
+            Use(curDb);
             w.EnvChange(18, new byte[0], new byte[0]);
         }
         #endregion
@@ -195,10 +203,11 @@ namespace SqlServer
         static readonly Regex BulkMeta = new Regex(@"^\s*select @@trancount;\s*SET FMTONLY ON select \* from (.+?) SET FMTONLY OFF", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex InsertBulk = new Regex(@"^\s*insert\s+bulk\s+((?:\[[^\]]*\]|[^\s(\[])+)", RegexOptions.IgnoreCase);
         static readonly Regex UseWord = new Regex(@"\buse\b", RegexOptions.IgnoreCase);
-        string bulkTable;
+        string bulkTable, lastTsql = "", lastSql = "";
 
         void Batch(string text, TdsWriter w)
         {
+            lastTsql = text;
             Match m = BulkMeta.Match(text);
             if (m.Success) { BulkMetadata(m.Groups[1].Value, w); return; }
             m = InsertBulk.Match(text);
@@ -209,6 +218,7 @@ namespace SqlServer
         // Runs MariaDB SQL (maybe several statements) and writes each result set and the row count.
         void Run(string sql, List<MySqlParameter> ps, TdsWriter w, byte doneToken)
         {
+            lastSql = sql;
             if (sql.Trim().Trim(';').Trim() == "") return;
             using (var cmd = new MySqlCommand(sql, my))
             {
@@ -237,6 +247,7 @@ namespace SqlServer
             {
                 string db;
                 using (var cmd = new MySqlCommand("SELECT DATABASE()", my)) db = Convert.ToString(cmd.ExecuteScalar());
+                if (string.Equals(db, loginDb, StringComparison.OrdinalIgnoreCase)) db = loginDb;
                 if (!string.Equals(db, curDb, StringComparison.OrdinalIgnoreCase)) { w.EnvChange(1, db, curDb); curDb = db; }
             }
         }

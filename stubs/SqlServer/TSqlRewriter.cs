@@ -28,7 +28,7 @@ namespace SqlServer
 
         // MariaDB reserved words the program uses as names (a table Character, a column Show, an alias DIV).
         static readonly HashSet<string> ReservedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-            { "CHARACTER", "SHOW", "DIV", "RANGE", "CONDITION", "USAGE", "RELEASE", "READ", "WRITE", "OPTION" };
+            { "CHARACTER", "SHOW", "DIV", "RANGE", "CONDITION", "USAGE", "RELEASE" };
 
         static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -193,7 +193,8 @@ namespace SqlServer
                 {
                     case K.Str: sb.Append('\'').Append(n.S.Replace("\\", "\\\\")).Append('\''); break;
                     case K.Name: sb.Append(string.Join(".", n.Parts.Select((p, j) => Ident(p, n.Quoted[j])))); break;
-                    case K.Word: sb.Append(ReservedNames.Contains(n.S) ? Ident(n.S, true) : n.S); break;
+                    case K.Word: sb.Append(Ident(n.S, false)); break;               // a # would start a MariaDB comment
+                    case K.Op: sb.Append(n.S == "!<" ? ">=" : n.S == "!>" ? "<=" : n.S); break;
                     case K.Var: sb.Append(n.U == "@@ROWCOUNT" ? "ROW_COUNT()" : n.U == "@@TRANCOUNT" ? "@@in_transaction" : n.U == "@@IDENTITY" ? "LAST_INSERT_ID()" : n.S); break;
                     case K.Group: sb.Append('(').Append(Render(n.Kids)).Append(')'); break;
                     case K.Case: sb.Append("CASE ").Append(Render(n.Kids)).Append(" END"); break;

@@ -132,7 +132,7 @@ namespace SqlServer
                     Server = "127.0.0.1", Port = (uint)mariaPort, UserID = user, Password = password, Database = loginDb,
                     Pooling = false, AllowUserVariables = true, ConvertZeroDateTime = true, GuidFormat = MySqlGuidFormat.None,
                     CharacterSet = "utf8mb4", DefaultCommandTimeout = 0, SslMode = MySqlSslMode.None, AllowPublicKeyRetrieval = true,
-                    IgnoreCommandTransaction = true
+                    IgnoreCommandTransaction = true, NoBackslashEscapes = true
                 };
                 my = new MySqlConnection(csb.ConnectionString);
                 my.Open();

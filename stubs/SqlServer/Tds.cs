@@ -240,7 +240,11 @@ namespace SqlServer
                 if (b.Length > 0) { w.U32((uint)b.Length); w.Bytes(b); }
                 w.U32(0);
             }
-            else if (Type == 0xE7 || Type == 0xA5) { w.U16((ushort)b.Length); w.Bytes(b); }
+            else if (Type == 0xE7 || Type == 0xA5)
+            {
+                if (b.Length > Len) Array.Resize(ref b, Len);  // no longer than the column's declared size
+                w.U16((ushort)b.Length); w.Bytes(b);
+            }
             else { w.U8((byte)b.Length); w.Bytes(b); }
         }
 

@@ -139,24 +139,15 @@ namespace SqlServer
         static List<N> Parse(string s) { int i = 0; return Build(Lex(s), ref i, null); }
 
         // Builds nodes from a MariaDB template in which $0, $1 ... stand for the given argument lists.
-        static List<N> Tpl(string tpl, params List<N>[] args)
-        {
-            var r = new List<N>();
-            foreach (var n in Parse(tpl))
-            {
-                if (n.Kind == K.Word && n.S.StartsWith("$") && n.S.Length > 1) r.AddRange(args[n.S[1] - '0']);
-                else { if (n.Kind == K.Group || n.Kind == K.Case) n.Kids = Tpl2(n.Kids, args); r.Add(n); }
-            }
-            return r;
-        }
+        static List<N> Tpl(string tpl, params List<N>[] args) => Subst(Parse(tpl), args);
 
-        static List<N> Tpl2(List<N> kids, List<N>[] args)
+        static List<N> Subst(List<N> l, List<N>[] args)
         {
             var r = new List<N>();
-            foreach (var n in kids)
+            foreach (var n in l)
             {
                 if (n.Kind == K.Word && n.S.StartsWith("$") && n.S.Length > 1) r.AddRange(args[n.S[1] - '0']);
-                else { if (n.Kind == K.Group || n.Kind == K.Case) n.Kids = Tpl2(n.Kids, args); r.Add(n); }
+                else { if (n.Kind == K.Group || n.Kind == K.Case) n.Kids = Subst(n.Kids, args); r.Add(n); }
             }
             return r;
         }
@@ -322,15 +313,7 @@ namespace SqlServer
                             + "EXECUTE _tsql_stmt; DEALLOCATE PREPARE _tsql_stmt";
                     }
                     int k = 1;
-                    while (k < l.Count && l[k].Is(".")) k++;                 // exec ..sp_tablecollations_90
-                    if (k < l.Count && (l[k].Last ?? "").StartsWith("sp_tablecollations", StringComparison.OrdinalIgnoreCase) && k + 1 < l.Count && l[k + 1].Kind == K.Str)
-                    {
-                        // SqlBulkCopy asks for the collation of each text column of its target table
-                        string table = l[k + 1].S.Replace("[", "").Replace("]", "").Split('.').Last().Replace("'", "''");
-                        return "SELECT ORDINAL_POSITION AS colid, COLUMN_NAME AS name, IF(DATA_TYPE LIKE '%char' OR DATA_TYPE LIKE '%text', "
-                            + "'SQL_Latin1_General_CP1_CI_AS', NULL) AS collation FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '"
-                            + table + "' ORDER BY ORDINAL_POSITION";
-                    }
+                    while (k < l.Count && l[k].Is(".")) k++;                 // exec ..name
                     if (k < l.Count)
                     {
                         var args = SplitArgs(Fix(l.Skip(k + 1).ToList())).Where(a => a.Count > 0)

@@ -567,8 +567,10 @@ namespace SqlServer
             }
             string last = n.Last?.ToLowerInvariant(), owner = n.Kind == K.Name && n.Parts.Count > 1 ? n.Parts[n.Parts.Count - 2].ToLowerInvariant() : "";
             string sub = null;
+            // lower_case_table_names keeps database names in lower case; the year databases are named Vidyalaya<year>
             if (last == "sysdatabases" || (last == "databases" && owner == "sys"))
-                sub = "SELECT name, n AS dbid, n AS database_id FROM (SELECT SCHEMA_NAME AS name, ROW_NUMBER() OVER (ORDER BY SCHEMA_NAME) AS n FROM information_schema.SCHEMATA) _s";
+                sub = "SELECT IF(name LIKE 'vidyalaya%', CONCAT('Vidyalaya', SUBSTRING(name, 10)), name) AS name, n AS dbid, n AS database_id "
+                    + "FROM (SELECT SCHEMA_NAME AS name, ROW_NUMBER() OVER (ORDER BY SCHEMA_NAME) AS n FROM information_schema.SCHEMATA) _s";
             else if (last == "sysobjects" || (last == "objects" && owner == "sys"))
                 sub = "SELECT ROUTINE_NAME AS name, ROUTINE_NAME AS object_id, ROUTINE_NAME AS id, IF(ROUTINE_TYPE = 'PROCEDURE', 'P', 'FN') AS type, IF(ROUTINE_TYPE = 'PROCEDURE', 'P', 'FN') AS xtype "
                     + "FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() UNION ALL SELECT TABLE_NAME, TABLE_NAME, TABLE_NAME, IF(TABLE_TYPE = 'VIEW', 'V', 'U'), IF(TABLE_TYPE = 'VIEW', 'V', 'U') "

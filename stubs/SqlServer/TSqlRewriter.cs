@@ -738,7 +738,9 @@ namespace SqlServer
                 }
                 if (terms.Count < 2) { i = terms.Count == 1 ? terms[0].End : i + 1; continue; }
                 int end = terms[terms.Count - 1].End;
-                if (!plusOnly || !terms.Any(t => IsText(l.GetRange(t.Start, t.End - t.Start)))) { i = end; continue; }
+                // a number among the terms makes SQL Server add, not concatenate
+                if (!plusOnly || terms.Any(t => l[t.End - 1].Kind == K.Num && t.End - t.Start <= 2)
+                    || !terms.Any(t => IsText(l.GetRange(t.Start, t.End - t.Start)))) { i = end; continue; }
                 var kids = new List<N>();
                 foreach (var t in terms)
                 {

@@ -1,4 +1,4 @@
--- Schema of the year database and the databases beside it (MariaDB 10.11, sql_mode=MSSQL).
+-- Tables of the year database, the biometric PayTime database and master (MariaDB, sql_mode=MSSQL).
 CREATE DATABASE IF NOT EXISTS master;
 DROP DATABASE IF EXISTS PayTime;
 CREATE DATABASE PayTime;
@@ -289,13 +289,16 @@ CREATE TABLE `ConfigurationLevelMaster` (
   `Title` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `ConfigurationMaster` (
+  `Id` int DEFAULT NULL,
   `CategoryId` int DEFAULT NULL,
   `ConfigurationLevelId` int DEFAULT NULL,
-  `Id` int DEFAULT NULL,
+  `Title` varchar(255) DEFAULT NULL,
+  `Description` varchar(500) DEFAULT NULL,
   `ItemKey` varchar(255) DEFAULT NULL,
-  `ItemValue` int DEFAULT NULL,
-  `SortOrder` int DEFAULT NULL,
-  `ValidationTypeId` varchar(255) DEFAULT NULL
+  `ItemValue` varchar(500) DEFAULT NULL,
+  `ValidationTypeId` int DEFAULT NULL,
+  `IsActive` int DEFAULT NULL,
+  `SortOrder` int DEFAULT NULL
 );
 CREATE TABLE `ConfigurationSetup` (
   `ConfigurationId` int DEFAULT NULL,
@@ -404,45 +407,47 @@ CREATE TABLE `depositeFeeReceipt` (
   PRIMARY KEY (`ReceiptId`)
 );
 CREATE TABLE `Division` (
-  `addDate` int DEFAULT NULL,
-  `addUser` int DEFAULT NULL,
-  `deptId` int DEFAULT NULL,
-  `divCode` varchar(255) DEFAULT NULL,
+  `Id` int NOT NULL AUTO_INCREMENT INVISIBLE,
   `divId` int NOT NULL,
-  `divName` varchar(100) DEFAULT NULL,
-  `divOrder` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
-  `EditUser` int DEFAULT NULL,
-  `empId` int DEFAULT NULL,
-  `halfday` varchar(255) DEFAULT NULL,
-  `Id` int DEFAULT NULL,
-  `oldDivId` int DEFAULT NULL,
   `orgId` int DEFAULT NULL,
-  `regularday` varchar(255) DEFAULT NULL,
-  `Remrks` varchar(255) DEFAULT NULL,
-  `roomno` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
+  `divName` varchar(100) DEFAULT NULL,
+  `divCode` varchar(255) DEFAULT NULL,
+  `empId` int DEFAULT NULL,
+  `roomno` int DEFAULT NULL,
+  `regularday` varchar(255) DEFAULT NULL,
+  `halfday` varchar(255) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `oldDivId` int DEFAULT NULL,
+  `divOrder` int DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
-  PRIMARY KEY (`divId`)
+  `Remrks` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`divId`),
+  KEY (`Id`)
 );
 CREATE TABLE `dpr` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `appliedForLeave` int DEFAULT NULL,
-  `DEPTID` int DEFAULT NULL,
-  `DprId` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
-  `EditUser` int DEFAULT NULL,
-  `EmpId` int DEFAULT NULL,
-  `LeaveTypeNo` int DEFAULT NULL,
-  `orgId` int DEFAULT NULL,
-  `Present` int DEFAULT NULL,
-  `ReadDate` int DEFAULT NULL,
+  `DprId` int NOT NULL AUTO_INCREMENT INVISIBLE,
   `RowId` int DEFAULT NULL,
-  `ShiftId` int DEFAULT NULL,
-  `sid` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `DEPTID` int DEFAULT NULL,
   `StdId` int DEFAULT NULL,
-  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+  `sid` int DEFAULT NULL,
+  `EmpId` int DEFAULT NULL,
+  `ReadDate` int DEFAULT NULL,
+  `Present` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
+  `appliedForLeave` int DEFAULT NULL,
+  `LeaveTypeNo` int DEFAULT NULL,
+  `ShiftId` int DEFAULT NULL,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`DprId`)
 );
 CREATE TABLE `Emp` (
   `ACTIVE` tinyint(1) DEFAULT NULL,
@@ -770,17 +775,51 @@ CREATE TABLE `ExamAnusuchi1` (
   `ResultCode` int DEFAULT NULL,
   `sid` int DEFAULT NULL,
   `Stdid` int DEFAULT NULL,
-  `subjectid` int DEFAULT NULL
+  `subjectid` int DEFAULT NULL,
+  `Exam1` decimal(18,2) DEFAULT NULL,
+  `Exam1Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM1` varchar(255) DEFAULT NULL,
+  `Exam2` decimal(18,2) DEFAULT NULL,
+  `Exam2Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM2` varchar(255) DEFAULT NULL,
+  `Exam3` decimal(18,2) DEFAULT NULL,
+  `Exam3Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM3` varchar(255) DEFAULT NULL,
+  `Exam4` decimal(18,2) DEFAULT NULL,
+  `Exam4Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM4` varchar(255) DEFAULT NULL,
+  `Exam5` decimal(18,2) DEFAULT NULL,
+  `Exam5Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM5` varchar(255) DEFAULT NULL,
+  `Exam6` decimal(18,2) DEFAULT NULL,
+  `Exam6Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM6` varchar(255) DEFAULT NULL,
+  `Exam7` decimal(18,2) DEFAULT NULL,
+  `Exam7Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM7` varchar(255) DEFAULT NULL,
+  `Exam8` decimal(18,2) DEFAULT NULL,
+  `Exam8Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM8` varchar(255) DEFAULT NULL,
+  `Exam9` decimal(18,2) DEFAULT NULL,
+  `Exam9Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM9` varchar(255) DEFAULT NULL,
+  `Exam10` decimal(18,2) DEFAULT NULL,
+  `Exam10Opt` decimal(18,2) DEFAULT NULL,
+  `ExamNM10` varchar(255) DEFAULT NULL,
+  `Exam11` decimal(18,2) DEFAULT NULL,
+  `Exam11Opt` decimal(18,2) DEFAULT NULL,
+  `Exam12` decimal(18,2) DEFAULT NULL,
+  `Exam12Opt` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `ExamConversionMerge` (
-  `addDate` int DEFAULT NULL,
-  `addUser` int DEFAULT NULL,
-  `editDate` int DEFAULT NULL,
-  `editUser` varchar(255) DEFAULT NULL,
-  `FollowExamId` int DEFAULT NULL,
   `id` int NOT NULL,
-  `mainexamid` int DEFAULT NULL,
   `stdid` int DEFAULT NULL,
+  `mainexamid` int DEFAULT NULL,
+  `FollowExamId` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `editUser` int DEFAULT NULL,
+  `editDate` int DEFAULT NULL,
   PRIMARY KEY (`id`)
 );
 CREATE TABLE `ExamLock` (
@@ -792,14 +831,14 @@ CREATE TABLE `ExamLock` (
   `Type` int DEFAULT NULL
 );
 CREATE TABLE `ExamMerge` (
-  `addDate` int DEFAULT NULL,
-  `addUser` varchar(255) DEFAULT NULL,
-  `editDate` int DEFAULT NULL,
-  `editUser` int DEFAULT NULL,
-  `FollowExamId` int DEFAULT NULL,
   `ID` int NOT NULL,
-  `MainExamId` int DEFAULT NULL,
   `stdid` int DEFAULT NULL,
+  `MainExamId` int DEFAULT NULL,
+  `FollowExamId` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `editUser` int DEFAULT NULL,
+  `editDate` int DEFAULT NULL,
   PRIMARY KEY (`ID`)
 );
 CREATE TABLE `ExamPrimaryAnusuchiA` (
@@ -814,7 +853,8 @@ CREATE TABLE `ExamPrimaryAnusuchiC` (
 CREATE TABLE `ExamPrimaryMarksheet` (
   `sid` int DEFAULT NULL,
   `stdid` int DEFAULT NULL,
-  `TermId` int DEFAULT NULL
+  `TermId` int DEFAULT NULL,
+  `subId` int DEFAULT NULL
 );
 CREATE TABLE `ExamStudentCountGradewise` (
   `BoysCount` int DEFAULT NULL,
@@ -937,8 +977,9 @@ CREATE TABLE `FeeReceiptDetail` (
   `AddUser` int DEFAULT NULL,
   `FeeAmount` decimal(18,2) DEFAULT NULL,
   `FeeChoiceId` int DEFAULT NULL,
-  `feeReceiptDetailId` int DEFAULT NULL,
-  `FeeReceiptId` int DEFAULT NULL
+  `feeReceiptDetailId` int NOT NULL AUTO_INCREMENT,
+  `FeeReceiptId` int DEFAULT NULL,
+  PRIMARY KEY (`feeReceiptDetailId`)
 );
 CREATE TABLE `FeeReceiptdetailDelete` (
   `DeptId` int DEFAULT NULL,
@@ -962,8 +1003,18 @@ CREATE TABLE `FeeReceiptDetailTemp` (
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE `FeeReceiptRefundRpt` (
-  `payType` varchar(255) DEFAULT NULL,
-  `ReceiptDate` int DEFAULT NULL
+  `FeeReceiptId` int DEFAULT NULL,
+  `FeeReceiptNo` bigint DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `ReceiptDate` int DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `payType` varchar(50) DEFAULT NULL,
+  `ChequeNo` varchar(50) DEFAULT NULL,
+  `BankName` varchar(255) DEFAULT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  `FeeStructureId` int DEFAULT NULL,
+  `RefFeeReceiptId` int DEFAULT NULL,
+  `IsRefund` int DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptTemp` (
   `AddDate` int DEFAULT NULL,
@@ -986,7 +1037,13 @@ CREATE TABLE `Feerefund` (
   `FeeRefundNo` int DEFAULT NULL,
   `RefundAmount` decimal(18,2) DEFAULT NULL,
   `RefundDate` int DEFAULT NULL,
-  `sid` int DEFAULT NULL
+  `sid` int DEFAULT NULL,
+  `FeeRefundId` int NOT NULL AUTO_INCREMENT,
+  `RefundPayType` varchar(50) DEFAULT NULL,
+  `ChequeNo` varchar(50) DEFAULT NULL,
+  `BankName` varchar(255) DEFAULT NULL,
+  `Remarks` varchar(500) DEFAULT NULL,
+  PRIMARY KEY (`FeeRefundId`)
 );
 CREATE TABLE `FeeSetting` (
   `AddDate` int DEFAULT NULL,
@@ -1002,10 +1059,11 @@ CREATE TABLE `FeeSetting` (
   `FeeStructureId` int DEFAULT NULL,
   `isPosting` int DEFAULT NULL,
   `orgId` int DEFAULT NULL,
-  `Rid` int DEFAULT NULL,
+  `Rid` int NOT NULL AUTO_INCREMENT,
   `scheduleDate` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
-  PRIMARY KEY (`feeSettingId`)
+  PRIMARY KEY (`feeSettingId`),
+  KEY (`Rid`)
 );
 CREATE TABLE `FeeStructure` (
   `feeStructureId` int DEFAULT NULL,
@@ -1098,16 +1156,18 @@ CREATE TABLE `FirstTrialEng` (
   PRIMARY KEY (`FirstTrialID`)
 );
 CREATE TABLE `GatePassEntry` (
-  `GatePassDate` varchar(50) DEFAULT NULL,
-  `GatePassTime` varchar(255) DEFAULT NULL,
-  `Id` int DEFAULT NULL,
-  `InOutStatus` varchar(255) DEFAULT NULL,
+  `Id` int NOT NULL AUTO_INCREMENT INVISIBLE,
+  `SID` int DEFAULT NULL,
+  `Relation` varchar(50) DEFAULT NULL,
   `ParentICardDetailId` int DEFAULT NULL,
-  `Reason` varchar(255) DEFAULT NULL,
-  `RelativeContactNo` int DEFAULT NULL,
-  `RelativeImage` varchar(255) DEFAULT NULL,
+  `Reason` varchar(500) DEFAULT NULL,
+  `GatePassDate` varchar(50) DEFAULT NULL,
+  `GatePassTime` varchar(50) DEFAULT NULL,
   `RelativeName` varchar(255) DEFAULT NULL,
-  `SID` int DEFAULT NULL
+  `RelativeContactNo` varchar(50) DEFAULT NULL,
+  `InOutStatus` varchar(50) DEFAULT NULL,
+  `RelativeImage` longtext DEFAULT NULL,
+  PRIMARY KEY (`Id`)
 );
 CREATE TABLE `Groups` (
   `AddDate` int DEFAULT NULL,
@@ -1206,13 +1266,14 @@ CREATE TABLE `itemInward` (
 );
 CREATE TABLE `itemInwardDetail` (
   `adddate` int DEFAULT NULL,
-  `adduser` varchar(255) DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
   `itemId` int DEFAULT NULL,
   `itemIssueId` int DEFAULT NULL,
   `Location` varchar(255) DEFAULT NULL,
   `Qty` int DEFAULT NULL,
   `RATE` decimal(18,2) DEFAULT NULL,
-  `remark` varchar(255) DEFAULT NULL
+  `remark` varchar(255) DEFAULT NULL,
+  `itemIssueDetailId` int DEFAULT NULL
 );
 CREATE TABLE `itemIssue` (
   `AddDate` int DEFAULT NULL,
@@ -1231,8 +1292,8 @@ CREATE TABLE `itemIssue` (
 );
 CREATE TABLE `itemIssueDetail` (
   `adddate` int DEFAULT NULL,
-  `adduser` varchar(255) DEFAULT NULL,
-  `itemId` decimal(18,2) DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `itemId` int DEFAULT NULL,
   `itemIssueId` int DEFAULT NULL,
   `Qty` int DEFAULT NULL,
   `remark` varchar(255) DEFAULT NULL,
@@ -1283,13 +1344,14 @@ CREATE TABLE `itemOutward` (
 );
 CREATE TABLE `itemOutwardDetail` (
   `adddate` int DEFAULT NULL,
-  `adduser` varchar(255) DEFAULT NULL,
-  `itemId` decimal(18,2) DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
+  `itemId` int DEFAULT NULL,
   `itemIssueId` int DEFAULT NULL,
   `Location` varchar(255) DEFAULT NULL,
   `Qty` int DEFAULT NULL,
   `RATE` decimal(18,2) DEFAULT NULL,
-  `remark` varchar(255) DEFAULT NULL
+  `remark` varchar(255) DEFAULT NULL,
+  `itemIssueDetailId` int DEFAULT NULL
 );
 CREATE TABLE `itemStockType` (
   `StockTypeDesc` varchar(255) DEFAULT NULL,
@@ -1445,22 +1507,21 @@ CREATE TABLE `LeaveMaster` (
   `codeNo` int DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `Id` int DEFAULT NULL,
-  `LeaveNo` int DEFAULT NULL,
   `MaxforAdNonTeaching` varchar(255) DEFAULT NULL,
   `ORDERINDEX` int DEFAULT NULL
 );
 CREATE TABLE `Ledgers` (
   `accYear` varchar(255) DEFAULT NULL,
   `AddDate` int DEFAULT NULL,
-  `AddUser` varchar(255) DEFAULT NULL,
-  `Balance` tinyint(1) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `Balance` decimal(18,2) DEFAULT NULL,
   `CAPITALSHARE` varchar(255) DEFAULT NULL,
   `DelType` varchar(255) DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
   `Gr_No` int DEFAULT NULL,
-  `L_Id` decimal(18,2) DEFAULT NULL,
+  `L_Id` int NOT NULL AUTO_INCREMENT,
   `L_No` int DEFAULT NULL,
   `ledOrder` int DEFAULT NULL,
   `Modify` smallint DEFAULT NULL,
@@ -1468,7 +1529,8 @@ CREATE TABLE `Ledgers` (
   `Op_Balance` decimal(18,2) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `Temp_op_balance` decimal(18,2) DEFAULT NULL,
-  `Type` varchar(255) DEFAULT NULL
+  `Type` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`L_Id`)
 );
 CREATE TABLE `libBookIssue` (
   `AddDate` int DEFAULT NULL,
@@ -1561,7 +1623,7 @@ CREATE TABLE `markSetting` (
   `MarkGrade` varchar(255) DEFAULT NULL,
   `MarkInDecimal` int DEFAULT NULL,
   `MarkInNegative` int DEFAULT NULL,
-  `markSettingid` int DEFAULT NULL,
+  `markSettingid` int NOT NULL AUTO_INCREMENT,
   `maxi` decimal(18,2) DEFAULT NULL,
   `NoOfOMRQuetions` varchar(255) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
@@ -1570,7 +1632,8 @@ CREATE TABLE `markSetting` (
   `stdId` int DEFAULT NULL,
   `subId` int DEFAULT NULL,
   `subOrder` int DEFAULT NULL,
-  PRIMARY KEY (`RowId`)
+  PRIMARY KEY (`RowId`),
+  KEY (`markSettingid`)
 );
 CREATE TABLE `MarksheetReportConfiguration` (
   `deptid` int DEFAULT NULL,
@@ -1578,7 +1641,8 @@ CREATE TABLE `MarksheetReportConfiguration` (
 );
 CREATE TABLE `MarksheetReportMaster` (
   `CodeNo` int DEFAULT NULL,
-  `Id` int DEFAULT NULL
+  `Id` int DEFAULT NULL,
+  `MarkSheetReportName` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `MGroup` (
   `LngId` int DEFAULT NULL,
@@ -1870,9 +1934,10 @@ CREATE TABLE `mstCBSEOtherStatusType` (
   `orderIndex` int DEFAULT NULL
 );
 CREATE TABLE `MstCertificate` (
-  `Certificate` varchar(255) DEFAULT NULL,
+  `Certificate` varchar(100) DEFAULT NULL,
+  `sid` int DEFAULT NULL,
   `CertiNo` int DEFAULT NULL,
-  `sid` int DEFAULT NULL
+  `CertiDate` int DEFAULT NULL
 );
 CREATE TABLE `mstChargeName` (
   `AddDate` int DEFAULT NULL,
@@ -2227,13 +2292,53 @@ CREATE TABLE `mstGroup2` (
 );
 CREATE TABLE `mstGroup3` (
   `AddDate` int DEFAULT NULL,
-  `AddUser` varchar(255) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
   `Code` int DEFAULT NULL,
   `codeNo` int DEFAULT NULL,
   `Id` int NOT NULL,
   `lngid` int DEFAULT NULL,
   `OrderIndex` int DEFAULT NULL,
   `stdid` int DEFAULT NULL,
+  `cDesc1` varchar(255) DEFAULT NULL,
+  `cDesc2` varchar(255) DEFAULT NULL,
+  `cDesc3` varchar(255) DEFAULT NULL,
+  `cDesc4` varchar(255) DEFAULT NULL,
+  `cDesc5` varchar(255) DEFAULT NULL,
+  `cDesc6` varchar(255) DEFAULT NULL,
+  `cDesc7` varchar(255) DEFAULT NULL,
+  `cDesc8` varchar(255) DEFAULT NULL,
+  `cDesc9` varchar(255) DEFAULT NULL,
+  `cDesc10` varchar(255) DEFAULT NULL,
+  `cDesc11` varchar(255) DEFAULT NULL,
+  `cDesc12` varchar(255) DEFAULT NULL,
+  `cDesc13` varchar(255) DEFAULT NULL,
+  `cDesc14` varchar(255) DEFAULT NULL,
+  `cDesc15` varchar(255) DEFAULT NULL,
+  `cDesc16` varchar(255) DEFAULT NULL,
+  `cDesc17` varchar(255) DEFAULT NULL,
+  `cDesc18` varchar(255) DEFAULT NULL,
+  `cDesc19` varchar(255) DEFAULT NULL,
+  `cDesc20` varchar(255) DEFAULT NULL,
+  `cDesc21` varchar(255) DEFAULT NULL,
+  `cDesc22` varchar(255) DEFAULT NULL,
+  `cDesc23` varchar(255) DEFAULT NULL,
+  `cDesc24` varchar(255) DEFAULT NULL,
+  `cDesc25` varchar(255) DEFAULT NULL,
+  `cDesc26` varchar(255) DEFAULT NULL,
+  `cDesc27` varchar(255) DEFAULT NULL,
+  `cDesc28` varchar(255) DEFAULT NULL,
+  `cDesc29` varchar(255) DEFAULT NULL,
+  `cDesc30` varchar(255) DEFAULT NULL,
+  `cDesc31` varchar(255) DEFAULT NULL,
+  `cDesc32` varchar(255) DEFAULT NULL,
+  `cDesc33` varchar(255) DEFAULT NULL,
+  `cDesc34` varchar(255) DEFAULT NULL,
+  `cDesc35` varchar(255) DEFAULT NULL,
+  `cDesc36` varchar(255) DEFAULT NULL,
+  `cDesc37` varchar(255) DEFAULT NULL,
+  `cDesc38` varchar(255) DEFAULT NULL,
+  `cDesc39` varchar(255) DEFAULT NULL,
+  `cDesc40` varchar(255) DEFAULT NULL,
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE `msthetu` (
@@ -2494,7 +2599,8 @@ CREATE TABLE `mstPickUpPoint` (
   `EditUser` int DEFAULT NULL,
   `ID` int DEFAULT NULL,
   `lngId` int DEFAULT NULL,
-  `OrderIndex` int DEFAULT NULL
+  `OrderIndex` int DEFAULT NULL,
+  `pickupPointFee` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `mstProfessionalTaxCode` (
   `AddDate` int DEFAULT NULL,
@@ -2655,18 +2761,17 @@ CREATE TABLE `mstStatus_Eng` (
   `cDesc` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `mstStream` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `cDesc` varchar(255) DEFAULT NULL,
-  `Code` varchar(50) DEFAULT NULL,
+  `Id` int NOT NULL,
   `CodeNo` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `cDesc` varchar(255) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
-  `Id` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
   `lngid` int DEFAULT NULL,
   `OrderIndex` int DEFAULT NULL,
-  `stdid` int NOT NULL,
-  PRIMARY KEY (`stdid`)
+  PRIMARY KEY (`Id`)
 );
 CREATE TABLE `mstStudentSelfAwarness` (
   `AddDate` int DEFAULT NULL,
@@ -2704,7 +2809,6 @@ CREATE TABLE `mstSubject` (
   `LngId` int DEFAULT NULL,
   `ORDERINDEX` int DEFAULT NULL,
   `SortName` varchar(100) DEFAULT NULL,
-  `subId` int DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
   PRIMARY KEY (`Id`)
 );
@@ -2992,27 +3096,38 @@ CREATE TABLE `OutwardRegister` (
   `receivedDate` int DEFAULT NULL,
   `REMARK` varchar(500) DEFAULT NULL
 );
-CREATE TABLE `P_Ledgers_Guj` (
-  `DelType` varchar(255) DEFAULT NULL,
-  `Gr_No` int DEFAULT NULL,
+CREATE TABLE `P_Ledgers_Eng` (
   `L_No` int DEFAULT NULL,
-  `Modify` varchar(255) DEFAULT NULL,
-  `Name` varchar(255) DEFAULT NULL
+  `Name` varchar(100) DEFAULT NULL,
+  `Gr_No` int DEFAULT NULL,
+  `Type` varchar(50) DEFAULT NULL,
+  `DelType` varchar(50) DEFAULT NULL,
+  `Modify` smallint DEFAULT NULL
+);
+CREATE TABLE `P_Ledgers_Guj` (
+  `L_No` int DEFAULT NULL,
+  `Name` varchar(100) DEFAULT NULL,
+  `Gr_No` int DEFAULT NULL,
+  `Type` varchar(50) DEFAULT NULL,
+  `DelType` varchar(50) DEFAULT NULL,
+  `Modify` smallint DEFAULT NULL
 );
 CREATE TABLE `ParentsICard` (
-  `Id` int DEFAULT NULL,
-  `SID` int DEFAULT NULL
+  `Id` int NOT NULL AUTO_INCREMENT INVISIBLE,
+  `SID` int DEFAULT NULL,
+  PRIMARY KEY (`Id`)
 );
 CREATE TABLE `ParentsICardDetail` (
   `Address` varchar(50) DEFAULT NULL,
-  `Id` int DEFAULT NULL,
+  `Id` int NOT NULL AUTO_INCREMENT,
   `Name` varchar(100) DEFAULT NULL,
   `ParentImage` varchar(255) DEFAULT NULL,
   `ParentsICardId` int DEFAULT NULL,
   `PhoneNo` varchar(255) DEFAULT NULL,
   `Relation` varchar(255) DEFAULT NULL,
   `Relation1` varchar(255) DEFAULT NULL,
-  `Relation2` varchar(255) DEFAULT NULL
+  `Relation2` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`Id`)
 );
 CREATE TABLE `patrak5` (
   `Id` int DEFAULT NULL
@@ -3031,7 +3146,6 @@ CREATE TABLE `PayElement` (
   `AddUser` int DEFAULT NULL,
   `Choice` varchar(255) DEFAULT NULL,
   `deptid` int DEFAULT NULL,
-  `DisplayName` varchar(100) DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
   `EffectFrom` varchar(255) DEFAULT NULL,
@@ -3152,8 +3266,9 @@ CREATE TABLE `pyPaybill` (
   `orgId` int DEFAULT NULL,
   `PresentDays` int DEFAULT NULL,
   `Remarks` varchar(500) DEFAULT NULL,
-  `rid` int DEFAULT NULL,
-  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+  `rid` int NOT NULL AUTO_INCREMENT,
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  PRIMARY KEY (`rid`)
 );
 CREATE TABLE `pyRecordType1` (
   `DEPTId` int DEFAULT NULL,
@@ -3241,7 +3356,8 @@ CREATE TABLE `ReportMaster` (
   `ReportNo` int DEFAULT NULL,
   `reportOrder` int DEFAULT NULL,
   `reportSelect` smallint DEFAULT NULL,
-  `reportSelectExamsetup` smallint DEFAULT NULL
+  `reportSelectExamsetup` smallint DEFAULT NULL,
+  `ReportUserName` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `resultEntry` (
   `AddDate` int DEFAULT NULL,
@@ -3321,6 +3437,18 @@ CREATE TABLE `resultEntry` (
   `TermTotal` decimal(18,2) DEFAULT NULL,
   `TermTotalGrade` decimal(18,2) DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `Grade1` varchar(50) DEFAULT NULL,
+  `Present1` tinyint(1) DEFAULT NULL,
+  `Grade2` varchar(50) DEFAULT NULL,
+  `Present2` tinyint(1) DEFAULT NULL,
+  `Grade3` varchar(50) DEFAULT NULL,
+  `Present3` tinyint(1) DEFAULT NULL,
+  `Grade4` varchar(50) DEFAULT NULL,
+  `Present4` tinyint(1) DEFAULT NULL,
+  `Grade5` varchar(50) DEFAULT NULL,
+  `Present5` tinyint(1) DEFAULT NULL,
+  `Grade6` varchar(50) DEFAULT NULL,
+  `Present6` tinyint(1) DEFAULT NULL,
   PRIMARY KEY (`resultEntryId`)
 );
 CREATE TABLE `ResultIndicator` (
@@ -3354,7 +3482,7 @@ CREATE TABLE `ResultSCESubjectGrade` (
 );
 CREATE TABLE `ResultSetting` (
   `AddDate` int DEFAULT NULL,
-  `AddUser` varchar(255) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `Include` tinyint(1) DEFAULT NULL,
   `IsAsPerPrimary` tinyint(1) DEFAULT NULL,
@@ -3460,9 +3588,10 @@ CREATE TABLE `RESULTSTATASTICDETAIL` (
   `PercentageInSubject` decimal(18,2) DEFAULT NULL,
   `Remark` varchar(500) DEFAULT NULL,
   `resultId` int DEFAULT NULL,
-  `resultStatasticDetailId` int DEFAULT NULL,
+  `resultStatasticDetailId` int NOT NULL AUTO_INCREMENT,
   `resultStatasticId` int DEFAULT NULL,
-  `subId` int DEFAULT NULL
+  `subId` int DEFAULT NULL,
+  PRIMARY KEY (`resultStatasticDetailId`)
 );
 CREATE TABLE `ResultStatisticTemp` (
   `addUser` int DEFAULT NULL,
@@ -3488,22 +3617,24 @@ CREATE TABLE `resultWeightage` (
   `GradeFormula` varchar(255) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `resultId` int DEFAULT NULL,
-  `resultweightId` int DEFAULT NULL,
+  `resultweightId` int NOT NULL AUTO_INCREMENT,
   `stdId` int DEFAULT NULL,
-  `weightage` int DEFAULT NULL
+  `weightage` int DEFAULT NULL,
+  PRIMARY KEY (`resultweightId`)
 );
 CREATE TABLE `Rights` (
-  `Add_Access` int DEFAULT NULL,
-  `Certify_Access` smallint DEFAULT NULL,
-  `Check_Access` smallint DEFAULT NULL,
-  `Delete_Access` smallint DEFAULT NULL,
-  `Edit_Access` smallint DEFAULT NULL,
-  `Export_Access` smallint DEFAULT NULL,
-  `ObjectCode` int DEFAULT NULL,
-  `Print_Access` smallint DEFAULT NULL,
-  `RightsCode` int DEFAULT NULL,
+  `RightsCode` int NOT NULL AUTO_INCREMENT INVISIBLE,
   `RoleCode` int DEFAULT NULL,
-  `View_Access` smallint DEFAULT NULL
+  `ObjectCode` int DEFAULT NULL,
+  `Add_Access` int DEFAULT NULL,
+  `Edit_Access` smallint DEFAULT NULL,
+  `Delete_Access` smallint DEFAULT NULL,
+  `Check_Access` smallint DEFAULT NULL,
+  `Certify_Access` smallint DEFAULT NULL,
+  `View_Access` smallint DEFAULT NULL,
+  `Print_Access` smallint DEFAULT NULL,
+  `Export_Access` smallint DEFAULT NULL,
+  PRIMARY KEY (`RightsCode`)
 );
 CREATE TABLE `Roles` (
   `RoleCode` int NOT NULL AUTO_INCREMENT,
@@ -3625,50 +3756,45 @@ CREATE TABLE `sscSubChoice` (
   `sub8` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `Standard` (
-  `addDate` int DEFAULT NULL,
-  `addUser` int DEFAULT NULL,
-  `AvailableStrength` int DEFAULT NULL,
-  `cDesc` varchar(500) DEFAULT NULL,
-  `Code` int DEFAULT NULL,
-  `deptId` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
-  `EditUser` int DEFAULT NULL,
-  `FEEGROUP` varchar(255) DEFAULT NULL,
-  `Id` int DEFAULT NULL,
-  `miniInternal` varchar(255) DEFAULT NULL,
-  `oldStdId` int DEFAULT NULL,
-  `OpeningDetail` varchar(500) DEFAULT NULL,
-  `orgId` int DEFAULT NULL,
-  `ResultDetail` varchar(500) DEFAULT NULL,
-  `SIDDHIPERCENT` varchar(255) DEFAULT NULL,
-  `stdCode` varchar(255) DEFAULT NULL,
-  `stdGrpNo` int DEFAULT NULL,
   `stdId` int NOT NULL,
-  `stdIndex` int DEFAULT NULL,
-  `stdInWords` int DEFAULT NULL,
+  `stdCode` varchar(255) DEFAULT NULL,
   `stdName` varchar(100) DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
   `stdNo` int DEFAULT NULL,
-  `stdOrder` int DEFAULT NULL,
+  `stdGrpNo` int DEFAULT NULL,
+  `stdInWords` varchar(255) DEFAULT NULL,
+  `stdIndex` int DEFAULT NULL,
   `streamId` int DEFAULT NULL,
-  `VacationDetail` varchar(500) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `oldStdId` int DEFAULT NULL,
+  `stdOrder` int DEFAULT NULL,
+  `miniInternal` varchar(255) DEFAULT NULL,
+  `SIDDHIPERCENT` varchar(255) DEFAULT NULL,
+  `OpeningDetail` varchar(500) DEFAULT NULL,
+  `ResultDetail` varchar(500) DEFAULT NULL,
+  `VacationDetail` varchar(500) DEFAULT NULL,
+  `AvailableStrength` int DEFAULT NULL,
+  `FEEGROUP` varchar(255) DEFAULT NULL,
   PRIMARY KEY (`stdId`)
 );
 CREATE TABLE `StandardGroup` (
-  `addDate` varchar(50) DEFAULT NULL,
-  `addUser` int DEFAULT NULL,
-  `cDesc` varchar(255) DEFAULT NULL,
-  `code` int DEFAULT NULL,
-  `codeNo` int DEFAULT NULL,
-  `deptId` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
-  `EditUser` int DEFAULT NULL,
   `id` int NOT NULL,
-  `LngId` int DEFAULT NULL,
+  `codeNo` int DEFAULT NULL,
+  `code` int DEFAULT NULL,
+  `stdgrpNo` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
   `oldStdGrpNo` int DEFAULT NULL,
   `OrderIndex` int DEFAULT NULL,
-  `orgId` int DEFAULT NULL,
-  `stdgrpNo` int DEFAULT NULL,
   PRIMARY KEY (`id`)
 );
 CREATE TABLE `stdTerm` (
@@ -3721,7 +3847,7 @@ CREATE TABLE `Student` (
   `attandance` int DEFAULT NULL,
   `attandanceOutOf` int DEFAULT NULL,
   `BankAccountHolder` text DEFAULT NULL,
-  `BatchId` tinyint(1) DEFAULT NULL,
+  `BatchId` int DEFAULT NULL,
   `birthdate` int DEFAULT NULL,
   `birthDateWord` int DEFAULT NULL,
   `birthDist` text DEFAULT NULL,
@@ -3831,7 +3957,6 @@ CREATE TABLE `Student` (
   `previousSchool` varchar(255) DEFAULT NULL,
   `previousschooltypeId` int DEFAULT NULL,
   `Progress` varchar(255) DEFAULT NULL,
-  `ReadDate` int DEFAULT NULL,
   `ReasonOfLeave` text DEFAULT NULL,
   `relationAge` varchar(255) DEFAULT NULL,
   `relationAge2` varchar(255) DEFAULT NULL,
@@ -3882,6 +4007,7 @@ CREATE TABLE `Student` (
   `UID` varchar(255) DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
   `weight` varchar(255) DEFAULT NULL,
+  `FeeCategoryId` int DEFAULT NULL,
   PRIMARY KEY (`sId`)
 );
 CREATE TABLE `studentAchievment` (
@@ -4023,8 +4149,9 @@ CREATE TABLE `StudentPeltanex` (
   `surnamePeltanex` varchar(100) DEFAULT NULL
 );
 CREATE TABLE `StudentPortalTemp` (
-  `Number` varchar(255) DEFAULT NULL,
-  `StudentId` int DEFAULT NULL
+  `StudentId` bigint DEFAULT NULL,
+  `Number` bigint DEFAULT NULL,
+  `OrgId` int DEFAULT NULL
 );
 CREATE TABLE `StudentSelfAwarness` (
   `cDesc` varchar(500) DEFAULT NULL,
@@ -4201,6 +4328,7 @@ CREATE TABLE `tblTran` (
   `Transaction_Type` varchar(255) DEFAULT NULL,
   `V_No` int DEFAULT NULL,
   `V_Type` varchar(255) DEFAULT NULL,
+  `PBill_No` varchar(255) DEFAULT NULL,
   PRIMARY KEY (`T_No`)
 );
 CREATE TABLE `tblTran_Detail` (
@@ -4216,9 +4344,10 @@ CREATE TABLE `tblTran_Detail` (
   `orgId` int DEFAULT NULL,
   `Sr_No` int DEFAULT NULL,
   `T_No` int DEFAULT NULL,
-  `Td_No` int DEFAULT NULL,
+  `Td_No` int NOT NULL AUTO_INCREMENT,
   `tDate` int DEFAULT NULL,
-  `To_By` varchar(255) DEFAULT NULL
+  `To_By` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`Td_No`)
 );
 CREATE TABLE `tblTranDetail` (
   `DEPTId` int DEFAULT NULL
@@ -4345,22 +4474,25 @@ CREATE TABLE `tempLedgerBook` (
   `vType` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `tempmarkentry` (
-  `ChapterRemark` varchar(255) DEFAULT NULL,
-  `combineOMR` smallint DEFAULT NULL,
-  `ExamDate` int DEFAULT NULL,
-  `ExamId` int DEFAULT NULL,
-  `ExamTypeId` varchar(255) DEFAULT NULL,
-  `HighestMark` decimal(18,2) DEFAULT NULL,
-  `Maximark` decimal(18,2) DEFAULT NULL,
-  `obtain` decimal(18,2) DEFAULT NULL,
-  `Per` int DEFAULT NULL,
-  `PR` int DEFAULT NULL,
   `sid` int DEFAULT NULL,
-  `SubId` int DEFAULT NULL
+  `SubId` int DEFAULT NULL,
+  `ExamId` int DEFAULT NULL,
+  `obtain` decimal(18,2) DEFAULT NULL,
+  `Maximark` decimal(18,2) DEFAULT NULL,
+  `Per` decimal(18,2) DEFAULT NULL,
+  `ExamTypeId` int DEFAULT NULL,
+  `HighestMark` decimal(18,2) DEFAULT NULL,
+  `PR` int DEFAULT NULL,
+  `ExamDate` int DEFAULT NULL,
+  `ChapterRemark` varchar(255) DEFAULT NULL,
+  `combineOMR` smallint DEFAULT NULL
 );
 CREATE TABLE `tempMonthlyFee` (
-  `deptId` int DEFAULT NULL,
-  `FeeStructureId` int DEFAULT NULL
+  `YearNo` int DEFAULT NULL,
+  `MonthNo` int DEFAULT NULL,
+  `FeeStructureId` int DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL,
+  `deptId` int DEFAULT NULL
 );
 CREATE TABLE `tempNonGrantedPaybill` (
   `CurrentMonthCL` int DEFAULT NULL,
@@ -4506,10 +4638,20 @@ CREATE TABLE `tempTrialBalance` (
   `opening` varchar(255) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `TranCredit` varchar(255) DEFAULT NULL,
-  `TranDebit` varchar(255) DEFAULT NULL
+  `TranDebit` varchar(255) DEFAULT NULL,
+  `Type` varchar(50) DEFAULT NULL
 );
 CREATE TABLE `TmpLeniFeeSummary` (
-  `Id` int DEFAULT NULL
+  `DivId` int DEFAULT NULL,
+  `OldStud` int DEFAULT NULL,
+  `NewStud` int DEFAULT NULL,
+  `LeftStud` int DEFAULT NULL,
+  `Exemption` decimal(18,2) DEFAULT NULL,
+  `LeftStudPaid` decimal(18,2) DEFAULT NULL,
+  `TotalCollection` decimal(18,2) DEFAULT NULL,
+  `PendingFee` decimal(18,2) DEFAULT NULL,
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `Stationary` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `Tran` (
   `Id` int DEFAULT NULL
@@ -4663,33 +4805,34 @@ CREATE TABLE `ttUserLog` (
   `DatabaseName` varchar(100) DEFAULT NULL,
   `Date` datetime DEFAULT NULL,
   `DeptId` int DEFAULT NULL,
-  `id` int DEFAULT NULL,
+  `id` int NOT NULL AUTO_INCREMENT,
   `OrgId` int DEFAULT NULL,
   `RecordNo` varchar(255) DEFAULT NULL,
   `ScreenName` varchar(100) DEFAULT NULL,
   `TableName` varchar(100) DEFAULT NULL,
-  `UserCode` int DEFAULT NULL
+  `UserCode` int DEFAULT NULL,
+  PRIMARY KEY (`id`)
 );
 CREATE TABLE `UserMapping` (
-  `deptid` int DEFAULT NULL,
   `Id` int NOT NULL,
-  `orgid` int DEFAULT NULL,
   `UserId` int DEFAULT NULL,
+  `orgid` int DEFAULT NULL,
+  `deptid` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE `Users` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `DEPTID` int DEFAULT NULL,
-  `EditDate` int DEFAULT NULL,
-  `EditUser` int DEFAULT NULL,
-  `isActive` tinyint(1) DEFAULT NULL,
-  `ORGID` int DEFAULT NULL,
-  `Password` varchar(255) DEFAULT NULL,
-  `RoleCode` int DEFAULT NULL,
-  `UpdateFlg` tinyint(1) DEFAULT NULL,
   `UserCode` int NOT NULL,
   `UserName` varchar(100) DEFAULT NULL,
+  `Password` varchar(255) DEFAULT NULL,
+  `RoleCode` int DEFAULT NULL,
+  `ORGID` int DEFAULT NULL,
+  `DEPTID` int DEFAULT NULL,
+  `isActive` tinyint(1) DEFAULT NULL,
+  `UpdateFlg` tinyint(1) DEFAULT NULL,
   PRIMARY KEY (`UserCode`)
 );
 CREATE TABLE `versionconfiguration` (
@@ -4699,7 +4842,11 @@ CREATE TABLE `versionconfiguration` (
   `ObjectCategory` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `VisitorEntry` (
-  `VisitDate` varchar(50) DEFAULT NULL
+  `VisitorName` varchar(255) DEFAULT NULL,
+  `ContactNo` varchar(50) DEFAULT NULL,
+  `Reason` varchar(500) DEFAULT NULL,
+  `VisitDate` varchar(50) DEFAULT NULL,
+  `VisitTime` varchar(50) DEFAULT NULL
 );
 CREATE TABLE `WorkingDays` (
   `DEPTID` int DEFAULT NULL,

@@ -435,8 +435,8 @@ INSERT INTO Department (deptId, orgId, deptCode, DeptCodeNo, deptName, deptNameE
   VALUES (1, 1, 'PRI', 1, 'Primary', 'Primary', 1, '2026-2027', 1, 20260601);
 
 -- The password column holds what 002's SMS.Encrypt and 005's General.Decrypt make of the typed password.
-INSERT INTO Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActive, AddUser, AddDate)
-  VALUES (1, 'admin', 'ÅÈÑÍÒ•–—', 1, 1, 1, 0, 1, 20260601);
+INSERT INTO Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActive)
+  VALUES (1, 'admin', 'ÅÈÑÍÒ•–—', 1, 1, 1, 0);
 INSERT INTO UserMapping (Id, UserId, orgid, deptid) VALUES (1, 1, 1, 1);
 
 -- System parameters GetSystemPara (ModMain.4.cs) and the start read. "0"/"1" flags read as on when NULL, so those

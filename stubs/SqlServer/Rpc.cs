@@ -180,22 +180,23 @@ namespace SqlServer
             var rows = new List<object[]>();
             while (r.More && r.U8() == 0xD1) rows.Add(cols.Select(c => c.ReadValue(r)).ToArray());
             string head = "INSERT INTO " + bulkTable + " (" + string.Join(", ", cols.Select(c => "[" + c.Name + "]")) + ") VALUES ";
-            for (int start = 0; start < rows.Count; start += 500)
+            var mps = new List<MySqlParameter>();
+            var values = new List<string>();
+            long size = 0;
+            for (int i = 0; i < rows.Count; i++)
             {
-                var mps = new List<MySqlParameter>();
-                var values = new List<string>();
-                for (int i = start; i < Math.Min(rows.Count, start + 500); i++)
-                {
-                    var names = new List<string>();
-                    for (int c = 0; c < cols.Count; c++) { names.Add("@b" + i + "_" + c); mps.Add(Value("@b" + i + "_" + c, rows[i][c])); }
-                    values.Add("(" + string.Join(", ", names) + ")");
-                }
+                var names = new List<string>();
+                for (int c = 0; c < cols.Count; c++) { names.Add("@b" + i + "_" + c); mps.Add(Value("@b" + i + "_" + c, rows[i][c])); }
+                values.Add("(" + string.Join(", ", names) + ")");
+                size += rows[i].Sum(v => v is byte[] b ? b.Length * 2 : v is string t ? t.Length * 4 : 16);
+                if (values.Count < 500 && size < 4000000 && i < rows.Count - 1) continue;  // within MariaDB's packet limit
                 lastSql = TSqlRewriter.Rewrite(head + string.Join(", ", values));
                 using (var cmd = new MySqlCommand(lastSql, my))
                 {
                     cmd.Parameters.AddRange(mps.ToArray());
                     cmd.ExecuteNonQuery();
                 }
+                mps.Clear(); values.Clear(); size = 0;
             }
             bulkTable = null;
             w.Done(0xFD, 0x10, 0xC3, (ulong)rows.Count);

@@ -322,11 +322,11 @@ namespace SqlServer
                     }
                     return "";
                 case "USE":
-                    return l.Count > 1 ? "USE " + Ident(l[1].Kind == K.Name ? l[1].Parts[0] : l[1].S, true) : "";
+                    return l.Count > 1 && l[1].Last != null ? "USE " + Ident(l[1].Last, true) : "";
                 case "DBCC":
-                    if (l.Count > 2 && l[1].Is("CHECKIDENT") && l[2].Kind == K.Group)
+                    var a = l.Count > 2 && l[1].Is("CHECKIDENT") && l[2].Kind == K.Group ? SplitArgs(l[2].Kids) : null;
+                    if (a != null && a[0].Count > 0 && (a[0][0].Kind == K.Str || a[0][0].Last != null))
                     {
-                        var a = SplitArgs(l[2].Kids);
                         string table = a[0][0].Kind == K.Str ? a[0][0].S.Replace("[", "").Replace("]", "") : a[0][0].Last;
                         long seed = a.Count > 2 && a[2].Count > 0 && long.TryParse(Render(a[2]).Replace(" ", ""), out long v) ? v : 0;
                         return "ALTER TABLE " + string.Join(".", table.Split('.').Where(p => !p.Equals("dbo", StringComparison.OrdinalIgnoreCase)).Select(p => Ident(p, true))) + " AUTO_INCREMENT = " + (seed + 1);
@@ -437,7 +437,7 @@ namespace SqlServer
         {
             int set = Find(l, "SET");
             int from = set < 0 ? -1 : Find(l, "FROM", set);
-            if (from < 0 || set != 2) return l;
+            if (from < 0 || set != 2 || l[1].Last == null) return l;
             int where = Find(l, "WHERE", from);
             if (where < 0) where = l.Count;
             var target = l[1];

@@ -1,6 +1,6 @@
 // Part of the stand-in for Microsoft SQL Server: turns a T-SQL batch, as the program sends it,
-// into MariaDB 10.11 SQL (sql_mode=MSSQL, lower_case_table_names=1). It works on tokens, so the
-// values of string literals never change.
+// into MariaDB 10.11 SQL (sql_mode=MSSQL plus NO_BACKSLASH_ESCAPES, lower_case_table_names=1).
+// It works on tokens, so string literals are never changed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -182,7 +182,7 @@ namespace SqlServer
                 if (sb.Length > 0 && !(n.Kind == K.Group && i > 0 && (l[i - 1].Kind == K.Word || l[i - 1].Kind == K.Name))) sb.Append(' ');
                 switch (n.Kind)
                 {
-                    case K.Str: sb.Append('\'').Append(n.S.Replace("\\", "\\\\")).Append('\''); break;
+                    case K.Str: sb.Append('\'').Append(n.S).Append('\''); break;
                     case K.Name: sb.Append(string.Join(".", n.Parts.Select((p, j) => Ident(p, n.Quoted[j])))); break;
                     case K.Word: sb.Append(Ident(n.S, false)); break;               // a # would start a MariaDB comment
                     case K.Op: sb.Append(n.S == "!<" ? ">=" : n.S == "!>" ? "<=" : n.S); break;
@@ -494,6 +494,9 @@ namespace SqlServer
             {
                 if (l[i].Kind == K.Name || (l[i].Kind == K.Word && !Keywords.Contains(l[i].S))) FixName(l, i);
                 if ((l[i].Kind == K.Word || l[i].Kind == K.Name) && i + 1 < l.Count && l[i + 1].Kind == K.Group) FixCall(l, i);
+                // SQL Server's LIKE has no escape character; MariaDB's is \ even with NO_BACKSLASH_ESCAPES
+                if (l[i].Is("LIKE") && i + 1 < l.Count && l[i + 1].Kind == K.Str && !(i + 2 < l.Count && l[i + 2].Is("ESCAPE")))
+                    l[i + 1] = new N(K.Str, l[i + 1].S.Replace("\\", "\\\\"));
             }
             Top(l);
             Concat(l);

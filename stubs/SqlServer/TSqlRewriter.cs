@@ -538,9 +538,8 @@ namespace SqlServer
                 if (stop || l[i].Is(","))
                 {
                     // a bare * after other columns: MariaDB wants it qualified, one t.* per table
-                    if (item.Count == 1 && item[0].Is("*") && r.Count > sel + 1 && i < l.Count && l[i].Is("FROM"))
-                        item = string.Join(", ", FromTables(l, i).Select(t => Ident(t, true) + ".*")) is string all && all.Length > 0
-                            ? new List<N> { new N(K.Raw, all) } : item;
+                    var all = item.Count == 1 && item[0].Is("*") && r.Count > sel + 1 && i < l.Count && l[i].Is("FROM") ? FromTables(l, i) : null;
+                    if (all != null && all.Count > 0) item = new List<N> { new N(K.Raw, string.Join(", ", all.Select(t => Ident(t, true) + ".*"))) };
                     if (item.Count > 2 && item[1].Is("=") && ((item[0].Kind == K.Word && !Keywords.Contains(item[0].S)) || (item[0].Kind == K.Name && item[0].Parts.Count == 1)))
                         item = item.Skip(2).Concat(new[] { new N(K.Word, "AS"), item[0] }).ToList();
                     r.AddRange(item);

@@ -560,11 +560,8 @@ namespace SqlServer
             if (n.Kind == K.Name)
             {
                 var p = n.Parts;
-                if (p.Count >= 2 && (p[p.Count - 2] == "" || p[p.Count - 2].Equals("dbo", StringComparison.OrdinalIgnoreCase)))
-                {
-                    p.RemoveAt(p.Count - 2);
-                    n.Quoted.RemoveAt(n.Quoted.Count - 2);
-                }
+                for (int k = p.Count - 2; k >= 0; k--)                       // db.dbo.t, db..t, dbo.f
+                    if (p[k] == "" || p[k].Equals("dbo", StringComparison.OrdinalIgnoreCase)) { p.RemoveAt(k); n.Quoted.RemoveAt(k); }
                 if (p.Count == 1 && !n.Quoted[0] && !p[0].StartsWith("#")) l[i] = n = new N(K.Word, p[0]);
             }
             string last = n.Last?.ToLowerInvariant(), owner = n.Kind == K.Name && n.Parts.Count > 1 ? n.Parts[n.Parts.Count - 2].ToLowerInvariant() : "";

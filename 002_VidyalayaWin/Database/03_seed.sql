@@ -441,8 +441,8 @@ INSERT INTO UserMapping (Id, UserId, orgid, deptid) VALUES (1, 1, 1, 1);
 
 -- System parameters GetSystemPara (ModMain.4.cs) and the start read. "0"/"1" flags read as on when NULL, so those
 -- are given; dId is not the licensed value, so the program shows "Demo Version". Other columns stay NULL (0).
-INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, examOrderBy)
-  VALUES ('Vidyalaya2026-2027', 0, 0, 1);
+INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, dId, printPreview, PrinterSetup, DefaultPaperSize, leftMargin, RightMargin, TopMargin, BottomMargin, QuickEntryMode, controlHelpLng, ShowTask, showBirthdateStudent, examOrderBy, FullNameFormat, FeeReceiptPrintCopy, CardServiceTax, BookPenaltyRate, bookDefaultDays, isSameDeptAdmissionAllowed)
+  VALUES ('Vidyalaya2026-2027', 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 1, 1, 0, 0, 7, 0);
 
 -- Colour scheme Common applies to every window (colours as #RRGGBB).
 INSERT INTO ColorScheme (SchemeCode, SchemeName, DarkColor, LightColor, BorderColor, DarkColorView, LightColorView, IsActive)

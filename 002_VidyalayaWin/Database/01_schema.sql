@@ -219,7 +219,7 @@ CREATE TABLE `CBSEStatusCode` (
   PRIMARY KEY (`id`)
 );
 CREATE TABLE `ChallanEntry` (
-  `BsrCode` int DEFAULT NULL,
+  `BsrCode` varchar(50) DEFAULT NULL,
   `ChallanNo` int DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `empId` int DEFAULT NULL,
@@ -398,7 +398,7 @@ CREATE TABLE `depositeFeeReceipt` (
   `AmountInWord` varchar(255) DEFAULT NULL,
   `BankName` int DEFAULT NULL,
   `CancelRemark` varchar(500) DEFAULT NULL,
-  `ChequeNo` int DEFAULT NULL,
+  `ChequeNo` varchar(50) DEFAULT NULL,
   `ChqCity` varchar(100) DEFAULT NULL,
   `ChqDate` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
@@ -463,7 +463,7 @@ CREATE TABLE `Emp` (
   `ACTIVE` tinyint(1) DEFAULT NULL,
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
-  `AdharCardNo` int DEFAULT NULL,
+  `AdharCardNo` varchar(50) DEFAULT NULL,
   `aliasName` varchar(100) DEFAULT NULL,
   `BankBranch` text DEFAULT NULL,
   `BankName` varchar(100) DEFAULT NULL,
@@ -481,10 +481,10 @@ CREATE TABLE `Emp` (
   `cCity_p` varchar(100) DEFAULT NULL,
   `ccity_Pr` varchar(100) DEFAULT NULL,
   `CCode3` text DEFAULT NULL,
-  `cDistrict_P` int DEFAULT NULL,
-  `cDistrict_Pr` int DEFAULT NULL,
+  `cDistrict_P` text DEFAULT NULL,
+  `cDistrict_Pr` text DEFAULT NULL,
   `cFatherEng` varchar(100) DEFAULT NULL,
-  `cGpfNo` int DEFAULT NULL,
+  `cGpfNo` text DEFAULT NULL,
   `cjoinSchool` varchar(255) DEFAULT NULL,
   `cLeavingRemark` text DEFAULT NULL,
   `clOpening` varchar(255) DEFAULT NULL,
@@ -555,7 +555,7 @@ CREATE TABLE `Emp` (
   `ibirthdate` varchar(255) DEFAULT NULL,
   `iCodeNo` int DEFAULT NULL,
   `Id` int NOT NULL,
-  `IFSCCode` int DEFAULT NULL,
+  `IFSCCode` varchar(50) DEFAULT NULL,
   `iIncrementAmount` decimal(18,2) DEFAULT NULL,
   `iIncrementMonth` int DEFAULT NULL,
   `iInterviewDate` int DEFAULT NULL,
@@ -1491,8 +1491,8 @@ CREATE TABLE `LcEngGuj` (
   `AdmissionStandard_Guj` varchar(255) DEFAULT NULL,
   `Attandance` varchar(255) DEFAULT NULL,
   `AttandanceOutOf` varchar(255) DEFAULT NULL,
-  `BankAccountNo` int DEFAULT NULL,
-  `BankIFSCCode` int DEFAULT NULL,
+  `BankAccountNo` varchar(50) DEFAULT NULL,
+  `BankIFSCCode` varchar(50) DEFAULT NULL,
   `BankName_Eng` varchar(100) DEFAULT NULL,
   `BankName_Guj` varchar(100) DEFAULT NULL,
   `BirthDate` int DEFAULT NULL,
@@ -1611,7 +1611,7 @@ CREATE TABLE `Ledgers` (
   `L_Id` int NOT NULL AUTO_INCREMENT,
   `L_No` int DEFAULT NULL,
   `ledOrder` int DEFAULT NULL,
-  `Modify` smallint DEFAULT NULL,
+  `Modify` varchar(10) DEFAULT NULL,
   `Name` varchar(100) DEFAULT NULL,
   `Op_Balance` decimal(18,2) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
@@ -2278,7 +2278,7 @@ CREATE TABLE `mstFile` (
   `OrderIndex` int DEFAULT NULL
 );
 CREATE TABLE `mstFolio` (
-  `AccountNo` int DEFAULT NULL,
+  `AccountNo` varchar(50) DEFAULT NULL,
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
   `BankAddress` varchar(500) DEFAULT NULL,
@@ -3102,7 +3102,7 @@ CREATE TABLE `Organization` (
   `OrgId` int NOT NULL,
   `orgName` varchar(100) DEFAULT NULL,
   `orgNameEng` varchar(100) DEFAULT NULL,
-  `orgPanNo` int DEFAULT NULL,
+  `orgPanNo` varchar(50) DEFAULT NULL,
   `orgTanNo` int DEFAULT NULL,
   `osRecruited` varchar(255) DEFAULT NULL,
   `osVacant` varchar(255) DEFAULT NULL,
@@ -3118,7 +3118,7 @@ CREATE TABLE `Organization` (
   `Phone` varchar(255) DEFAULT NULL,
   `PinCode` int DEFAULT NULL,
   `Principal` varchar(255) DEFAULT NULL,
-  `principalAcno` int DEFAULT NULL,
+  `principalAcno` varchar(50) DEFAULT NULL,
   `PrincipalEng` varchar(255) DEFAULT NULL,
   `QDCNO` int DEFAULT NULL,
   `RecruitedTeacherHiSecondary` varchar(255) DEFAULT NULL,
@@ -3192,7 +3192,7 @@ CREATE TABLE `P_Ledgers_Eng` (
   `Gr_No` int DEFAULT NULL,
   `Type` varchar(50) DEFAULT NULL,
   `DelType` varchar(50) DEFAULT NULL,
-  `Modify` smallint DEFAULT NULL
+  `Modify` varchar(10) DEFAULT NULL
 );
 CREATE TABLE `P_Ledgers_Guj` (
   `L_No` int DEFAULT NULL,
@@ -3200,7 +3200,7 @@ CREATE TABLE `P_Ledgers_Guj` (
   `Gr_No` int DEFAULT NULL,
   `Type` varchar(50) DEFAULT NULL,
   `DelType` varchar(50) DEFAULT NULL,
-  `Modify` smallint DEFAULT NULL
+  `Modify` varchar(10) DEFAULT NULL
 );
 CREATE TABLE `ParentsICard` (
   `Id` int NOT NULL AUTO_INCREMENT INVISIBLE,
@@ -3764,11 +3764,11 @@ CREATE TABLE `ShiftAllocation` (
 CREATE TABLE `SMSConfig` (
   `EnableSSL` int DEFAULT NULL,
   `FromMail` varchar(255) DEFAULT NULL,
-  `LoginId` int DEFAULT NULL,
+  `LoginId` varchar(255) DEFAULT NULL,
   `LoginPassword` varchar(255) DEFAULT NULL,
-  `LoginsenderId` int DEFAULT NULL,
+  `LoginsenderId` varchar(255) DEFAULT NULL,
   `Multisingle` int DEFAULT NULL,
-  `PEID` int DEFAULT NULL,
+  `PEID` varchar(50) DEFAULT NULL,
   `SendPassword` varchar(255) DEFAULT NULL,
   `SendUserName` varchar(100) DEFAULT NULL,
   `SMSCreditURL` varchar(255) DEFAULT NULL,
@@ -3788,7 +3788,7 @@ CREATE TABLE `SmsHistory` (
   `GrNo` int DEFAULT NULL,
   `id` int NOT NULL,
   `Message` varchar(500) DEFAULT NULL,
-  `MobileNo` int DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
   `ResultMessage` varchar(500) DEFAULT NULL,
   `SID` int DEFAULT NULL,
   `SMSType` varchar(255) DEFAULT NULL,
@@ -3803,7 +3803,7 @@ CREATE TABLE `SMSTemplate` (
   `SMSParameter` varchar(255) DEFAULT NULL,
   `SMSText` varchar(500) DEFAULT NULL,
   `SMSTypeId` int DEFAULT NULL,
-  `TEMPID` int DEFAULT NULL
+  `TEMPID` varchar(50) DEFAULT NULL
 );
 CREATE TABLE `SmsType` (
   `ID` int DEFAULT NULL,
@@ -4073,7 +4073,7 @@ CREATE TABLE `Student` (
   `sId` int NOT NULL,
   `StateName` varchar(100) DEFAULT NULL,
   `stdId` int DEFAULT NULL,
-  `StudentBankAccountNo` int DEFAULT NULL,
+  `StudentBankAccountNo` varchar(50) DEFAULT NULL,
   `StudentBankBranch` varchar(255) DEFAULT NULL,
   `StudentBankName` varchar(100) DEFAULT NULL,
   `StudentEmail` varchar(100) DEFAULT NULL,
@@ -4081,7 +4081,7 @@ CREATE TABLE `Student` (
   `StudentPhoto` longblob DEFAULT NULL,
   `subcaste` varchar(255) DEFAULT NULL,
   `SubCastInEng` varchar(255) DEFAULT NULL,
-  `SUID` int DEFAULT NULL,
+  `SUID` varchar(50) DEFAULT NULL,
   `surname` varchar(100) DEFAULT NULL,
   `surnameEng` varchar(100) DEFAULT NULL,
   `surnameEngorder` varchar(255) DEFAULT NULL,
@@ -4132,7 +4132,7 @@ CREATE TABLE `StudentActivity` (
   PRIMARY KEY (`id`)
 );
 CREATE TABLE `studentAdmission` (
-  `AadharCardNo` int DEFAULT NULL,
+  `AadharCardNo` varchar(50) DEFAULT NULL,
   `AddDate` int DEFAULT NULL,
   `Address1` varchar(500) DEFAULT NULL,
   `Address2` varchar(500) DEFAULT NULL,
@@ -4150,7 +4150,7 @@ CREATE TABLE `studentAdmission` (
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
   `Email` varchar(100) DEFAULT NULL,
-  `FAtherMobileNo` int DEFAULT NULL,
+  `FAtherMobileNo` varchar(50) DEFAULT NULL,
   `fathername` varchar(100) DEFAULT NULL,
   `FormDate` int DEFAULT NULL,
   `FormNo` int DEFAULT NULL,
@@ -4158,9 +4158,9 @@ CREATE TABLE `studentAdmission` (
   `GroupName` varchar(100) DEFAULT NULL,
   `Id` int NOT NULL,
   `MeritMarks` decimal(18,2) DEFAULT NULL,
-  `MobileNo` int DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
   `ModeOfTransport` int DEFAULT NULL,
-  `MotherMobileno` int DEFAULT NULL,
+  `MotherMobileno` varchar(50) DEFAULT NULL,
   `MotherName` varchar(100) DEFAULT NULL,
   `name` varchar(100) DEFAULT NULL,
   `Old_New` tinyint(1) DEFAULT NULL,
@@ -4179,7 +4179,7 @@ CREATE TABLE `studentAdmission` (
   `SubCasteId` varchar(255) DEFAULT NULL,
   `Surname` varchar(100) DEFAULT NULL,
   `Taluka` varchar(255) DEFAULT NULL,
-  `UID` int DEFAULT NULL,
+  `UID` varchar(50) DEFAULT NULL,
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE `studentEnquiry` (
@@ -4201,7 +4201,7 @@ CREATE TABLE `studentEnquiry` (
   `FatherNameEng` varchar(100) DEFAULT NULL,
   `FollowUpDate` int DEFAULT NULL,
   `Id` int NOT NULL,
-  `MobileNo` int DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
   `Mothername` varchar(100) DEFAULT NULL,
   `MotherNameEng` varchar(100) DEFAULT NULL,
   `name` varchar(100) DEFAULT NULL,
@@ -4222,11 +4222,11 @@ CREATE TABLE `StudentImage` (
   `StudentPhoto` longblob DEFAULT NULL
 );
 CREATE TABLE `StudentOtherDetails` (
-  `AbhaNo` int DEFAULT NULL,
+  `AbhaNo` varchar(50) DEFAULT NULL,
   `ADHARCARDNO` varchar(255) DEFAULT NULL,
-  `IFSCCode` int DEFAULT NULL,
+  `IFSCCode` varchar(50) DEFAULT NULL,
   `IsScholarshipEligible` tinyint(1) DEFAULT NULL,
-  `RTEAppNo` int DEFAULT NULL,
+  `RTEAppNo` varchar(50) DEFAULT NULL,
   `RTEBankName` varchar(100) DEFAULT NULL,
   `Sid` int DEFAULT NULL,
   `StickyNotes` varchar(500) DEFAULT NULL
@@ -4346,7 +4346,7 @@ CREATE TABLE `SysPara` (
   `CharacterPrePrinted` varchar(255) DEFAULT NULL,
   `DefualtYear` varchar(255) DEFAULT NULL,
   `displayOptionalSubject` varchar(255) DEFAULT NULL,
-  `EncryptLicenseNo` int DEFAULT NULL,
+  `EncryptLicenseNo` varchar(255) DEFAULT NULL,
   `examAsPerExamSeatNo` int DEFAULT NULL,
   `examlocking` varchar(255) DEFAULT NULL,
   `examOrderBy` varchar(255) DEFAULT NULL,
@@ -4359,7 +4359,7 @@ CREATE TABLE `SysPara` (
   `IsLocalReportPath` int DEFAULT NULL,
   `LcPrePrinted` varchar(255) DEFAULT NULL,
   `LeftStudentRollNoSet0` int DEFAULT NULL,
-  `LicenseNo` int DEFAULT NULL,
+  `LicenseNo` varchar(255) DEFAULT NULL,
   `manualResultEntry` varchar(255) DEFAULT NULL,
   `MarkinDecimal` varchar(255) DEFAULT NULL,
   `marksheetPrePrinted` varchar(255) DEFAULT NULL,
@@ -4480,7 +4480,7 @@ CREATE TABLE `TaskMaster` (
   `iCompleted` tinyint(1) DEFAULT NULL,
   `iDate` int DEFAULT NULL,
   `LngId` int DEFAULT NULL,
-  `MobileNo` int DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
   `Remark1` varchar(500) DEFAULT NULL,
   `Remark2` varchar(500) DEFAULT NULL,
   `TaskId` int DEFAULT NULL
@@ -4493,7 +4493,7 @@ CREATE TABLE `tblTran` (
   `Bank_Name` varchar(100) DEFAULT NULL,
   `Bank_Tran` varchar(255) DEFAULT NULL,
   `Bill_No` int DEFAULT NULL,
-  `Cheque_No` int DEFAULT NULL,
+  `Cheque_No` varchar(50) DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
@@ -4876,7 +4876,7 @@ CREATE TABLE `TrusteeMaster` (
   `JoiningDate` int DEFAULT NULL,
   `kDesignationId` int DEFAULT NULL,
   `LngId` int DEFAULT NULL,
-  `mobileNo` int DEFAULT NULL,
+  `mobileNo` varchar(50) DEFAULT NULL,
   `Name` varchar(100) DEFAULT NULL,
   `Phone` varchar(255) DEFAULT NULL,
   `TOTALDonation` decimal(18,2) DEFAULT NULL,
@@ -4983,7 +4983,7 @@ CREATE TABLE `ttTimetablePrint` (
 CREATE TABLE `ttUserLog` (
   `Action` varchar(255) DEFAULT NULL,
   `DatabaseName` varchar(100) DEFAULT NULL,
-  `Date` datetime DEFAULT NULL,
+  `Date` varchar(30) DEFAULT NULL,
   `DeptId` int DEFAULT NULL,
   `id` int NOT NULL AUTO_INCREMENT,
   `OrgId` int DEFAULT NULL,

@@ -2549,7 +2549,7 @@ CREATE TABLE `mstItemUnit` (
 );
 CREATE TABLE `mstLanguage` (
   `cDesc` varchar(255) DEFAULT NULL,
-  `code` int DEFAULT NULL,
+  `code` varchar(20) DEFAULT NULL,
   `Id` int DEFAULT NULL
 );
 CREATE TABLE `mstLcConduct` (

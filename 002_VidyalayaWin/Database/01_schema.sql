@@ -1028,7 +1028,7 @@ CREATE TABLE `FeeReceipt` (
   `FeeDiscountAmt` decimal(18,2) DEFAULT NULL,
   `FeeReceiptDate` int DEFAULT NULL,
   `FeeReceiptDetail` decimal(18,2) DEFAULT NULL,
-  `FeeReceiptId` int DEFAULT NULL,
+  `FeeReceiptId` int NOT NULL,
   `FeeReceiptNo` bigint DEFAULT NULL,
   `feeStructureId` int DEFAULT NULL,
   `folioid` int DEFAULT NULL,
@@ -1042,7 +1042,8 @@ CREATE TABLE `FeeReceipt` (
   `SGST` decimal(18,2) DEFAULT NULL,
   `sId` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
-  `ToMonth` varchar(255) DEFAULT NULL
+  `ToMonth` varchar(255) DEFAULT NULL,
+  PRIMARY KEY (`FeeReceiptId`)
 );
 CREATE TABLE `FeeReceiptDelete` (
   `DeptId` int DEFAULT NULL,

@@ -13,6 +13,7 @@ start_standins
 
 RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)"
 TESTS="$ROOT/tests/VidyalayaWin.Tests/bin/$CONFIG/VidyalayaWin.Tests.dll"
+export RUN_DIR="$RUN"
 set +e
 with_display mono "$RUNNER" "$TESTS" -noshadow -xml "$RUN/test-results.xml"
 status=$?

@@ -2363,7 +2363,7 @@ namespace VidyalayaWin
       if (System.Configuration.ConfigurationManager.AppSettings["vender"].Equals("mobi"))
       {
         string query;
-        query = "http://sms-gateway.example/dr/dr.aspx?UserID=[LoginUser]&userpass=[LoginPassword]";
+        query = System.Configuration.ConfigurationManager.AppSettings["SmsDeliveryReportUrl"];
         SmsConfiguration obj = new SmsConfiguration();
         DataSet ds = obj.GetSMSURL();
         string e = string.Empty;
@@ -2890,7 +2890,7 @@ namespace VidyalayaWin
       try
       {
           using (var client = new WebClient())
-          using (client.OpenRead("http://google.com/generate_204"))
+          using (client.OpenRead(System.Configuration.ConfigurationManager.AppSettings["InternetCheckUrl"]))
               return true;
       }
       catch

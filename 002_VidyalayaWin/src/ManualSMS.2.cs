@@ -558,8 +558,8 @@ namespace VidyalayaWin
                     }
 
                     // This overwrites the URL read from the configuration, so the "mobiui" path
-                    // always posts to this fixed address.
-                    postXMLURL = "https://ui.smsservice.co.in/servxml/XML_parse_API.php";
+                    // always posts to the address of the SmsMobiuiXmlUrl setting.
+                    postXMLURL = System.Configuration.ConfigurationManager.AppSettings["SmsMobiuiXmlUrl"];
                     if (!PrimaryCheckBox.Checked && !FatherCheckBox.Checked && !MotherCheckBox.Checked)
                     {
                         MessageBox.Show("Please Select atleast any one option from Primary / Father / Mother !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -607,9 +607,9 @@ namespace VidyalayaWin
 
                     }
 
-                    // The XML URL is fixed here, replacing the configured smsXMLURL. This happens
-                    // after the "swastik" branch, so only the "mobiui" branch uses it.
-                    smsXMLURLL = "https://ui.smsservice.co.in/servxml/XML_parse_API.php";
+                    // The XML URL comes from the SmsMobiuiXmlUrl setting here, replacing the configured
+                    // smsXMLURL. This happens after the "swastik" branch, so only the "mobiui" branch uses it.
+                    smsXMLURLL = System.Configuration.ConfigurationManager.AppSettings["SmsMobiuiXmlUrl"];
 
                     // This is a separate if rather than an else-if, but the vendor values are
                     // distinct, so at most one branch runs.

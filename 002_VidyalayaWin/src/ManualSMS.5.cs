@@ -65,9 +65,9 @@ namespace VidyalayaWin
                             // Without the column, the URL stays empty.
                             if (SenderIdPassDS.Tables[0].Rows[0]["smsXMLURL"] != null)
                                 if (ConfigurationManager.AppSettings["vender"].Equals("mobi"))
-                                    xmlUrl = "https://onlysms.co.in/api/xml.aspx";
+                                    xmlUrl = ConfigurationManager.AppSettings["SmsMobiXmlUrl"];
                                 else
-                                    xmlUrl = "https://ui.smsservice.co.in/servxml/XML_parse_API.php";
+                                    xmlUrl = ConfigurationManager.AppSettings["SmsMobiuiXmlUrl"];
                             if (CommonObj.checknullstring(SenderIdPassDS.Tables[0].Rows[0]["PEID"]) != "")
                             {
                                 PEID_Id = DecryptURL(SenderIdPassDS.Tables[0].Rows[0]["PEID"].ToString()).Trim();

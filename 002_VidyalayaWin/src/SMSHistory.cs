@@ -690,7 +690,7 @@ namespace VidyalayaWin
                         if (dsUrl.Tables[0].Rows[0]["LoginPassword"] != null)
                             pwd = DecryptURL(dsUrl.Tables[0].Rows[0]["LoginPassword"].ToString());
                     }
-                    string targetURI = "http://sms-gateway.example/dr/drsmsidxml.aspx?Userid=" + id + "&UserPass=" + pwd + "&smsid=" + smsid + "&DAY=" + i;
+                    string targetURI = System.Configuration.ConfigurationManager.AppSettings["SmsDeliveryReportXmlUrl"] + "?Userid=" + id + "&UserPass=" + pwd + "&smsid=" + smsid + "&DAY=" + i;
                     HttpWebRequest req = (HttpWebRequest)WebRequest.Create(targetURI);
                     req.Method = "POST";
                     req.ContentType = "application/x-www-form-urlencoded";

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using DalsaLix;
 using Xunit;
 
@@ -38,6 +40,23 @@ namespace VidyalayaWin.Tests
             Assert.Equal("2525", config["SMTPPort"].ToString());
             Assert.Equal("0", config["EnableSSL"].ToString());
             Assert.Equal("school@vidyalaya.local", mail.DecryptURL(config["FromMail"].ToString()));
+        }
+
+        [Fact]
+        public void SendEmail_HandsEachRowToTheMailServer()
+        {
+            DataTable mails = new DataTable();
+            mails.Columns.Add("EmailAddress");
+            mails.Columns.Add("BodyMsg");
+            string to = "parent" + DateTime.Now.Ticks + "@vidyalaya.local";
+            mails.Rows.Add(to, "Result day is Friday");
+            Assert.Equal(1, new EmailService().SendEmail(mails, "Result"));
+            // The SMTP sink of the web services stand-in writes each mail it takes under the run folder.
+            string[] sent = Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("RUN_DIR"), "mail"))
+                .Select(File.ReadAllText).Where(m => m.Contains(to)).ToArray();
+            Assert.Single(sent);
+            Assert.Contains("Result day is Friday", sent[0]);
+            Assert.Contains("Subject: Result", sent[0]);
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts MariaDB (data under .run/), loads the database scripts on first start, starts the
 # stand-ins, then runs the school program, or with `updater` the updater DravaNia.exe, on $DISPLAY
-# (else in Xvfb). Stops what it started when the program ends.
+# (else in Xvfb), or with the path of an example's exe that example. Stops what it started when
+# the program ends.
 set -euo pipefail
 source "$(dirname "$0")/lib.sh"
 install_missing
@@ -19,6 +20,10 @@ case "${1:-program}" in
         mv "$RUN/updates/welnedor.zip" "$RUN/updates/welnedor.rar"
         cd "$ROOT/006_DravaNia/bin/$CONFIG"
         with_display mono DravaNia.exe "${2:-FALSE}"
+        ;;
+    *.exe)
+        # A library's example, run with the database and the stand-ins up.
+        mono "$ROOT/$1"
         ;;
     program)
         exe="$ROOT/002_VidyalayaWin/bin/$CONFIG/VidyalayaWin.exe"

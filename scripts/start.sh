@@ -23,7 +23,7 @@ case "${1:-program}" in
         ;;
     *.exe)
         # A library's example, run with the database and the stand-ins up.
-        mono "$ROOT/$1"
+        mono "$ROOT/$1" "${@:2}"
         ;;
     program)
         exe="$ROOT/002_VidyalayaWin/bin/$CONFIG/VidyalayaWin.exe"

@@ -1,7 +1,6 @@
 namespace VidyalayaWin
 {
     using Sapphire.Ohu.BaseFramework;
-    using VidyalayaWinFramework;
 
     public partial class EmployeeUserReport : System.Windows.Forms.Form,
         EventAddNew,

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VidyalayaNetWin;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.Win32;
-using VidyalayaWin.MasterForm;
 using System.Web.Script.Serialization;
 
 namespace VidyalayaWin

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using SortOrder = Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE.SortOrder;
 
 namespace VidyalayaWin
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Web;
-using VidyalayaWinFramework;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 

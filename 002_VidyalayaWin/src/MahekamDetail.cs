@@ -7,7 +7,6 @@ namespace VidyalayaWin {
     using Microsoft.Win32;
     using System.Reflection;
     using System.Linq.Expressions;
-    using VidyalayaWin.Classes;
 
     public partial class MahekamDetail : Form, EventAddNew, EventMng_AfterAddNew, EventMng_AfterEdit, EventMng_Validate, EventMng_Find, EventMng_AfterSave, EventMng_Save, EventMng_Edit, EventMng_GetAllMaxValue, EventMng_PrintReport, EventMng_ExitForm, EventMng_AfterViewOk {
         public string mvarMainTable = string.Empty;

@@ -14,6 +14,7 @@ using BusinessEntities;
 using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using Font = System.Drawing.Font;
 namespace VidyalayaWin
 {
   public class ScholasticEvaluationCBSE : Form, EventMng_Validate,EventMng_PrintReport,EventMng_ExitForm

@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Web.UI;
 using System.Windows.Forms;
 using System.Web.UI.HtmlControls;
-using VidyalayaWin.Common;
 using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin
@@ -37,7 +36,7 @@ namespace VidyalayaWin
         DbConnect DbConnectObj = new DbConnect();
         MDIMain MDIMainObj = new MDIMain();
         ModMain ModMainObj = new ModMain();
-        Common.Common CommonObj = new Common.Common();
+        Common CommonObj = new Common();
         private AuditHelper AuditHelperObj = new AuditHelper();
 
         private clsEventManager EventMng = new clsEventManager();
@@ -783,7 +782,7 @@ namespace VidyalayaWin
         {
             try
             {
-                Common.Common.UpdateHistory();
+                Common.UpdateHistory();
                 ResetDataGridView();
                 ArrangeDetailGridSMS();
               SSQL = " Select SMSHistory.Message,SMSTYPE.SMSType, case SmsHistory.Status WHEN 0 then 'InProcess' WHEN 1 THEN 'Delivrd' WHEN 2 then 'Absent subscriber' " +

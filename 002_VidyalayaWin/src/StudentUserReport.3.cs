@@ -23,7 +23,6 @@ using System.Data.Sql;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using Brimeria.VidyalayaWinFramework;
-using VidyalayaWin.ReportForm;
 using Microsoft.Reporting.WinForms;
 
 namespace VidyalayaWin

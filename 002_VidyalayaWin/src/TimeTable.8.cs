@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using VidyalayaWinFramework;
 #endregion
 
 namespace VidyalayaWin

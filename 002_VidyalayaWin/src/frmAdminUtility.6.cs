@@ -14,7 +14,6 @@ namespace VidyalayaWin
     using System.Security.Policy;
     using System.Windows.Forms;
     using VidyalayaWin.AdminPages;
-    using VidyalayaWinFramework;
 
     public partial class frmAdminUtility : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {

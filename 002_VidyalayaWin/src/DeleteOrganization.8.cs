@@ -1,4 +1,3 @@
-using VidyalayaWinFramework;
 using System;
 using System.Windows.Forms;
 using System.Reflection;

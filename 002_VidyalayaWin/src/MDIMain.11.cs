@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Configuration;
 using System.Security.Cryptography;
 using Sapphire.Ohu.BaseFramework;
-using VidyalayaWin.Utils;
 using VidyalayaWin.Properties;
 using VidyalayaWin.VidyalayaRDLC;
 using CrystalDecisions.Windows.Forms;

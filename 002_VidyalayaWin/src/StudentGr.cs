@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using VidyalayaWinFramework;
 using System.Collections.Generic;
 
 

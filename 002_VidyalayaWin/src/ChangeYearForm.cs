@@ -21,7 +21,7 @@ namespace VidyalayaWin
         #region Variable Decalration
 
         Common CommonObj = new Common();
-        VidyalayaNetWin.DbConnect DbConnectObj = new VidyalayaNetWin.DbConnect();
+        DbConnect DbConnectObj = new DbConnect();
         string SSQL = string.Empty;
         DataSet ds = new DataSet();
         MDIMain MdiMainObj = new MDIMain();
@@ -45,7 +45,7 @@ namespace VidyalayaWin
             {
                 // Both spellings of the prefix are removed. For example, "Vidyalaya2023-2024"
                 // shows as "2023-2024".
-                CurrentAcademicYearTextBox.Text = VidyalayaNetWin.DbConnect.CurrentDBName.Replace("Vidyalaya", "").Replace("VIDYALAYA", "");
+                CurrentAcademicYearTextBox.Text = DbConnect.CurrentDBName.Replace("Vidyalaya", "").Replace("VIDYALAYA", "");
 
                 //Get Academic Year
                 SSQL = "SELECT REPLACE(name,'VIDYALAYA','') AS Name,database_id FROM sys.databases Where name Like 'Vidyalaya%'ORDER BY NAME DESC";
@@ -189,8 +189,8 @@ namespace VidyalayaWin
                 {
                     // The target database name is DSNName followed by the year text shown in the
                     // combo box.
-                    string connectionString = "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=" + VidyalayaNetWin.DbConnect.DSNName + AcademicYearComboBox.Text + "; UID=" +
-                        VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150;";
+                    string connectionString = "server=" + DbConnect.ServerName + "; database=" + DbConnect.DSNName + AcademicYearComboBox.Text + "; UID=" +
+                        DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150;";
 
                     // The first ledger row for the cached department and organization gives the
                     // account year. With no rows, the academic year doubles as the account year.
@@ -227,9 +227,9 @@ namespace VidyalayaWin
                     // This runs on the old connection before it is moved, so the old year's user
                     // row is the one marked inactive, by the old UserCode.
                     DbConnectObj.GetDataSet("Update Users Set isActive=0 Where UserCode =" + AppGlobel.Cache["UserCode"].ToString());
-                    VidyalayaNetWin.DbConnect.CurrentDBName = VidyalayaNetWin.DbConnect.DSNName + AcademicYearComboBox.Text;
+                    DbConnect.CurrentDBName = DbConnect.DSNName + AcademicYearComboBox.Text;
                     // After this call, GetDataSet runs against the selected year's database.
-                    DbConnectObj.SetNewDatabaseConnection(VidyalayaNetWin.DbConnect.DSNName + AcademicYearComboBox.Text);
+                    DbConnectObj.SetNewDatabaseConnection(DbConnect.DSNName + AcademicYearComboBox.Text);
                     ((MDIMain)System.Windows.Forms.Application.OpenForms["MDIMain"]).DisableAllMenu();
 
                     SSQL = "select USERS.* from Users where UserName = '" + CommonObj.checknullstring(AppGlobel.Cache["UserName"].ToString()).Replace("'", "''") + "'";
@@ -602,7 +602,7 @@ namespace VidyalayaWin
                 // ADD New YEAR BthPath
                 string bthDBPath = "";
                 // Each year has its own folder under ServerName\Data, named by the year text.
-                bthDBPath = VidyalayaNetWin.DbConnect.ServerName + @"\Data\" + txtNextYear.Text;
+                bthDBPath = DbConnect.ServerName + @"\Data\" + txtNextYear.Text;
 
                 if (System.IO.Directory.Exists(bthDBPath) == false)
                 {
@@ -611,9 +611,9 @@ namespace VidyalayaWin
                 // Characters 9 to 17 of CurrentDBName are taken as the current year, which skips
                 // the nine letters of VIDYALAYA. For example, "VIDYALAYA2023-2024" gives
                 // 2023-2024. A name shorter than 18 characters throws.
-                System.IO.File.Copy(VidyalayaNetWin.DbConnect.ServerName + @"\Data\" + VidyalayaNetWin.DbConnect.CurrentDBName.Substring(9, 9).Split('-')[0] + '-' + VidyalayaNetWin.DbConnect.CurrentDBName.Substring(9, 9).Split('-')[1] + @"\VIDYALAYA.mdb", VidyalayaNetWin.DbConnect.ServerName + @"\Data\" + txtNextYear.Text + @"\VIDYALAYA.mdb");
+                System.IO.File.Copy(DbConnect.ServerName + @"\Data\" + DbConnect.CurrentDBName.Substring(9, 9).Split('-')[0] + '-' + DbConnect.CurrentDBName.Substring(9, 9).Split('-')[1] + @"\VIDYALAYA.mdb", DbConnect.ServerName + @"\Data\" + txtNextYear.Text + @"\VIDYALAYA.mdb");
                 string newDatabase;
-                newDatabase = "Provider=MSDASQL.1;Persist Security Info=False;Data Source=VIDYALAYA;DBQ=" + VidyalayaNetWin.DbConnect.ServerName + @"\Data\" + txtNextYear.Text + @"\VIDYALAYA.mdb;UID=admin; Password=<password>";
+                newDatabase = "Provider=MSDASQL.1;Persist Security Info=False;Data Source=VIDYALAYA;DBQ=" + DbConnect.ServerName + @"\Data\" + txtNextYear.Text + @"\VIDYALAYA.mdb;UID=admin; Password=<password>";
                 DataSet dsNewDatabase = new DataSet();
                 DataSet ysNewLedger = new DataSet();
                 DataSet ysFeeChoice = new DataSet();
@@ -946,7 +946,7 @@ namespace VidyalayaWin
             try
             {
                 DataSet ds1 = new DataSet();
-                string connectionString = "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=master; UID=" + VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150";
+                string connectionString = "server=" + DbConnect.ServerName + "; database=master; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150";
                 // Type 'P' in sysobjects marks a stored procedure. The copy in callXMLSp needs
                 // sp_CreateNewYear to exist in master, so its presence is checked before anything
                 // is changed.
@@ -1178,7 +1178,7 @@ namespace VidyalayaWin
                 // Both names are rebuilt with the upper-case prefix in brackets. For example,
                 // CurrentDBName "Vidyalaya2023-2024" with next year 2024-2025 gives
                 // "[VIDYALAYA2023-2024]" and "[VIDYALAYA2024-2025]". The path ends in a backslash.
-                callXMLSp("[VIDYALAYA" + VidyalayaNetWin.DbConnect.CurrentDBName.Replace("VIDYALAYA", "").Replace("Vidyalaya", "").Replace("vidyalaya", "") + "]", "[VIDYALAYA" + txtNextYear.Text + "]", bthDBPath + "\\");
+                callXMLSp("[VIDYALAYA" + DbConnect.CurrentDBName.Replace("VIDYALAYA", "").Replace("Vidyalaya", "").Replace("vidyalaya", "") + "]", "[VIDYALAYA" + txtNextYear.Text + "]", bthDBPath + "\\");
 
                 fpro.Progressupdate();
                 // This must follow the copy, because it connects to the database named VIDYALAYA
@@ -1233,7 +1233,7 @@ namespace VidyalayaWin
 
                 // The connection opens master because the procedure is looked up there at the
                 // start of CreateNewYear_SQLWithSP.
-                dsStd = DbConnectObj.GetDatasetFromSpwithconnstring("sp_CreateNewYear", objLst, "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=master; UID=" + VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150");
+                dsStd = DbConnectObj.GetDatasetFromSpwithconnstring("sp_CreateNewYear", objLst, "server=" + DbConnect.ServerName + "; database=master; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150");
             }
             catch (Exception ex)
             {
@@ -1252,7 +1252,7 @@ namespace VidyalayaWin
             {
                 // The database name here must match the target name given to callXMLSp: VIDYALAYA
                 // followed by the year text, such as VIDYALAYA2024-2025.
-                string connectionString = "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=VIDYALAYA" + Newyr + "; UID=" + VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150";
+                string connectionString = "server=" + DbConnect.ServerName + "; database=VIDYALAYA" + Newyr + "; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150";
                 DataSet tables = new DataSet();
                 string sess, connectionString1;
                 int i;
@@ -1655,7 +1655,7 @@ namespace VidyalayaWin
                 AcademicYearComboBox.Text = txtNextYear.Text;
 
                 // update Identty field
-                sess = "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=master; UID=" + VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150";
+                sess = "server=" + DbConnect.ServerName + "; database=master; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150";
 
                 tables = new DataSet();
                 // Every database whose name starts with VIDYALAYA is visited, including the one
@@ -1667,7 +1667,7 @@ namespace VidyalayaWin
                 {
                     sess = tables.Tables[0].Rows[i][0].ToString();
 
-                    connectionString1 = "server=" + VidyalayaNetWin.DbConnect.ServerName + "; database=" + sess + "; UID=" + VidyalayaNetWin.DbConnect.DBUserName + "; Password=" + VidyalayaNetWin.DbConnect.DBPassword + "; Max Pool Size=150;";
+                    connectionString1 = "server=" + DbConnect.ServerName + "; database=" + sess + "; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150;";
                     // UpdateFlg is added to Users where it is missing, before it is set, so the
                     // update cannot fail on an older database.
                     SSQL = " IF NOT EXISTS( SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'Users' AND  COLUMN_NAME = 'UpdateFlg') BEGIN Alter table Users add UpdateFlg bit End";

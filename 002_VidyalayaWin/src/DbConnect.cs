@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Configuration;
+using SortOrder = Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE.SortOrder;
 
 namespace VidyalayaWin
 {
@@ -750,7 +751,7 @@ public void LoadDropDownWithConnstr(string constr, ComboBox ComboboxControl, str
 /// <param name="Condition"></param>
 /// <param name="IncludeId"></param>
 /// <param name="ShowAll"></param>
-public void LoadDropDownListValuesWithQuery(ComboBox ComboboxControl, string TableName, string KeyFieldName, string FieldName, string Condition, int IncludeId, string customSortField, bool ShowAll)
+public void LoadDropDownListValuesWithQuery(ComboBox ComboboxControl, string TableName, string KeyFieldName, string FieldName, string Condition = "", int IncludeId = 0, string customSortField = "", bool ShowAll = false)
 {
 
     try

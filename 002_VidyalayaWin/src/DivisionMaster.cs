@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace VidyalayaWin
 {
-    public partial class DivisionMaster : Form, clsEventManager.EventAddNew, clsEventManager.EventMng_AfterAddNew, clsEventManager.EventMng_AfterEdit, clsEventManager.EventMng_Validate, clsEventManager.EventMng_Find, clsEventManager.EventMng_AfterSave, clsEventManager.EventMng_Save, clsEventManager.EventMng_Edit, clsEventManager.EventMng_Delete, clsEventManager.EventMng_GetAllMaxValue, clsEventManager.EventMng_PrintReport, clsEventManager.EventMng_ExitForm
+    public partial class DivisionMaster : Form, EventAddNew, EventMng_AfterAddNew, EventMng_AfterEdit, EventMng_Validate, EventMng_Find, EventMng_AfterSave, EventMng_Save, EventMng_Edit, EventMng_Delete, EventMng_GetAllMaxValue, EventMng_PrintReport, EventMng_ExitForm
     {
         public string mvarMainTable = string.Empty;       
         private string sErrorText = string.Empty;

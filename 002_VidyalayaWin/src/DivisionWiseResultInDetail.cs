@@ -8,7 +8,7 @@ using System.Reflection;
 
 namespace VidyalayaWin
 {
-    public partial class DivisionWiseResultInDetail : Form, clsEventManager.EventMng_Validate, clsEventManager.EventMng_PrintReport, clsEventManager.EventMng_ExitForm
+    public partial class DivisionWiseResultInDetail : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {
 
         /// <summary>

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 
 namespace VidyalayaWin
 {
-    public partial class StudentGr : System.Windows.Forms.Form, VidyalayaWinFramework.EventMng_ExitForm, VidyalayaWinFramework.EventAddNew, VidyalayaWinFramework.EventMng_AfterAddNew, VidyalayaWinFramework.EventMng_AfterEdit, VidyalayaWinFramework.EventMng_Edit, VidyalayaWinFramework.EventMng_AfterSave, VidyalayaWinFramework.EventMng_GetAllMaxValue, VidyalayaWinFramework.EventMng_PrintReport, VidyalayaWinFramework.EventMng_AfterViewOk, VidyalayaWinFramework.EventMng_Delete, VidyalayaWinFramework.EventMng_Validate, VidyalayaWinFramework.EventMng_Find, VidyalayaWinFramework.EventMng_Save
+    public partial class StudentGr : System.Windows.Forms.Form, EventMng_ExitForm, EventAddNew, EventMng_AfterAddNew, EventMng_AfterEdit, EventMng_Edit, EventMng_AfterSave, EventMng_GetAllMaxValue, EventMng_PrintReport, EventMng_AfterViewOk, EventMng_Delete, EventMng_Validate, EventMng_Find, EventMng_Save
     {
         #region "Controls"
 

@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    public partial class UpdateStudentData : System.Windows.Forms.Form, Sapphire.Ohu.BusinessEntity.Validate.EventMng_Validate, Sapphire.Ohu.BaseFramework.EventMng_PrintReport, Sapphire.Ohu.BaseFramework.EventMng_ExitForm, Sapphire.Ohu.UIFramework.LookUPUtil.EventMng_AfterSave, Sapphire.Ohu.BaseFramework.EventAddNew
+    public partial class UpdateStudentData : System.Windows.Forms.Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm, EventMng_AfterSave, EventAddNew
     {
         public enum enuUpdateStudentData
         {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Sapphire.Framework;
 using Sapphire.Ohu.BaseFramework;
 
 namespace VidyalayaWin

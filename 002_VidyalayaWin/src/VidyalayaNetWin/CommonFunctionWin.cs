@@ -4,14 +4,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using VidyalayaWin;
 using System.Data;
-using Sapphire.Ohu.BaseFramework.Utilities;
+using Sapphire.Beltavan.BaseFramework.Utilities;
+using SortOrder = Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE.SortOrder;
 
 namespace VidyalayaNetWin
 {
-    public class CommonFunctionWin
+    public class CommonFunctionWin : AuditHelper
     {
         private DataSet Ds = new DataSet();
 
@@ -936,6 +936,16 @@ namespace VidyalayaNetWin
             return getChar;
         }
 
+    }
+}
+
+namespace VidyalayaWin
+{
+    /// <summary>
+    /// The error and debug logs every screen writes through (CommonFunctionWin logs through it too).
+    /// </summary>
+    public class AuditHelper
+    {
         public void ErrorLog(string strFormName, string strFunctionName, Exception exException, bool blnShowMessage = false)
         {
             try

@@ -9,11 +9,7 @@ using System.Reflection;
 using VidyalayaNetWin;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Sapphire.Beltavan.DataAccess;
-using Sapphire.ClsGeneral;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.ReportFramework;
-using Brimeria.VidyalayaWinFramework.DataHelper;
 using Newtonsoft.Json;
 #endregion 
 namespace VidyalayaWin

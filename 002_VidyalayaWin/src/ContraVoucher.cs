@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
  
 namespace VidyalayaWin
 {

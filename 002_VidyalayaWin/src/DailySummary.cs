@@ -6,7 +6,6 @@ using System.Drawing;
 using Brimeria.VidyalayaWinFramework;
 using System.Collections.Generic;
 using System.Reflection;
-using VidyalayaWin.Utility;
 namespace VidyalayaWin
 {
     public partial class DailySummary : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
-using BaseFramework;
 #endregion
 
 #region DataEntryWin

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 ///////////// Importing Product Namespaces //////////////
 
 using Brimeria.VidyalayaWinFramework;
-using Brimeria.VidyalayaWinFramework.ManageEvent;
-using Brimeria.VidyalayaWinFramework.Security;
 using CrystalDecisions.CrystalReports.Engine;
 using MessageBoxManager;
 

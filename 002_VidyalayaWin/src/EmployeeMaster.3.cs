@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using VidyalayaWin;
 using Brimeria.VidyalayaWinFramework;
 using System.IO;
-using Sapphire.Ohu.DataAccess;
 
 
 namespace VidyalayaWin

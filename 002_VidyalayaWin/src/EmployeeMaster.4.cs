@@ -12,7 +12,6 @@ using Microsoft.CSharp;
 using System.CodeDom.Compiler;
 using System.Web.UI;
 using System.Web.Script.Serialization;
-using SynDrvJobWork;
 using AForge.Video.DirectShow;
 using Brimeria.VidyalayaWinFramework;
 using Microsoft.Reporting.WinForms;

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Transactions;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
-using VidyalayaWin.DataAccess;
-using VidyalayaWin.BusinessEntity;
 using System.Security.AccessControl;
 using System.Reflection;
 

@@ -1,8 +1,5 @@
 namespace VidyalayaWin
 {
-    using Sapphire.BaseFramework;
-    using Sapphire.BaseFramework.BE;
-    using Sapphire.BaseFramework.DA;
     using Brimeria.VidyalayaWin;
     using System;
     using System.ComponentModel;

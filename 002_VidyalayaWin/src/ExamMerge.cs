@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 
 namespace VidyalayaWin
 {

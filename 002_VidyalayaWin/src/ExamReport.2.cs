@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Globalization;
 using System.Web.UI.WebControls;
 using Sapphire;
-using NotificationService;
 
 namespace VidyalayaWin
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using Brimeria.VidyalayaWinFramework;
 using System.IO;
 

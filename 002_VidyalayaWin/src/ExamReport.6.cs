@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using Sapphire.Ohu.BaseFramework;
 using Sapphire.Ohu.BusinessEntity.Framework;
-using Sapphire.Ohu.DataAccess.Framework;
-using Sapphire.Ohu.BusinessLogic.WinFramework;
 using Brimeria.VidyalayaWinFramework;
-using VidyalayaDBInteraction;
 
 namespace VidyalayaWin
 {

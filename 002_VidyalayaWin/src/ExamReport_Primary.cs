@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using VidyalayaNetWin;
-using Sapphire.CrystalReport;
 
 namespace VidyalayaWin
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VidyalayaNetWin;
 using System.Data;
-using Sapphire.Beltavan.VidyalayaWinFramework.Utilities;
 using System.Reflection;
 using System.Linq;
 using Brimeria.VidyalayaWinFramework;

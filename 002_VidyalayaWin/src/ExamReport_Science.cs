@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
-using Sapphire.DorvaLio;
 using VidyalayaNetWin;
-using VidyalayaNetWin.My;
-using VidyalayaNetWin.Modules.Classes;
 using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin

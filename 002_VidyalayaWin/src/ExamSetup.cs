@@ -1,4 +1,3 @@
-using Brimeria.Ohu.DataAccess.Framework.BaseDA;
 using Brimeria.VidyalayaWin;
 using Brimeria.VidyalayaWinFramework;
 

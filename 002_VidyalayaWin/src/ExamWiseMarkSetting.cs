@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Sapphire.ApplicationFile;
 using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin

@@ -9,7 +9,6 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using Sapphire.Ohu.BaseFramework;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
 using Newtonsoft.Json;
 using System.Drawing.Printing;

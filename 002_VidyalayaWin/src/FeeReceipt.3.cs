@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Sapphire.Beltavan.BaseFramework;
-using Sapphire.Beltavan.BusinessEntity.Framework.BaseFrameworkBE;
 using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin

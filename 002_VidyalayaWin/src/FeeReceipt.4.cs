@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
 using System.Reflection;
 using System.Transactions;
-using BrimeriaOhuEngine;
-using Brimeria.Ohu.DataAccess.Framework;
 using System.Web;
-using VidyalayaWin.StaffInfo;
-using Brimeria.Ohu.DataAccess.Framework.BaseDA;
 using System.Drawing;
 using System.Data;
 namespace VidyalayaWin

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using MessageBoxManager;
 using System.Drawing.Printing;
-using Sapphire.Beltavan.BaseFramework.WinForm;
 using System.ComponentModel;
 using System.Reflection;
 using System.Runtime;

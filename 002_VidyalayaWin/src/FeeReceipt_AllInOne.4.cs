@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.Beltavan.BusinessEntity.Framework;
-using Sapphire.Beltavan.BusinessEntity.Framework.BaseFrameworkBE;
 using System.Data.SqlClient;
-using Sapphire.Beltavan.DataAccess.Framework;
 
 namespace VidyalayaWin
 {

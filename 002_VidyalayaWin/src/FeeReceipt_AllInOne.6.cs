@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
-using VidyalayaWin.Helpers;
 #pragma warning disable 0436
 
 namespace VidyalayaWin

@@ -8,8 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using AForge.Video.DirectShow;
 using AForge.Video;
-using Sapphire.WindowsFramework.Utilities;
-using Sapphire.VidyalayaWinFrameWork;
 using System.Reflection;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Crystal;
 using Sapphire.Ohu.BaseFramework;
 using Brimeria.VidyalayaWinFramework;
 using System.Data;

@@ -1,15 +1,11 @@
-using Sapphire.Common;
 using Sapphire.Ohu.BaseFramework;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.VidyalayaWinReport;
-using SapphireDataBASE;
 using System;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using VidyalayaWin.Class;
-using VidyalayaWin.EventHandle;
 
 
 namespace VidyalayaWin

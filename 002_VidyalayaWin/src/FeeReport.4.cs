@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using MessageBoxManager;
 using System.Reflection;
-using Sapphire.EventManagement;
-using VidyalayaWin.Support;
 using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin

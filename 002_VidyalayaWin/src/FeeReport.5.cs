@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Sapphire.Ohu.BaseFramework;  
 using Sapphire.Ohu.BusinessEntity;
-using Sapphire.Ohu.DataAccess;
 using System.Reflection;
 using System.Globalization;
 using Brimeria.VidyalayaWinFramework;

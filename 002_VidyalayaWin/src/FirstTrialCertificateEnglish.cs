@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using Sapphire.Beltavan.BaseFramework;
-using Sapphire.Beltavan.BusinessEntity.Framework.BaseFrameworkBE;
 
 namespace VidyalayaWin
 {

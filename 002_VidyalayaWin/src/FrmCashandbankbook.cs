@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Globalization;
 using Brimeria.VidyalayaWinFramework;
 using VidyalayaWin.Forms.BasicForm;
-using VidyalayaWin.Forms.CustomForm;
 namespace VidyalayaWin
 {
 	public partial class FrmCashandbankbook : Form

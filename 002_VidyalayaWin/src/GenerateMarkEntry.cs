@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VidyalayaWin;
 using VidyalayaWin.Forms.BasicForm;
 using System.Collections.Generic;
-using VidyalayaWin.Forms.SisReport;
 using Sapphire.Ohu.BaseFramework;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Data;
 using System.Data.SqlClient;
-using Sapphire.Ohu.DataAccess.Framework;
 using Sapphire.Ohu.BusinessEntity.Framework;
 using Brimeria.VidyalayaWinFramework;
 using VidyalayaNetWin;

@@ -11,7 +11,6 @@ using System.Configuration;
 using System.Security.Cryptography;
 using Sapphire.Ohu.BaseFramework;
 using VidyalayaWin.Properties;
-using VidyalayaWin.VidyalayaRDLC;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -20,12 +19,8 @@ using AForge.Video;
 using System.Reflection;
 using MessageBoxManager;
 using VidyalayaNetWin;
-using WCFService;
-using Brimeria.VidyalayaWinFramework.BaseServices;
-using Brimeria.VidyalayaWinFramework.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Brimeria.VidyalayaWinFramework.ViewModel;
 
 
 namespace VidyalayaWin

@@ -1,9 +1,7 @@
 using System;
 using SulekhGujDll;
-using Scheduler;
 using System.Windows.Forms;
 using MessageBoxManager;
-using _VidyalayaMessage;
 
 namespace VidyalayaWin
 {

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using VidyalayaWin.Report;
 using Sapphire.Ohu.BusinessEntity.Framework;
 using VidyalayaWin;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Configuration;
 using VidyalayaNetWin;
 using System.Net.NetworkInformation;
-using VidyalayaNetWin.VeWebService;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VidyalayaWin.UserControls;
 using System.Data;
 using System.Reflection;
 using MessageBoxManager;
@@ -9,7 +8,6 @@ using System.Data.SqlClient;
 using System.Web;
 using Brimeria.VidyalayaWinFramework;
 using VidyalayaWin.Forms;
-using VidyalayaWin.Services.SMS;
 
 namespace VidyalayaWin
 {

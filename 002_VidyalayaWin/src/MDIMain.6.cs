@@ -1,14 +1,10 @@
 using System;
-using Vidyalaya.Client.Management.Win.DataAccess;
-using Sapphire.Ohu.DataAccess.Framework;
-using Vidyalaya.Client.Management.Win.DataAccess.WinClient;
 using System.Web;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
 
 using System.Reflection;
-using Vidyalaya.Client.Management.Win;
 
 
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;

@@ -8,13 +8,8 @@ using Microsoft.Win32;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using Sapphire.Ohu.BusinessEntity;
-using Sapphire.Ohu.DataAccess;
 using Sapphire.Ohu.BusinessEntity.Framework;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.DataAccess.Framework;
-using Sapphire.Ohu.BaseFramework.LifeCycleInterfaces;
-using Sapphire.Ohu.BaseFramework.SerializeDeserialize.DataContracts;
-using Sapphire.Ohu.BaseFramework.SerializeDeserialize.Serializers;
 using VidyalayaWin;
 
 namespace VidyalayaWin

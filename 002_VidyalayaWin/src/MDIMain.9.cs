@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using System.Resources;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.DataAccess.Framework;
 using MessageBoxManager;
 namespace VidyalayaWin
 {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using VidyalayaWin.com.blogdns.mobi1;
 using System.Data;
-using Sapphire.Ohu.BaseFramework.Helper;
 
 namespace VidyalayaWin
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BaseFrameworkBE;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
-using Sapphire.LanguageHelper;
 using Brimeria.VidyalayaWinFramework;
 using System.Web;
 using System.Text.RegularExpressions;

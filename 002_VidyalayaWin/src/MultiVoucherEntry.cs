@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VidyalayaWin;
 using System.Collections.Generic;
-using VidyalayaWin.Utility.Log;
 using VidyalayaWinFramework = Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin

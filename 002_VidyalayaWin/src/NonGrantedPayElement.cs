@@ -10,7 +10,6 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Transactions;
 using Brimeria.VidyalayaWinFramework;
-using Sapphire.CMS.BusinessEntity.Framework.BaseFrameworkBE;
 using System.Linq;
 
 namespace VidyalayaWin

@@ -1,6 +1,5 @@
 namespace VidyalayaWin
 {
-    using Brimeria.VidyalayaWinFramework.MessageFormatter;
     using System;
     using System.ComponentModel;
     using System.Data;

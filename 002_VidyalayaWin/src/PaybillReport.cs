@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Data.SqlClient;
 using Sapphire.Ohu.BaseFramework;
 using System.Drawing;
-using VidyalayaDA;
 using Brimeria.VidyalayaWinFramework;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DataAccessLayer;
 using System.Data;
 using VidyalayaWin.Forms.BasicForm;
 

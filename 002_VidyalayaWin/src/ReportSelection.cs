@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using Vidyalaya.All_Class.Utility;
-using Vidyalaya.EventManger;
 using System.IO;
 
 namespace VidyalayaWin

@@ -6,8 +6,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.SessionState;
 using VidyalayaWin;
-using Sapphire.ApplicationHelper;
-using VidyalayaWin.include;
 using Newtonsoft.Json;
 
 

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VidyalayaWin;
 using System.Reflection;
-using Sapphire.App;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -8,16 +8,7 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
-using Brimeria.VidyalayaWinFramework.ExceptionLogging;
 using System.Reflection;
-using AwesomeCryptoLibrary;
-using Sapphire.Ohu.BaseFramework.Profiler;
-using Sapphire.Ohu.BaseFramework.PackageResources.Embedded;
-using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE.DynamicDbConnectionHolder;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA.DADataObject.Sql;
-using Brimeria.VidyalayaWinFramework.CustomControls;
-using Brimeria.VidyalayaWinFramework.Utilities;
-using Sapphire_ButtonEx_VidyalayaWin;
 
 #endregion
 

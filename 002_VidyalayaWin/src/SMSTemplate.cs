@@ -9,7 +9,6 @@ using Microsoft.Reporting.WinForms;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Sapphire.Beltavan.BusinessEntity.Framework.BaseFrameworkBE;
 
 namespace VidyalayaWin
 {

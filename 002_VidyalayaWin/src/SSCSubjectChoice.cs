@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Sapphire.Ohu.BusinessEntity.Framework.UtilitiesBE;
-using Sapphire.Ohu.DataAccess.Framework.ExceptionDA;
-using Sapphire.Ohu.DataAccess.Framework.ApplicationLogDA;
 using Brimeria.VidyalayaWinFramework;
 namespace VidyalayaWin
 {

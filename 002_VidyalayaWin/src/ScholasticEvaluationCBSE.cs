@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 
 using Microsoft.Reporting.WinForms;
 
-using DataAccess_Net;
-using BusinessEntities;
 
 using iTextSharp;
 using iTextSharp.text;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using VidyalayaNetWin;
-using VidyalayaWin_Defination;
 #endregion
 
 namespace VidyalayaWin

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
-using Sapphire.Ohu.BaseFramework.DataAccess;
 using VidyalayaNetWin;
 using Brimeria.VidyalayaWinFramework;
 

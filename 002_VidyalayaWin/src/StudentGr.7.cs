@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using Sapphire.Common.BaseFramework;
-using Sapphire.BusinessEntity.BaseFramework;
-using Sapphire.DataAccess.BaseFramework;
 using VidyalayaWin;
 using MessageBoxManager;
 

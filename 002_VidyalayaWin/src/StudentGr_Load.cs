@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using VidyalayaWin;
 using Sapphire;
-using ClsMessageManager;
 using System.Linq;
 using System.Drawing;
 using System.IO.IsolatedStorage;

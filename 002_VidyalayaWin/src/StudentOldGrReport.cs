@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Web;
-using Connection;
 using VidyalayaNetWin;
 using Brimeria.VidyalayaWinFramework;
 

@@ -2,11 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Sapphire.Beltavan.BusinessEntity.Framework;
-using DataAccess.Framework;
-using BaseFramework;
-using BaseFrameworkBE;
-using AppSuiteHelperWinforms;
 
 namespace VidyalayaWin
 {

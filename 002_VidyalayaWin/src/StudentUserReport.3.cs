@@ -1,9 +1,6 @@
 using System;
-using Sapphire.Ohu.BaseFramework.Helpers;
 using System.Windows.Forms;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.BaseFramework.Interfaces;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using System.Data.SqlClient;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
 using System.Data;

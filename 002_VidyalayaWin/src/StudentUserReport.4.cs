@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
-using Sapphire.VidyalayaBE.Framework.BaseFrameworkBE;
-using Sapphire.VidyalayaDA.DataAccess.BaseDA;
 using Brimeria.VidyalayaWinFramework;
-using Brimeria.VidyalayaWinFramework.BaseWin;
-using Sapphire.Framework.FrameworkProcess;
 using Excel = System.Data.SqlClient;
 
 namespace VidyalayaWin

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
-using VidyalayaWin.Public;
 using System.Reflection;
 using VidyalayaWin.Forms.BasicForm;
 #endregion

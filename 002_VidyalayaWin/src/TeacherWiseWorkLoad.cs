@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using System.Reflection;
 using System.Data.OleDb;
 using System.Collections.Generic;

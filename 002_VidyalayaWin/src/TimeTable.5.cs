@@ -6,12 +6,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
-using VidyalayaDB;
 using System.Linq;
 using System.Linq.Expressions;
-using VidyalayaBE;
-using VidyalayaFE;
-using VidyalayaBL;
 #endregion USINGS
 
 namespace VidyalayaWin

@@ -8,7 +8,6 @@ using VidyalayaWin;
 using System.Linq;
 using System.Configuration;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Ohu.BaseFramework.Utilities;
 
 namespace VidyalayaWin
 {

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Sapphire.Ohu.CrystalReport;
 using System.Reflection;
-using Sapphire.DbFactory;
 
 namespace VidyalayaWin
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 
 
 

@@ -3,11 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using SqlClient = System.Data.SqlClient;
-using Sapphire.Beltavan.BusinessEntity.Framework;
 using DataRow = System.Data.DataRow;
 using System.Reflection;
 using System.Transactions;
-using Sapphire.Beltavan.DataAccess.Framework.BaseDA;
 
 namespace VidyalayaWin
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Sapphire.Ohu.BaseFramework;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Ohu.OBase;
 using Brimeria.VidyalayaWinFramework;
 using System.Text.RegularExpressions;
 using System.Data;

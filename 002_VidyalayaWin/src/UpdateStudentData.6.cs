@@ -2,23 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Sapphire.Ohu.Helper;
-using Sapphire.Globalization ;
 using System.Data.SqlClient;
-using Sapphire.Framework.MainMenu;
 using System.IO;
-using Sapphire.Vidyalaya.Globalization;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.BaseFramework.MasterControl;
-using Sapphire.Ohu.BaseFramework.Data;
-using Sapphire.Ohu.BaseFramework.Event;
-using Sapphire.Ohu.BaseFramework.Interface;
-using Sapphire.Ohu.BaseFramework.Web.UI;
-using Sapphire.Ohu.BaseFramework.Base;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Vidyalaya.Globalization;
-using Sapphire.Vidyalaya.Framework.SchoolData;
-using Sapphire.Framework.ToolSetting; 
 namespace VidyalayaWin
 {
     public partial class UpdateStudentData : System.Windows.Forms.Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm, EventMng_AfterSave, EventAddNew

@@ -8,9 +8,6 @@ using System.Reflection;
 using System.Web.UI;
 using System.IO;
 using Brimeria.VidyalayaWinFramework;
-using VidyalayaWin.Forms.StudentForms;
-using VidyalayaWin.Forms.ReportViewer;
-using Sapphire.Ohu.BaseFramework.CommonFunctions;
 
 namespace VidyalayaWin
 {

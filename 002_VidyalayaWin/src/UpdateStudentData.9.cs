@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
 using System.Transactions;
-using Communication;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
 using System.Windows.Forms.PropertyGridInternal;
 using Sapphire.Ohu.BaseFramework;

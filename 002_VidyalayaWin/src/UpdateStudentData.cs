@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
-using Sapphire.Beltavan.DataAccess.Framework.BaseDA;
-using Sapphire.Beltavan.BusinessEntity.Framework.BaseFrameworkBE;
 
 namespace VidyalayaWin
 {

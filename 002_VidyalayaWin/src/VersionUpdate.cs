@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Web.Services;
 using Brimeria.VidyalayaWinFramework;
 using System.Reflection;
-using Sapphire.VidyalayaHelper;
 using VidyalayaWin.Forms.BasicForm;
 namespace VidyalayaWin
 {

@@ -11,7 +11,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Sapphire.Ohu.BaseFramework;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using System.Data.OleDb;
 using Microsoft.CSharp;
 using System.Configuration;

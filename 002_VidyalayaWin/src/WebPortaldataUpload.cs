@@ -15,15 +15,11 @@ using Sapphire.Ohu.BaseFramework;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using DataAccess.Framework.BaseDA;
 using Newtonsoft.Json;
 using System.Linq;
 
 
-using VidyalayaWin.Siteadmin;
-using BusinessEntity.Framework;
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
-using VidyalayaWin.CommonFunction;
 
 namespace VidyalayaWin
 {

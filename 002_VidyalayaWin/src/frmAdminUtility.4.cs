@@ -9,7 +9,6 @@ using System.Transactions;
 using System.Web;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
 using Brimeria.VidyalayaWinFramework;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -4,7 +4,6 @@ namespace VidyalayaWin
     using Microsoft.Office.Interop.Excel;
     using Microsoft.Reporting.WinForms;
     using Newtonsoft.Json;
-    using Sapphire.Ohu.CommonClient;
     using Brimeria.VidyalayaWinFramework;
     using System;
     using System.Data;
@@ -13,7 +12,6 @@ namespace VidyalayaWin
     using System.Reflection;
     using System.Security.Policy;
     using System.Windows.Forms;
-    using VidyalayaWin.AdminPages;
 
     public partial class frmAdminUtility : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {

@@ -6,11 +6,8 @@ using System.Net.Mail;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using CrystalDecisions.Shared;
-using Sapphire.Ohu.DataAccess.Framework;
 using Sapphire.Ohu.BusinessEntity.Framework;
 using Sapphire.Ohu.BaseFramework;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA;
-using Sapphire.Ohu.DataAccess.Framework.BaseDA.DAA;
 using Microsoft.Reporting.WinForms;
 using System.Security.Cryptography;
 

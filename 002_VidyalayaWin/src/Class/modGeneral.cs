@@ -1,4 +1,3 @@
-using Sapphire.Beltavan.Exceptions;
 using System;
 using System.Linq;
 using System.Data;

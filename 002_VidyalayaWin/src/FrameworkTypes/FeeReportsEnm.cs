@@ -13,7 +13,7 @@ namespace VidyalayaWin
         PendingFeeReport = 704,
         Exemption = 705,
         DivisionwiseFeeRegisterDetail = 706,
-        SummaryYearWise = 707,
+        ReceiptSummaryDatewiseCashCheque = 707,
         ReceiptSummary = 708,
         ReceiptSummaryCancellation = 709,
         ReceiptSummaryRefund = 710,
@@ -50,11 +50,11 @@ namespace VidyalayaWin
         FeeSummaryWithCancelationSummaryAllDepartments = 741,
         FeeSummaryAsOnDate = 742,
         FeeLedgerSummary = 743,
-        ReceiptSummaryDatewiseCashCheque = 744,
+        DateWiseFeeRegister = 744,
         TotalPendingFeeReport = 745,
         Khatavani = 746,
         HeaderwiseOperationalReport = 747,
-        DateWiseFeeRegister = 748
+        SummaryYearWise = 748
     }
     #endregion
 

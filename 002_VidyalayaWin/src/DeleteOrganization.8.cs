@@ -8,23 +8,6 @@ namespace VidyalayaWin
     public partial class DeleteOrganization : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {
         /// <summary>
-        /// Turns a bound value into text for a SQL statement: only a string that parses as a 64-bit
-        /// integer passes through, re-emitted in invariant digits, so "42" gives 42 and "42 or 1=1"
-        /// gives NULL.
-        /// </summary>
-        private static string SqlId(object value)
-        {
-            long id;
-            if (value != null && long.TryParse(value.ToString(), out id))
-            {
-                return id.ToString();
-            }
-            // When nothing is selected or the value is not numeric, the filter becomes "= NULL",
-            // which matches no row in SQL, so the delete removes nothing instead of everything.
-            return "NULL";
-        }
-
-        /// <summary>
         /// Clears bank statements, fee postings and non-'P' ledgers for the chosen organization, or
         /// fee postings and ledgers for the chosen department; each scope is logged before its
         /// deletes run.

@@ -2,9 +2,6 @@ namespace VidyalayaWin
 {
     partial class DeleteOrganization : System.Windows.Forms.Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {
-        private const int Del_hostel = 10;
-        private const int Del_busroute = 11;
-        private const int Del_pickupPoint = 12;
         private System.Windows.Forms.Panel HeadingPanel;
         private System.Windows.Forms.Label lblstandard;
         private System.Windows.Forms.ComboBox cmbstandard;

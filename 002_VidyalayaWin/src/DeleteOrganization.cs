@@ -14,46 +14,6 @@ namespace VidyalayaWin
 			InitializeComponent();
 		}
 		
-		private System.Windows.Forms.Panel HeadingPanel;
-		private System.Windows.Forms.Label lblstandard;
-		private System.Windows.Forms.ComboBox cmbstandard;
-		private System.Windows.Forms.ComboBox cmborganzation;
-		private System.Windows.Forms.Button btndel_exam;
-		private System.Windows.Forms.Button btndel_fee;
-		private System.Windows.Forms.Label lblorg;
-		private System.Windows.Forms.Label lbldept;
-		private System.Windows.Forms.ComboBox cmbdept;
-		private System.Windows.Forms.Button btndel_pre;
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Label lblstudent;
-		private System.Windows.Forms.ComboBox cmbdivision;
-		private System.Windows.Forms.Label lbldiv;
-		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.Button btndeletemaster;
-		private System.Windows.Forms.ComboBox cmbDeleteMaster;
-		private System.Windows.Forms.Label lblselectmaster;
-		private System.Windows.Forms.Button btndel_projmarkentry;
-		private System.Windows.Forms.Button btnkeepdiv;
-		private System.Windows.Forms.Button btndel_nodiv;
-		private System.Windows.Forms.Button btndel_temp;
-		private System.Windows.Forms.Button btnDel_alldata;
-		private System.Windows.Forms.Button btndel_paybill;
-		private System.Windows.Forms.Button btnkeep_gr;
-		private System.Windows.Forms.Button btndel_admachi;
-		private System.Windows.Forms.Button btndel_timetable;
-		private System.Windows.Forms.Button btndel_lib;
-		private System.Windows.Forms.Button btndel_acc;
-		private System.Windows.Forms.Button btndel_inv;
-		private System.Windows.Forms.Button btndel_certi;
-		private System.Windows.Forms.DataGridView DetailGridView;
-		private System.Windows.Forms.RadioButton optDivision;
-		private System.Windows.Forms.RadioButton optStandard;
-		private System.Windows.Forms.RadioButton optOrg;
-		private System.Windows.Forms.RadioButton optDept;
-		private System.Windows.Forms.Button btndeletegr;
-		private System.Windows.Forms.Button btndeletestudentdata;
-		private System.Windows.Forms.Button btnclearyeardb;
-		private System.Windows.Forms.RadioButton optStudent;
 		private System.ComponentModel.IContainer components = null;
 		
 		DataSet ds = new DataSet();

@@ -8,17 +8,6 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace VidyalayaWin
 {
-    public class NotificationList
-    {
-        public long SourceId { get; set; }
-        public int SourceTypeId { get; set; }
-        public string NotificationText { get; set; }
-        public int OrgGroupId { get; set; }
-        public int UserId { get; set; }
-
-        public string TokenKey { get; set; }
-    }
-
     public class EmailService
     {
         DbConnect DbConnectObj = new DbConnect();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -677,5 +678,187 @@ namespace VidyalayaWin
             }
         }
         #endregion
+
+        /// <summary>
+        /// Shows a form as the only MDI child. The form fills the client area with no border, icon
+        /// or control box, and both windows are maximized.
+        /// </summary>
+        public void CallChildForm(Form mp_Form)
+        {
+            try
+            {
+                // Any existing child closes before the new one is attached.
+                CloseallChildForm();
+                if (mp_Form != null)
+                {
+                    mp_Form.MdiParent = this;
+                    mp_Form.ShowIcon = false;
+                    mp_Form.ControlBox = false; 
+                    mp_Form.Dock = DockStyle.Fill;
+                    mp_Form.FormBorderStyle = FormBorderStyle.None;
+                    // The caption is cleared, so a Text value set by the caller does not show
+                    // while the form is docked.
+                    mp_Form.Text = string.Empty;
+                    // The parent is maximized before the child, so the docked child fills the full
+                    // window.
+                    this.WindowState = FormWindowState.Maximized;
+                    mp_Form.WindowState = FormWindowState.Maximized;
+                    mp_Form.Show();
+                }
+                else
+                {
+                    mp_Form.Activate();
+                }
+            }
+            catch(Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
+            }
+        }
+        
+        /// <summary>
+        /// Generic version for a form type with a parameterless constructor.
+        /// Activator.CreateInstance builds it by type.
+        /// </summary>
+        public void ShowOrActivateForm<T>() where T : Form
+        {
+            try
+            {
+
+                // Children are closed before the search runs, so the search only finds a form that
+                // stays in MdiChildren after Close.
+                CloseallChildForm();
+                // Matches on the exact runtime type. A subclass of T does not count as a match.
+                var fx = MdiChildren.Where(c => c.GetType() == typeof(T)).FirstOrDefault();
+                if (fx == null)
+                {
+                    var frm = (Form)Activator.CreateInstance(typeof(T));
+                    frm.MdiParent = this;
+                    frm.ShowIcon = false;
+                    frm.ControlBox = false;
+                    // Unlike CallChildForm, this does not set FormBorderStyle, so the form keeps
+                    // the border it was designed with.
+                    frm.Dock = DockStyle.Fill;
+                    frm.Text = string.Empty;
+                    this.WindowState = FormWindowState.Maximized;
+                    frm.WindowState = FormWindowState.Maximized;
+                    frm.Show();
+                }
+                else
+                {
+                    fx.Activate();
+                }
+
+            }
+            catch(Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
+            }
+        }
+
+        /// <summary>
+        /// Closes every MDI child. A snapshot of MdiChildren is taken first, so closing forms
+        /// during the loop does not change the array being looped over.
+        /// </summary>
+        private void CloseallChildForm()
+        {
+            try
+            {
+                Form[] childrens = this.MdiChildren;
+                foreach (Form children in childrens)
+                {
+                    children.Close();
+                }
+            }
+            catch { }
+
+        }
+        /// <summary>
+        /// Sets the toolbar for screens that only save: Add/Save (shown as "Save"), Exit, Print and
+        /// Help.
+        /// </summary>
+        private void SetToolbarMenu()
+        {
+            try
+            {
+                // Reads the menu item stored in _sender by the click handlers, so it must run
+                // after one of them has set it. A null or non-menu sender throws, and the catch
+                // logs it.
+                string MenuName = ((ToolStripMenuItem)_sender).Name;
+
+                // Names that are not listed leave the toolbar as it is.
+                switch (MenuName)
+                {
+                    case "mnuStudent_GrnoAllotment":
+                    case "mnuStudent_RollnoGeneration":
+                    case "mnuStudent_ScholarshipSetting":
+                    case "mnuStudent_VerifyGrEntry":
+                    case "mnuStudent_UpdateStudentData":
+                    case "mnuStudent_SSCSubjectChoice":
+                    case "mnuStudent_GrnoRollnoDivisionAllotment":
+                    case "mnuStudent_StudentActivityDetailMass":
+                    case "mnuStudent_StudentHouseAllotment":
+                    case "mnuStudent_ChangeDivision":
+   
+                    case "MnuStudent_Dias":
+                    case "MnuFee_Form_5":
+                    case "MnuFee_Form_39":
+                    case "mnuExam_CoScholasticEvaluationCBSE":
+                    case "mnuExam_AnusuchiD":
+                    case "mnuExam_StudentSelfAwareness":
+                    case "mnuUtility_Form_31":
+                    case "mnuPresence_form_9":
+                    case "mnuPresence_form_5":
+                    case "mnuPresence_form_13":
+
+                        // The listed screens only enable these buttons.
+                        EnableToolbarButtons("AddSave,Exit,Print,Help");
+                        ((MDIMain)Application.OpenForms["MDIMain"]).toolStrip1.Items["AddSave"].Text = "Save";
+                        break;
+                }
+
+            }
+            catch (Exception ex)
+            {
+                // Unlike the other handlers, this passes false as the last argument to ErrorLog.
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        public void setfont(Control oControl1)
+        {
+            try
+            {
+                // A missing or empty Tag is set to 1, and this change stays on the control. Tags 0 and 1
+                // both give the bold default font.
+                if (oControl1.Tag == null || oControl1.Tag.ToString() == "")
+                    oControl1.Tag = 1;
+                if (oControl1.Tag.ToString().Equals("0"))
+                {
+
+                    oControl1.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
+                }
+                else if (oControl1.Tag.ToString().Equals("1"))
+                {
+
+                    oControl1.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
+                }
+                else if (oControl1.Tag.ToString().Equals("2"))
+                {
+
+                    oControl1.Font = new Font("Calibri (Body)", 10, FontStyle.Bold);
+                }
+                else if (oControl1.Tag.ToString().Equals("3"))
+                {
+                    // Tag 3 selects the English default font. Any tag other than 0 to 3 leaves the current
+                    // font unchanged.
+                    oControl1.Font = new Font(ModMain.gVarDefaultFontName_English, ModMain.gVarDefaultFontSize_English, FontStyle.Bold);
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }//end method
     }
 }

@@ -566,7 +566,7 @@ namespace VidyalayaWin
         /// Update the toolbar based on the operation mode selected
         /// </summary>
         /// <param name="ActiveFormMode">Mode of the operation</param>
-        public void UpdateToolbarStatus(enuFormMode ActiveFormMode, bool addmode)
+        public void UpdateToolbarStatus(enuFormMode ActiveFormMode, bool addmode = false)
         {
             try
             {
@@ -682,7 +682,7 @@ namespace VidyalayaWin
         /// </summary>
         /// <param name="Button">Enum of the button that triggered the event</param>
         /// <param name="Cancel">Cancel flag</param>
-        public void FormEvent(enuToolbarButtons Button, bool Cancel, bool Handled = true)
+        public void FormEvent(enuToolbarButtons Button, bool Cancel = false, bool Handled = true)
         {
             try
             {
@@ -776,8 +776,8 @@ namespace VidyalayaWin
                                     // handled nor cancelled it.
                                     if ((clsEventManager.Handled == false && clsEventManager.Cancel == false))
                                     {
-                                        SaveGlobal Obj1 = new SaveGlobal(EventMng_SaveGlobal);
-                                        Obj1(clsEventManager.Cancel);
+                                        SaveGlobal Obj7 = new SaveGlobal(EventMng_SaveGlobal);
+                                        Obj7(clsEventManager.Cancel);
                                     }
                                     // The after-save hook runs even when the save was cancelled.
                                     // The form clear that follows runs only when it was not.

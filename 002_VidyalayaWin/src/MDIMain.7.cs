@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.DirectoryServices;
 using System.Resources;
 using System.Reflection;
 using Microsoft.Win32;

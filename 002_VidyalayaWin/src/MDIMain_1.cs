@@ -498,42 +498,6 @@ namespace VidyalayaWin
       }
     }
 
-    public void setfont(Control oControl1)
-    {
-      try
-      {
-        // A missing or empty Tag is set to 1, and this change stays on the control. Tags 0 and 1
-        // both give the bold default font.
-        if (oControl1.Tag == null || oControl1.Tag.ToString() == "")
-          oControl1.Tag = 1;
-        if (oControl1.Tag.ToString().Equals("0"))
-        {
-
-          oControl1.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
-        }
-        else if (oControl1.Tag.ToString().Equals("1"))
-        {
-
-          oControl1.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
-        }
-        else if (oControl1.Tag.ToString().Equals("2"))
-        {
-
-          oControl1.Font = new Font("Calibri (Body)", 10, FontStyle.Bold);
-        }
-        else if (oControl1.Tag.ToString().Equals("3"))
-        {
-          // Tag 3 selects the English default font. Any tag other than 0 to 3 leaves the current
-          // font unchanged.
-          oControl1.Font = new Font(ModMain.gVarDefaultFontName_English, ModMain.gVarDefaultFontSize_English, FontStyle.Bold);
-        }
-      }
-      catch (Exception ex)
-      {
-        AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-      }
-    }//end method
-
     private void lblServerNode_MouseHover(object sender, EventArgs e)
     {
       try

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 
 namespace VidyalayaWin
 {
-    public class NotificationList
+    public partial class NotificationList
     {
         private Int64 sourceId;
 private Int32 sourceTypeId;

@@ -3,7 +3,8 @@ namespace VidyalayaWin
     #region Fee reports
     /// <summary>
     /// The fee reports of FeeReport, by their ReportNo in ReportMaster (reportGroup 701). The
-    /// numbers are the ones FeeReport's report-selection handler enables its filters for.
+    /// numbers are the ones FeeReport's report-selection handler enables its filters for;
+    /// ReportMaster's default selection for the group is 701, 711 and 727.
     /// </summary>
     public enum FeeReportsEnm
     {
@@ -12,12 +13,12 @@ namespace VidyalayaWin
         StudentWisePendingFeeRegisterPaid = 703,
         PendingFeeReport = 704,
         Exemption = 705,
-        DivisionwiseFeeRegisterDetail = 706,
+        CalculateFee = 706,
         ReceiptSummaryDatewiseCashCheque = 707,
         ReceiptSummary = 708,
-        ReceiptSummaryCancellation = 709,
-        ReceiptSummaryRefund = 710,
-        ReceiptSummaryGST = 711,
+        ReceiptSummaryRefund = 709,
+        ReceiptSummaryGST = 710,
+        ReceiptSummaryCancellation = 711,
         ReceiptSummaryDaily = 712,
         ReceiptSummaryUserwise = 713,
         DepartmentwiseFeeSummary = 714,
@@ -33,7 +34,7 @@ namespace VidyalayaWin
         PendingFeeCollUptoDate = 724,
         StudentwisePendingSlipReport = 725,
         StudentwisePendingSlipReportDetail = 726,
-        CalculateFee = 727,
+        DivisionwiseFeeRegisterDetail = 727,
         FeeSummaryWithCanceSummaryAllDivision = 728,
         ExemptionCollUptoDate = 729,
         RegisterReportWithStop = 730,

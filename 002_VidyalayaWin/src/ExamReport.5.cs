@@ -628,21 +628,5 @@ namespace VidyalayaWin
             // Enter still reaches the base handling after the Tab has been queued.
             return base.ProcessCmdKey(ref msg, keyData);
         }
-
-        #region "Designer Code"
-
-        //Form overrides dispose to clean up the component list.
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if ((components != null))
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
-        #endregion
     }
 }

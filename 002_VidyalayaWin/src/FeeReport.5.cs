@@ -13,11 +13,6 @@ namespace VidyalayaWin
 {
     public partial class FeeReport : Form , EventAddNew,EventMng_AfterAddNew,EventMng_AfterEdit,EventMng_Validate,EventMng_Find,EventMng_AfterSave,EventMng_Save,EventMng_Edit,EventMng_GetAllMaxValue,EventMng_PrintReport,EventMng_ExitForm
     {
-        private string rptFile;
-        private string ReportTitle;
-        private Int32 ReportSelection;
-        private Int32 WithDetail;
-        private long Sid;
         private static string FormulaNumber(string text)
         {
             // Parses with the user's culture and writes the invariant form, so in en-IN "1,250.50"

@@ -833,19 +833,15 @@ public void InsertDT(DataSet ds, string Tablename)
 
 public DataSet Parse(string fileName)
 {
-    string Provider = string.Format("provider=Microsoft.Jet.OLEDB.4.0; data source={0};Extended Properties=Excel 8.0;", fileName);
+    // Jet OleDb can't run on Mono: ExcelDataReader reads every sheet, each first row naming the
+    // columns as Jet's default HDR=Yes did.
     DataSet data = new DataSet();
-    foreach (string sheet in GetExcelSheetNames(Provider))
+    using (ExcelDataReader.IExcelDataReader reader = ExcelDataReader.ExcelReaderFactory.CreateReader(System.IO.File.OpenRead(fileName)))
     {
-        using (OleDbConnection conn = new OleDbConnection(Provider))
+        do
         {
-            DataTable dt = new DataTable();
-            String query = String.Format("SELECT * FROM [{0}]", sheet);
-            conn.Open();
-            OleDbDataAdapter adapter = new OleDbDataAdapter(query, conn);
-            adapter.Fill(dt);
-            data.Tables.Add(dt);
-        }
+            data.Tables.Add(ModMain.ReadSheet(reader, true));
+        } while (reader.NextResult());
     }
     return data;
 

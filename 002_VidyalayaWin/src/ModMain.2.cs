@@ -374,10 +374,9 @@ namespace VidyalayaWin
                     //For Create log
                     CreateExcelExportLog(CommonObj.checknullstring(MDIMain.ChildForm).Replace("VidyalayaWin.","").Replace(", Text:","") + "-" + CommonObj.checknullstring(ExcelSheetName) + "-Excel");
 
-                    // Excel is started through its ProgID with late binding. On a machine without
-                    // Excel, this is where the export fails, and it falls through to the outer
-                    // catch.
-                    dynamic excelapp = Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                    // Excel is used with late binding. Mono can't start a COM class by its ProgID,
+                    // so the interop's Application class (the stand-in) is created directly.
+                    dynamic excelapp = new Excel.Application();
                     dynamic excelworkbook;
                     dynamic excelworksheet;
 

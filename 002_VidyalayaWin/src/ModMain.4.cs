@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using ExcelDataReader;
 using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
@@ -180,31 +180,16 @@ namespace VidyalayaWin
      return dtexcel;
     }
 
-    // Only the exact lowercase "xls" chooses the Jet 4.0 provider; any other extension, including
-    // "XLS", goes to ACE 12.0. With HDR=No under ACE, the first sheet row is read as data and the
-    // columns are named F1, F2 and so on.
-    if (fileExt != string.Empty && fileExt.CompareTo("xls") == 0)
-     conn = "provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties='Excel 8.0;HRD=Yes;IMEX=1';";
-    else
-     conn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties='Excel 12.0;HDR=No';";
-    OleDbConnection excelConnection = new OleDbConnection(conn);
-    try
+    // Jet and ACE OleDb can't run on Mono, so ExcelDataReader reads the sheet named Title (any
+    // case, as Jet matches [Title$]). As with the Jet 4.0 choice, the exact lowercase "xls" takes
+    // the first row as column names (its HRD leaves Jet's HDR=Yes); any other extension,
+    // including "XLS", reads it as data, as ACE's HDR=No did, with columns F1, F2 and so on.
+    using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(File.OpenRead(fileName)))
     {
-     // The sheet name is put inside brackets with a trailing "$", the form OLE DB uses for a whole
-     // worksheet. A Title that contains "]" would break this query.
-     string query = "select * from [" + Title + "$]";
-     OleDbDataAdapter adapter = new OleDbDataAdapter(query, excelConnection);
-     adapter.Fill(dtexcel);
-    }
-    catch
-    {
-     throw;
-    }
-    finally
-    {
-     // The connection is disposed whether or not Fill succeeds. Fill opens and closes the
-     // connection by itself.
-     if (excelConnection != null) { excelConnection.Dispose(); }
+     while (!string.Equals(reader.Name, Title, StringComparison.OrdinalIgnoreCase))
+      if (!reader.NextResult())
+       throw new ArgumentException("'" + Title + "$' is not a valid name.");
+     dtexcel = ReadSheet(reader, fileExt != string.Empty && fileExt.CompareTo("xls") == 0);
     }
 
     return dtexcel;
@@ -214,6 +199,31 @@ namespace VidyalayaWin
     throw;
    }
 
+  }
+
+  /// <summary>
+  /// Reads the sheet the reader stands on into a table of the cells' values, as Jet returned it:
+  /// with header, the first row names the columns (an empty name becomes F1, F2 and so on);
+  /// without, the columns are F1, F2 and so on. Also used by DbConnect.Parse.
+  /// </summary>
+  public static DataTable ReadSheet(IExcelDataReader reader, bool header)
+  {
+   DataTable dt = new DataTable();
+   while (reader.Read())
+   {
+    object[] values = new object[reader.FieldCount];
+    for (int c = 0; c < values.Length; c++)
+     values[c] = reader.GetValue(c);
+    if (dt.Columns.Count == 0)
+    {
+     for (int c = 0; c < values.Length; c++)
+      dt.Columns.Add(header && Convert.ToString(values[c]) != "" ? Convert.ToString(values[c]) : "F" + (c + 1), typeof(object));
+     if (header)
+      continue;
+    }
+    dt.Rows.Add(values);
+   }
+   return dt;
   }
 
   /// <summary>
@@ -309,6 +319,15 @@ namespace VidyalayaWin
     AuditHelperObj.ErrorLog("ModMain", MethodBase.GetCurrentMethod().ToString(), ex, true);
    }
 
+  }
+
+  /// <summary>
+  /// Logs the use of a module (its Object and ObjectCategory ids) as one ttUserLog row, through
+  /// CreateUserLog with the module's name as the screen name.
+  /// </summary>
+  public void CreateModuleActivationSummaryUserLog(string ModuleName, string RecordNo, long ObjectId, long ObjectCategoryId)
+  {
+   CreateUserLog("Object " + ObjectId + ", Category " + ObjectCategoryId, RecordNo, "Activation", ModuleName);
   }
   #endregion
   #region System Parameter

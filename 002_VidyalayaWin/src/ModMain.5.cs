@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using MessageBoxManager;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Linq;

@@ -34,6 +34,16 @@ namespace VidyalayaWin
         public static int gBoard;
 
         /// <summary>
+        /// gBoard's values as OrganizationMasterForm lists the school boards (2 is CBSE), the
+        /// ledger group of banks (modAccount.gConBankGroup) and the column tag that
+        /// Common.ArrangeDatagrid gives the English header font.
+        /// </summary>
+        public enum enuBoard { CBSE = 2 }
+        public enum enuGroup { Bank = 3 }
+        public enum enuTag { Indisclose = 3 }
+        public static string gVarAdditionalSetting;
+
+        /// <summary>
         /// These running maximum ids are kept per document type: sales, returns, orders, purchases,
         /// receipts, payments and transactions.
         /// </summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Interface.Classes.Helper;
 using CrystalDecisions.Windows.Forms;
 using System;
 using VidyalayaWin;
@@ -32,6 +31,9 @@ namespace VidyalayaWin
         private AuditHelper AuditHelperObj = new AuditHelper();
         private Common CommonObj = new Common();
         private ModMain ModMainObj = new ModMain();
+        private enum enuParam { Title, Particular, MonthName }
+        // Values of mstLanguage.Id, as AppGlobel.Cache["LngId"] holds them; the seed has rows 1 and 2.
+        private enum enumLangauge { English = 1, Gujarati = 2, kannada = 3 }
 
 
         public CrystalReportForm()

@@ -2,6 +2,7 @@
 // No .rpt file is read: a report is its name and selection formula, and Export writes a PDF
 // listing the rows that formula selects.
 using System.IO;
+using System.Linq;
 using CrystalReports;
 
 namespace CRAXDRT
@@ -49,7 +50,8 @@ namespace CRAXDRT
         public void Export(bool promptUser)
         {
             string file = string.IsNullOrEmpty(ExportOptions.DiskFileName) ? name + ".pdf" : ExportOptions.DiskFileName;
-            ReportData.WritePdf(file, name, RecordSelectionFormula, ReportData.Select(RecordSelectionFormula));
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+                ReportData.WritePdf(stream, new[] { name, "Selection: " + RecordSelectionFormula }.Concat(ReportData.Lines(ReportData.Select(RecordSelectionFormula))));
         }
     }
 

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using MessageBoxManagerDll;
-using MessageBoxManagerDll.DialogLib;
 
 namespace VidyalayaWin
 {

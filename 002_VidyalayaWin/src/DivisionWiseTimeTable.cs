@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using Brimeria.VidyalayaWinFramework;
 using CrystalDecisions.CrystalReports.Engine;
-using MessageBoxManager;
 
 namespace VidyalayaWin
 {

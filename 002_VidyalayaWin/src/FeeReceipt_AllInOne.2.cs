@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using MessageBoxManager;
 using System.Drawing.Printing;
 using System.ComponentModel;
 using System.Reflection;

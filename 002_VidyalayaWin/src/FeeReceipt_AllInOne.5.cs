@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Net.Mail;
 using System.Drawing.Printing;
-using Interop.SulekhGujDll;
 
 namespace VidyalayaWin
 {

@@ -17,7 +17,6 @@ using CrystalDecisions.Shared;
 using AForge.Video.DirectShow;
 using AForge.Video;
 using System.Reflection;
-using MessageBoxManager;
 using VidyalayaNetWin;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

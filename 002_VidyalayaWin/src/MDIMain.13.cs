@@ -1,7 +1,6 @@
 using System;
 using SulekhGujDll;
 using System.Windows.Forms;
-using MessageBoxManager;
 
 namespace VidyalayaWin
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
-using MessageBoxManager;
 using System.Data.SqlClient;
 using System.Web;
 using Brimeria.VidyalayaWinFramework;

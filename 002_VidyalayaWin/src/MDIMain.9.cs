@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using System.Resources;
 using Sapphire.Ohu.BaseFramework;
-using MessageBoxManager;
 namespace VidyalayaWin
 {
     public partial class MDIMain : System.Windows.Forms.Form

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using VidyalayaWin;
-using MessageBoxManager;
 
 namespace VidyalayaWin
 {

@@ -16,14 +16,6 @@ namespace VidyalayaWin
 {
     public partial class frmAdminUtility : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {
-        private ComboBox cmbFeeStd;
-        private ComboBox cmbFeeReceiptbook;
-        private ComboBox cmbFeeDept;
-        private CheckBox chkRTEFee;
-        private string SSQL = "";
-        private DbConnect DbConnectObj;
-        private Common CommonObj;
-        private AuditHelper AuditHelperObj;        
         private void btnExemptionFeeWebExport_Click(object sender, EventArgs e)
         {
             try

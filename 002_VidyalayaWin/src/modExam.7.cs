@@ -20,10 +20,6 @@ namespace VidyalayaWin
         /// because a later assignment overwrites the earlier choice.
         /// </summary>
         public static int gVarCallSP;
-        /// <summary>
-        /// Static and never reset here, so it stays true after one failure until code clears it.
-        /// </summary>
-        public static bool gVarExamErrFlg;
 
     }
 }

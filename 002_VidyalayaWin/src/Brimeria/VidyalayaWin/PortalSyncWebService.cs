@@ -1,4 +1,4 @@
-namespace Brimeria.VidyalayaWin
+namespace Brimeria.VidyalayaWin.PortalSyncWebService
 {
     using System.Web.Services;
     using System.Diagnostics;
@@ -6,10 +6,6 @@ namespace Brimeria.VidyalayaWin
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="PortalSyncWebServiceSoap", Namespace="http://tempuri.org/")]
     public partial class PortalSyncWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public event PortalUserOrganizationAddCompletedEventHandler PortalUserOrganizationAddCompleted;

@@ -17,7 +17,6 @@ namespace VidyalayaWin
             middle = s.Substring(a, b);
             return middle;
         }
-        #region for the PDF REPORT
         private void SCE_Mark_Update()
         {
 

@@ -376,7 +376,7 @@ namespace VidyalayaWin
     /// Payload item for the notification post. Property names become the JSON keys, so renaming one
     /// changes what the portal receives.
     /// </summary>
-    public class NotificationList
+    public partial class NotificationList
     {
         public int StudentID { set; get; }
         public int AcademicYear { set; get; }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using MessageBoxManager;
 using System.Reflection;
 using Brimeria.VidyalayaWinFramework;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MessageBoxManager;
 using System.Net.Mail;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

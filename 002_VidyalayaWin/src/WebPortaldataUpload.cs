@@ -10,7 +10,6 @@ using VidyalayaNetWin;
 using System.Text.RegularExpressions;
 using MessageBox = System.Windows.Forms.MessageBox;
 using SortOrder = Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE.SortOrder;
-using rptViewer = VidyalayaWin.Reports.ReportPreview;
 using Sapphire.Ohu.BaseFramework;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

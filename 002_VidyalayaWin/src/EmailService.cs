@@ -8,7 +8,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace VidyalayaWin
 {
-    public class EmailService
+    public partial class EmailService
     {
         DbConnect DbConnectObj = new DbConnect();
         Common CommonObj = new Common();

@@ -3,7 +3,7 @@ using System.Web;
 
 namespace VidyalayaWin
 {
-    public class General
+    public partial class General
     {
         public static int UserId
         {

@@ -3,7 +3,7 @@ namespace PriteFen.Common.Forms.UI.Controls
 	using System.Windows.Forms;
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
-    class ProgressBarEx : ProgressBar
+    partial class ProgressBarEx : ProgressBar
     {
         public ProgressBarEx()
         {

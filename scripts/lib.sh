@@ -16,6 +16,7 @@ install_missing() {
     command -v mono >/dev/null || need+=(mono-complete)
     command -v Xvfb >/dev/null || need+=(xvfb xauth)
     command -v mariadbd >/dev/null || need+=(mariadb-server)
+    [ -f /usr/share/fonts/truetype/dejavu/DejaVuSans.ttf ] || need+=(fonts-dejavu-core)
     if [ ${#need[@]} -gt 0 ]; then
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -94,6 +95,19 @@ stop_all() {
 }
 
 # Runs a command on $DISPLAY, or in a new Xvfb when there is none.
+# The program runs as a user in India would have it: dates typed dd/MM/yyyy in the en-IN culture, and a
+# home under the run folder whose font folder (Mono's SpecialFolder.Fonts) holds the Verdana the PDF
+# export names, here DejaVu Sans.
+program_home() {
+    local fonts="$RUN/home/.fonts" dv=/usr/share/fonts/truetype/dejavu
+    mkdir -p "$fonts"
+    ln -sf "$dv/DejaVuSans.ttf" "$fonts/verdana.ttf"
+    ln -sf "$dv/DejaVuSans-Bold.ttf" "$fonts/verdanab.ttf"
+    ln -sf "$dv/DejaVuSans.ttf" "$fonts/G_simpln.ttf"
+}
+
 with_display() {
-    if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi
+    program_home
+    if [ -n "${DISPLAY:-}" ]; then env HOME="$RUN/home" LANG=en_IN.UTF-8 "$@"
+    else env HOME="$RUN/home" LANG=en_IN.UTF-8 xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi
 }

@@ -15,7 +15,7 @@ RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/
 TESTS="$ROOT/tests/VidyalayaWin.Tests/bin/$CONFIG/VidyalayaWin.Tests.dll"
 export RUN_DIR="$RUN"
 set +e
-with_display mono "$RUNNER" "$TESTS" -noshadow -xml "$RUN/test-results.xml"
+with_display mono "$RUNNER" "$TESTS" -noshadow -parallel none -xml "$RUN/test-results.xml"
 status=$?
 set -e
 python3 - "$RUN/test-results.xml" <<'PY'

@@ -2,11 +2,12 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using DalsaLix;
 using Xunit;
 
 namespace VidyalayaWin.Tests
 {
+    using DalsaLix; // before 002's classes of the same names in VidyalayaWin
+
     // 005's data-access jobs through the Enterprise Library stand-in and the SQL Server stand-in, on the
     // database the scripts create (03_seed.sql: user admin / admin123, the SMS and mail settings rows).
     public class DalsaLixDataTests

@@ -1,9 +1,10 @@
 using System;
-using DalsaLix;
 using Xunit;
 
 namespace VidyalayaWin.Tests
 {
+    using DalsaLix; // before 002's classes of the same names in VidyalayaWin
+
     public class DalsaLixGeneralTests
     {
         // Decrypt turns a typed password into its stored form (each character + 100, the digits to

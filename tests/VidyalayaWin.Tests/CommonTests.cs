@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // Common's conversions, null checks and date checks: every screen reads grid cells, text boxes
+    // and data rows through them before saving.
+    public class CommonTests
+    {
+        private readonly Common common = new Common();
+
+        [Theory]
+        [InlineData(null, 0, 0L, 0.0, "", false)]
+        [InlineData("  ", 0, 0L, 0.0, "", false)]
+        [InlineData("abc", 0, 0L, 0.0, "abc", false)]
+        [InlineData(" 12 ", 12, 12L, 12.0, "12", false)]
+        [InlineData("12.5", 0, 0L, 12.5, "12.5", false)]
+        [InlineData("True", 0, 0L, 0.0, "True", true)]
+        public void CheckNull_TurnsEmptyAndWrongValuesIntoDefaults(object value, int asInt, long asBigint, double asDecimal, string asString, bool asBool)
+        {
+            Assert.Equal(asInt, common.checknullint(value));
+            Assert.Equal(asBigint, common.checknullBigint(value));
+            Assert.Equal(asDecimal, common.checknullDecimal(value));
+            Assert.Equal(asString, common.checknullstring(value));
+            Assert.Equal(asBool, common.ConverStringToBool(value));
+        }
+
+        [Fact]
+        public void CheckNullDataSet_IsTrueOnlyWithRows()
+        {
+            DataSet ds = new DataSet();
+            Assert.False(common.Checknullds(null));
+            Assert.False(common.Checknullds(ds));
+            ds.Tables.Add().Columns.Add("Id");
+            Assert.False(common.Checknullds(ds));
+            Assert.False(common.Checknulldt(ds.Tables[0]));
+            ds.Tables[0].Rows.Add(1);
+            Assert.True(common.Checknullds(ds));
+            Assert.True(common.Checknulldt(ds.Tables[0]));
+        }
+
+        [Theory]
+        [InlineData("", true, false)]
+        [InlineData("  /  /", true, false)]
+        [InlineData("29/02/2024", true, true)]
+        [InlineData("29/02/2026", false, false)]
+        [InlineData("2026-02-01", false, false)]
+        public void DateChecks_AcceptOnlyDayMonthYear(string text, bool optionalOk, bool requiredOk)
+        {
+            Assert.Equal(optionalOk, common.CheckNotRequiredDateFieldValidation(text));
+            Assert.Equal(requiredOk, common.CheckRequiredDateFieldValidation(text));
+        }
+
+        [Theory]
+        [InlineData("9876543210", "9876543210")]
+        [InlineData(" 987654321 ", "")]
+        [InlineData(null, "")]
+        public void CheckMobileNo_KeepsOnlyTenDigitNumbers(string text, string kept)
+        {
+            Assert.Equal(kept, common.CheckMobileNo(text));
+        }
+    }
+}

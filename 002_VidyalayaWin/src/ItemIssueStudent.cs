@@ -10,7 +10,6 @@ using System.Linq;
 using Brimeria.VidyalayaWinFramework;
 using System.Data.SqlClient;
 using System.Globalization;
-using sgw.sulekhalipi;
 using VidyalayaNetWin;
 using VidyalayaWin.Class;
 using System.Resources;

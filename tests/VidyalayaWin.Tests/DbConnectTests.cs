@@ -66,7 +66,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void GetDataSetWithConnectionString_ReadsAnotherYearsDatabase()
         {
-            // The new-year job clones the year's database in master's sp_CreateNewYear.
+            // The new-year job clones the year's database, rows included, in master's sp_CreateNewYear.
             string master = "server=127.0.0.1; database=master; UID=sa; Password=Vidyalaya#1";
             db.GetDatasetFromSpwithconnstring("sp_CreateNewYear", new List<SqlParameter>
             {
@@ -76,7 +76,7 @@ namespace VidyalayaWin.Tests
             }, master);
             DataSet ds = db.GetDataSetWithConnectionString("Select Count(*) From Organization",
                 "server=127.0.0.1; database=Vidyalaya2025-2026; UID=sa; Password=Vidyalaya#1");
-            Assert.True(System.Convert.ToInt32(ds.Tables[0].Rows[0][0]) >= 0);
+            Assert.Equal(db.GetDataSet("Select Count(*) From Organization").Tables[0].Rows[0][0].ToString(), ds.Tables[0].Rows[0][0].ToString());
             Assert.Null(db.GetDataSetWithConnectionString("Select 1", master.Replace("master", "Vidyalaya1999-2000")));
         }
 

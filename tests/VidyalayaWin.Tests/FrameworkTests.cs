@@ -33,6 +33,8 @@ namespace VidyalayaWin.Tests
                 foreach (string name in buttons)
                     Assert.True(expected.Contains(name) == main.toolStrip1.Items[name].Enabled, name);
                 Assert.All(always, name => Assert.True(main.toolStrip1.Items[name].Enabled, name));
+                // Add mode turns Add/Edit into Save/Revert.
+                Assert.Equal(mode == MDIMain.enuFormMode.fmAddMode ? "Save" : "Add", main.toolStrip1.Items["AddSave"].Text);
             }
             finally
             {

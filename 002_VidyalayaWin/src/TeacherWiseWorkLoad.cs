@@ -80,7 +80,7 @@ namespace VidyalayaWin
                         }
                         break;
                     case "Employee":
-                        SSQL = "Select id,SURNAME + ' ' + name + ' '+  FATHER AS EMPNAME from emp where Active =1 And  deptId =" + AppGlobel.Cache["deptId"].ToString() + " and typeId =" + ModMain.gConstEmpTeaching.ToString() + " order by id desc ";
+                        SSQL = "Select id,SURNAME + ' ' + name + ' '+  FATHER AS EMPNAME from emp where Active =1 And  deptId =" + AppGlobel.Cache["DeptId"].ToString() + " and typeId =" + ModMain.gConstEmpTeaching.ToString() + " order by id desc ";
                         ds = DbConnectObj.GetDataSet(SSQL);
                         DbConnectObj.LoadDropDownListValuesWithQuery(TeacherComboBox, SSQL, "EMPNAME", "id", "", 0, "", true);
                         if (ds.Tables[0].Rows.Count > 1)

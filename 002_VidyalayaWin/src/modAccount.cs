@@ -28,6 +28,7 @@ namespace VidyalayaWin
         public const int gConSalRetGrp = 28;
         public const int gConPurRetGrp = 29;
         public const int gConStockGrp = 60;
+        public const int ClosingStockGrNo = gConStockGrp;
 
         public const int gConCapitalGroup = 6;
         public const int gConBankGroup = 3;

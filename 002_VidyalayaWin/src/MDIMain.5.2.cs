@@ -14,6 +14,8 @@ using iTextSharp.text.pdf;
 using System.Runtime.CompilerServices;
 using Sapphire.Ohu.BaseFramework;
 using Newtonsoft.Json;
+// The Presence menu names its screens Presence.X; they stand in namespace VidyalayaWin.
+using Presence = VidyalayaWin;
 
 
 

@@ -253,5 +253,17 @@ namespace VidyalayaWin
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), exp, false);
             }
         }
+
+        /// <summary>
+        /// Adds the sort column of one picked label to RSTR: the field ArrangeGridOrder shows for it.
+        /// </summary>
+        public void setOrderBy(String _Field, ref String RSTR)
+        {
+            ArrangeGridOrder(_Field);
+            if (FieldName != "")
+            {
+                RSTR += FieldName + ",";
+            }
+        }
     }
 }

@@ -954,6 +954,13 @@ namespace VidyalayaWin
 
         }
 
+        public void EventMng_AddNew() { }
+        public void EventMng_AfterAddNew() { }
+        public void EventMng_AfterEdit() { }
+        public void EventMng_Validate() { }
+        public void EventMng_AfterSave() { }
+        public void EventMng_Edit() { }
+
         private void cmdPrint_Click(object sender, System.EventArgs e)
         {
             try

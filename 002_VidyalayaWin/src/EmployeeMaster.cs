@@ -1,4 +1,6 @@
 using System; 
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -783,6 +785,336 @@ namespace VidyalayaWin
 
 
 
+        #endregion
+
+        #region Validation Event and Functions
+        void fillcombo()
+        {
+            string sLng = AppGlobel.Cache["LngId"].ToString();
+            SSQL = "Select Id,cDesc From mstSex Where LngId=" + sLng + " order by OrderIndex";
+            DbConnectObj.LoadDropDownListValuesWithQuery(SexcomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            SSQL = "Select Id,cDesc From mstEmployeeType Where LngId=" + sLng + " order by OrderIndex";
+            DbConnectObj.LoadDropDownListValuesWithQuery(EmptypecomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            DbConnectObj.LoadDropDownListValuesWithQuery(SearchTypecomboBox, SSQL, "Id", "cDesc", "", 0, "", true);
+            SSQL = "Select Id,cDesc From mstReligion Where LngId=" + sLng + " order by OrderIndex";
+            DbConnectObj.LoadDropDownListValuesWithQuery(ReligioncomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            SSQL = "Select Id,cDesc From mstCatagory Where LngId=" + sLng + " order by OrderIndex";
+            DbConnectObj.LoadDropDownListValuesWithQuery(CatcomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            SSQL = "Select Id,cDesc From mstDesignation Where LngId=" + sLng + " order by OrderIndex";
+            DbConnectObj.LoadDropDownListValuesWithQuery(DesignationcomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            SSQL = "Select Id,cDesc From mstBloodGroup order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(BloodgroupcomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            SSQL = "Select Id,cDesc From mstEmployeeDepartment Where LngId=" + sLng + " order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(EmpdeptcomboBox, SSQL, "Id", "cDesc", "", 0, "", false);
+            DbConnectObj.LoadDropDownListValuesWithQuery(SearchDeptcomboBox, SSQL, "Id", "cDesc", "", 0, "", true);
+            // The caste, qualification, bank and city lists keep their text in Emp, so the text is
+            // both the value and what is shown.
+            SSQL = "Select cDesc,cDesc as cDesc2 From mstCaste Where LngId=" + sLng + " order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(CastecomboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            SSQL = "Select cDesc,cDesc as cDesc2 From mstQualification Where LngId=" + sLng + " order by OrderIndex";
+            foreach (ComboBox cmb in new ComboBox[] { QualifiactioncomboBox, Q1Cmb, Q2Cmb, Q3Cmb, Q4Cmb, Q5Cmb, Q6Cmb })
+                DbConnectObj.LoadDropDownListValuesWithQuery(cmb, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            SSQL = "Select cDesc,cDesc as cDesc2 From mstBank Where LngId=" + sLng + " order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(BankcomboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            SSQL = "Select cDesc,cDesc as cDesc2 From mstCity Where LngId=" + sLng + " order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(CitycomboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            DbConnectObj.LoadDropDownListValuesWithQuery(city2comboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            SSQL = "Select cDesc,cDesc as cDesc2 From mstDistrict Where LngId=" + sLng + " order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(DistcomboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            DbConnectObj.LoadDropDownListValuesWithQuery(Dist2comboBox, SSQL, "cDesc2", "cDesc", "", 0, "", false);
+            // The treasury (computer paybill) code lists.
+            FillCodeCombo(DistcodeComboBox, "mstDistrictCode");
+            FillCodeCombo(catcombo, "mstCategoryCode");
+            FillCodeCombo(TypeofpostcomboBox, "mstTypeOfPostCode");
+            FillCodeCombo(designatiocmb, "mstDesignationCode");
+            FillCodeCombo(GradecomboBox, "mstGradeCode");
+            FillCodeCombo(CLAcatcmb, "mstCLACategoryCode");
+            FillCodeCombo(BudgetHeadCmb, "mstBudgetHeadCode");
+            FillCodeCombo(BlankCodecmb, "mstBankCode");
+            FillCodeCombo(PfCategorycmb, "mstPFCategoryCode");
+            FillCodeCombo(DACategoryCmb, "mstDACategoryCode");
+            FillCodeCombo(Classcmb, "mstClassCode");
+            FillCodeCombo(Professionaltxtcodecmb, "mstProfessionalTaxCode");
+            FillCodeCombo(GpfcodeComboBox, "mstGPFSchedualCode");
+            FillCodeCombo(HRACAtcmb, "mstHRACategoryCode");
+            SSQL = "Select Id,cDesc From mstGICategory order by cDesc";
+            DbConnectObj.LoadDropDownListValuesWithQuery(GIcatCmb, SSQL, "Id", "cDesc", "", 0, "", false);
+            SearchstatuscomboBox.Items.Clear();
+            SearchstatuscomboBox.Items.AddRange(new object[] { "All", "Active", "Left" });
+            SearchstatuscomboBox.SelectedIndex = 1;
+        }
+
+        /// <summary>
+        /// Runs a select whose values come as the command's parameters.
+        /// </summary>
+        DataSet SelectWithCommand(SqlCommand cmd)
+        {
+            DataSet dsResult = new DataSet();
+            using (SqlConnection con = new SqlConnection(DbConnect.sConnStr))
+            {
+                cmd.Connection = con;
+                new SqlDataAdapter(cmd).Fill(dsResult);
+            }
+            return dsResult;
+        }
+
+        void FillCodeCombo(ComboBox cmb, string sTable)
+        {
+            SSQL = "Select Id,Code+' - '+cDesc as cDesc From " + sTable + " order by CodeNo";
+            DbConnectObj.LoadDropDownListValuesWithQuery(cmb, SSQL, "Id", "cDesc", "", 0, "", false);
+        }
+
+        private void UpdatePhoto()
+        {
+            try
+            {
+                if (OrganizationLogoPictureBox.Image != null)
+                {
+                    MemoryStream Stream = new MemoryStream();
+                    OrganizationLogoPictureBox.Image.Save(Stream, ImageFormat.Jpeg);
+                    SqlCommand cmd = new SqlCommand();
+                    cmd.Parameters.AddWithValue("@Photo", Stream.ToArray());
+                    cmd.Parameters.AddWithValue("@Id", CommonObj.checknullint(txtId.Text));
+                    cmd.CommandText = "UPDATE Emp SET EmpPhoto=@Photo Where Id=@Id";
+                    DbConnectObj.GetDataSetWithCommand(cmd);
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void LogoButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                openFileDialog1.Filter = "image files|*.jpg;*.jpeg;*.png;*.gif;*.bmp";
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    OrganizationLogoPictureBox.Image = Image.FromFile(openFileDialog1.FileName);
+                    PathNameTextBox.Text = openFileDialog1.FileName;
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
+            }
+        }
+
+        private void CodeNametextBox_TextChanged(object sender, EventArgs e)
+        {
+            // The job tab shows the code and full name as they are typed.
+            JobcodetextBox.Text = Icodetxt.Text;
+            JobNameTextBox.Text = SurnametextBox.Text + " " + NametextBox.Text + " " + FathertextBox.Text + " ";
+        }
+
+        private void SurnametextBox_Leave(object sender, EventArgs e)
+        {
+            CopyToEnglish(SurnametextBox, SurnameengtextBox);
+        }
+
+        private void NametextBox_Leave(object sender, EventArgs e)
+        {
+            CopyToEnglish(NametextBox, NameengtextBox);
+        }
+
+        private void FathertextBox_Leave(object sender, EventArgs e)
+        {
+            CopyToEnglish(FathertextBox, FatherengtextBox);
+        }
+
+        void CopyToEnglish(TextBox txtName, TextBox txtEnglish)
+        {
+            // In English the name is already English: an empty English box takes it.
+            if (AppGlobel.Cache["LngId"].ToString() != "2" && txtEnglish.Text.Trim() == "")
+                txtEnglish.Text = txtName.Text.Trim();
+        }
+
+        private void CitycomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetCityDetail(CitycomboBox, DistcomboBox, pinTextBox);
+        }
+
+        private void city2comboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetCityDetail(city2comboBox, Dist2comboBox, Pin2textBox);
+        }
+
+        void SetCityDetail(ComboBox cmbCity, ComboBox cmbDist, TextBox txtPin)
+        {
+            try
+            {
+                if (cmbCity.SelectedIndex <= 0 || MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmViewPrintMode) return;
+                SqlCommand cmd = new SqlCommand();
+                cmd.Parameters.AddWithValue("@City", cmbCity.Text);
+                cmd.Parameters.AddWithValue("@LngId", AppGlobel.Cache["LngId"].ToString());
+                cmd.CommandText = "Select district,pincode From mstCity Where cDesc=@City and LngId=@LngId";
+                ds = SelectWithCommand(cmd);
+                if (CommonObj.Checknullds(ds))
+                {
+                    cmbDist.Text = ds.Tables[0].Rows[0]["district"].ToString();
+                    txtPin.Text = ds.Tables[0].Rows[0]["pincode"].ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void Changechk_CheckedChanged(object sender, EventArgs e)
+        {
+            // The previous school is asked only of an employee who changed school.
+            PriviousTextBox.Enabled = Changechk.Checked;
+        }
+
+        private void SurpluscheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            foreach (Control c in new Control[] { SurplusordertextBox, surplusrsntxt, SurpusDatetext, textJoinschooltext, paidsalrytext, surplusremarktext })
+                c.Enabled = SurpluscheckBox.Checked;
+        }
+
+        private void MobileNoTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (MobileNoTextBox.Text.Trim() != "" && MobileNoTextBox.Text.Trim().Length < 10)
+            {
+                MessageBox.Show("Enter The Correct Mobile No !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// Whole numbers: digits and control keys only.
+        /// </summary>
+        void DigitOnly(KeyPressEventArgs e)
+        {
+            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
+                e.Handled = true;
+        }
+
+        /// <summary>
+        /// Amounts and percentages: digits, control keys and one '.'.
+        /// </summary>
+        void DecimalOnly(object sender, KeyPressEventArgs e)
+        {
+            if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && (e.KeyChar != '.' || ((TextBox)sender).Text.Contains(".")))
+                e.Handled = true;
+        }
+
+        private void MobileNoTextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void PhnTextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void PaybilltextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void NoofchilderntextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void NoofdepttextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void SelectionTextBox_KeyPress(object sender, KeyPressEventArgs e) { DigitOnly(e); }
+        private void elopeningtext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void medicalopeningtext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void ClOpeningtext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void paidsalrytext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void Amounttext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void basictextBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void Gpftext_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p1textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p2textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p3textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p4textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p5textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        private void p6textBox_KeyPress(object sender, KeyPressEventArgs e) { DecimalOnly(sender, e); }
+        #endregion
+
+        #region Find Validation & Events
+        private void CancelSearchButton_Click(object sender, EventArgs e)
+        {
+            MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewCancel, false, true);
+        }
+
+        private void OkSearchButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                long lID = 0;
+                if (FindGridView.Rows.Count > 0)
+                {
+                    int iRowIndex = FindGridView.SelectedCells[0].RowIndex;
+                    lID = long.Parse(FindGridView.Rows[iRowIndex].Cells[0].Value.ToString());
+                    if (lID == 0)
+                        return;
+                    EventMng.DataControls.SearchRowIDValue = lID.ToString();
+                    MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewOk, false, true);
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void FindGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (FindGridView.Rows.Count > 0)
+                OkSearchButton_Click(null, null);
+        }
+
+        void ArrangeFindGrid()
+        {
+            try
+            {
+                FindGridView.AutoGenerateColumns = false;
+                FindGridView.Columns.Clear();
+                bool bGuj = AppGlobel.Cache["LngId"].ToString() == "2";
+                string[,] sCols = { { "Id", "Id", "Id" }, { "iCodeNo", "No", "Ìï." }, { "paybillOrder", "Order", "»ýÑ" }, { "FullName", "Name", "ÌâÑ" }, { "Designation", "Designation", "Úâë}âë" } };
+                for (int i = 0; i < sCols.GetLength(0); i++)
+                {
+                    DataGridViewColumn col = new DataGridViewTextBoxColumn();
+                    col.Name = sCols[i, 0];
+                    col.DataPropertyName = col.Name;
+                    col.HeaderText = bGuj ? sCols[i, 2] : sCols[i, 1];
+                    col.DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize);
+                    col.HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, ModMain.gVarDefaultFontOptionalSize);
+                    FindGridView.Columns.Add(col);
+                }
+                CommonObj.ArrangeDatagrid(FindGridView);
+                FindGridView.AllowUserToResizeRows = false;
+                FindGridView.AllowUserToAddRows = false;
+                FindGridView.AllowUserToDeleteRows = false;
+                FindGridView.ReadOnly = true;
+                FindGridView.Columns["Id"].Visible = false;
+                FindGridView.Columns["iCodeNo"].Width = FindGridView.Width * 10 / 100;
+                FindGridView.Columns["paybillOrder"].Width = FindGridView.Width * 10 / 100;
+                FindGridView.Columns["FullName"].Width = FindGridView.Width * 50 / 100;
+                FindGridView.Columns["Designation"].Width = FindGridView.Width * 28 / 100;
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
+            }
+        }
+
+        private void SearchButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlCommand cmd = new SqlCommand();
+                SSQL = "Select Emp.Id,Emp.iCodeNo,Emp.paybillOrder,Emp.Surname+' '+Emp.Name+' '+Emp.Father as FullName,mstDesignation.cDesc as Designation From Emp Left Join mstDesignation On mstDesignation.Id=Emp.DesignationId Where Emp.DeptId=@DeptId";
+                cmd.Parameters.AddWithValue("@DeptId", AppGlobel.Cache["DeptId"].ToString());
+                if (VbFunction.IsNumeric(SearchNotextBox.Text)) { SSQL += " And Emp.iCodeNo=@No"; cmd.Parameters.AddWithValue("@No", CommonObj.checknullint(SearchNotextBox.Text)); }
+                if (VbFunction.IsNumeric(CodeSearchTextBox.Text)) { SSQL += " And Emp.Code=@Code"; cmd.Parameters.AddWithValue("@Code", CommonObj.checknullint(CodeSearchTextBox.Text)); }
+                if (Surnametext.Text.Trim() != "") { SSQL += " And Emp.Surname like @Surname"; cmd.Parameters.AddWithValue("@Surname", "%" + Surnametext.Text.Trim() + "%"); }
+                if (NameText.Text.Trim() != "") { SSQL += " And Emp.Name like @Name"; cmd.Parameters.AddWithValue("@Name", "%" + NameText.Text.Trim() + "%"); }
+                if (SearchDeptcomboBox.SelectedIndex > 0) { SSQL += " And Emp.KSCHOOLDEPTID=@SchoolDept"; cmd.Parameters.AddWithValue("@SchoolDept", SearchDeptcomboBox.SelectedValue.ToString()); }
+                if (SearchTypecomboBox.SelectedIndex > 0) { SSQL += " And Emp.TypeId=@TypeId"; cmd.Parameters.AddWithValue("@TypeId", SearchTypecomboBox.SelectedValue.ToString()); }
+                if (SearchstatuscomboBox.SelectedIndex > 0) SSQL += " And isnull(Emp.Active,0)=" + (SearchstatuscomboBox.SelectedIndex == 1 ? "1" : "0");
+                if (includecheckBox.Checked) SSQL += " And Emp.bPaybill=1";
+                cmd.CommandText = SSQL + " Order By Emp.paybillOrder,Emp.iCodeNo";
+                FindGridView.DataSource = SelectWithCommand(cmd).Tables[0];
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
+            }
+        }
         #endregion
 
     }

@@ -195,7 +195,7 @@ namespace VidyalayaWin
                                     "insert into PayElement(ID,PaybillFieldMappingId,orgid,deptid,payelementValue,EffectFrom,Param)  values(" +
                                     id + "," + DetailGridView.Rows[i].Cells[S_ID].Value + "," +
                                     AppGlobel.Cache["OrgId"] + "," + AppGlobel.Cache["DeptId"] + ",'" +
-                                    VbFunction.CheckNull(DetailGridView.Rows[i].Cells["payelementValue"].Value.ToString(), false).Replace("'", "''")
+                                    Convert.ToString(VbFunction.CheckNull(DetailGridView.Rows[i].Cells["payelementValue"].Value.ToString(), false)).Replace("'", "''")
                                     + "','" + Convert.ToString(DetailGridView.Rows[i].Cells["EffectFrom"].Value).Replace("'", "''") + "','" +
                                     Convert.ToString(DetailGridView.Rows[i].Cells["Param"].Value).Replace("'", "''") + "')";
                                 ds = DbConnectObj.GetDataSet(SSQL);
@@ -205,7 +205,7 @@ namespace VidyalayaWin
                                 SSQL = " Update PayElement set  PaybillFieldMappingId = " +
                                        DetailGridView.Rows[i].Cells[0].Value + ", orgid = " + AppGlobel.Cache["OrgId"] +
                                        ", deptid = " + AppGlobel.Cache["DeptId"] + ", payelementValue = '" +
-                                       VbFunction.CheckNull(DetailGridView.Rows[i].Cells["payelementValue"].Value.ToString(), false).Replace("'", "''") + "', EffectFrom = '" +
+                                       Convert.ToString(VbFunction.CheckNull(DetailGridView.Rows[i].Cells["payelementValue"].Value.ToString(), false)).Replace("'", "''") + "', EffectFrom = '" +
                                        Convert.ToString(DetailGridView.Rows[i].Cells["EffectFrom"].Value).Replace("'", "''") + "', Param = '" +
                                        Convert.ToString(DetailGridView.Rows[i].Cells["Param"].Value).Replace("'", "''") + "' where orgid=" +
                                        AppGlobel.Cache["OrgId"] + " and deptid=" + AppGlobel.Cache["DeptId"] +

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Transactions;
 using System.Data;
 using System.Reflection;
@@ -8,6 +9,511 @@ namespace VidyalayaWin
 {
     public partial class FeeReceipt : System.Windows.Forms.Form,  EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm, EventMng_Edit, EventMng_AfterEdit,EventMng_Find, EventMng_AfterSave, EventMng_AfterAddNew, EventAddNew, EventMng_AfterViewOk, EventMng_Delete, EventMng_Save
     {
+        #region Default Fields used By System Used Automatically
+
+        /// <summary>
+        /// Column indexes of the receipt detail grid.
+        /// </summary>
+        private const int FEERECEIPTDETAIL_ID = 0;
+        private const int ModifyDelete = 1;
+        private const int feereceiptId = 2;
+        private const int FEECHOICE_ID = 3;
+        private const int FEENAME = 4;
+        private const int FEEAMOUNT = 5;
+
+        static string io;
+        /// <summary>
+        /// The backing field is static, so the value is shared by every instance of this form.
+        /// </summary>
+        public static string feecardno
+        {
+            set { io = value; }
+            get { return io; }
+        }
+
+
+        /*Default Fields used By System Used Automatically*/
+        clsEventManager EventMng = new clsEventManager();
+        string sErrorText = string.Empty;
+        string sErrorTextGuj = string.Empty;
+        public string mvarMenuName = string.Empty;
+
+
+        #endregion Default Fields used By System Used Automatically
+
+        #region Fields By Developer
+
+        /*Fields Used By Developer*/
+        string SSQL = string.Empty;
+        string xReceiptId = string.Empty;
+        string SQuery = string.Empty;
+        string strReceiptid = string.Empty;
+        DataSet ds = new DataSet();
+        DataSet dsDetail = new DataSet();
+        List<clsDataManager> DCObj = new List<clsDataManager>();
+        DbConnect DbConnectObj = new DbConnect();
+        MDIMain MDIMainObj = new MDIMain();
+        ModMain ModMainObj = new ModMain();
+        Common CommonObj = new Common();
+        SMS SmsObj = new SMS();
+        DataSet DsFordyncmiccolumn = new DataSet();
+        CrystalReportForm crf = new CrystalReportForm();
+        int FeeActiveInActive;
+        int FeeChqBounceAlert;
+        int Rowid = 0;
+        int columnid = 0;
+        AuditHelper AuditHelperObj = new AuditHelper();
+        /// <summary>
+        /// Column indexes of the fee detail grid, from the choice id at 0 to the exemption at 8.
+        /// </summary>
+        const int FEE_CHOICEID = 0;
+        const int FEE_SRNO = 1;
+        const int FEE_CHOICE = 2;
+        const int FEE_order = 3;
+        const int FEE_NAME = 4;
+        const int FEE_REMAIN = 5;
+        const int FEE_TOTAL = 6;
+        const int FEE_PAID = 7;
+        const int FEE_EXEMPTION = 8;
+        bool NetAmtFlg;
+        string xPickupPoint;
+        bool blnExit = false;
+        private System.ComponentModel.IContainer components = null;
+
+        #endregion Fields By Developer
+
+        #region Constructor
+
+        public FeeReceipt()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The load order matters: PageLoadEvent registers the data controls and applies settings
+        /// before FillCombo loads the lists and the grids are arranged. Any exception in the
+        /// sequence is swallowed, which stops the remaining steps without a message.
+        /// </summary>
+        private void FeeReceipt_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                PageLoadEvent();
+                FillCombo();
+                ArrangeDetailGrid();
+                ArrangeFindGrid();
+                CheckButtonrigts();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Page Load Event Handler
+        /// This event used by DEVELOPER
+        /// </summary>
+        public void PageLoadEvent()
+        {
+            try
+            {
+                clsDataManager DataControlPrimaryObj = new clsDataManager();
+                clsEventManager.IsPrintEnable = true;
+                this.EventMng.mvarMenuName = this.mvarMenuName;
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                this.EventMng.IsDirty = false;
+                this.EventMng.HasDept = true;
+                this.EventMng.HasOrg = false;
+                this.EventMng.HasLng = false;
+                this.EventMng.DataControls.LngId = Int16.Parse(AppGlobel.Cache["LngId"].ToString()); ;
+                this.EventMng.DataControls.FirstControlName = "CBOORG";
+                this.EventMng.DataControls.SearchGridName = "FindGridView";
+                this.EventMng.DataControls.TableRowIDField = "FeeReceiptId";
+                this.EventMng.DataControls.MainTable = "FeeReceipt";
+                DataControlPrimaryObj.TableRowIDField = "FeeReceiptId";
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtReceiptId, "FeeReceiptId", "", false, string.Empty, true, "", "");
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(CBOORG, "deptId", "", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(TXTORGID, "OrgId", "", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(cboFeeSt, "feeStructureId", "", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(TXTSID, "SID", "", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtstdid, "stdId", "", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtReceiptNo, "FeeReceiptNo", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtReceiptDate, "FeeReceiptDate", "D", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtReceiptAmount, "receiptAmount", "N0.00", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtFeeDiscount, "FeeDiscountAmt", "N0.00", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtCardCharge, "CardCharge", "N0.00", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(cboPaymentType, "payType", "T", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(cboLedger, "BankledgerNo", "SV", true, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(CboBankName, "BankName", "T", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtChequeNo, "chequeNo", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtChqDate, "ChqDate", "D", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtChqCity, "ChqCity", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtCancelRemark, "cancelRemark", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtAmountInWord, "amountInWord", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtBankSlipNo, "BankSlipNo", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(chkIsGst, "IsFeeGST", "B", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtCGST, "CGST", "N0.00", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+                DataControlPrimaryObj = new clsDataManager();
+                DataControlPrimaryObj.Add(txtSGST, "SGST", "N0.00", false, sErrorText, true, "", sErrorTextGuj);
+                DCObj.Add(DataControlPrimaryObj);
+
+
+                this.EventMng.MainFrameName = "HeadingPanel";
+                this.EventMng.FindFrameName = "FindPanel";
+
+                CommonObj.UpdateFormEditLock(this, false);
+                this.KeyPreview = true;
+                CommonObj.ApplyColorScheme(this);
+                AppGlobel.Cache.Insert("EventMng", EventMng);
+
+
+                MDIMain MDIMainObj = new MDIMain();
+                    
+                MDIMainObj.passList(DCObj);
+                CheckButtonrigts();
+                if (ModMain.gvarReceiptByAmount == 1)
+                {
+                    txtAmount.Visible = false;
+                    lblamount.Visible = false;
+                }
+                else
+                {
+                    txtAmount.Visible = false;
+                    lblamount.Visible = false;
+                }
+                DataSet dsFee = new DataSet();
+                dsFee = DbConnectObj.GetDataSet("Select isnull(FeeBankinEng,0) as FeeBankinEng,isnull(FeeDiscount,0) as FeeDiscount,isnull(IsFeeGST,0) as IsFeeGST from Syspara");
+                if (CommonObj.Checknullds(dsFee))
+                {
+                    if (dsFee.Tables[0].Rows[0]["FeeBankinEng"].ToString() == "1")
+                    {
+                        lblBank.Text = "Bank :";
+                        CboBankName.Tag = 3;
+                    }
+                    if (dsFee.Tables[0].Rows[0]["FeeDiscount"].ToString() == "1")
+                    {
+                        LabelNetAmt.Visible = true;
+                        lblFeeDiscount.Visible = true;
+                        txtFeeDiscount.Visible = true;
+                        lblNetAmount.Visible = true;
+                        NetAmtFlg = true;
+                    }
+                    if (dsFee.Tables[0].Rows[0]["IsFeeGST"].ToString() == "1")
+                    {
+                        LabelNetAmt.Visible = true;
+                        lblGST.Visible = true;
+                        lblsGST.Visible = true;
+                        txtCGST.Visible = true;
+                        txtSGST.Visible = true;
+                        chkIsGst.Visible = true;
+                        lblNetAmount.Visible = true;
+                        NetAmtFlg = true;
+                    }
+                }
+                if (ModMain.gVarRoutePickInEnglish == 1)
+                {
+                    lblBusRoot.Tag = 3;
+                    lblPickup.Tag = 3;
+                }
+                DataSet DtFee = new DataSet();
+                SSQL = "select CASE WHEN CS.ItemValue IS NULL THEN isnull(C.ItemValue,0) ELSE isnull(CS.ItemValue,0) END AS ITEMVALUE " +
+                     " from ConfigurationMaster C  " +
+                     " INNER JOIN ObjectCategory O ON O.CategoryCode = C.CategoryId " +
+                     " INNER JOIN ConfigurationLevelMaster CM ON CM.Id = C.ConfigurationLevelId " +
+                     " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id AND CS.SOURCEID= " + AppGlobel.Cache["OrgId"].ToString() + " WHERE "+
+                     " C.Id = 14";
+                DtFee = DbConnectObj.GetDataSet(SSQL);
+                if (CommonObj.Checknullds(DtFee))
+                {
+                    FeeActiveInActive = CommonObj.checknullint(DtFee.Tables[0].Rows[0][0].ToString());
+                }
+                else
+                {
+                    FeeActiveInActive = 0;
+                }
+
+                SSQL = "select CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue  END AS ITEMVALUE " +
+                     " from ConfigurationMaster C " +
+                     " INNER JOIN ObjectCategory O ON O.CategoryCode = C.CategoryId " +
+                     " INNER JOIN ConfigurationLevelMaster CM ON CM.Id = C.ConfigurationLevelId " +
+                     " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id AND CS.SOURCEID= " + AppGlobel.Cache["OrgId"].ToString() + " WHERE "+
+                     " C.Id = 15";
+                DtFee = new DataSet();
+                DtFee=DbConnectObj.GetDataSet(SSQL);
+                if(CommonObj.Checknullds(DtFee))
+                {
+                    FeeChqBounceAlert = CommonObj.checknullint(DtFee.Tables[0].Rows[0][0].ToString());
+                }
+                else
+                {
+                    FeeChqBounceAlert = 0;
+                }
+
+                if (AppGlobel.Cache["LngId"].ToString() == "2")
+                {
+                    setLableCaption();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Runs on every activation, so the panels are resized to the current form size each time.
+        /// The find panel is hidden again whenever the form regains focus.
+        /// </summary>
+        private void FeeReceipt_Activated(object sender, EventArgs e)
+        {
+            try
+            {
+                CommonObj.CenterMainFrame(HeadingPanel, this, null);
+                HeadingPanel.Width = this.Width - 25;
+                HeadingPanel.Left = 5;
+                HeadingPanel.Top = 25;
+                HeadingPanel.Height = this.Height - 50;
+                FindPanel.Width = this.Width - 25;
+                FindPanel.Left = 5;
+                FindPanel.Top = 25;
+                FindPanel.Height = this.Height - 50;
+                FindPanel.Visible = false;
+                this.KeyPreview = true;
+                CommonObj.ApplyColorScheme(this);
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+        #endregion Constructor
+
+        #region User Defined Function
+
+        private void setLableCaption()
+        {
+            lblReceiptNo.Text = "ÓÖäÊ Ìï.";
+            lblStandard.Text = "ËíÓÇ";
+            lblDivision.Text = "Õ½ô";
+            lbldate.Text = "ÈâÓä¼";
+            lblName.Text = "ÌâÑ";
+            lblGrNo.Text = "Îä »âÅô Ìï.";
+            lblRollNo.Text = "ÚâÁÓä Ìï.";
+            LBLtOTALAMOUNT.Text = "»çÔ Ó»Ñ";
+            lblFeeGroupCode.Text = "Îä ½ýçÍ »íÅ ";
+            LblChqno.Text = "¿ë» Ìï.";
+            lblBank.Text = "Ïëï»";
+            lblChqDate.Text = "¿ë» ÈâÓä¼";
+            lblChqCity.Text = "¿ë» ÖäÃä";
+            lblQReceiptNo.Text = "ÓÖäÊ Ìï.";
+            lblqReceiptDate.Text = "ÈâÓä¼";
+            lblQstandard.Text = "ËíÓÇ";
+            lblQdivision.Text = "Õ½ô";
+            lblQRollNo.Text = "ÚâÁÓä Ìï.";
+            lblQGrno.Text = "‘.áâÓ.Ìï.";
+            lblPaymentType.Text = "¿ç.Íý»âÓ";
+            lblSearch.Text = "×íË";
+            btnSearch.Text = "×íË";
+            CancelSearchButton.Text = "»ënÖÔ";
+            OkSearchButton.Text = "áí»ë";
+            lblLedger.Text = "¼âÈç";
+            lblFeeDiscount.Text = "Îä ÑâÎä ð";
+            lblcancelRemark.Text = " »ënÖÔ ÌíïË ";
+        }
+
+        /// <summary>
+        /// ONLY DISPLAY DATA.
+        /// </summary>
+        private void FillCombo()
+        {
+            try
+            {
+                
+                SSQL = "select distinct  stCode , FeeStructure.feeStructureId ,orderIndex From FeeStructure ,FeeSetting where FeeSetting.FeeStructureId = FeeStructure.feeStructureId and feeSetting.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " ORDER BY feeStructure.ORDERINDEX ";
+                DbConnectObj.LoadDropDownListValuesWithQuery(cboFeeSt, SSQL, "feeStructureId", "stCode", "", 0, "", false);
+                DbConnectObj.LoadDropDownListValuesWithQuery(cmbQReceiptBook, SSQL, "feeStructureId", "stCode", "", 0, "", false);
+                SSQL = "SELECT orgNameEng,deptNameEng + '-' + deptCode as DeptNameEng from Organization,department " +
+                        " where organization.orgId = Department.orgId and department.deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
+                ds = DbConnectObj.GetDataSet(SSQL);
+                if (CommonObj.Checknullds(ds))
+                {
+                    lblorgName.Text = ds.Tables[0].Rows[0]["orgNameEng"].ToString() + ds.Tables[0].Rows[0]["DEPTNAMEENG"].ToString();
+                }
+                
+                SSQL = "select codeno,cDesc from mstpaytype";
+                DbConnectObj.LoadDropDownListValuesWithQuery(cboPaymentType, SSQL, "CodeNo", "cDesc", "", 0, "", false);
+                SSQL = "select codeNo,cDesc from mstBank where LngId = " + AppGlobel.Cache["LngId"].ToString() + "  order by cdesc";
+                DbConnectObj.LoadDropDownListValuesWithQuery(CboBankName, SSQL, "CodeNo", "cDesc", "", 0, "", false);
+                SSQL = "select orgiD, l_no,name from ledgers where deptId= " + AppGlobel.Cache["DeptId"].ToString() + " " +
+                "And AccYear='" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim().Replace("'", "''") + "'"+
+                 "                   order by ledOrder";
+                DbConnectObj.LoadDropDownListValuesWithQuery(cboLedger, SSQL, "l_no", "name", "", 0, "", false);
+                txtReceiptDate.Text = System.DateTime.Now.ToString("dd/MM/yyyy");
+                if (AppGlobel.Cache["UserName"].ToString().ToUpper() == "ADMIN" || CommonObj.checknullstring(AppGlobel.Cache["UserName"].ToString().ToUpper()) == "SUPERUSER")
+                {
+                    SSQL = "select deptCode ,deptId from department ,organization " +
+                               " where department.OrgId = organization.orgId " +
+                               " and LngId = " + AppGlobel.Cache["LngId"].ToString() + " Order by department.deptOrder,department.deptId ";
+                }
+                else
+                {
+                    SSQL = "select distinct d.deptCode as deptCode,d.deptId as DeptId,d.deptOrder from " +
+                        "DEPARTMENT d, UserMapping u, Organization o " +
+                        "where u.deptid=d.deptid and d.orgId = o.orgId AND u.UserId=" + AppGlobel.Cache["UserCode"].ToString() +
+                        " and o.LngId = " + AppGlobel.Cache["LngId"].ToString() +
+                        " Order by d.deptOrder,d.deptId ";
+                }
+
+                DbConnectObj.LoadDropDownListValuesWithQuery(CBOORG, SSQL, "deptId", "deptCode", "", 0, "", false);
+                DbConnectObj.LoadDropDownListValuesWithQuery(cmbQOrg, SSQL, "deptId", "deptCode", "", 0, "", false);
+                if (cmbQOrg.Items.Count > 0)
+                {
+                    cmbQOrg.SelectedIndex = 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+        
+        #endregion User Defined Function
+
+        #region Events
+
+
+        private void cboFeeSt_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                txtReceiptAmount.Text = "";
+                txtReceiptNo.Text = "";
+                if (cboFeeSt.SelectedIndex <= 0)
+                    return;
+                if (ModMain.gvarDisplayAutoReceiptNo == 1)
+                {
+                    
+                    txtReceiptNo.Text = DbConnectObj.GetMaxId("FeeReceiptNo", "FeeReceipt", "feeStructureId = " + cboFeeSt.SelectedValue).ToString();
+              
+                        
+                    
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Recomputes the paid total of one fee choice from its receipt detail rows and writes it
+        /// back to FeeChoice. Paid therefore always equals the sum of FeeReceiptDetail.feeamount
+        /// for that choice, whatever it held before. Example: detail rows of 500 and 250 set paid
+        /// to 750.
+        /// </summary>
+        private void updateFeeAmount(long choiceId)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+                double FeeAmount = 0;
+                SSQL = " select isnull(sum(feeamount),0) from FeeReceiptDetail "+
+                     " where feechoiceId = "+choiceId+"";
+                ds = DbConnectObj.GetDataSet(SSQL);
+                if (CommonObj.Checknullds(ds))
+                {
+                    if (CommonObj.Checknullds(ds))
+                    {
+                        FeeAmount = CommonObj.checknullDecimal(ds.Tables[0].Rows[0][0].ToString());
+                    }
+                }
+                {
+                    SSQL = "select feechoiceid,paid,UpdatedDateTime from FeeChoice " +
+                         " where feechoiceid = " + choiceId + "";
+                    ds = DbConnectObj.GetDataSet(SSQL);
+                    if (CommonObj.Checknullds(ds))
+                    {
+                        SSQL = " Update FeeChoice set paid = " + FeeAmount + " , UpdatedDateTime='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "'";
+                        SSQL = SSQL + " where feechoiceid = " + choiceId + "";
+                        DbConnectObj.GetDataSet(SSQL);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        #endregion events
+
         /// <summary>
         /// Builds the columns of two grids. DetailGrid holds the lines of the current receipt, and
         /// FeeDetailGrid holds the student's fee items with their remaining amounts. Headers depend

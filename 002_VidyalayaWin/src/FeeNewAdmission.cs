@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace VidyalayaWin
+{
+    public partial class FeeNewAdmission : Form
+    {
+        public FeeNewAdmission()
+        {
+            InitializeComponent();
+        }
+    }
+}

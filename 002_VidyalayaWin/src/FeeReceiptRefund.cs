@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace VidyalayaWin
+{
+    public partial class FeeReceiptRefund : Form
+    {
+        public FeeReceiptRefund()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.Data.SqlClient;
 using Brimeria.VidyalayaWinFramework;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -314,6 +315,37 @@ namespace VidyalayaWin
                
             }
 
+        }
+
+        /// <summary>
+        /// Group totals (Gr_No, Name, Amt) of Ledgers.Balance or Ledgers.op_Balance for the
+        /// logged-in department, account year and language, over the groups the condition picks.
+        /// Used by the profit and loss account and the balance sheet.
+        /// </summary>
+        public static DataSet GroupTotals(string balanceColumn, string condition)
+        {
+            Common common = new Common();
+            string SSQL = " SELECT Groups.Gr_No, Groups.Name, SUM(Ledgers." + balanceColumn + ") AS Amt FROM Groups, Ledgers " +
+                          " WHERE Groups.Gr_No = Ledgers.Gr_No And Ledgers.DeptId = @DeptId and Ledgers.accYear = @AccYear AND Groups.LngId = @LngId AND " + condition +
+                          " GROUP BY Groups.Gr_No, Groups.Name Order By Groups.Name";
+            using (SqlConnection con = new SqlConnection(DbConnect.sConnStr))
+            using (SqlCommand cmd = new SqlCommand(SSQL, con))
+            {
+                cmd.Parameters.AddWithValue("@DeptId", common.checknullint(AppGlobel.Cache["DeptId"]));
+                cmd.Parameters.AddWithValue("@AccYear", common.gVarAccountYear.Replace("Acc :", "").Trim());
+                cmd.Parameters.AddWithValue("@LngId", common.checknullint(AppGlobel.Cache["LngId"]));
+                DataSet ds = new DataSet();
+                new SqlDataAdapter(cmd).Fill(ds);
+                return ds;
+            }
+        }
+
+        public static double GroupSum(string balanceColumn, string condition)
+        {
+            double total = 0;
+            foreach (DataRow row in GroupTotals(balanceColumn, condition).Tables[0].Rows)
+                total = total + new Common().checknullDecimal(row["Amt"]);
+            return total;
         }
 
         /// <summary>

@@ -8,6 +8,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 using System.Web.Security;
+using System.IO;
+using System.Net;
+using System.Text;
 
 namespace VidyalayaWin
 {
@@ -709,6 +712,247 @@ namespace VidyalayaWin
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
             }
         }
+
+        #region Controls_Events
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            lblErrorMsg.Text = string.Empty;
+            BindGrid(string.Empty, string.Empty);
+        }
+
+        private void ddlSMSType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                string type = ddlSMSType.Text;
+                bool result = type.StartsWith("Result");
+                bool fee = type == "Fee Unpaid" || type == "Fee Unpaid Total" || type == "All Fee Unpaid";
+                lblResult.Visible = ddlResult.Visible = result;
+                lblResultStatus.Visible = ddlResultStatus.Visible = result;
+                lblTillDate.Visible = txtTillDate.Visible = fee;
+                lblAmount.Visible = txtAmount.Visible = fee;
+                lblActivity.Visible = ddlActivity.Visible = type == "Activity Master";
+                lblBusRoute.Visible = ddlButRoute.Visible = type == "Bus Route";
+                if (type == "Activity Master")
+                    BindActivity();
+                ManualSMSDAL ManualSMSDALObj = new ManualSMSDAL();
+                txtMessage.Text = CommonObj.checknullstring(ManualSMSDALObj.GetSMSTemplateText(type)).Trim();
+                grdStudentDetail.DataSource = null;
+                if (ddlOrg.SelectedIndex > 0)
+                    ddlOrg_SelectedIndexChanged(sender, e);
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void ddlStandard_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                ChkListDivision.DataSource = null;
+                if (ddlStandard.SelectedIndex > 0)
+                {
+                    ManualSMSDAL ManualSMSDALObj = new ManualSMSDAL();
+                    ChkListDivision.DataSource = ManualSMSDALObj.GetDivision(CommonObj.checknullint(ddlStandard.SelectedValue)).Tables[0];
+                    ChkListDivision.DisplayMember = "DivName";
+                    ChkListDivision.ValueMember = "divId";
+                    if (ddlResult.Visible)
+                        BindResultComboBox();
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void ddlResult_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ddlSMSType.Text == "Result With SubjectMark" && ddlResult.SelectedIndex > 0)
+                {
+                    ManualSMSDAL ManualSMSDALObj = new ManualSMSDAL();
+                    ddlSubject.DataSource = ManualSMSDALObj.GetResultSubject(CommonObj.checknullint(ddlResult.SelectedValue)).Tables[0];
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        private void PrimaryCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            lblErrorMsg.Text = string.Empty;
+        }
+
+        private void FatherCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            lblErrorMsg.Text = string.Empty;
+        }
+
+        private void MotherCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            lblErrorMsg.Text = string.Empty;
+        }
+
+        private void btnSendUniCode_Click(object sender, EventArgs e)
+        {
+            cmdUnicodeNew_Click(sender, e);
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "Excel Files|*.xls;*.xlsx";
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                lblFile.Text = dlg.FileName;
+                AppGlobel.Cache.Insert("ExcelConnection", "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + dlg.FileName + ";Extended Properties=\"Excel 12.0;HDR=YES\"");
+            }
+        }
+
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void linkLabel1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnSendEmail_Click(object sender, EventArgs e)
+        {
+            pnlCustomEmail.Visible = true;
+            pnlCustomEmail.BringToFront();
+        }
+
+        private void btnclose_Click(object sender, EventArgs e)
+        {
+            pnlCustomEmail.Visible = false;
+        }
+
+        private void btnemailbrowse_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            if (dlg.ShowDialog() == DialogResult.OK)
+                txtemailfile.Text = dlg.FileName;
+        }
+
+        /// <summary>
+        /// Mails the subject, body and attachment to the e-mail address of every ticked row.
+        /// </summary>
+        private void btnemailsend_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dtEmail = new DataTable();
+                dtEmail.Columns.Add("EmailAddress");
+                foreach (DataGridViewRow row in grdStudentDetail.Rows)
+                    if (CommonObj.ConverStringToBool(row.Cells["Choice"].Value) && CommonObj.checknullstring(row.Cells["Email"].Value) != "")
+                        dtEmail.Rows.Add(row.Cells["Email"].Value.ToString());
+                if (dtEmail.Rows.Count == 0)
+                {
+                    MessageBox.Show("Please select student.", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                EmailService EmailServiceObj = new EmailService();
+                if (EmailServiceObj.SendEmailBulk(dtEmail, txtSubject.Text, txtBody.Text, txtemailfile.Text) == 1)
+                {
+                    MessageBox.Show("Email sent successfully.", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    pnlCustomEmail.Visible = false;
+                }
+                else
+                    MessageBox.Show("Email not sent.", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// The query gives no tick or length column: they are added here, ahead of the data.
+        /// </summary>
+        private void grdStudentDetail_DataSourceChanged(object sender, EventArgs e)
+        {
+            if (grdStudentDetail.DataSource == null)
+                return;
+            if (!grdStudentDetail.Columns.Contains("Choice"))
+            {
+                DataGridViewCheckBoxColumn choice = new DataGridViewCheckBoxColumn();
+                choice.Name = "Choice";
+                choice.HeaderText = "Select All";
+                grdStudentDetail.Columns.Insert(0, choice);
+            }
+            if (!grdStudentDetail.Columns.Contains("Char"))
+                grdStudentDetail.Columns.Add("Char", "Char");
+            ArrangeDetailGrid();
+        }
+
+        private void ArrangeDetailGrid()
+        {
+            foreach (DataGridViewColumn col in grdStudentDetail.Columns)
+            {
+                col.ReadOnly = col.Name != "Choice" && col.Name != "message";
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            foreach (string name in new string[] { "sId", "stdOrder", "divOrder", "lngId", "UniqueId", "todaydate" })
+                if (grdStudentDetail.Columns.Contains(name))
+                    grdStudentDetail.Columns[name].Visible = false;
+        }
+
+        private void DetailGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        private void DetailGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+        }
+
+        private long GetSMSCredit()
+        {
+            return new SMS().GetSMSCredit();
+        }
+
+        private void UpdateHistory()
+        {
+            Common.UpdateHistory();
+        }
+
+        /// <summary>
+        /// Posts one XML batch to the gateway and gives back its whole reply.
+        /// </summary>
+        private string postXMLData(string destinationUrl, string requestXml)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(requestXml);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(destinationUrl);
+            request.Method = "POST";
+            request.ContentType = "text/xml";
+            request.ContentLength = bytes.Length;
+            using (Stream requestStream = request.GetRequestStream())
+                requestStream.Write(bytes, 0, bytes.Length);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
+        }
+        #endregion
+
+        #region EventManager
+        public void EventMng_Validate()
+        {
+        }
+        public void EventMng_PrintReport()
+        {
+        }
+        public void EventMng_ExitForm()
+        {
+            this.Close();
+        }
+        #endregion
 
         /// <summary>
         /// Static helper that needs no form state. Each call builds the result by repeated string

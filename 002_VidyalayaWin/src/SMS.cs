@@ -267,7 +267,7 @@ namespace VidyalayaWin
         /// <summary>
         /// This function is used to get credit of SMS.
         /// </summary>
-        private long GetSMSCredit()
+        internal long GetSMSCredit()
         {
             try
             {

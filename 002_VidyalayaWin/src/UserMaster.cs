@@ -141,8 +141,8 @@ namespace VidyalayaWin
                 CommonObj.ApplyColorScheme(this);
                  LoadCombo();
                 AppGlobel.Cache.Insert("EventMng", EventMng);
-                MDIMain MDIMain = new MDIMain();
-                MDIMain.passList(DCObj);
+                MDIMain MDIMainList = new MDIMain();
+                MDIMainList.passList(DCObj);
             }
             catch (Exception ex)
             {

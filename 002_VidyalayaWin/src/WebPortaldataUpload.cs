@@ -19,6 +19,8 @@ using System.Linq;
 
 
 using Sapphire.Ohu.BusinessEntity.Framework.BaseFrameworkBE;
+using BraveZa.CommonFunction;
+using Brimeria.VidyalayaWin.PortalSyncWebService;
 
 namespace VidyalayaWin
 {

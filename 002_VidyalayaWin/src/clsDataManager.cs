@@ -118,6 +118,7 @@ namespace VidyalayaWin
 		/// </summary>
 		public short LngId = 1;
 		public clsData clsDataObj = new clsData(); 
+		public enum enuDataState { Blank }
 		
         /// <summary>
         /// Each call replaces clsDataObj, so only the most recent binding is held. ControlName and

@@ -174,16 +174,16 @@ namespace VidyalayaWin
                     Excel._Workbook oxlWB;
                     Excel._Worksheet xlWS;
 
-                    // Instance creation is where a missing spreadsheet application fails. The COM
-                    // "Class not registered" error is handled by the file fallback in the catch
-                    // below.
+                    // Instance creation is where a missing spreadsheet application fails; that error
+                    // is handled by the file fallback in the catch below. Mono can't start a COM
+                    // class by its CLSID, so the Excel classes are created directly.
                     objClassType = Type.GetTypeFromProgID("Excel.Application");
 
                     Cursor.Current = Cursors.WaitCursor;
 
-                    xlApp = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    xlApp = new Excel.Application();
                     Cursor.Current = Cursors.WaitCursor;
-                    oxlApp = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                    oxlApp = new Excel.Application();
                     // The workbook is built in oxlApp. Only that instance is made visible at the
                     // end.
                     oxlWB = oxlApp.Workbooks.Add(Type.Missing);

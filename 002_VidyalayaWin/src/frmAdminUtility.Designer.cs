@@ -883,7 +883,6 @@ namespace VidyalayaWin
             this.picHelp.TabIndex = 1;
             this.picHelp.TabStop = false;
             this.picHelp.Click += new System.EventHandler(this.picHelp_Click);
-            this.picHelp.DoubleClick += new System.EventHandler(this.picHelp_DoubleClick);
             // 
             // grpImportDataToDatatableInSQL
             // 
@@ -982,7 +981,7 @@ namespace VidyalayaWin
             this.btnBrowse.TabIndex = 10;
             this.btnBrowse.Text = "Browse";
             this.btnBrowse.UseVisualStyleBackColor = true;
-            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowser_Click);
             // 
             // btnSave1
             // 
@@ -992,7 +991,7 @@ namespace VidyalayaWin
             this.btnSave1.TabIndex = 10;
             this.btnSave1.Text = "Save";
             this.btnSave1.UseVisualStyleBackColor = true;
-            this.btnSave1.Click += new System.EventHandler(this.btnSave1_Click);
+            this.btnSave1.Click += new System.EventHandler(this.btnSave1_Click_1);
             // 
             // lblFilePath
             // 

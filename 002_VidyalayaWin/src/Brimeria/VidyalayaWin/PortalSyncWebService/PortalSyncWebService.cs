@@ -153,6 +153,14 @@ namespace Brimeria.VidyalayaWin.PortalSyncWebService
         }
 
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/PortalMonthlyRegisterUpdate", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int PortalMonthlyRegisterUpdate(string StrXML, int DivisionId)
+        {
+            object[] results = this.Invoke("PortalMonthlyRegisterUpdate", new object[] { StrXML, DivisionId });
+            return ((int)(results[0]));
+        }
+
+        /// <remarks/>
         public event HelloWorldCompletedEventHandler HelloWorldCompleted;
 
         /// <remarks/>

@@ -77,7 +77,7 @@ namespace VidyalayaWin
         {
             try
             {
-                CommonObj.CenterMainFrame((Control)HeadingPanel, (Form)this, null);
+                CommonObj.CenterMainFrame(HeadingPanel, (Form)this, null);
                 HeadingPanel.Top = 50;
 
                 KeyPreview = true;

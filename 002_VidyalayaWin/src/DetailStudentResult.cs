@@ -420,7 +420,7 @@ namespace VidyalayaWin
 				int ResultFailAnyExam;
 				if (dschk.Tables[0].Rows.Count > 0)
 				{
-					ResultFailAnyExam = CommonObj.checknullint(VbFunction.CheckNull(dschk.Tables[0].Rows[0]["ITEMVALUE"], true, st: "").ToString());
+					ResultFailAnyExam = CommonObj.checknullint(VbFunction.CheckNull(dschk.Tables[0].Rows[0]["ITEMVALUE"], true, DefaultValue: "").ToString());
 				}
 				else
 				{
@@ -433,7 +433,7 @@ namespace VidyalayaWin
 				int Subject_Passing_Mark;
 				if (dschk.Tables[0].Rows.Count > 0)
 				{
-					Subject_Passing_Mark = CommonObj.checknullint(VbFunction.CheckNull(dschk.Tables[0].Rows[0]["ITEMVALUE"], true, st: "").ToString());
+					Subject_Passing_Mark = CommonObj.checknullint(VbFunction.CheckNull(dschk.Tables[0].Rows[0]["ITEMVALUE"], true, DefaultValue: "").ToString());
 				}
 				else
 				{
@@ -662,9 +662,9 @@ namespace VidyalayaWin
                 int iSpecial;
 				for (int b = 0; b < DetailGridView.Rows.Count; b++)
 				{
-                    iSiddhi = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSiddhi"].Value.ToString(), true, st: "").ToString());
-                    iKrupa = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainKrupa"].Value.ToString(), true, st: "").ToString());
-                    iSpecial = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSpecial"].Value.ToString(), true, st: "").ToString());
+                    iSiddhi = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSiddhi"].Value.ToString(), true, DefaultValue: "").ToString());
+                    iKrupa = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainKrupa"].Value.ToString(), true, DefaultValue: "").ToString());
+                    iSpecial = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSpecial"].Value.ToString(), true, DefaultValue: "").ToString());
                     
                     SSQL = "Update resultEntry set obtainKrupa =" + iKrupa + " ,obtainSiddhi=" + iSiddhi + " ,obtainSpecial=" + iSpecial + " where sid = " + s_id + " and subId = " + DetailGridView.Rows[b].Cells["Subid"].Value.ToString() + " and stdId = " + Std_id + " and resultId = " + Exam_id + "";
 						DbConnectObj.GetDataSet(SSQL);

@@ -301,18 +301,18 @@ namespace VidyalayaWin
                 if (ModMain.gvarChangeYear == true)
                 {
                     MessageBox.Show("Database Locked Due to Year Change !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.clsEventManager.Cancel = true;
-                    this.clsEventManager.Handled = true;
-                    this.clsEventManager.Skip = true;
+                    clsEventManager.Cancel = true;
+                    clsEventManager.Handled = true;
+                    clsEventManager.Skip = true;
                     return;
                 }
 
                 if (CommonObj.GetExamLockStatus(CommonObj.checknullint(this.CmbStandard.SelectedValue.ToString()), CommonObj.checknullint(this.CmbResult.SelectedValue.ToString()), 2))
                 {
                     MessageBox.Show("Can Not Edit !! Result Locked !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.clsEventManager.Cancel = true;
-                    this.clsEventManager.Handled = true;
-                    this.clsEventManager.Skip = true;
+                    clsEventManager.Cancel = true;
+                    clsEventManager.Handled = true;
+                    clsEventManager.Skip = true;
                     return;
                 }
 
@@ -329,9 +329,9 @@ namespace VidyalayaWin
                     if (CommonObj.Checknullds(ds))
                     {
                         MessageBox.Show("Can Not Edit Result Genereted !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        this.clsEventManager.Cancel = true;
-                        this.clsEventManager.Handled = true;
-                        this.clsEventManager.Skip = true;
+                        clsEventManager.Cancel = true;
+                        clsEventManager.Handled = true;
+                        clsEventManager.Skip = true;
                         CommonObj.UpdateFormEditLock(this, false);
                         return;
                     }

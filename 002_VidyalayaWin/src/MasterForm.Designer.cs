@@ -251,13 +251,13 @@ namespace VidyalayaWin
 
         }
 
-        private System.Windows.Forms.Panel MainPanel;
+        protected System.Windows.Forms.Panel MainPanel;
         private System.Windows.Forms.TextBox IdTextBox;
         private System.Windows.Forms.Label CodeNoLabel;
         private System.Windows.Forms.TextBox CodeNoTextBox;
         private System.Windows.Forms.Label CodeLabel;
         private System.Windows.Forms.TextBox CodeTextBox;
-        private System.Windows.Forms.Label DescLabel;
+        protected System.Windows.Forms.Label DescLabel;
         private System.Windows.Forms.TextBox DescTextBox;
         private System.Windows.Forms.Label OrderIndexLabel;
         private System.Windows.Forms.TextBox OrderIndexTextBox;

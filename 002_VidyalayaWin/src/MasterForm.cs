@@ -32,8 +32,15 @@ namespace VidyalayaWin
         // The column the numbers, codes and descriptions are unique within (LngId, else DeptId).
         string ScopeField = string.Empty;
         string ScopeValue = string.Empty;
-        List<clsDataManager> DCObj = new List<clsDataManager>();
-        DbConnect DbConnectObj = new DbConnect();
+        // The table's columns for the row id, number, code, description and order; a master built
+        // on this one names its own (an empty name leaves that field out).
+        protected string IdColumn = "Id";
+        protected string NoColumn = "CodeNo";
+        protected string CodeColumn = "Code";
+        protected string DescColumn = "cDesc";
+        protected string OrderColumn = "OrderIndex";
+        protected List<clsDataManager> DCObj = new List<clsDataManager>();
+        protected DbConnect DbConnectObj = new DbConnect();
 
         MDIMain MDIMainObj = new MDIMain();
         ModMain ModMainObj = new ModMain();
@@ -94,35 +101,23 @@ namespace VidyalayaWin
                 EventMng.DataControls.LastControlName = "OrderIndexTextBox";
                 EventMng.DataControls.FirstControlName = "CodeNoTextBox";
                 EventMng.DataControls.SearchGridName = "FindGridView";
-                EventMng.DataControls.TableRowIDField = "Id";
+                EventMng.DataControls.TableRowIDField = IdColumn;
                 EventMng.DataControls.MainTable = mvarMainTable;
 
-                oDCObj = new clsDataManager();
-                oDCObj.Add(IdTextBox, "Id", "", false, "", true, "", "");
-                DCObj.Add(oDCObj);
-
-                sErrorText = "Please Entert the Number !!!";
-                oDCObj = new clsDataManager();
-                oDCObj.Add(CodeNoTextBox, "CodeNo", "", true, sErrorText, true, "", "");
-                DCObj.Add(oDCObj);
-
-                sErrorText = "Please Enter the Code !!!";
-                oDCObj = new clsDataManager();
-                oDCObj.Add(CodeTextBox, "Code", "", false, sErrorText, true, "", "");
-                DCObj.Add(oDCObj);
-
                 // The standard group has no description: its group number stands in that place.
-                sErrorText = "Please Enter the Description !!!";
-                oDCObj = new clsDataManager();
-                oDCObj.Add(DescTextBox, DescField(), "", true, sErrorText, true, "", "");
-                DCObj.Add(oDCObj);
-
-                oDCObj = new clsDataManager();
-                oDCObj.Add(OrderIndexTextBox, "OrderIndex", "", false, "", true, "", "");
-                DCObj.Add(oDCObj);
-
-                if (mvarMasterName == enuMasterName.enuStandardGroup)
+                if (mvarMainTable.Equals("StandardGroup", StringComparison.OrdinalIgnoreCase))
+                {
+                    DescColumn = "stdgrpNo";
                     DescLabel.Text = "Group No :";
+                }
+                oDCObj = new clsDataManager();
+                oDCObj.Add(IdTextBox, IdColumn, "", false, "", true, "", "");
+                DCObj.Add(oDCObj);
+                AddField(CodeNoTextBox, CodeNoLabel, NoColumn, true, "Please Entert the Number !!!");
+                AddField(CodeTextBox, CodeLabel, CodeColumn, false, "Please Enter the Code !!!");
+                AddField(DescTextBox, DescLabel, DescColumn, true, "Please Enter the Description !!!");
+                AddField(OrderIndexTextBox, OrderIndexLabel, OrderColumn, false, "");
+                AddFields();
 
                 EventMng.MainFrameName = "MainPanel";
                 EventMng.FindFrameName = "FindPanel";
@@ -144,9 +139,20 @@ namespace VidyalayaWin
             }
         }
 
-        string DescField()
+        // The masters built on this one (birth place, pick-up point ...) add the fields of their own
+        // table here.
+        protected virtual void AddFields()
         {
-            return mvarMasterName == enuMasterName.enuStandardGroup ? "stdgrpNo" : "cDesc";
+        }
+
+        protected void AddField(Control Field, Label Caption, string Column, bool Mandatory = false, string ErrorText = "")
+        {
+            Field.Visible = Caption.Visible = Column != "";
+            if (Column == "")
+                return;
+            clsDataManager oDCObj = new clsDataManager();
+            oDCObj.Add(Field, Column, "", Mandatory, ErrorText, true, "", "");
+            DCObj.Add(oDCObj);
         }
 
         // Rows of the table where Field = Value in this language (or department), other than the
@@ -154,11 +160,13 @@ namespace VidyalayaWin
         bool Exists(string Field, string Value)
         {
             DataSet ds = new DataSet();
-            SSQL = "Select Id From " + mvarMainTable + " Where " + Field + " = @Value";
+            if (Field == "")
+                return false;
+            SSQL = "Select " + IdColumn + " From " + mvarMainTable + " Where " + Field + " = @Value";
             if (ScopeField != "")
                 SSQL += " And " + ScopeField + " = @Scope";
             if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
-                SSQL += " And Id <> @Id";
+                SSQL += " And " + IdColumn + " <> @Id";
             using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
             using (SqlDataAdapter Da = new SqlDataAdapter(SSQL, Con))
             {
@@ -202,9 +210,11 @@ namespace VidyalayaWin
             try
             {
                 string sWhere = ScopeField == "" ? "" : ScopeField + "=" + CommonObj.checknullint(ScopeValue);
-                IdTextBox.Text = DbConnectObj.GetMaxId("Id", mvarMainTable, "").ToString();
-                CodeNoTextBox.Text = DbConnectObj.GetMaxId("CodeNo", mvarMainTable, sWhere).ToString();
-                OrderIndexTextBox.Text = DbConnectObj.GetMaxId("OrderIndex", mvarMainTable, sWhere).ToString();
+                IdTextBox.Text = DbConnectObj.GetMaxId(IdColumn, mvarMainTable, "").ToString();
+                if (NoColumn != "")
+                    CodeNoTextBox.Text = DbConnectObj.GetMaxId(NoColumn, mvarMainTable, sWhere).ToString();
+                if (OrderColumn != "")
+                    OrderIndexTextBox.Text = DbConnectObj.GetMaxId(OrderColumn, mvarMainTable, sWhere).ToString();
                 IdTextBox.Enabled = false;
                 CodeNoTextBox.Focus();
             }
@@ -223,22 +233,22 @@ namespace VidyalayaWin
         {
             try
             {
-                if (CommonObj.checknullstring(CodeTextBox.Text) == "")
+                if (CodeColumn != "" && CommonObj.checknullstring(CodeTextBox.Text) == "")
                 {
                     Refuse("Please Enter the Code as per Code No !!!", CodeTextBox);
                     return;
                 }
-                if (Exists("CodeNo", CodeNoTextBox.Text))
+                if (Exists(NoColumn, CodeNoTextBox.Text))
                 {
                     Refuse("Codeno Already Exist !!!", CodeNoTextBox);
                     return;
                 }
-                if (Exists("Code", CodeTextBox.Text))
+                if (Exists(CodeColumn, CodeTextBox.Text))
                 {
                     Refuse("Code Already exits !!!", CodeTextBox);
                     return;
                 }
-                if (Exists(DescField(), DescTextBox.Text))
+                if (Exists(DescColumn, DescTextBox.Text))
                 {
                     Refuse("Description Already Exist !!!", DescTextBox);
                     return;
@@ -261,7 +271,7 @@ namespace VidyalayaWin
 
         public void EventMng_GetAllMaxValue()
         {
-            IdTextBox.Text = DbConnectObj.GetMaxId("Id", mvarMainTable, "").ToString();
+            IdTextBox.Text = DbConnectObj.GetMaxId(IdColumn, mvarMainTable, "").ToString();
         }
 
         public void EventMng_Save()
@@ -305,7 +315,7 @@ namespace VidyalayaWin
             {
                 if (FindGridView.Rows.Count > 0 && FindGridView.SelectedCells.Count > 0)
                 {
-                    long lID = CommonObj.checknullint(FindGridView.Rows[FindGridView.SelectedCells[0].RowIndex].Cells["Id"].Value);
+                    long lID = CommonObj.checknullint(FindGridView.Rows[FindGridView.SelectedCells[0].RowIndex].Cells[IdColumn].Value);
                     if (lID == 0)
                         return;
                     EventMng.DataControls.SearchRowIDValue = lID.ToString();
@@ -328,19 +338,20 @@ namespace VidyalayaWin
         {
             FindGridView.AutoGenerateColumns = false;
             FindGridView.Columns.Clear();
-            string[,] Cols = { { "Id", "Id" }, { "CodeNo", "CodeNo" }, { "Code", "Code" }, { DescField(), DescLabel.Text.TrimEnd(' ', ':') } };
-            for (int i = 0; i < Cols.GetLength(0); i++)
+            foreach (string Column in new[] { IdColumn, NoColumn, CodeColumn, DescColumn })
             {
+                if (Column == "")
+                    continue;
                 DataGridViewColumn oDataGridViewColumn = new DataGridViewTextBoxColumn();
-                oDataGridViewColumn.Name = Cols[i, 0]; oDataGridViewColumn.DataPropertyName = Cols[i, 0];
-                oDataGridViewColumn.HeaderText = Cols[i, 1];
+                oDataGridViewColumn.Name = Column; oDataGridViewColumn.DataPropertyName = Column;
+                oDataGridViewColumn.HeaderText = Column;
                 FindGridView.Columns.Add(oDataGridViewColumn);
             }
             CommonObj.ArrangeDatagrid(FindGridView);
             FindGridView.AllowUserToAddRows = false;
             FindGridView.AllowUserToDeleteRows = false;
             FindGridView.ReadOnly = true;
-            FindGridView.Columns["Id"].Visible = false;
+            FindGridView.Columns[IdColumn].Visible = false;
         }
 
         private void SearchButton_Click(object sender, EventArgs e)
@@ -351,11 +362,11 @@ namespace VidyalayaWin
                 SSQL = "Select * From " + mvarMainTable + " Where 1=1";
                 if (ScopeField != "")
                     SSQL += " And " + ScopeField + " = @Scope";
-                if (SearchCodeTextBox.Text.Trim() != "")
-                    SSQL += " And Code Like @Code";
+                if (CodeColumn != "" && SearchCodeTextBox.Text.Trim() != "")
+                    SSQL += " And " + CodeColumn + " Like @Code";
                 if (SearchDescTextBox.Text.Trim() != "")
-                    SSQL += " And " + DescField() + " Like @Desc";
-                SSQL += " Order By OrderIndex, CodeNo";
+                    SSQL += " And " + DescColumn + " Like @Desc";
+                SSQL += " Order By " + (OrderColumn != "" ? OrderColumn : DescColumn);
                 using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
                 using (SqlDataAdapter Da = new SqlDataAdapter(SSQL, Con))
                 {

@@ -37,6 +37,18 @@ namespace VidyalayaWin.Tests
                 main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
         }
 
+        internal static void Pick(Form form, string name, string text)
+        {
+            ComboBox combo = Field<ComboBox>(form, name);
+            combo.SelectedIndex = combo.FindStringExact(text);
+            Assert.True(combo.SelectedIndex > 0, name + ": " + text);
+        }
+
+        internal static void Run(string sql)
+        {
+            new DbConnect().GetDataSet(sql);
+        }
+
         internal static DataTable Rows(string sql)
         {
             return new DbConnect().GetDataSet(sql).Tables[0];
@@ -63,6 +75,109 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void StandardAndDivisionMasters_MS3_SaveStandardsThenADivisionWithItsClassTeacher()
+        {
+            Session.Login();
+            StandardMaster std = Session.Open(new StandardMaster { Text = "Standard" });
+            try
+            {
+                AddAndSave(std, () => { Set(std, "CodeTextBox", "S" + Tick); Set(std, "DescTextBox", "Std " + Tick); });
+                AddAndSave(std, () => { Set(std, "CodeTextBox", "T" + Tick); Set(std, "DescTextBox", "Std2 " + Tick); });
+                // A standard's name twice in the department is refused.
+                AddAndSave(std, () => { Set(std, "CodeTextBox", "U" + Tick); Set(std, "DescTextBox", "Std " + Tick); });
+            }
+            finally
+            {
+                std.Close();
+            }
+            DataTable stds = Rows("Select stdId, stdCode, deptId, orgId From Standard Where stdName Like 'Std% " + Tick + "' Order By stdNo");
+            Assert.Equal(new[] { "S" + Tick, "T" + Tick }, stds.Rows.Cast<DataRow>().Select(r => r["stdCode"].ToString()));
+            Assert.Equal("1", stds.Rows[0]["deptId"].ToString());
+
+            int emp = 900000 + int.Parse(Tick) % 99999;
+            Run("Insert Into emp (Id, surname, name, father, active, orgId, deptId) Values (" + emp + ", 'Joshi', 'Meena" + Tick + "', 'R', 1, 1, 1)");
+            DivisionMaster div = Session.Open(new DivisionMaster { Text = "Division" });
+            try
+            {
+                AddAndSave(div, () =>
+                {
+                    Pick(div, "stdcomboBox", "Std " + Tick);
+                    Set(div, "DivisionTextBox", "A");
+                    Set(div, "ClassNameTextBox", "5A" + Tick);
+                    Pick(div, "ClassTeachercomboBox", "Joshi Meena" + Tick + " R");
+                    Set(div, "LecMtoFTextBox", "8");
+                    Set(div, "LecSatTextBox", "5");
+                });
+            }
+            finally
+            {
+                div.Close();
+            }
+            DataTable divs = Rows("Select stdId, empId, divCode, deptId From Division Where divCode = '5A" + Tick + "'");
+            Assert.Equal(stds.Rows[0]["stdId"].ToString(), divs.Rows[0]["stdId"].ToString());
+            Assert.Equal(emp.ToString(), divs.Rows[0]["empId"].ToString());
+        }
+
+        [Fact]
+        public void CityBirthPlaceAndPreviousSchoolMasters_MS6_SaveTheirOwnFields()
+        {
+            Session.Login();
+            BirthPlaceMaster birth = Session.Open(new BirthPlaceMaster { Text = "Birth Place" });
+            try
+            {
+                AddAndSave(birth, () => { Set(birth, "CodeTextBox", "B" + Tick); Set(birth, "DescTextBox", "Vadnagar " + Tick); Set(birth, "BirthDistTextBox", "Mehsana"); Set(birth, "BirthTalukaTextBox", "Kheralu"); });
+                AddAndSave(birth, () => { Set(birth, "CodeTextBox", "B" + Tick); Set(birth, "DescTextBox", "Unjha " + Tick); });
+            }
+            finally
+            {
+                birth.Close();
+            }
+            DataTable rows = Rows("Select cDesc, BirthDist, birthTaluka From mstBirthplace Where Code = 'B" + Tick + "'");
+            Assert.Equal("Vadnagar " + Tick + "|Mehsana|Kheralu", string.Join("|", rows.Rows.Cast<DataRow>().Single().ItemArray));
+
+            Run("Insert Into mstSchoolType (Id, Code, cDesc, LngId) Values (" + (700000 + int.Parse(Tick) % 99999) + ", 'G', 'Grant " + Tick + "', 1)");
+            PreviousSchoolMaster school = Session.Open(new PreviousSchoolMaster { Text = "Previous School" });
+            try
+            {
+                AddAndSave(school, () => { Set(school, "CodeTextBox", "P" + Tick); Set(school, "DescTextBox", "Nutan " + Tick); Pick(school, "SchoolTypeComboBox", "Grant " + Tick); });
+            }
+            finally
+            {
+                school.Close();
+            }
+            Assert.Equal((700000 + int.Parse(Tick) % 99999).ToString(), Rows("Select SchooltYPEId From mstSchool Where Code = 'P" + Tick + "'").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void PickUpPointAndBusMasters_MS7_SaveTheStopsFareAndTheBus()
+        {
+            Session.Login();
+            PickUpPointMaster stop = Session.Open(new PickUpPointMaster { Text = "Pick-up point" });
+            try
+            {
+                AddAndSave(stop, () => { Set(stop, "CodeTextBox", "K" + Tick); Set(stop, "DescTextBox", "Kalol " + Tick); Set(stop, "PickUpPointFeeTextBox", "1250.50"); });
+                AddAndSave(stop, () => { Set(stop, "CodeTextBox", "M" + Tick); Set(stop, "DescTextBox", "Mansa " + Tick); });
+            }
+            finally
+            {
+                stop.Close();
+            }
+            DataTable fees = Rows("Select pickupPointFee From mstPickUpPoint Where cDesc Like '% " + Tick + "' Order By CodeNo");
+            Assert.Equal(new[] { 1250.50m, 0m }, fees.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+
+            BusMaster bus = Session.Open(new BusMaster { Text = "Bus" });
+            try
+            {
+                AddAndSave(bus, () => { Set(bus, "CodeTextBox", "GJ" + Tick); Set(bus, "DescTextBox", "Bus " + Tick); });
+            }
+            finally
+            {
+                bus.Close();
+            }
+            Assert.Equal("Bus " + Tick, Rows("Select cDesc From mstBus Where Code = 'GJ" + Tick + "'").Rows[0][0].ToString());
         }
     }
 }

@@ -1,0 +1,167 @@
+namespace VidyalayaWin
+{
+    partial class CoscholasticEvaluation_Codewise
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.MainPanel = new System.Windows.Forms.Panel();
+            this.lblStandard = new System.Windows.Forms.Label();
+            this.CmbStandard = new System.Windows.Forms.ComboBox();
+            this.lblDivision = new System.Windows.Forms.Label();
+            this.CmbDivision = new System.Windows.Forms.ComboBox();
+            this.lblResult = new System.Windows.Forms.Label();
+            this.CmbResult = new System.Windows.Forms.ComboBox();
+            this.lblActivity = new System.Windows.Forms.Label();
+            this.CmbActivity = new System.Windows.Forms.ComboBox();
+            this.BtnView = new System.Windows.Forms.Button();
+            this.DetailGridView = new System.Windows.Forms.DataGridView();
+            this.MainPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // MainPanel
+            // 
+            this.MainPanel.BackColor = System.Drawing.Color.White;
+            this.MainPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.MainPanel.Controls.Add(this.lblStandard);
+            this.MainPanel.Controls.Add(this.CmbStandard);
+            this.MainPanel.Controls.Add(this.lblDivision);
+            this.MainPanel.Controls.Add(this.CmbDivision);
+            this.MainPanel.Controls.Add(this.lblResult);
+            this.MainPanel.Controls.Add(this.CmbResult);
+            this.MainPanel.Controls.Add(this.lblActivity);
+            this.MainPanel.Controls.Add(this.CmbActivity);
+            this.MainPanel.Controls.Add(this.BtnView);
+            this.MainPanel.Controls.Add(this.DetailGridView);
+            this.MainPanel.Location = new System.Drawing.Point(2, 2);
+            this.MainPanel.Name = "MainPanel";
+            this.MainPanel.Size = new System.Drawing.Size(740, 415);
+            this.MainPanel.TabIndex = 0;
+            // 
+            // lblStandard
+            // 
+            this.lblStandard.Location = new System.Drawing.Point(15, 18);
+            this.lblStandard.Name = "lblStandard";
+            this.lblStandard.Size = new System.Drawing.Size(100, 18);
+            this.lblStandard.TabIndex = 1;
+            this.lblStandard.Text = "Standard";
+            // 
+            // CmbStandard
+            // 
+            this.CmbStandard.Location = new System.Drawing.Point(120, 15);
+            this.CmbStandard.Name = "CmbStandard";
+            this.CmbStandard.Size = new System.Drawing.Size(250, 21);
+            this.CmbStandard.TabIndex = 2;
+            this.CmbStandard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // lblDivision
+            // 
+            this.lblDivision.Location = new System.Drawing.Point(15, 48);
+            this.lblDivision.Name = "lblDivision";
+            this.lblDivision.Size = new System.Drawing.Size(100, 18);
+            this.lblDivision.TabIndex = 3;
+            this.lblDivision.Text = "Division";
+            // 
+            // CmbDivision
+            // 
+            this.CmbDivision.Location = new System.Drawing.Point(120, 45);
+            this.CmbDivision.Name = "CmbDivision";
+            this.CmbDivision.Size = new System.Drawing.Size(250, 21);
+            this.CmbDivision.TabIndex = 4;
+            this.CmbDivision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // lblResult
+            // 
+            this.lblResult.Location = new System.Drawing.Point(15, 78);
+            this.lblResult.Name = "lblResult";
+            this.lblResult.Size = new System.Drawing.Size(100, 18);
+            this.lblResult.TabIndex = 5;
+            this.lblResult.Text = "Result";
+            // 
+            // CmbResult
+            // 
+            this.CmbResult.Location = new System.Drawing.Point(120, 75);
+            this.CmbResult.Name = "CmbResult";
+            this.CmbResult.Size = new System.Drawing.Size(250, 21);
+            this.CmbResult.TabIndex = 6;
+            this.CmbResult.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // lblActivity
+            // 
+            this.lblActivity.Location = new System.Drawing.Point(15, 108);
+            this.lblActivity.Name = "lblActivity";
+            this.lblActivity.Size = new System.Drawing.Size(100, 18);
+            this.lblActivity.TabIndex = 7;
+            this.lblActivity.Text = "Activity";
+            // 
+            // CmbActivity
+            // 
+            this.CmbActivity.Location = new System.Drawing.Point(120, 105);
+            this.CmbActivity.Name = "CmbActivity";
+            this.CmbActivity.Size = new System.Drawing.Size(250, 21);
+            this.CmbActivity.TabIndex = 8;
+            this.CmbActivity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // BtnView
+            // 
+            this.BtnView.Location = new System.Drawing.Point(390, 15);
+            this.BtnView.Name = "BtnView";
+            this.BtnView.Size = new System.Drawing.Size(100, 27);
+            this.BtnView.TabIndex = 9;
+            this.BtnView.Text = "View";
+            this.BtnView.Click += new System.EventHandler(this.BtnView_Click);
+            this.BtnView.UseVisualStyleBackColor = true;
+            // 
+            // DetailGridView
+            // 
+            this.DetailGridView.Location = new System.Drawing.Point(15, 140);
+            this.DetailGridView.Name = "DetailGridView";
+            this.DetailGridView.Size = new System.Drawing.Size(700, 260);
+            this.DetailGridView.TabIndex = 10;
+            this.DetailGridView.AllowUserToAddRows = false;
+            this.DetailGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DetailGridView.ReadOnly = false;
+            // 
+            // CoscholasticEvaluation_Codewise
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 460);
+            this.Controls.Add(this.MainPanel);
+            this.Name = "CoscholasticEvaluation_Codewise";
+            this.Text = "Co-Scholastic Evaluation Codewise";
+            this.Load += new System.EventHandler(this.CoscholasticEvaluation_Codewise_Load);
+            this.Activated += new System.EventHandler(this.CoscholasticEvaluation_Codewise_Activated);
+            this.MainPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel MainPanel;
+        private System.Windows.Forms.Label lblStandard;
+        private System.Windows.Forms.ComboBox CmbStandard;
+        private System.Windows.Forms.Label lblDivision;
+        private System.Windows.Forms.ComboBox CmbDivision;
+        private System.Windows.Forms.Label lblResult;
+        private System.Windows.Forms.ComboBox CmbResult;
+        private System.Windows.Forms.Label lblActivity;
+        private System.Windows.Forms.ComboBox CmbActivity;
+        private System.Windows.Forms.Button BtnView;
+        private System.Windows.Forms.DataGridView DetailGridView;
+    }
+}

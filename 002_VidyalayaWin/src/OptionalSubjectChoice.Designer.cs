@@ -1,0 +1,123 @@
+namespace VidyalayaWin
+{
+    partial class OptionalSubjectChoice
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.MainPanel = new System.Windows.Forms.Panel();
+            this.lblStandard = new System.Windows.Forms.Label();
+            this.CmbStandard = new System.Windows.Forms.ComboBox();
+            this.lblStudent = new System.Windows.Forms.Label();
+            this.CmbStudent = new System.Windows.Forms.ComboBox();
+            this.BtnView = new System.Windows.Forms.Button();
+            this.DetailGridView = new System.Windows.Forms.DataGridView();
+            this.MainPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // MainPanel
+            // 
+            this.MainPanel.BackColor = System.Drawing.Color.White;
+            this.MainPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.MainPanel.Controls.Add(this.lblStandard);
+            this.MainPanel.Controls.Add(this.CmbStandard);
+            this.MainPanel.Controls.Add(this.lblStudent);
+            this.MainPanel.Controls.Add(this.CmbStudent);
+            this.MainPanel.Controls.Add(this.BtnView);
+            this.MainPanel.Controls.Add(this.DetailGridView);
+            this.MainPanel.Location = new System.Drawing.Point(2, 2);
+            this.MainPanel.Name = "MainPanel";
+            this.MainPanel.Size = new System.Drawing.Size(740, 415);
+            this.MainPanel.TabIndex = 0;
+            // 
+            // lblStandard
+            // 
+            this.lblStandard.Location = new System.Drawing.Point(15, 18);
+            this.lblStandard.Name = "lblStandard";
+            this.lblStandard.Size = new System.Drawing.Size(100, 18);
+            this.lblStandard.TabIndex = 1;
+            this.lblStandard.Text = "Standard";
+            // 
+            // CmbStandard
+            // 
+            this.CmbStandard.Location = new System.Drawing.Point(120, 15);
+            this.CmbStandard.Name = "CmbStandard";
+            this.CmbStandard.Size = new System.Drawing.Size(250, 21);
+            this.CmbStandard.TabIndex = 2;
+            this.CmbStandard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // lblStudent
+            // 
+            this.lblStudent.Location = new System.Drawing.Point(15, 48);
+            this.lblStudent.Name = "lblStudent";
+            this.lblStudent.Size = new System.Drawing.Size(100, 18);
+            this.lblStudent.TabIndex = 3;
+            this.lblStudent.Text = "Student";
+            // 
+            // CmbStudent
+            // 
+            this.CmbStudent.Location = new System.Drawing.Point(120, 45);
+            this.CmbStudent.Name = "CmbStudent";
+            this.CmbStudent.Size = new System.Drawing.Size(250, 21);
+            this.CmbStudent.TabIndex = 4;
+            this.CmbStudent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // BtnView
+            // 
+            this.BtnView.Location = new System.Drawing.Point(390, 15);
+            this.BtnView.Name = "BtnView";
+            this.BtnView.Size = new System.Drawing.Size(100, 27);
+            this.BtnView.TabIndex = 5;
+            this.BtnView.Text = "View";
+            this.BtnView.Click += new System.EventHandler(this.BtnView_Click);
+            this.BtnView.UseVisualStyleBackColor = true;
+            // 
+            // DetailGridView
+            // 
+            this.DetailGridView.Location = new System.Drawing.Point(15, 80);
+            this.DetailGridView.Name = "DetailGridView";
+            this.DetailGridView.Size = new System.Drawing.Size(700, 320);
+            this.DetailGridView.TabIndex = 6;
+            this.DetailGridView.AllowUserToAddRows = false;
+            this.DetailGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DetailGridView.ReadOnly = false;
+            // 
+            // OptionalSubjectChoice
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 460);
+            this.Controls.Add(this.MainPanel);
+            this.Name = "OptionalSubjectChoice";
+            this.Text = "Optional Subject Choice";
+            this.Load += new System.EventHandler(this.OptionalSubjectChoice_Load);
+            this.Activated += new System.EventHandler(this.OptionalSubjectChoice_Activated);
+            this.MainPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel MainPanel;
+        private System.Windows.Forms.Label lblStandard;
+        private System.Windows.Forms.ComboBox CmbStandard;
+        private System.Windows.Forms.Label lblStudent;
+        private System.Windows.Forms.ComboBox CmbStudent;
+        private System.Windows.Forms.Button BtnView;
+        private System.Windows.Forms.DataGridView DetailGridView;
+    }
+}

@@ -253,7 +253,7 @@ namespace VidyalayaWin
 
         protected System.Windows.Forms.Panel MainPanel;
         private System.Windows.Forms.TextBox IdTextBox;
-        private System.Windows.Forms.Label CodeNoLabel;
+        protected System.Windows.Forms.Label CodeNoLabel;
         private System.Windows.Forms.TextBox CodeNoTextBox;
         private System.Windows.Forms.Label CodeLabel;
         private System.Windows.Forms.TextBox CodeTextBox;

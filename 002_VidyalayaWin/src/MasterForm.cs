@@ -39,6 +39,7 @@ namespace VidyalayaWin
         protected string CodeColumn = "Code";
         protected string DescColumn = "cDesc";
         protected string OrderColumn = "OrderIndex";
+        protected bool UniqueDesc = true;
         protected List<clsDataManager> DCObj = new List<clsDataManager>();
         protected DbConnect DbConnectObj = new DbConnect();
 
@@ -147,7 +148,9 @@ namespace VidyalayaWin
 
         protected void AddField(Control Field, Label Caption, string Column, bool Mandatory = false, string ErrorText = "")
         {
-            Field.Visible = Caption.Visible = Column != "";
+            Field.Visible = Column != "";
+            if (Caption != null)
+                Caption.Visible = Field.Visible;
             if (Column == "")
                 return;
             clsDataManager oDCObj = new clsDataManager();
@@ -248,7 +251,7 @@ namespace VidyalayaWin
                     Refuse("Code Already exits !!!", CodeTextBox);
                     return;
                 }
-                if (Exists(DescColumn, DescTextBox.Text))
+                if (UniqueDesc && Exists(DescColumn, DescTextBox.Text))
                 {
                     Refuse("Description Already Exist !!!", DescTextBox);
                     return;

@@ -1,0 +1,116 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.MastersTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Library (LB1-LB4): the book lists, the accession register, issue/return and the reports.
+    public class LibraryTests
+    {
+        // What a report screen shows: the rows of the last report viewer opened.
+        internal static DataTable ReportRows()
+        {
+            Form viewer = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+            DataTable rows = (DataTable)FindGrid(viewer).DataSource;
+            viewer.Close();
+            return rows;
+        }
+
+        static DataGridView FindGrid(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                DataGridView grid = c as DataGridView ?? FindGrid(c);
+                if (grid != null)
+                    return grid;
+            }
+            return null;
+        }
+
+        static void AddAuthors(string a, string b)
+        {
+            MasterForm form = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuBookAuthor, mvarMainTable = "mstBookAuthor", Text = "Author" });
+            try
+            {
+                AddAndSave(form, () => { Set(form, "CodeTextBox", a); Set(form, "DescTextBox", a); });
+                AddAndSave(form, () => { Set(form, "CodeTextBox", b); Set(form, "DescTextBox", b); });
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static void AddBook(BookMaster form, string no, string name, string author, string price)
+        {
+            AddAndSave(form, () =>
+            {
+                Set(form, "CodeNoTextBox", no);
+                Set(form, "DescTextBox", name);
+                Pick(form, "AuthorComboBox", author);
+                Set(form, "PriceTextBox", price);
+                Field<CheckBox>(form, "IssuableCheckBox").Checked = true;
+            });
+        }
+
+        [Fact]
+        public void AuthorAndBookMasters_LB1_LB2_RegisterBooksByAccessionNumber()
+        {
+            Session.Login();
+            AddAuthors("Meghani " + Tick, "Munshi " + Tick);
+            int no = 500000 + int.Parse(Tick) % 99999;
+            BookMaster books = Session.Open(new BookMaster { Text = "Book" });
+            try
+            {
+                AddBook(books, no.ToString(), "Saurashtra ni Rasdhar", "Meghani " + Tick, "120");
+                AddBook(books, (no + 1).ToString(), "Saurashtra ni Rasdhar", "Meghani " + Tick, "120");
+                // An accession number already in the register is refused.
+                AddBook(books, no.ToString(), "Prithvi Vallabh", "Munshi " + Tick, "90");
+            }
+            finally
+            {
+                books.Close();
+            }
+            DataTable rows = Rows("Select b.bookCode, b.BookName, a.cDesc, b.deptId, b.issuable From libBookMaster b, mstBookAuthor a Where a.Id = b.AuthorId And b.bookCode In (" + no + "," + (no + 1) + ") Order By b.bookCode");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Saurashtra ni Rasdhar|Meghani " + Tick + "|1|1", r[1] + "|" + r[2] + "|" + r[3] + "|" + Convert.ToInt32(r[4])));
+        }
+
+        [Fact]
+        public void LibraryReport_LB4_AuthorWiseListHoldsTheAuthorsBooks()
+        {
+            Session.Login();
+            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 1001, 'Author wise book list', 1001, 1, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 1001)");
+            AddAuthors("Pannalal " + Tick, "Dhumketu " + Tick);
+            int no = 600000 + int.Parse(Tick) % 99999;
+            BookMaster books = Session.Open(new BookMaster { Text = "Book" });
+            try
+            {
+                AddBook(books, no.ToString(), "Manvini Bhavai", "Pannalal " + Tick, "150");
+                AddBook(books, (no + 1).ToString(), "Malela Jiv", "Pannalal " + Tick, "110");
+                AddBook(books, (no + 2).ToString(), "Tankha", "Dhumketu " + Tick, "80");
+            }
+            finally
+            {
+                books.Close();
+            }
+            LibraryReport report = Session.Open(new LibraryReport());
+            try
+            {
+                Pick(report, "cmbSelectReport", "Author wise book list");
+                Pick(report, "cmbAuthor", "Pannalal " + Tick);
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            DataTable rows = ReportRows();
+            Assert.Equal(new[] { "Malela Jiv", "Manvini Bhavai" }, rows.Rows.Cast<DataRow>().Select(r => r["BookName"].ToString()).OrderBy(n => n));
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Brimeria.VidyalayaWinFramework;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // Employee (HR1-HR5, HR8-HR10): each screen opened as MDIMain's handler opens it, rows put in
+    // through the toolbar or the screen's own buttons, and what the tables then hold.
+    public class EmployeeTests
+    {
+        internal static readonly string Tick = (DateTime.Now.Ticks % 100000).ToString();
+
+        internal static T Field<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).First();
+        }
+
+        internal static void Set(Form form, string name, string text)
+        {
+            Field<Control>(form, name).Text = text;
+        }
+
+        internal static void Click(Form form, string button, params string[] answers)
+        {
+            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+                Field<Button>(form, button).PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) { foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; } }
+        static void Dump(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                Console.WriteLine("DIALOG: " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) + " " + string.Join(" | ", All(f).Select(c => c.GetType().Name + ":" + c.Text)));
+        }
+
+        internal static DataTable Rows(string sql)
+        {
+            return new DbConnect().GetDataSet(sql).Tables[0];
+        }
+
+        internal static void Sql(string sql)
+        {
+            new DbConnect().GetDataSet(sql);
+        }
+
+        // A toolbar button as MDIMain's toolStrip1_ItemClicked passes it on, message boxes answered.
+        internal static void Toolbar(Form form, MDIMain.enuToolbarButtons button, MDIMain.enuFormMode mode, params string[] answers)
+        {
+            MDIMain.ChildForm = form;
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            MDIMain.mvarActiveFormMode = mode;
+            Application.Idle -= Dump; Application.Idle += Dump;
+            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+                new MDIMain().FormEvent(button);
+        }
+
+        internal static void AddAndSave(Form form, Action fill)
+        {
+            Toolbar(form, MDIMain.enuToolbarButtons.btnAdd, MDIMain.enuFormMode.fmBlankForm);
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+            fill();
+            Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmAddMode);
+        }
+
+        // One row in each code list the employee's required lists read, if the list is empty.
+        internal static void Masters()
+        {
+            foreach (string table in new[] { "mstSex", "mstEmployeeType", "mstReligion", "mstCatagory", "mstDesignation", "mstEmployeeDepartment", "mstQualification", "mstCaste", "mstBank" })
+                Sql("insert into " + table + " (Id,cDesc,LngId,OrderIndex) select 1,'" + table.Substring(3) + " 1',1,1 from (select 1 as x) t where not exists (select 1 from " + table + ")");
+            Sql("insert into mstBloodGroup (Id,cDesc) select 1,'A+' from (select 1 as x) t where not exists (select 1 from mstBloodGroup)");
+            foreach (string table in new[] { "mstDistrictCode", "mstCategoryCode", "mstTypeOfPostCode", "mstDesignationCode", "mstGradeCode", "mstCLACategoryCode", "mstBudgetHeadCode", "mstBankCode", "mstPFCategoryCode", "mstDACategoryCode", "mstClassCode", "mstProfessionalTaxCode", "mstGPFSchedualCode", "mstHRACategoryCode" })
+                Sql("insert into " + table + " (Id,Code,cDesc,CodeNo) select 1,'C1','" + table.Substring(3) + "',1 from (select 1 as x) t where not exists (select 1 from " + table + ")");
+        }
+
+        internal static int Order = int.Parse(Tick) % 30000;
+
+        // An employee in the paybill of the department, as the employee screen saves it.
+        internal static long Employee(string surname, double basic)
+        {
+            Masters();
+            EmployeeMaster form = Session.Open(new EmployeeMaster());
+            try
+            {
+                AddAndSave(form, () => Fill(form, surname, basic));
+            }
+            finally
+            {
+                form.Close();
+            }
+            return Convert.ToInt64(Rows("select Id from Emp where Surname='" + surname + "'").Rows[0][0]);
+        }
+
+        // What a user types for a new employee.
+        internal static void Fill(Form form, string surname, double basic)
+        {
+            Set(form, "SurnametextBox", surname); Set(form, "NametextBox", "Ravi"); Set(form, "FathertextBox", "Kumar");
+            Set(form, "ShortNametextBox", "RK"); Set(form, "PaybilltextBox", (++Order).ToString()); Set(form, "basictextBox", basic.ToString());
+            foreach (string date in new[] { "Birthdatetxt", "AppintmentdateTextBox", "interviewdatetxt", "Schooljoindatetxt" })
+                Set(form, date, "01/06/2010");
+            Field<CheckBox>(form, "PaybillcheckBox").Checked = true;
+        }
+
+        [Fact]
+        public void EmployeeMaster_HR1_SavesEmployeesWithNextCodeAndRefusesAMissingName()
+        {
+            Session.Login();
+            long first = Employee("Shah" + Tick, 25000);
+            long second = Employee("Patel" + Tick, 30000);
+            DataTable rows = Rows("select Id,iCodeNo,Surname,Name,Father,ACTIVE,bPaybill,iBasic from Emp where Id in (" + first + "," + second + ") order by Id");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal(Convert.ToInt32(rows.Rows[0]["iCodeNo"]) + 1, Convert.ToInt32(rows.Rows[1]["iCodeNo"]));
+            // A new employee starts active.
+            Assert.Equal("1", Convert.ToInt32(rows.Rows[0]["ACTIVE"]).ToString());
+            Assert.Equal(30000, Convert.ToDouble(rows.Rows[1]["iBasic"]));
+
+            // The surname is required: the save is refused and nothing is written.
+            EmployeeMaster form = Session.Open(new EmployeeMaster());
+            try
+            {
+                AddAndSave(form, () => { Fill(form, "", 1000); Set(form, "FathertextBox", "Nobody" + Tick); });
+                Assert.Equal(0, Rows("select Id from Emp where Father='Nobody" + Tick + "'").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

@@ -59,7 +59,15 @@ CREATE TABLE `adApplication` (
   `selected` varchar(255) DEFAULT NULL,
   `skillMeritMark` decimal(18,2) DEFAULT NULL,
   `sscMeritMark` decimal(18,2) DEFAULT NULL,
-  `TETMeritMark` decimal(18,2) DEFAULT NULL
+  `TETMeritMark` decimal(18,2) DEFAULT NULL,
+  `AppName` varchar(255) DEFAULT NULL,
+  `Address` varchar(500) DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
+  `BirthDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `adCommittee` (
   `adcomid` int NOT NULL,
@@ -73,6 +81,20 @@ CREATE TABLE `adCommittee` (
   `Name` varchar(100) DEFAULT NULL,
   `OrgId` int DEFAULT NULL,
   PRIMARY KEY (`adcomid`)
+);
+CREATE TABLE `AddressBook` (
+  `AddressBookId` int DEFAULT NULL,
+  `Name` varchar(255) DEFAULT NULL,
+  `Address` varchar(500) DEFAULT NULL,
+  `City` varchar(100) DEFAULT NULL,
+  `MobileNo` varchar(50) DEFAULT NULL,
+  `Email` varchar(100) DEFAULT NULL,
+  `iBirthdate` int DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `AdEntry` (
   `adDate` int DEFAULT NULL,
@@ -1596,7 +1618,14 @@ CREATE TABLE `LeaveMaster` (
   `deptId` int DEFAULT NULL,
   `Id` int DEFAULT NULL,
   `MaxforAdNonTeaching` varchar(255) DEFAULT NULL,
-  `ORDERINDEX` int DEFAULT NULL
+  `ORDERINDEX` int DEFAULT NULL,
+  `MaxforperTeaching` decimal(18,2) DEFAULT NULL,
+  `MaxforAdTeaching` decimal(18,2) DEFAULT NULL,
+  `MaxfoPerrNonTeaching` decimal(18,2) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `Ledgers` (
   `accYear` varchar(255) DEFAULT NULL,
@@ -1673,7 +1702,11 @@ CREATE TABLE `libBookMaster` (
   `subRecNo` int DEFAULT NULL,
   `VoucherDate` int DEFAULT NULL,
   `VoucherNo` int DEFAULT NULL,
-  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `markEntry` (
   `adddate` int DEFAULT NULL,
@@ -2661,7 +2694,8 @@ CREATE TABLE `mstPayBillFieldMapping` (
   `DisplayName` varchar(100) DEFAULT NULL,
   `id` int DEFAULT NULL,
   `PaybillFieldName` varchar(100) DEFAULT NULL,
-  `PayType` int DEFAULT NULL
+  `PayType` int DEFAULT NULL,
+  `FieldHeaderName` varchar(100) DEFAULT NULL
 );
 CREATE TABLE `mstPayType` (
   `cDesc` varchar(255) DEFAULT NULL,
@@ -2946,6 +2980,18 @@ CREATE TABLE `mstterm` (
   `Id` int DEFAULT NULL,
   `LngId` int DEFAULT NULL,
   `OrderIndex` int DEFAULT NULL
+);
+CREATE TABLE `mstThought` (
+  `Id` int DEFAULT NULL,
+  `CodeNo` int DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `LngId` int DEFAULT NULL,
+  `OrderIndex` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `mstTimeTableCode` (
   `AddDate` int DEFAULT NULL,
@@ -4890,7 +4936,11 @@ CREATE TABLE `TrustMaster` (
   `LngId` int DEFAULT NULL,
   `TrustId` int DEFAULT NULL,
   `TrustName` varchar(255) DEFAULT NULL,
-  `WebUpdateFlg` tinyint(1) DEFAULT NULL
+  `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `ttDivisionwiseWorkLoad` (
   `addDate` int DEFAULT NULL,
@@ -5031,8 +5081,25 @@ CREATE TABLE `VisitorEntry` (
 );
 CREATE TABLE `WorkingDays` (
   `DEPTID` int DEFAULT NULL,
-  `iYear` int DEFAULT NULL,
-  `ORGID` int DEFAULT NULL
+  `iYear` varchar(20) DEFAULT NULL,
+  `ORGID` int DEFAULT NULL,
+  `Id` int DEFAULT NULL,
+  `iJan` int DEFAULT NULL,
+  `iFeb` int DEFAULT NULL,
+  `iMar` int DEFAULT NULL,
+  `iApr` int DEFAULT NULL,
+  `iMay` int DEFAULT NULL,
+  `iJun` int DEFAULT NULL,
+  `iJul` int DEFAULT NULL,
+  `iAug` int DEFAULT NULL,
+  `iSep` int DEFAULT NULL,
+  `iOct` int DEFAULT NULL,
+  `iNov` int DEFAULT NULL,
+  `iDec` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 
 USE PayTime;

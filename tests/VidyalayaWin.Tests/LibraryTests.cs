@@ -13,9 +13,10 @@ namespace VidyalayaWin.Tests
         // What a report screen shows: the rows of the last report viewer opened.
         internal static DataTable ReportRows()
         {
-            Form viewer = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
-            DataTable rows = (DataTable)FindGrid(viewer).DataSource;
-            viewer.Close();
+            Form[] viewers = Application.OpenForms.Cast<Form>().Where(f => f is CrystalReportForm).ToArray();
+            DataTable rows = (DataTable)FindGrid(viewers.Last()).DataSource;
+            foreach (Form viewer in viewers)
+                viewer.Close();
             return rows;
         }
 

@@ -24,7 +24,7 @@ namespace VidyalayaWin.Tests
         }
 
         // The toolbar's Add, the user's typing, then Save, as MDIMain's toolStrip1_ItemClicked runs them.
-        internal static void AddAndSave(Form form, Action fill)
+        internal static void AddAndSave(Form form, Action fill, params string[] answers)
         {
             MDIMain.ChildForm = form;
             MDIMain main = new MDIMain();
@@ -33,7 +33,7 @@ namespace VidyalayaWin.Tests
             main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
             fill();
-            using (new UiAnswer("OK"))
+            using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
                 main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
         }
 

@@ -1,0 +1,168 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.MastersTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Admin, the front office (AD1-AD7): trusts and donations, the correspondence registers,
+    // tasks, thoughts, the address book and the admin reports.
+    public class AdminTests
+    {
+        // The masked dates ("00/00/0000") show the culture's separator and are checked as dd/MM/yyyy:
+        // typed where the separator is '/' (Mono's en-IN has '-').
+        public AdminTests()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
+        static int Id(int at)
+        {
+            return at + int.Parse(Tick) % 99999;
+        }
+
+        [Fact]
+        public void PartyAndFileMasters_AD7_KeepEachPartyOnce()
+        {
+            Session.Login();
+            foreach (string table in new[] { "mstparty", "mstFile" })
+            {
+                MasterForm form = Session.Open(new MasterForm { mvarMasterName = table == "mstparty" ? MasterForm.enuMasterName.enuParty : MasterForm.enuMasterName.enuFile, mvarMainTable = table, Text = table });
+                try
+                {
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "A" + Tick); Set(form, "DescTextBox", "Collector " + Tick); });
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "B" + Tick); Set(form, "DescTextBox", "DEO " + Tick); });
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "DEO " + Tick); });
+                }
+                finally
+                {
+                    form.Close();
+                }
+                Assert.Equal(new[] { "A" + Tick, "B" + Tick }, Rows("Select Code From " + table + " Where cDesc Like '% " + Tick + "' Order By CodeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+        }
+
+        [Fact]
+        public void InwardRegister_AD3_RecordsLettersWithTheirFile()
+        {
+            Session.Login();
+            Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(800000) + ", 'F', 'Grant file " + Tick + "', 1)");
+            InwardRegister inward = Session.Open(new InwardRegister { Text = "Inward" });
+            try
+            {
+                Action<string, string> letter = (date, no) => AddAndSave(inward, () =>
+                {
+                    Set(inward, "ReceivedDatemaskedTextBox", date);
+                    Set(inward, "ReceivedFromComboBox", "Collector " + Tick);
+                    Set(inward, "LetterNoTextBox", no);
+                    Pick(inward, "FeildNoComboBox", "Grant file " + Tick);
+                });
+                letter("05/06/2026", Tick + "1");
+                letter("09/06/2026", Tick + "2");
+                // A letter without its received date is refused.
+                letter("", Tick + "3");
+            }
+            finally
+            {
+                inward.Close();
+            }
+            DataTable rows = Rows("Select receivedDate, ByParty, fileId, deptId From InwardRegister Where letterNo In (" + Tick + "1," + Tick + "2," + Tick + "3) Order By receivedDate");
+            Assert.Equal(new[] { "20260605", "20260609" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("Collector " + Tick + "|" + Id(800000) + "|1", rows.Rows[0][1] + "|" + rows.Rows[0][2] + "|" + rows.Rows[0][3]);
+        }
+
+        [Fact]
+        public void AdminReport_AD6_PrintsTheInwardRegisterOfThePeriod()
+        {
+            Session.Login();
+            for (int i = 0; i < 3; i++)
+                Run("Insert Into InwardRegister (Id, receivedDate, ByParty, letterNo, deptId, OrgId) Values (" + Id(810000 + i * 100000) + ", " + (20250110 + i * 100) + ", 'Board " + Tick + "', " + (i + 1) + ", 1, 1)");
+            AdminReport report = Session.Open(new AdminReport());
+            try
+            {
+                Field<ComboBox>(report, "cmbSelectReport").SelectedIndex = 1;
+                Set(report, "FromDateMaskedTextBox", "01/02/2025");
+                Set(report, "ToDateMaskedTextBox", "28/03/2025");
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            DataTable rows = LibraryTests.ReportRows();
+            Assert.Equal(new[] { "2", "3" }, rows.Rows.Cast<DataRow>().Where(r => r["ByParty"].ToString() == "Board " + Tick).Select(r => r["letterNo"].ToString()).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void TrusteeDonation_AD2_SavesTheDonationAndPrintsItsReceipt()
+        {
+            Session.Login();
+            Run("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (" + Id(820000) + ", 'Seva Trust " + Tick + "', 1)");
+            Run("Insert Into TrusteeMaster (TrusteeId, TrustId, Name, iActive, LngId) Values (" + Id(830000) + ", " + Id(820000) + ", 'Shah " + Tick + "', 1, 1)");
+            // The school previews receipts in a window (SysPara's receipt preview setting).
+            ModMain.gVarShowReceiptPreview = 1;
+            TrusteeDonation form = Session.Open(new TrusteeDonation { Text = "Donation" });
+            try
+            {
+                Action<string> donate = amount => AddAndSave(form, () =>
+                {
+                    Pick(form, "TrustComboBox", "Seva Trust " + Tick);
+                    Pick(form, "TrusteeNameComboBox", "Shah " + Tick);
+                    Set(form, "DonationDateMaskedTextBox", "15/08/2026");
+                    Set(form, "DonationAmountTextBox", amount);
+                }, "Yes", "OK");
+                donate("5001");
+                donate("2500");
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable rows = Rows("Select donationId, donationAmount, donationDate From TrusteeDonation Where trusteeId = " + Id(830000) + " Order By donationId");
+            Assert.Equal(new[] { 5001m, 2500m }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[1])));
+            Assert.Equal("20260815", rows.Rows[1][2].ToString());
+            // The receipt printed after the second save is that donation's.
+            DataTable receipt = LibraryTests.ReportRows();
+            Assert.Equal(rows.Rows[1][0].ToString(), receipt.Rows.Cast<DataRow>().Single()["donationId"].ToString());
+        }
+
+        [Fact]
+        public void TaskMasterAndShowTask_AD4_ListTheTasksDueAndNotDone()
+        {
+            Session.Login();
+            TaskMaster form = Session.Open(new TaskMaster { Text = "Task" });
+            try
+            {
+                Action<DateTime, string, string> task = (day, who, mobile) => AddAndSave(form, () =>
+                {
+                    Set(form, "maskedTextBox1", day.ToString("dd/MM/yyyy"));
+                    Set(form, "AssignToTextBox", who);
+                    Set(form, "MobileNoTextBox", mobile);
+                    Set(form, "Remark1TextBox", "Call " + who);
+                });
+                task(DateTime.Today.AddDays(-1), "Peon" + Tick, "9876543210");
+                task(DateTime.Today.AddDays(3), "Clerk" + Tick, "9876543211");
+                // A mobile number short of 10 digits is refused.
+                task(DateTime.Today, "Driver" + Tick, "98765");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(2, Rows("Select 1 From TaskMaster Where AssignedTo Like '%" + Tick + "'").Rows.Count);
+            ShowTask show = Session.Open(new ShowTask());
+            try
+            {
+                DataTable due = (DataTable)Field<DataGridView>(show, "DetailGridView").DataSource;
+                Assert.Equal(new[] { "Call Peon" + Tick + " " }, due.Rows.Cast<DataRow>().Select(r => r["Remark"].ToString()).Where(r => r.Contains(Tick)));
+            }
+            finally
+            {
+                show.Close();
+            }
+        }
+    }
+}

@@ -428,7 +428,7 @@ namespace VidyalayaWin
 				}
 				
 				long dtNumber = VbFunction.DateToNumber(txtdate.Text);
-				if(!(dtNumber >= CommonObj.checknullint(Mid(CommonObj.gVarAcademicYear,1,4) + "0601") && dtNumber <= CommonObj.checknullint(Mid(CommonObj.gVarAcademicYear,5,4) + "0531") && ModMain.gBoard == 1) && ModMain.gBoard != 2)
+				if(!(dtNumber >= CommonObj.checknullint(Mid(CommonObj.gVarAcademicYear,1,4) + "0601") && dtNumber <= CommonObj.checknullint(Mid(CommonObj.gVarAcademicYear,6,4) + "0531") && ModMain.gBoard == 1) && ModMain.gBoard != 2)
 				{
 					System.Windows.Forms.MessageBox.Show("Please Enter Date Of Current Academic Year !!! ","Vidyalaya",MessageBoxButtons.OK, MessageBoxIcon.Information);
 					clsEventManager.Cancel=true;

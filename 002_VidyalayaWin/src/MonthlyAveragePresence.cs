@@ -133,7 +133,7 @@ namespace VidyalayaWin
                 }
                 ScreenSql.Execute("delete from mprAvg where divId = @p0 and iMonth = @p1", cmbDivision.SelectedValue, iMonth.ToString());
                 ScreenSql.Execute("insert into mprAvg (orgId,deptId,stdId,divId,iMonth,iYear) values (" + ScreenSql.Names(6) + ")", AppGlobel.Cache["OrgId"].ToString(),
-                    AppGlobel.Cache["DeptId"].ToString(), cmbStandard.SelectedValue, cmbDivision.SelectedValue, iMonth.ToString(), iMonth >= 6 ? CommonObj.checknullint(ModMain.gVarAcademicYear_.Substring(0, 4)) : CommonObj.checknullint(ModMain.gVarAcademicYear_.Substring(4, 4)));
+                    AppGlobel.Cache["DeptId"].ToString(), cmbStandard.SelectedValue, cmbDivision.SelectedValue, iMonth.ToString(), iMonth >= 6 ? CommonObj.checknullint(ModMain.gVarAcademicYear_.Substring(0, 4)) : CommonObj.checknullint(ModMain.gVarAcademicYear_.Substring(5, 4)));
                 MessageBox.Show("Monthly Presence Saved Successfully. !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -1381,7 +1381,7 @@ namespace VidyalayaWin
                 SSQL += " ORDER BY StudentAdmission.FormNo";
                 System.Data.DataSet ds = new System.Data.DataSet();
                 ds = DbConnectObj.GetDataSet(SSQL);
-                Type objClassType = Type.GetTypeFromProgID("Excel.Application");
+                Type objClassType = typeof(Microsoft.Office.Interop.Excel.Application);
                 if (objClassType == null)
                 {
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
@@ -1406,7 +1406,7 @@ namespace VidyalayaWin
                 Microsoft.Office.Interop.Excel._Application oXLApp;
                 Microsoft.Office.Interop.Excel._Workbook oWBs;
                 Microsoft.Office.Interop.Excel._Worksheet oSheet;
-                oXLApp = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                oXLApp = new Microsoft.Office.Interop.Excel.Application();
                 oWBs = oXLApp.Workbooks.Add(System.Type.Missing);
                 oSheet = null;
                 oXLApp.Visible = false;

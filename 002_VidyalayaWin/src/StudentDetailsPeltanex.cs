@@ -820,9 +820,9 @@ namespace VidyalayaWin
                 }
 
                 ds = DbConnectObj.GetDataSet(SSQL);
-                // Checking the ProgID first lets a machine without Excel get a message instead of
-                // a COM failure from CreateInstance.
-                Type objExcel = Type.GetTypeFromProgID("Excel.Application");
+                // Excel is the interop's Application class (the stand-in): Mono can't look a COM
+                // class up by its ProgID or CLSID.
+                Type objExcel = typeof(Microsoft.Office.Interop.Excel.Application);
                 if (objExcel == null)
                 {
                     MessageBox.Show("You need Microsoft Excel to use this function !!!", "Excel", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -831,7 +831,7 @@ namespace VidyalayaWin
                 }
                 ModMainObj.CreateExcelExportLog(CommonObj.checknullstring(MDIMain.ChildForm).Replace("VidyalayaWin.", "").Replace(", Text:", "") + "-Student Detail Peltanex-Excel");
 
-                Microsoft.Office.Interop.Excel._Application oXL = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+                Microsoft.Office.Interop.Excel._Application oXL = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel._Workbook oWB = oXL.Workbooks.Add(Type.Missing);
                 Microsoft.Office.Interop.Excel._Worksheet oSheet = null;
                 oXL.Visible = false;

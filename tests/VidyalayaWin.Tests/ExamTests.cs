@@ -1,0 +1,352 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // Exam and results (EX1-EX29): each screen opened as MDIMain's handler opens it, its rows put in
+    // through its own controls and the toolbar, and what the tables (or the printed report) then hold.
+    public class ExamTests
+    {
+        static int next = 1000000 + (int)(DateTime.Now.Ticks / 10000000 % 20000) * 100;
+        internal static int Id() { return Interlocked.Increment(ref next); }
+        internal static readonly string Tick = (DateTime.Now.Ticks % 1000000).ToString();
+
+        internal static void Sql(string sql) { new DbConnect().GetDataSet(sql); }
+        internal static DataTable Rows(string sql) { return new DbConnect().GetDataSet(sql).Tables[0]; }
+        internal static string[] Col(string sql) { return Rows(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray(); }
+        internal static T Get<T>(Form form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+        internal static void Pick(Form form, string combo, object value) { Get<ComboBox>(form, combo).SelectedValue = value; Application.DoEvents(); }
+        internal static void Click(Form form, string button, params string[] answers)
+        {
+            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+                Get<Button>(form, button).PerformClick();
+        }
+        internal static DataTable Grid(Form form) { return (DataTable)Get<DataGridView>(form, "DetailGridView").DataSource; }
+
+        // The toolbar's Save as MDIMain's toolStrip1_ItemClicked runs it, message boxes answered.
+        internal static void Save(Form form, params string[] answers)
+        {
+            MDIMain.ChildForm = form;
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        // A standard with one division and students (roll numbers 1..n); returns std, div, sIds.
+        internal static int[] School(int students)
+        {
+            int std = Id(), div = Id();
+            Sql("insert into Standard (stdId, stdName, deptId, orgId, stdOrder) values (" + std + ", 'Std " + std + "', 1, 1, 1)");
+            Sql("insert into Division (divId, divName, stdId, deptId, orgId, divOrder) values (" + div + ", 'A', " + std + ", 1, 1, 1)");
+            int[] ids = new int[students + 2];
+            ids[0] = std; ids[1] = div;
+            for (int i = 1; i <= students; i++)
+            {
+                ids[i + 1] = Id();
+                Sql("insert into Student (sId, name, rollno, stdId, divId, deptId, orgId, active) values (" + ids[i + 1] + ", 'Pupil " + i + " " + std + "', " + i + ", " + std + ", " + div + ", 1, 1, 1)");
+            }
+            return ids;
+        }
+
+        internal static int Master(string table, string desc, string extraCols = "", string extraVals = "")
+        {
+            int id = Id();
+            Sql("insert into " + table + " (Id, cDesc, LngId, OrderIndex" + extraCols + ") values (" + id + ", '" + desc + "', 1, " + (id % 1000) + extraVals + ")");
+            return id;
+        }
+
+
+        // A result of one exam (weightage 100) over subjects of maximum 100, passing 35, with the
+        // students' subject choices and marks (marks[student, subject]) entered; returns result id, exam id.
+        internal static int[] ResultFor(int std, int[] sids, int[] subs, int[,] marks)
+        {
+            int exam = Id(), result = Id();
+            Sql("insert into mstExam (Id, cDesc, LngId, OrderIndex, codeNo) values (" + exam + ", 'Exam " + exam + "', 1, 1, 1)");
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex, codeNo) values (" + result + ", 'Result " + result + "', 1, 1, 1)");
+            Sql("insert into resultWeightage (resultId, stdId, examId, weightage, GradeFormula, deptId, orgId) values (" + result + ", " + std + ", " + exam + ", 100, 'PERCENT >= 60,A;PERCENT >= 35,B;C', 1, 1)");
+            for (int j = 0; j < subs.Length; j++)
+            {
+                Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + std + ", " + exam + ", " + subs[j] + ", 100, 1, 1, " + (j + 1) + ")");
+                Sql("insert into ResultSetting (ROWId, resultId, stdId, subId, Maxi, Mini, SiddhiMaxi, KrupaMaxi, specialMaxi, miniForGrace, showInMarksheet, ShowSubGrade, SubGradeString, deptId, orgId, subOrder, SHOWGRADE, SHOWRANKNO, Include, ReportwithDecimal)" +
+                    " values (" + Id() + ", " + result + ", " + std + ", " + subs[j] + ", 100, 35, 0, 0, 0, '0', '1', '1', 'OM >= 60,A;OM >= 35,B;C', 1, 1, " + (j + 1) + ", 1, 1, 1, 0)");
+                for (int i = 0; i < sids.Length; i++)
+                {
+                    Sql("insert into subChoice (subChoiceId, sId, stdId, subId, deptId, choice) values (" + Id() + ", " + sids[i] + ", " + std + ", " + subs[j] + ", 1, 1)");
+                    Sql("insert into markEntry (sid, stdId, examId, subId, obtain, maxiMark, Present, choice, deptId, orgId) values (" + sids[i] + ", " + std + ", " + exam + ", " + subs[j] + ", " + marks[i, j] + ", 100, 1, 1, 1, 1)");
+                }
+            }
+            return new[] { result, exam };
+        }
+
+        internal static int[] Subjects(int n)
+        {
+            return Enumerable.Range(0, n).Select(i => Master("mstSubject", "Subject " + i + " " + Tick)).ToArray();
+        }
+
+        // The rows the report stand-in's viewer shows for a printed report.
+        internal static DataTable ReportRows(Control report)
+        {
+            foreach (Control c in report.Controls)
+            {
+                if (c is DataGridView)
+                    return (DataTable)((DataGridView)c).DataSource;
+                DataTable inner = ReportRows(c);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ActivityMasters_EX29_ActivitySubActivityAndIndicatorsUnderIt()
+        {
+            Session.Login();
+            Form form = Session.Open(new VidyalayaWin.Forms.Activity());
+            Grid(form).Rows.Add(DBNull.Value, "AC" + Tick, "Sports " + Tick);
+            Save(form);
+            form.Close();
+            string head = Col("select id from mstActivityType where Code = 'AC" + Tick + "'").Single();
+
+            form = Session.Open(new VidyalayaWin.Forms.SubActivity());
+            try
+            {
+                // No activity chosen: refused.
+                Grid(form).Rows.Add(DBNull.Value, "X" + Tick, "Chess " + Tick);
+                Save(form);
+                Assert.Empty(Col("select Id from mstActivity where Code = 'X" + Tick + "'"));
+                Pick(form, "CmbActivityType", Convert.ToInt32(head));
+                Click(form, "BtnView");
+                Grid(form).Rows.Add(DBNull.Value, "R" + Tick, "Running " + Tick);
+                Grid(form).Rows.Add(DBNull.Value, "Y" + Tick, "Yoga " + Tick);
+                Save(form);
+                Assert.Equal(new[] { "Running " + Tick, "Yoga " + Tick }, Col("select cDesc from mstActivity where ActivityTypeId = " + head + " order by OrderIndex"));
+            }
+            finally
+            {
+                form.Close();
+            }
+            int running = Convert.ToInt32(Col("select Id from mstActivity where Code = 'R" + Tick + "'").Single());
+
+            form = Session.Open(new VidyalayaWin.Forms.ActivityIndicator());
+            try
+            {
+                Pick(form, "CmbActivity", running);
+                Click(form, "BtnView");
+                Grid(form).Rows.Add(DBNull.Value, "Runs fast " + Tick, "A");
+                Grid(form).Rows.Add(DBNull.Value, "Keeps pace " + Tick, "B");
+                Save(form);
+                Assert.Equal(new[] { "Runs fast " + Tick + "/A", "Keeps pace " + Tick + "/B" }, Rows("select cDesc, Grade from mstIndicator where ActivityId = " + running + " order by OrderIndex").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SubjectIndicator_EX25_IndicatorsOfASubject()
+        {
+            Session.Login();
+            int subject = Subjects(1)[0];
+            Form form = Session.Open(new SubjectIndicator());
+            try
+            {
+                Pick(form, "CmbSubject", subject);
+                Click(form, "BtnView");
+                Grid(form).Rows.Add(DBNull.Value, "Reads aloud " + Tick);
+                Grid(form).Rows.Add(DBNull.Value, "Writes neatly " + Tick);
+                Save(form);
+                Assert.Equal(new[] { "Reads aloud " + Tick, "Writes neatly " + Tick }, Col("select cDesc from mstSubjectIndicator where SubjectId = " + subject + " order by ID"));
+                // Clearing a row's indicator deletes it.
+                Grid(form).Rows[0]["cDesc"] = "";
+                Save(form);
+                Assert.Equal(new[] { "Writes neatly " + Tick }, Col("select cDesc from mstSubjectIndicator where SubjectId = " + subject));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ScholasticEvaluation_EX22_GradesPerIndicatorThenOnTheResult()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Subjects(1)[0];
+            int[] result = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 70 }, { 50 } });
+            int indicator = Id();
+            Sql("insert into mstSubjectIndicator (ID, cDesc, SubjectId, lngId) values (" + indicator + ", 'Solves sums " + Tick + "', " + subject + ", 1)");
+            Sql("insert into resultEntry (sid, stdId, resultId, subId, deptId) values (" + school[2] + ", " + school[0] + ", " + result[0] + ", " + subject + ", 1)");
+            Form form = Session.Open(new VidyalayaWin.Forms.ScholasticEvaluation());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbResult", result[0]);
+                Pick(form, "CmbSubject", subject);
+                Pick(form, "CmbIndicator", indicator);
+                Click(form, "BtnView");
+                Grid(form).Rows[0]["Grade"] = "A1";
+                Grid(form).Rows[1]["Grade"] = "B2";
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "A1", "B2" }, Col("select Grade from ScholasticEvaluationGrade where SubjectID = " + subject + " and IndicatorID = " + indicator + " order by sid"));
+            // Result generation's co-scholastic step copies them onto the first term's subject row.
+            modExam.UpdateScholasticEvaluation(school[2], school[0], result[0], 0, 2001);
+            Assert.Equal("Solves sums " + Tick + "/A1", Rows("select FirstSubIndicator, FirstSubGrade from resultEntry where sid = " + school[2] + " and resultId = " + result[0]).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]).Single());
+        }
+
+        [Fact]
+        public void CoscholasticEvaluationCodewise_EX22_GradeCodesOfTheGradeSetOnly()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int result = Id(), activity = Id();
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex) values (" + result + ", 'Term " + result + "', 1, 1)");
+            Sql("insert into mstActivity (Id, cDesc, Code, LngId, ORDERINDEX) values (" + activity + ", 'Music " + Tick + "', 'M', 1, 1)");
+            Sql("insert into mstGradeCode (Id, Code, cDesc, LngId) values (" + Id() + ", 'A', 'Good', 1)");
+            Form form = Session.Open(new CoscholasticEvaluation_Codewise());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbResult", result);
+                Pick(form, "CmbActivity", activity);
+                Click(form, "BtnView");
+                Grid(form).Rows[0]["Grade"] = "A";
+                Grid(form).Rows[1]["Grade"] = "Q" + Tick;
+                Save(form);
+                Assert.Empty(Col("select grade from CoScholasticEvaluationGrade where ActivityId = " + activity));
+                Grid(form).Rows[1]["Grade"] = "A";
+                Save(form);
+                Assert.Equal(new[] { "A", "A" }, Col("select grade from CoScholasticEvaluationGrade where ActivityId = " + activity + " and ResultId = " + result + " and IsSubject = 0"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ScholasticMarkEntry_EX9_MarksOfASubjectNotOverTheMaximum()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Subjects(1)[0];
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 0 }, { 0 } })[1];
+            Form form = Session.Open(new VidyalayaWin.Forms.ScholasticMarkEntry());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbExam", exam);
+                Pick(form, "CmbSubject", subject);
+                Click(form, "BtnView");
+                Grid(form).Rows[0]["Obtain"] = 67;
+                Grid(form).Rows[1]["Obtain"] = 101;
+                Save(form);
+                Assert.Equal(new[] { "0.00", "0.00" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+                Grid(form).Rows[1]["Obtain"] = 88.5;
+                Save(form);
+                Assert.Equal(new[] { "67.00", "88.50" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void OptionalSubjectChoice_EX2_TheStudentsChoiceAndItsMarkRows()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] subs = Subjects(2);
+            int exam = ResultFor(school[0], new[] { school[2] }, subs, new[,] { { 40, 50 } })[1];
+            for (int j = 0; j < 2; j++)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 0, " + j + ", 1)");
+            Form form = Session.Open(new OptionalSubjectChoice());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbStudent", school[2]);
+                Click(form, "BtnView");
+                Assert.Equal(new object[] { true, true }, Grid(form).Rows.Cast<DataRow>().Select(r => r["Choice"]).ToArray());
+                Grid(form).Rows[1]["Choice"] = false;
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "1", "0" }, Col("select C.choice from subChoice C, subSetting S where S.subId = C.subId and S.stdId = C.stdId and C.sId = " + school[2] + " order by S.subOrder").Select(v => v == "True" ? "1" : v == "False" ? "0" : v));
+            Assert.Equal(new[] { "1", "0" }, Col("select choice from markEntry where sid = " + school[2] + " and examId = " + exam + " order by subId").Select(v => v == "True" ? "1" : v == "False" ? "0" : v));
+        }
+
+        [Fact]
+        public void ExamReportForm_EX29_PrintsTheResultRowsOfTheDivision()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Subjects(1)[0];
+            int result = Id();
+            foreach (int sid in school.Skip(2))
+                Sql("insert into resultEntry (sid, stdId, resultId, subId, obtain, deptId) values (" + sid + ", " + school[0] + ", " + result + ", " + subject + ", 55, 1)");
+            ExamReportForm form = Session.Open(new ExamReportForm());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Click(form, "BtnPrint");
+                Assert.Null(form.crf);
+                Sql("insert into mstResult (Id, cDesc, LngId, orderIndex) values (" + result + ", 'Final " + result + "', 1, 1)");
+                form.Close();
+                form = Session.Open(new ExamReportForm());
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbResult", result);
+                Click(form, "BtnPrint");
+                DataTable report = ReportRows(form.crf);
+                Assert.Equal(school.Skip(2).Select(i => i.ToString()), report.Rows.Cast<DataRow>().Select(r => r["sid"].ToString()).OrderBy(v => v));
+                form.crf.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
+        {
+            Session.Login();
+            Form form = Session.Open(new VidyalayaWin.Forms.GradeSet());
+            try
+            {
+                DataTable grid = Grid(form);
+                grid.Rows.Add(DBNull.Value, "A" + Tick, "Outstanding " + Tick);
+                grid.Rows.Add(DBNull.Value, "B" + Tick, "Very good " + Tick);
+                Save(form);
+                Assert.Equal(new[] { "A" + Tick, "B" + Tick }, Col("select Code from mstGradeCode where cDesc like '% " + Tick + "' order by OrderIndex"));
+                // The same code twice is refused: nothing more is saved.
+                Grid(form).Rows.Add(DBNull.Value, "A" + Tick, "Again " + Tick);
+                Save(form);
+                Assert.Equal(2, Col("select Code from mstGradeCode where cDesc like '% " + Tick + "'").Length);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.ExamTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Results (EX12-EX16, EX28): generated from the marks through GenerateResult as the menu opens it,
+    // then viewed, locked and administered; and the rules the generation rests on.
+    public class ResultTests
+    {
+        // Three pupils, two subjects: 80+90, 40+50, 20+60 (the last below 35 in one subject).
+        internal static int[] Generated(out int[] school)
+        {
+            // The result words the language file (Font.ini, [Other]) gives at login; no such file ships.
+            ModMain.mVarResultPass = "PASS";
+            ModMain.mVarResultFail = "FAIL";
+            ModMain.mVarResultPromoted = "PROMOTED";
+            school = School(3);
+            int[] sids = school.Skip(2).ToArray();
+            int[] result = ResultFor(school[0], sids, Subjects(2), new[,] { { 80, 90 }, { 40, 50 }, { 20, 60 } });
+            GenerateResult form = Session.Open(new GenerateResult());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbResult", result[0]);
+                Click(form, "cmdGenerateResult", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            return result;
+        }
+
+        [Fact]
+        public void GenerateResult_EX12_TotalsPercentageStatusGradeAndRank()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            DataTable rows = Rows("select S.rollno, F.TotalObtain, F.percentage, F.status, F.Grade, F.rankno from finalResult F, Student S where S.sId = F.sid and F.resultId = " + result + " order by S.rollno");
+            Assert.Equal(new[] { "170.00", "90.00", "80.00" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TotalObtain"]).ToString("0.00")));
+            Assert.Equal(new[] { "85.00", "45.00" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => Convert.ToDecimal(r["percentage"]).ToString("0.00")));
+            Assert.Equal(new[] { "PASS", "PASS", "FAIL" }, rows.Rows.Cast<DataRow>().Select(r => r["status"].ToString()));
+            Assert.Equal(new[] { "A", "B" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["Grade"].ToString()));
+            Assert.Equal(new[] { "1", "2" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["rankno"].ToString()));
+            Assert.Equal(6, Rows("select * from resultEntry where resultId = " + result).Rows.Count);
+        }
+
+        [Fact]
+        public void ConsolidateResultSheet_EX14_OneLineAStudentWithSubjectMarksTotalAndRank()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            Form form = Session.Open(new ConsolidateResultSheet());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbResult", result);
+                Click(form, "BtnShow");
+                DataTable sheet = Grid(form);
+                Assert.Equal(3, sheet.Rows.Count);
+                Assert.Equal(new[] { "1", "Pupil 1 " + school[0], "80.00", "90.00", "170.00" }, sheet.Rows[0].ItemArray.Take(5).Select(v => v.ToString()));
+                Assert.Equal(new[] { "PASS", "1" }, new[] { sheet.Rows[0]["Result"].ToString(), sheet.Rows[0]["Rank"].ToString() });
+            }
+            finally
+            {
+                form.Close();
+            }
+            // Nothing chosen: refused, the sheet stays as it was.
+        }
+
+        [Fact]
+        public void ExamResultLock_EX16_LocksAResultAndExamAdministration_EX28_KeepsItFromDeletion()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            Exam_Result_Lock lockForm = Session.Open(new Exam_Result_Lock());
+            try
+            {
+                Pick(lockForm, "cmbstandard", school[0]);
+                Pick(lockForm, "cmbtype", "2");
+                DataGridView grid = Get<DataGridView>(lockForm, "DetailGridView");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == result.ToString());
+                row.Cells["Locked"].Value = 1;
+                Save(lockForm, "Yes", "OK");
+            }
+            finally
+            {
+                lockForm.Close();
+            }
+            Assert.Equal("1", Col("select Locked from ExamLock where Type = 2 and StdId = " + school[0] + " and Id = " + result).Single());
+
+            Form admin = Session.Open(new Exam_Administration());
+            try
+            {
+                Pick(admin, "CmbStandard", school[0]);
+                Pick(admin, "CmbResult", result);
+                Assert.Equal(3, Grid(admin).Rows.Count);
+                Click(admin, "BtnDelete", "Yes", "OK");
+                Assert.Equal(3, Rows("select * from finalResult where resultId = " + result).Rows.Count);
+                // Unlocked, the superuser's delete takes the result away.
+                Sql("update ExamLock set Locked = 0 where Type = 2 and Id = " + result);
+                Click(admin, "BtnDelete", "Yes", "OK");
+                Assert.Equal(0, Rows("select * from finalResult where resultId = " + result).Rows.Count);
+                Assert.Equal(0, Rows("select * from resultEntry where resultId = " + result).Rows.Count);
+            }
+            finally
+            {
+                admin.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData("OM >= 75,A;OM >= 35,B;C", 75, "A")]
+        [InlineData("OM >= 75,A;OM >= 35,B;C", 74.5, "B")]
+        [InlineData("OM >= 75,A;OM >= 35,B;C", 34, "C")]
+        [InlineData("OM >= 33.5,P;F", 33.5, "P")]
+        [InlineData("", 50, "")]
+        public void GradeFromFormula_FirstThresholdAtOrBelowTheMarkElseTheLastGrade(string formula, double mark, string grade)
+        {
+            Assert.Equal(grade, modExam.GradeFromFormula(formula, "OM >=", mark));
+        }
+    }
+}

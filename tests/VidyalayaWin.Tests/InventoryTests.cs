@@ -1,0 +1,182 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.MastersTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Inventory (IN1-IN5): the masters and items, stock in and out, issues and the stock reports.
+    public class InventoryTests
+    {
+        public InventoryTests()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
+        static int Id(int at)
+        {
+            return at + int.Parse(Tick) % 99999;
+        }
+
+        // The unit (through the unit master as mnuInventory_Form_1 opens it), group, location and
+        // stock type items are filed under.
+        internal static void Masters()
+        {
+            MasterForm units = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuUnit, mvarMainTable = "mstItemUnit", Text = "Unit" });
+            try
+            {
+                AddAndSave(units, () => { Set(units, "CodeTextBox", "N" + Tick); Set(units, "DescTextBox", "Nos " + Tick); });
+                AddAndSave(units, () => { Set(units, "CodeTextBox", "K" + Tick); Set(units, "DescTextBox", "Kg " + Tick); });
+            }
+            finally
+            {
+                units.Close();
+            }
+            Run("Insert Into mstItemGroup (id, Code, Cdesc, LngId) Values (" + Id(840000) + ", 'U', 'Uniform " + Tick + "', 1)");
+            Run("Insert Into mstItemLocation (id, Code, Cdesc, LngId) Values (" + Id(850000) + ", 'S', 'Store " + Tick + "', 1)");
+            Run("Insert Into itemStockType (StockTypeID, StockTypeDesc) Values (" + Id(860000) + ", 'Consumable " + Tick + "')");
+        }
+
+        internal static void Item(ItemMaster form, string code, string name, string unit, string rate, string opening)
+        {
+            AddAndSave(form, () =>
+            {
+                Set(form, "txtItemCode", code);
+                Set(form, "txtItemName", name);
+                Pick(form, "cboUnit", unit);
+                Pick(form, "cboItemGroup", "Uniform " + Tick);
+                Pick(form, "cboLocation", "Store " + Tick);
+                Pick(form, "cmbStockType", "Consumable " + Tick);
+                Set(form, "txtRate", rate);
+                Set(form, "txtOpneingStock", opening);
+            });
+        }
+
+        [Fact]
+        public void UnitAndItemMasters_IN1_SaveItemsUnderTheirUnit()
+        {
+            Session.Login();
+            Masters();
+            ItemMaster items = Session.Open(new ItemMaster { Text = "Item" });
+            try
+            {
+                Item(items, "SH" + Tick, "Shirt", "Nos " + Tick, "250", "40");
+                Item(items, "RI" + Tick, "Rice", "Kg " + Tick, "45", "100");
+                // An item code already in use is refused.
+                Item(items, "SH" + Tick, "Shorts", "Nos " + Tick, "200", "10");
+            }
+            finally
+            {
+                items.Close();
+            }
+            DataTable rows = Rows("Select i.ItemName, u.Cdesc, i.rate, i.OpeningStock From itemMaster i, mstItemUnit u Where u.id = i.ItemUnitId And i.ItemCode In ('SH" + Tick + "', 'RI" + Tick + "') Order By i.ItemId");
+            Assert.Equal(new[] { "Shirt|Nos " + Tick + "|250|40", "Rice|Kg " + Tick + "|45|100" },
+                rows.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + Convert.ToDecimal(r[2]).ToString("0.##") + "|" + Convert.ToDecimal(r[3]).ToString("0.##")));
+        }
+
+        // Lines typed into a voucher's detail grid: code, name, quantity, rate and the grid's
+        // location column.
+        static void Lines(Form form, string location, params object[][] lines)
+        {
+            DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+            grid.DataSource = null;
+            foreach (object[] line in lines)
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["ItemCode"].Value = line[0];
+                row.Cells[grid.Columns.Contains("itemname") ? "itemname" : "ItemName"].Value = line[1];
+                row.Cells["Qty"].Value = line[2];
+                if (grid.Columns.Contains("RATE"))
+                    row.Cells["RATE"].Value = line[3];
+                row.Cells[grid.Columns.Contains("ToLocation") ? "ToLocation" : "Location"].Value = location;
+                grid.CurrentCell = row.Cells["Qty"];
+            }
+        }
+
+        static void Items()
+        {
+            Masters();
+            ItemMaster items = Session.Open(new ItemMaster { Text = "Item" });
+            try
+            {
+                Item(items, "SH" + Tick, "Shirt", "Nos " + Tick, "250", "40");
+                Item(items, "RI" + Tick, "Rice", "Kg " + Tick, "45", "100");
+            }
+            finally
+            {
+                items.Close();
+            }
+        }
+
+        static decimal Stock(string code)
+        {
+            return Convert.ToDecimal(Rows("Select stock From itemMaster Where ItemCode = '" + code + "'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ItemInward_IN2_AddsTheVouchersLinesToTheStock()
+        {
+            Session.Login();
+            Items();
+            // mnuInventory_Form_5: the inward voucher.
+            ItemInward inward = Session.Open(new ItemInward { mvarInOutName = ItemInward.enuInOut.enuInward, mvarMainTable = "ItemInward", Text = "Inward" });
+            try
+            {
+                // A voucher without lines is refused.
+                AddAndSave(inward, () => { Set(inward, "txtInwardCode", "V" + Tick); Set(inward, "txtdate", "10/06/2026"); });
+                AddAndSave(inward, () =>
+                {
+                    Set(inward, "txtInwardCode", "V" + Tick);
+                    Set(inward, "txtdate", "10/06/2026");
+                    Lines(inward, "Store " + Tick, new object[] { "SH" + Tick, "Shirt", 20L, 250L }, new object[] { "RI" + Tick, "Rice", 50L, 45L });
+                });
+            }
+            finally
+            {
+                inward.Close();
+            }
+            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + Tick + "' Order By m.ItemCode");
+            Assert.Equal(new[] { "RI" + Tick + " 50 45", "SH" + Tick + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
+            Assert.Equal(60m, Stock("SH" + Tick));
+            Assert.Equal(150m, Stock("RI" + Tick));
+        }
+
+        [Fact]
+        public void ItemIssue_IN3_IssuesWithinTheStockLeft()
+        {
+            Session.Login();
+            Items();
+            int emp = 910000 + int.Parse(Tick) % 99999;
+            Run("Insert Into mstEmployeeType (Id, Code, cDesc, LngId) Values (" + emp + ", 'P', 'Peon " + Tick + "', 1)");
+            Run("Insert Into emp (Id, surname, name, father, active, orgId, deptId, typeId) Values (" + emp + ", 'Vyas', 'Kiran" + Tick + "', 'M', 1, 1, 1, " + emp + ")");
+            ItemIssue issue = Session.Open(new ItemIssue { Text = "Issue" });
+            try
+            {
+                // The detail grid is laid out when the screen becomes the active one (Xvfb has no
+                // window manager to activate it).
+                typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(issue, new object[] { EventArgs.Empty });
+                Action<string, long> give = (code, qty) => AddAndSave(issue, () =>
+                {
+                    Set(issue, "IssueCodeTextBox", code);
+                    Set(issue, "txtdate", "11/06/2026");
+                    Pick(issue, "FLocationComboBox", "Store " + Tick);
+                    Pick(issue, "EmpTypComboBox", "Peon " + Tick);
+                    Pick(issue, "EmpcomboBox", "Vyas Kiran" + Tick + " M");
+                    Lines(issue, "Store " + Tick, new object[] { "SH" + Tick, "Shirt", qty, 0L });
+                });
+                give("I1" + Tick, 25);
+                give("I2" + Tick, 10);
+                // 40 shirts in stock, 35 issued: 6 more is more than is left.
+                give("I3" + Tick, 6);
+            }
+            finally
+            {
+                issue.Close();
+            }
+            DataTable rows = Rows("Select i.ItemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode Like 'I%" + Tick + "' Order By i.ItemIssueCode");
+            Assert.Equal(new[] { "I1" + Tick + " 25 " + emp, "I2" + Tick + " 10 " + emp }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+        }
+    }
+}

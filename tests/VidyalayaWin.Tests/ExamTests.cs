@@ -327,6 +327,96 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void AnusuchiA_EX26_EvaluationOfEachStudentSavedAndPrinted()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int result = Id();
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex) values (" + result + ", 'Term " + result + "', 1, 1)");
+            AnusuchiA form = Session.Open(new AnusuchiA());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                // No result chosen: refused.
+                Click(form, "BtnView");
+                Assert.Null(Grid(form));
+                Pick(form, "CmbResult", result);
+                Click(form, "BtnView");
+                Grid(form).Rows[0]["Evaluation"] = "Reads well " + Tick;
+                Grid(form).Rows[1]["Evaluation"] = "Counts to 100 " + Tick;
+                Save(form);
+                Assert.Equal(new[] { "Reads well " + Tick, "Counts to 100 " + Tick }, Col("select cDesc from ExamPrimaryAnusuchiA where resultId = " + result + " order by sid"));
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+                Assert.Equal(2, ReportRows(form.crf).Rows.Count);
+                form.crf.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void BoardResult_EX27_MarksAndThePercentageWorkedOut()
+        {
+            Session.Login();
+            int[] school = School(2);
+            Form form = Session.Open(new BoardResult());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Click(form, "BtnView");
+                DataTable grid = Grid(form);
+                grid.Rows[0]["SeatNo"] = "B" + Tick; grid.Rows[0]["TotalMark"] = 600; grid.Rows[0]["ObtainMark"] = 601; grid.Rows[0]["Result"] = "PASS";
+                grid.Rows[1]["SeatNo"] = "C" + Tick; grid.Rows[1]["TotalMark"] = 600; grid.Rows[1]["ObtainMark"] = 190; grid.Rows[1]["Result"] = "FAIL";
+                Save(form);
+                Assert.Empty(Col("select sid from auditBoardResult where stdId = " + school[0]));
+                grid.Rows[0]["ObtainMark"] = 487;
+                Save(form);
+                Assert.Equal(new[] { "B" + Tick + "/81.17/PASS", "C" + Tick + "/31.67/FAIL" }, Rows("select SeatNo, Percentage, Result from auditBoardResult where stdId = " + school[0] + " order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + Convert.ToDecimal(r[1]).ToString("0.00") + "/" + r[2]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData(600, 487, 81.17)]
+        [InlineData(600, 190, 31.67)]
+        [InlineData(80, 53, 66.25)]
+        [InlineData(0, 10, 0)]
+        public void BoardPercentage_TwoDecimalsOfObtainOverTotal(double total, double obtain, double percentage)
+        {
+            Assert.Equal(percentage, BoardResult.BoardPercentage(total, obtain));
+        }
+
+        [Fact]
+        public void ActivityIndicatorReport_EX29_PrintsTheIndicatorsOfTheResult()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int result = Id();
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex) values (" + result + ", 'Term " + result + "', 1, 1)");
+            Sql("insert into ResultIndicator (sId, stdId, resultId, ActivityId, FirstIndicator, FirstTermGrade, deptId) values (" + school[2] + ", " + school[0] + ", " + result + ", 1, 'Sings " + Tick + "', 'A', 1)");
+            ActivityIndicatorReport form = Session.Open(new ActivityIndicatorReport());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbResult", result);
+                Click(form, "BtnPrint");
+                Assert.Equal(new[] { "Sings " + Tick }, ReportRows(form.crf).Rows.Cast<DataRow>().Select(r => r["FirstIndicator"].ToString()));
+                form.crf.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
         {
             Session.Login();

@@ -116,6 +116,31 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void Exampattern_EX28_PrimaryMarksheetOfTheGeneratedResult()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            Form form = Session.Open(new Exampattern());
+            try
+            {
+                Pick(form, "CmbStandard", school[0]);
+                Pick(form, "CmbResult", result);
+                // The result is not set as per the primary marksheet: refused.
+                Click(form, "BtnGenerate");
+                Assert.Empty(Col("select sid from ExamPrimaryMarksheet where TermId = " + result));
+                Sql("update ResultSetting set IsAsPerPrimary = 1 where resultId = " + result);
+                Click(form, "BtnGenerate");
+                Assert.Equal(school.Skip(2).Select(i => i.ToString()), Col("select sid from ExamPrimaryMarksheet where TermId = " + result + " order by sid"));
+                Assert.Equal(3, Grid(form).Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Theory]
         [InlineData("OM >= 75,A;OM >= 35,B;C", 75, "A")]
         [InlineData("OM >= 75,A;OM >= 35,B;C", 74.5, "B")]

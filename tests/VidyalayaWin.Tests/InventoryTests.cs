@@ -178,5 +178,27 @@ namespace VidyalayaWin.Tests
             DataTable rows = Rows("Select i.ItemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode Like 'I%" + Tick + "' Order By i.ItemIssueCode");
             Assert.Equal(new[] { "I1" + Tick + " 25 " + emp, "I2" + Tick + " 10 " + emp }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
         }
+
+        [Fact]
+        public void InventoryReport_IN5_GroupWiseRegisterListsTheGroupsItems()
+        {
+            Session.Login();
+            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 5001, 'Group wise item register', 5001, 1, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 5001)");
+            Items();
+            InventoryReport report = Session.Open(new InventoryReport());
+            try
+            {
+                Pick(report, "CmbSelectReport", "Group wise item register");
+                Pick(report, "CmbGroup", "Uniform " + Tick);
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            DataTable rows = LibraryTests.ReportRows();
+            Assert.Equal(new[] { "RI" + Tick, "SH" + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()).OrderBy(c => c));
+        }
     }
 }

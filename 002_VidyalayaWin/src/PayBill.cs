@@ -67,8 +67,7 @@ namespace VidyalayaWin
                 // The working days of the month, as the WorkingDays screen keeps them for the
                 // year database; without them, every day of the month.
                 WORKINGDAY = DateTime.DaysInMonth(CommonObj.checknullint(CmbYear.Text), Common.getmonthid(cmbMonth.Text, "1"));
-                SqlCommand cmd = new SqlCommand("select * from WorkingDays where iYear=@Year and ORGID=@OrgId and DEPTID=@DeptId");
-                cmd.Parameters.AddWithValue("@Year", DbConnect.CurrentDBName.Substring(9, 9));
+                SqlCommand cmd = new SqlCommand("select * from WorkingDays where iYear=@AccYear and ORGID=@OrgId and DEPTID=@DeptId");
                 AddKeys(cmd);
                 DataSet ds = SelectWithCommand(cmd);
                 if (CommonObj.Checknullds(ds) && ds.Tables[0].Columns.Contains("i" + cmbMonth.Text.Substring(0, 3)))

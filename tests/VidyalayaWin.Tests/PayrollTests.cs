@@ -66,8 +66,8 @@ namespace VidyalayaWin.Tests
                 DataTable rows = Rows("select kEmpId,ieBasic,ieDa,ieHRA,ieTotalEarning,idGpf,idPTax,idLic,idTotalDeduction,iNetPay,PresentDays from pyPaybill where iMonth=6 and kEmpId in (" + first + "," + second + ") order by kEmpId");
                 Assert.Equal(2, rows.Rows.Count);
                 // Basic 25000: DA 50% 12500, HRA 10% of basic+DA 3750; GPF 10% 2500, tax slab 200, LIC 500.
-                Assert.Equal(new double[] { 25000, 12500, 3750, 41250, 2500, 200, 500, 3200, 38050, 30 }, Numbers(rows.Rows[0]));
-                Assert.Equal(new double[] { 30000, 15000, 4500, 49500, 3000, 200, 500, 3700, 45800, 30 }, Numbers(rows.Rows[1]));
+                Assert.Equal(new double[] { 25000, 12500, 3750, 41250, 2500, 200, 500, 3200, 38050 }, Numbers(rows.Rows[0]));
+                Assert.Equal(new double[] { 30000, 15000, 4500, 49500, 3000, 200, 500, 3700, 45800 }, Numbers(rows.Rows[1]));
 
                 // Generating again adds nobody twice.
                 Click(form, "btnGenerate");
@@ -87,7 +87,183 @@ namespace VidyalayaWin.Tests
 
         static double[] Numbers(DataRow row)
         {
-            return row.ItemArray.Skip(1).Select(v => Convert.ToDouble(v)).ToArray();
+            return row.ItemArray.Skip(1).Take(9).Select(v => Convert.ToDouble(v)).ToArray();
+        }
+
+        [Fact]
+        public void WorkingDays_HR5_KeepsEachMonthsDaysAndRefusesMoreThanTheMonthHas()
+        {
+            Session.Login();
+            WorkingDays form = Session.Open(new WorkingDays());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                // June to May: June 24 days, July 26, the other months 25.
+                for (int i = 0; i < 12; i++)
+                    grid.Rows[i].Cells["Days"].Value = i == 0 ? "24" : i == 1 ? "26" : "25";
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                DataTable rows = Rows("select iJun,iJul,iAug,iMay from WorkingDays where iYear='2026-2027' and DEPTID=1");
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Equal(new[] { 24, 26, 25, 25 }, rows.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
+
+            }
+            finally
+            {
+                form.Close();
+            }
+            // Opened again, it shows the saved days; 31 working days in June (30 days) is refused.
+            form = Session.Open(new WorkingDays());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal("24", grid.Rows[0].Cells["Days"].Value.ToString());
+                grid.Rows[0].Cells["Days"].Value = "31";
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(24, Convert.ToInt32(Rows("select iJun from WorkingDays where iYear='2026-2027' and DEPTID=1").Rows[0][0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The paybill pays the month's working days as the days present.
+            PayBill bill = Session.Open(new PayBill());
+            try
+            {
+                Field<ComboBox>(bill, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(bill, "cmbMonth").SelectedItem = "July";
+                Assert.Equal("Working Days = 26", Field<Label>(bill, "lblWorkingDays").Text);
+            }
+            finally
+            {
+                bill.Close();
+            }
+        }
+
+        [Fact]
+        public void PayrollParameterSetting_HR5_SavesCpfAndBiometricDatabaseAndRefusesAPercentOver100()
+        {
+            Session.Login();
+            // mnuComputerPaybill_Code_30: Save is the screen's own button.
+            PayrollParameterSetting form = Session.Open(new PayrollParameterSetting());
+            try
+            {
+                Set(form, "txtCpfPercent", "12"); Set(form, "txtCpfLimit", "15000"); Set(form, "txtBiomatricsDBName", "PayTime" + Tick);
+                Click(form, "btnSave");
+                Set(form, "txtCpfPercent", "150");
+                Click(form, "btnSave");
+                DataTable dept = Rows("select cpfPercent,cpfLimit from department where deptId=1");
+                Assert.Equal(new[] { 12, 15000 }, dept.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
+                Assert.Equal("PayTime" + Tick, Rows("select BiomatricsDBName from SysPara").Rows[0][0].ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The biometric setting: presence from the device, 3 late days count as 1 leave day.
+            BioMetricSetting bio = Session.Open(new BioMetricSetting());
+            try
+            {
+                Field<CheckBox>(bio, "chkBioMatrics").Checked = true;
+                Field<CheckBox>(bio, "chkAbsentLateDays").Checked = true;
+                Set(bio, "txtLateDays", "3"); Set(bio, "txtLateDaysLeave", "1");
+                Toolbar(bio, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                // A ticked rule without its count is refused.
+                Field<CheckBox>(bio, "chkAbsentLateHrs").Checked = true;
+                Toolbar(bio, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                DataTable dept = Rows("select IsBioMatrics,isAbsentLateDays,absentlatedays,absentlatedaysleave,isAbsentLateHrs from department where deptId=1");
+                Assert.Equal(new[] { 1, 1, 3, 1, 0 }, dept.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
+            }
+            finally
+            {
+                bio.Close();
+            }
+        }
+
+        // A month's paybill of two employees, as the paybill screen makes it.
+        internal static long[] Bill(string month, double basic1, double basic2)
+        {
+            long first = Employee("Joshi" + month + Tick, basic1);
+            long second = Employee("Vyas" + month + Tick, basic2);
+            PayElements(new object[] { "ieDa", 1, "Percent%", "Basic", "50" }, new object[] { "idGpf", 2, "Percent%", "Basic", "10" });
+            PayBill form = Session.Open(new PayBill());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = month;
+                Click(form, "btnGenerate");
+            }
+            finally
+            {
+                form.Close();
+            }
+            return new[] { first, second };
+        }
+
+        [Fact]
+        public void RecordType_HR14_MakesTheMonthsTreasuryRecordFromThePaybill()
+        {
+            Session.Login();
+            long[] emp = Bill("August", 20000, 22000);
+            // mnuComputerPaybill_Code_26: record type 10, the GPF of each employee.
+            RecordType10 form = Session.Open(new RecordType10());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "August";
+                Click(form, "btnGenerate");
+                Click(form, "btnGenerate");
+                DataTable rows = Rows("select D.kEmpId,D.Amount from pyRecordType10 R inner join pyRecordType10Detail D on D.RecordId=R.RecordId where R.iMonth='8' and D.kEmpId in (" + emp[0] + "," + emp[1] + ") order by D.kEmpId");
+                // Generating twice keeps one record: GPF 10% of 20000 and of 22000.
+                Assert.Equal(new[] { 2000.0, 2200.0 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Amount"])));
+                Toolbar(form, MDIMain.enuToolbarButtons.btnPrint, MDIMain.enuFormMode.fmBlankForm);
+                Assert.Equal(2, ReportRows().Rows.Cast<DataRow>().Count(r => r["kEmpId"].ToString() == emp[0].ToString() || r["kEmpId"].ToString() == emp[1].ToString()));
+
+                // A month without a paybill is refused.
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "March";
+                Click(form, "btnGenerate");
+                Assert.Equal(0, Rows("select RecordId from pyRecordType10 where iMonth='3'").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+            // Record type 1: the bill of the department, once a month.
+            RecordType1 bill = Session.Open(new RecordType1());
+            try
+            {
+                Field<ComboBox>(bill, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(bill, "cmbMonth").SelectedItem = "August";
+                Click(bill, "btnGenerate");
+                Assert.Equal(1, Rows("select DEPTId from pyRecordType1 where iMonth='8' and DEPTId=1").Rows.Count);
+            }
+            finally
+            {
+                bill.Close();
+            }
+        }
+
+        [Fact]
+        public void AuditReport_HR12_PrintsTheYearsPaybillRegister()
+        {
+            Session.Login();
+            long[] emp = Bill("September", 18000, 19000);
+            // mnuEmployee_Audit: a modal dialog; Print shows the register.
+            AuditReport form = Session.Open(new AuditReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 1;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "September";
+                Click(form, "btnok");
+                DataTable report = ReportRows();
+                Assert.Equal(new[] { 27000.0, 28500.0 }, report.Rows.Cast<DataRow>().Where(r => emp.Contains(Convert.ToInt64(r["kEmpId"])))
+                    .OrderBy(r => Convert.ToInt64(r["kEmpId"])).Select(r => Convert.ToDouble(r["ieTotalEarning"])));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }

@@ -90,7 +90,7 @@ namespace VidyalayaWin
                     AverageGridView.Rows.Add(row["sId"], row["rollno"], row["StudentName"], iWorkingDays, iPresent, dPercentage);
                 }
                 if (dt.Rows.Count > 0)
-                    lblAverage.Text = "Average Presence : " + Math.Round(dTotal / dt.Rows.Count, 2) + " %";
+                    lblAverage.Text = "Average Presence : " + (dTotal / dt.Rows.Count).ToString("0.00") + " %";
             }
             catch (Exception ex)
             {

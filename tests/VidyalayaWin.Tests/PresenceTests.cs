@@ -27,6 +27,20 @@ namespace VidyalayaWin.Tests
             return shift;
         }
 
+        internal static void InsertDpr(int sid, int std, int date, int present, int shift)
+        {
+            Db.GetDataSet("Insert Into dpr (RowId, orgId, DEPTID, StdId, sid, ReadDate, Present, LeaveTypeNo, ShiftId) Values (1, 1, 1, " + std + ", " + sid + ", " + date + ", " + present + ", " + (1 - present) + ", " + shift + ")");
+        }
+
+        // The rows the report form last opened shows in its viewer (the Crystal stand-in's grid).
+        internal static DataTable ReportRows()
+        {
+            Form report = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+            DataTable rows = (DataTable)Find<DataGridView>(report, "").DataSource;
+            report.Close();
+            return rows;
+        }
+
         internal static DataTable Dpr(int div, int date)
         {
             return Rows("Select rollno, Present, LeaveTypeNo From dpr Inner Join Student On Student.sId = dpr.sid Where Student.divId = " + div + " And ReadDate = " + date + " Order By rollno");
@@ -34,7 +48,20 @@ namespace VidyalayaWin.Tests
 
         internal static T Find<T>(Control form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true)[0];
+            return name == "" ? Descendants(form).OfType<T>().First() : (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        // Types into the box and leaves it, as a user tabs on.
+        internal static void Type(Control form, string name, string text)
+        {
+            Control box = Find<Control>(form, name);
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         // Picks the combo box item whose value is the given one, as a user picks it.
@@ -183,6 +210,154 @@ namespace VidyalayaWin.Tests
             Save(form);
             Assert.Equal(new[] { "1:1:0", "2:0:1", "3:1:0", "4:0:1" }, Dpr(d[1], 20260702).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
             Assert.Equal("Present : 2   Absent : 2", Find<Label>(form, "lblResult").Text);
+            form.Close();
+        }
+    
+        [Fact]
+        public void PR5_StudentTerm_SavesEachStudentsWorkingDaysOfTheMonth()
+        {
+            int[] d = Division(1, 2);
+            int shift = Shift();
+            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul) Values (" + d[0] + ", 1, " + d[0] + ", 1, 22)");
+            StudentTerm form = Session.Open(new StudentTerm());
+            Add(form);
+            Pick(form, "Cmbstandard", d[0]);
+            Find<ComboBox>(form, "cmbMonth").SelectedIndex = 6;
+            Pick(form, "cmbDivision", d[1]);
+            DataGridView grid = Find<DataGridView>(form, "DetailGridView");
+            // Without a shift: refused.
+            Save(form);
+            Assert.Empty(Rows("Select Sid From studentTerm Where DivId = " + d[1]).Rows);
+            Pick(form, "cmbShift", shift);
+            Assert.Equal("22", grid.Rows[0].Cells[5].Value);
+            grid.Rows[1].Cells[5].Value = "20";
+            Save(form);
+            Assert.Equal(new[] { d[2] + ":7:22", d[3] + ":7:20" }, Rows("Select Sid, imonth, WorkingDay From studentTerm Where DivId = " + d[1] + " And ShiftId = " + shift + " Order By Sid").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void PR6_PresenceMaintanance_CorrectsTheDaysPresence()
+        {
+            int[] d = Division(1, 2);
+            int shift = Shift();
+            InsertDpr(d[2], d[0], 20260703, 1, shift);
+            InsertDpr(d[3], d[0], 20260703, 0, shift);
+            PresenceMaintanance form = Session.Open(new PresenceMaintanance());
+            Find<MaskedTextBox>(form, "txtDate").Text = "03/07/2026";
+            Pick(form, "cmbShift", shift);
+            Pick(form, "cmbStandard", d[0]);
+            Pick(form, "cmbDivision", d[1]);
+            // Save before the day is shown: refused.
+            Save(form);
+            Find<Button>(form, "btnShow").PerformClick();
+            DataGridView grid = Find<DataGridView>(form, "PresenceGridView");
+            Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Present"].Value).ToArray());
+            grid.Rows[0].Cells["Present"].Value = false;
+            grid.Rows[1].Cells["Present"].Value = true;
+            Save(form);
+            Assert.Equal(new[] { "1:0:1", "2:1:0" }, Dpr(d[1], 20260703).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void PR6_MonthlyAveragePresence_KeepsEachStudentsMonthAndTheAverage()
+        {
+            int[] d = Division(1, 2);
+            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul) Values (" + d[0] + ", 1, " + d[0] + ", 1, 20)");
+            foreach (int day in new[] { 20260706, 20260707, 20260708 })
+            {
+                InsertDpr(d[2], d[0], day, 1, 0);
+                InsertDpr(d[3], d[0], day, day == 20260706 ? 1 : 0, 0);
+            }
+            MonthlyAveragePresence form = Session.Open(new MonthlyAveragePresence());
+            Pick(form, "cmbStandard", d[0]);
+            Pick(form, "cmbDivision", d[1]);
+            Find<ComboBox>(form, "cmbMonth").SelectedIndex = 1;
+            Find<Button>(form, "btnShow").PerformClick();
+            Assert.Equal("Average Presence : 10.00 %", Find<Label>(form, "lblAverage").Text);
+            Save(form);
+            Assert.Equal(new[] { "3:20:17:15.00", "1:20:19:5.00" }, Rows("Select Presence, WorkingDays, absent, Percentage From MPR Where Imonth = 7 And SId In (" + d[2] + ", " + d[3] + ") Order By SId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray());
+            Assert.Single(Rows("Select iYear From mprAvg Where divId = " + d[1] + " And iMonth = '7' And iYear = 2026").Rows);
+            form.Close();
+        }
+
+        [Fact]
+        public void PR7_StudentPresenceCard_ShowsEachMonthsWorkingPresentAndAbsentDaysWithTotals()
+        {
+            int[] d = Division(1);
+            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul, wAug) Values (" + d[0] + ", 1, " + d[0] + ", 1, 20, 22)");
+            foreach (int day in new[] { 20260706, 20260707, 20260708, 20260709, 20260803, 20260804 })
+                InsertDpr(d[2], d[0], day, day == 20260709 ? 0 : 1, 0);
+            StudentPresenceCard form = Session.Open(new StudentPresenceCard());
+            Type(form, "txtgrno", d[2].ToString());
+            DataGridView grid = Find<DataGridView>(form, "DetailGridView");
+            Func<int, string> row = i => string.Join(":", Enumerable.Range(3, 5).Select(c => grid.Rows[i].Cells[c].Value));
+            Assert.Equal("20:4:3:1:15.00", row(6));
+            Assert.Equal("22:2:2:0:9.09", row(7));
+            Assert.Equal("42:6:5:1:83.33", row(12));
+            form.Close();
+        }
+
+        [Fact]
+        public void PR8_PresenceReport_PrintsTheAbsentListOfTheDay()
+        {
+            int[] d = Division(1, 2, 3);
+            InsertDpr(d[2], d[0], 20260710, 0, 0);
+            InsertDpr(d[3], d[0], 20260710, 1, 0);
+            InsertDpr(d[4], d[0], 20260710, 0, 0);
+            PresenceReport form = Session.Open(new PresenceReport());
+            Find<ComboBox>(form, "cmbReport").SelectedIndex = 0;
+            Pick(form, "cmbStandard", d[0]);
+            // Without a division: refused, no report.
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnPrint").PerformClick();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Pick(form, "cmbDivision", d[1]);
+            Find<MaskedTextBox>(form, "txtDate").Text = "10/07/2026";
+            Find<Button>(form, "btnPrint").PerformClick();
+            Assert.Equal(new[] { d[2], d[4] }, ReportRows().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["sId"])).OrderBy(i => i).ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void PR9_ShiftMaster_SavesTheShiftAndRefusesItsNameTwice()
+        {
+            string name = "Morning " + NextId++;
+            ShiftMaster form = Session.Open(new ShiftMaster());
+            Add(form);
+            Find<TextBox>(form, "TxtName").Text = name;
+            Save(form);
+            Add(form);
+            Find<TextBox>(form, "TxtName").Text = name;
+            Save(form);
+            Assert.Equal(new object[] { 1 }, Rows("Select LngId From mstShift Where ShiftName = '" + name + "'").Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt32(r[0])).ToArray());
+            form.Close();
+        }
+
+        [Fact]
+        public void PR10_PROFollwup_KeepsTheRemarksOfTheDaysAbsentees()
+        {
+            int[] d = Division(1, 2, 3);
+            int shift = Shift();
+            InsertDpr(d[2], d[0], 20260713, 0, shift);
+            InsertDpr(d[3], d[0], 20260713, 1, shift);
+            InsertDpr(d[4], d[0], 20260713, 0, shift);
+            PROFollwup form = Session.Open(new PROFollwup());
+            Add(form);
+            Find<MaskedTextBox>(form, "txtdate").Text = "13/07/2026";
+            Pick(form, "cmbStandard", d[0]);
+            Pick(form, "cmbdivision", d[1]);
+            Find<Button>(form, "Btnsearch").PerformClick();
+            DataGridView grid = Find<DataGridView>(form, "DetailGridView");
+            Assert.Equal(2, grid.Rows.Count);
+            grid.Rows[0].Cells[9].Value = "Fever";
+            // Without a shift: refused.
+            Save(form);
+            Assert.Empty(Rows("Select Sid From PROFolloup Where Prodate = 20260713 And Sid = " + d[2]).Rows);
+            Pick(form, "cmbShift", shift);
+            Save(form);
+            Assert.Equal(new[] { d[2] + ":Fever", d[4] + ":" }, Rows("Select Sid, Remarks From PROFolloup Where Prodate = 20260713 And ShiftId = " + shift + " Order By Sid").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
             form.Close();
         }
     }

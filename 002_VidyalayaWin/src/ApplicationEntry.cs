@@ -42,6 +42,8 @@ namespace VidyalayaWin
                 EventMng.mvarMenuName = "mnuEmployee_ApplicationEntry";
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 EventMng.MainFrameName = "MainPanel";
+                // The screen saves its own fields: no control is left for the toolbar's save.
+                new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
                 SSQL = "select postType,AdId from adEntry where LngId = " + AppGlobel.Cache["LngId"].ToString() + " AND DEPTID = " + AppGlobel.Cache["DeptId"].ToString();
                 DbConnectObj.LoadDropDownListValuesWithQuery(CmbAdvertisement, SSQL, "AdId", "postType", "", 0, "", false);
                 CommonObj.ApplyColorScheme(this);

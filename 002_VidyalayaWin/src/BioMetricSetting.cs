@@ -34,6 +34,8 @@ namespace VidyalayaWin
                 EventMng.mvarMenuName = "mnuEmployee_BioMatricsSetting";
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 EventMng.MainFrameName = "MainPanel";
+                // The screen saves its own fields: no control is left for the toolbar's save.
+                new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
                 SSQL = "select * from department where deptId = " + AppGlobel.Cache["DeptId"].ToString();
                 DataSet ds = DbConnectObj.GetDataSet(SSQL);
                 if (CommonObj.Checknullds(ds))

@@ -41,6 +41,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 EventMng.IsDirty = false;
                 EventMng.MainFrameName = "MainPanel";
+                // The screen saves its own fields: no control is left for the toolbar's save.
+                new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
                 for (int i = 0; i < sColumns.GetLength(0); i++)
                 {
                     DataGridViewColumn col = new DataGridViewTextBoxColumn();

@@ -39,6 +39,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 clsEventManager.IsPrintEnable = true;
                 EventMng.MainFrameName = "HeadingPanel";
+                // The screen saves its own fields: no control is left for the toolbar's save.
+                new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
                 DetailGridView.AutoGenerateColumns = false;
                 foreach (string sColumn in new[] { "AppId", "AppName", "meritMark" })
                     DetailGridView.Columns.Add(new DataGridViewTextBoxColumn { Name = sColumn, DataPropertyName = sColumn, HeaderText = sColumn, ReadOnly = true });

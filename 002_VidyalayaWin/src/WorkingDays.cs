@@ -40,6 +40,8 @@ namespace VidyalayaWin
                 clsEventManager.IsPrintEnable = true;
                 EventMng.IsDirty = false;
                 EventMng.MainFrameName = "HeadingPanel";
+                // The screen saves its own fields: no control is left for the toolbar's save.
+                new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
                 sAccYear = DbConnect.CurrentDBName.Substring(9, 9);
                 lblYear.Text = "Year : " + sAccYear;
                 DetailGridView.Columns.Add("Month", "Month");

@@ -11,6 +11,12 @@ namespace VidyalayaWin.Tests
     // through the toolbar or the screen's own buttons, and what the tables then hold.
     public class EmployeeTests
     {
+        // Mono's en-IN writes dates with '-', which the screens' dd/MM/yyyy checks refuse.
+        public EmployeeTests()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        }
+
         internal static readonly string Tick = (DateTime.Now.Ticks % 100000).ToString();
 
         internal static T Field<T>(Form form, string name) where T : Control
@@ -21,6 +27,13 @@ namespace VidyalayaWin.Tests
         internal static void Set(Form form, string name, string text)
         {
             Field<Control>(form, name).Text = text;
+        }
+
+        // An MDI child as MDIMain's CallChildForm shows it: docked, its caption emptied.
+        internal static T Child<T>(T form) where T : Form
+        {
+            form.Text = string.Empty;
+            return Session.Open(form);
         }
 
         internal static void Click(Form form, string button, params string[] answers)
@@ -127,6 +140,62 @@ namespace VidyalayaWin.Tests
             finally
             {
                 form.Close();
+            }
+        }
+    
+        [Fact]
+        public void EmployeeLeave_HR3_KeepsLeaveTypesAndEntriesWithinTheBalance()
+        {
+            Session.Login();
+            // mnuEmployee_LeaveMaster: two leave types typed in the grid, then a name again.
+            EmployeeLeaveMaster master = Child(new EmployeeLeaveMaster());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(master, "DetailGridView");
+                grid.Rows.Add(null, null, "CL" + Tick, "12", "10", "8", "6", "1");
+                grid.Rows.Add(null, null, "ML" + Tick, "20", "15", "20", "15", "2");
+                Toolbar(master, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                grid.Rows.Add(null, null, "cl" + Tick, "5", "5", "5", "5", "3");
+                Toolbar(master, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+            }
+            finally
+            {
+                master.Close();
+            }
+            DataTable types = Rows("select Id,codeNo,MaxforperTeaching from LeaveMaster where cDesc like '%L" + Tick + "' order by codeNo");
+            Assert.Equal(2, types.Rows.Count);
+            Assert.True(Convert.ToInt32(types.Rows[0]["codeNo"]) >= 1001);
+            Assert.Equal(Convert.ToInt32(types.Rows[0]["codeNo"]) + 1, Convert.ToInt32(types.Rows[1]["codeNo"]));
+
+            // mnuEmployee_LeaveEntry: a teacher (type 1, not fix salary) takes 2 and 3 days of the 12 CL.
+            long emp = Employee("Leave" + Tick, 20000);
+            int cl = Convert.ToInt32(types.Rows[0]["Id"]);
+            EmployeeLeaveEntry entry = Child(new EmployeeLeaveEntry());
+            try
+            {
+                foreach (string[] leave in new[] { new[] { "1", "06/07/2026", "07/07/2026" }, new[] { "2", "10/07/2026", "12/07/2026" }, new[] { "3", "11/07/2026", "11/07/2026" } })
+                    AddAndSave(entry, () =>
+                    {
+                        Field<ComboBox>(entry, "EmpcomboBox").SelectedValue = (int)emp;
+                        Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = cl;
+                        Set(entry, "leaveReportNoTextBox", leave[0] + Tick);
+                        Field<ComboBox>(entry, "HalfFullcomboBox").SelectedIndex = 0;
+                        Set(entry, "reportdateTextBox", "01/07/2026");
+                        Set(entry, "FromdateTextBox", leave[1]);
+                        Set(entry, "TodateTextBox", leave[2]);
+                    });
+                // The third overlaps the second and is refused.
+                DataTable rows = Rows("select LeaveDaysCount,fromDate,Todate from LeaveEntry where empId=" + emp + " order by fromDate");
+                Assert.Equal(new[] { 2, 3 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LeaveDaysCount"])));
+                Assert.Equal(20260706L, Convert.ToInt64(rows.Rows[0]["fromDate"]));
+                // The balance left: 12 - 5.
+                Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedIndex = 0;
+                Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = cl;
+                Assert.Equal("7", Field<TextBox>(entry, "BalancetextBox").Text);
+            }
+            finally
+            {
+                entry.Close();
             }
         }
     }

@@ -57,7 +57,7 @@ namespace VidyalayaWin.Tests
                         new object[] { "idPTax", 2, "Formula", "Total Earning", "FM >= 12000,200;FM >= 6000,80;0" },
                         new object[] { "idLic", 2, "Fix Value", "Nothing", "500" });
             // mnuEmployee_Paybill: a new PayBill shown as an MDI child.
-            PayBill form = Session.Open(new PayBill());
+            PayBill form = Child(new PayBill());
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
@@ -94,7 +94,7 @@ namespace VidyalayaWin.Tests
         public void WorkingDays_HR5_KeepsEachMonthsDaysAndRefusesMoreThanTheMonthHas()
         {
             Session.Login();
-            WorkingDays form = Session.Open(new WorkingDays());
+            WorkingDays form = Child(new WorkingDays());
             try
             {
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
@@ -112,7 +112,7 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             // Opened again, it shows the saved days; 31 working days in June (30 days) is refused.
-            form = Session.Open(new WorkingDays());
+            form = Child(new WorkingDays());
             try
             {
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
@@ -126,7 +126,7 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             // The paybill pays the month's working days as the days present.
-            PayBill bill = Session.Open(new PayBill());
+            PayBill bill = Child(new PayBill());
             try
             {
                 Field<ComboBox>(bill, "CmbYear").SelectedIndex = 0;
@@ -144,7 +144,7 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             // mnuComputerPaybill_Code_30: Save is the screen's own button.
-            PayrollParameterSetting form = Session.Open(new PayrollParameterSetting());
+            PayrollParameterSetting form = Child(new PayrollParameterSetting());
             try
             {
                 Set(form, "txtCpfPercent", "12"); Set(form, "txtCpfLimit", "15000"); Set(form, "txtBiomatricsDBName", "PayTime" + Tick);
@@ -160,7 +160,7 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             // The biometric setting: presence from the device, 3 late days count as 1 leave day.
-            BioMetricSetting bio = Session.Open(new BioMetricSetting());
+            BioMetricSetting bio = Child(new BioMetricSetting());
             try
             {
                 Field<CheckBox>(bio, "chkBioMatrics").Checked = true;
@@ -185,7 +185,7 @@ namespace VidyalayaWin.Tests
             long first = Employee("Joshi" + month + Tick, basic1);
             long second = Employee("Vyas" + month + Tick, basic2);
             PayElements(new object[] { "ieDa", 1, "Percent%", "Basic", "50" }, new object[] { "idGpf", 2, "Percent%", "Basic", "10" });
-            PayBill form = Session.Open(new PayBill());
+            PayBill form = Child(new PayBill());
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
@@ -205,7 +205,7 @@ namespace VidyalayaWin.Tests
             Session.Login();
             long[] emp = Bill("August", 20000, 22000);
             // mnuComputerPaybill_Code_26: record type 10, the GPF of each employee.
-            RecordType10 form = Session.Open(new RecordType10());
+            RecordType10 form = Child(new RecordType10());
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
@@ -228,7 +228,7 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             // Record type 1: the bill of the department, once a month.
-            RecordType1 bill = Session.Open(new RecordType1());
+            RecordType1 bill = Child(new RecordType1());
             try
             {
                 Field<ComboBox>(bill, "CmbYear").SelectedIndex = 0;

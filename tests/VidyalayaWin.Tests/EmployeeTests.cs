@@ -198,5 +198,63 @@ namespace VidyalayaWin.Tests
                 entry.Close();
             }
         }
+    
+        [Fact]
+        public void Recruitment_HR4_AdvertisementApplicationsAndInterviewCallsByMerit()
+        {
+            Session.Login();
+            // mnuEmployee_AdvertiseEntry: the post advertised.
+            Emp_AdvertisementEntry ad = Child(new Emp_AdvertisementEntry());
+            try
+            {
+                AddAndSave(ad, () =>
+                {
+                    Set(ad, "AdvertisementdateTextBox", "01/05/2026"); Set(ad, "NewsPaperTextBox", "Sandesh");
+                    Set(ad, "PosttextBox", "Teacher" + Tick); Set(ad, "intdateTextBox", "20/06/2026");
+                });
+            }
+            finally
+            {
+                ad.Close();
+            }
+            int adId = Convert.ToInt32(Rows("select AdId from AdEntry where postType='Teacher" + Tick + "'").Rows[0][0]);
+
+            // mnuEmployee_ApplicationEntry: two applicants; the merit mark is the sum of the marks.
+            ApplicationEntry app = Child(new ApplicationEntry());
+            try
+            {
+                Field<ComboBox>(app, "CmbAdvertisement").SelectedValue = adId;
+                foreach (string[] a in new[] { new[] { "Amit", "20", "25", "15" }, new[] { "Bina", "10", "12", "8" }, new[] { "", "30", "30", "30" } })
+                {
+                    Set(app, "txtAppName", a[0]); Set(app, "txtSsc", a[1]); Set(app, "txtHsc", a[2]); Set(app, "txtDegree", a[3]);
+                    Toolbar(app, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmAddMode);
+                }
+            }
+            finally
+            {
+                app.Close();
+            }
+            // The one without a name is refused.
+            DataTable apps = Rows("select AppName,meritMark from adApplication where adId=" + adId + " order by AppId");
+            Assert.Equal(new[] { "Amit:60", "Bina:30" }, apps.Rows.Cast<DataRow>().Select(r => r["AppName"] + ":" + Convert.ToDouble(r["meritMark"])));
+
+            // mnuEmployee_InterviewSetting: those with a merit mark of 50 or more are called.
+            InterviewSetting interview = Child(new InterviewSetting());
+            try
+            {
+                Field<ComboBox>(interview, "CmbAdvertisement").SelectedValue = adId;
+                Set(interview, "txtInterviewTime", "10:30");
+                Set(interview, "txtMinMerit", "50");
+                Click(interview, "btnCallByMerit");
+                Toolbar(interview, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "Amit:1", "Bina:0" }, Rows("select AppName,forInterview from adApplication where adId=" + adId + " order by AppId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+                Toolbar(interview, MDIMain.enuToolbarButtons.btnPrint, MDIMain.enuFormMode.fmBlankForm);
+                Assert.Equal(new[] { "Amit" }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["AppName"].ToString()));
+            }
+            finally
+            {
+                interview.Close();
+            }
+        }
     }
 }

@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // The accounts module (jobs AC1-AC13): each screen opened as MDIMain's handler opens it, in a
+    // department of its own so that the books each test keeps are its own.
+    public class AccountTests : IDisposable
+    {
+        private readonly DbConnect db = new DbConnect();
+        private readonly MDIMain main;
+        private readonly int dept;
+        private readonly string year;
+
+        // The chart the code names by number (main groups 1-4; cash 7, bank 3, capital 6, stock 60),
+        // which the seed lacks.
+        static AccountTests()
+        {
+            DbConnect db = new DbConnect();
+            db.MakeDSN();
+            if (db.GetExecuteScalar("Select Count(*) From MGroup") == 0)
+                db.GetDataSet("Insert Into MGroup (MNo, Name, LngId) Values (1, 'Assets', 1), (2, 'Liabilities', 1), (3, 'Income', 1), (4, 'Expenses', 1)");
+            if (db.GetExecuteScalar("Select Count(*) From Groups Where Gr_No = 60") == 0)
+                db.GetDataSet("Insert Into Groups (Gr_No, Name, MGroup, LngId, Trading, DelType) Values (3, 'Bank Accounts', 1, 1, 0, 'P'), " +
+                              "(6, 'Capital Account', 2, 1, 0, 'P'), (7, 'Cash-in-Hand', 1, 1, 0, 'P'), (60, 'Stock-in-Hand', 1, 1, 1, 'P')");
+        }
+
+        public AccountTests()
+        {
+            Session.Login();
+            // [Account] of the language's Font_Eng.ini, which ModMain.SetFont reads.
+            AppGlobel.Cache.Insert("AccountCrText", "CR");
+            AppGlobel.Cache.Insert("AccountDrText", "DR");
+            AppGlobel.Cache.Insert("AccountToText", "To");
+            AppGlobel.Cache.Insert("AccountByText", "By");
+            dept = 1000 + (int)(DateTime.Now.Ticks / 10000 % 900000);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            year = new Common().gVarAccountYear.Replace("Acc :", "").Trim();
+            main = new MDIMain { Name = "MDIMain", IsMdiContainer = true, toolStrip1 = new ToolStrip(), CurrentUILabel = new Label() };
+            foreach (string name in new[] { "AddSave", "EditRevert", "View", "Delete1", "First", "Previous", "Next", "Last", "Print", "Exit", "Help" })
+                main.toolStrip1.Items.Add(new ToolStripButton(name) { Name = name });
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.Close();
+        }
+
+        // What MDIMain's handler does: CallChildForm (its Show runs Load and Activated), then
+        // DefaultEventMng makes it the toolbar's form.
+        private T Open<T>(T form) where T : Form
+        {
+            main.CallChildForm(form);
+            MDIMain.ChildForm = form;
+            return form;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        // The toolbar's Add then Save, as toolStrip1_ItemClicked runs them.
+        private void Add()
+        {
+            clsEventManager.Handled = clsEventManager.Cancel = false;
+            main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+        }
+
+        private void Save()
+        {
+            clsEventManager.Handled = clsEventManager.Cancel = false;
+            main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        private DataTable Rows(string sql)
+        {
+            return db.GetDataSet(sql).Tables[0];
+        }
+
+        // A group of the chart: its Gr_No.
+        private int Group(string name, int mainGroup, int trading)
+        {
+            long no = db.GetMaxId("Gr_No", "Groups");
+            db.GetDataSet("Insert Into Groups (Gr_No, Name, MGroup, LngId, Trading) Values (" + no + ", '" + name + dept + "', " + mainGroup + ", 1, " + trading + ")");
+            return (int)no;
+        }
+
+        // A ledger of this test's department and year: its L_No.
+        private int Ledger(string name, int group, string type, decimal opening)
+        {
+            long no = db.GetMaxId("L_No", "Ledgers", "deptId = " + dept);
+            db.GetDataSet("Insert Into Ledgers (L_No, Name, Gr_No, Type, Op_Balance, Balance, deptId, orgId, accYear) Values (" + no + ", '" + name + "', " +
+                          group + ", '" + type + "', " + opening + ", " + opening + ", " + dept + ", 1, '" + year + "')");
+            return (int)no;
+        }
+
+        // A voucher entered in ContraVoucher as the menu opens it for its type (Co, Pa, Re, Jo):
+        // each line is a ledger with its debit (By) or credit (To).
+        private ContraVoucher Voucher(string type, string date, params (int ledger, decimal debit, decimal credit)[] lines)
+        {
+            ContraVoucher.mvarVoucherType = type;
+            ContraVoucher form = Open(new ContraVoucher());
+            Add();
+            Find<MaskedTextBox>(form, "txtDate").Text = date;
+            DataGridView grid = Find<DataGridView>(form, "DetailGridView");
+            foreach (var line in lines)
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["L_no"].Value = line.ledger;
+                row.Cells["To_By"].Value = line.debit > 0 ? "By" : "To";
+                row.Cells["Name"].Value = line.ledger.ToString();
+                row.Cells["Debit"].Value = line.debit > 0 ? line.debit.ToString() : "";
+                row.Cells["Credit"].Value = line.credit > 0 ? line.credit.ToString() : "";
+            }
+            Save();
+            return form;
+        }
+
+        // Cash 10000 and capital 10000 at the start; fees received 5000 in cash, salary paid 2000.
+        private (int cash, int capital, int fees, int salary) TwoVouchers()
+        {
+            int cash = Ledger("Cash", 7, "DR", 10000), capital = Ledger("Capital", 6, "CR", 10000);
+            int fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            Voucher("Re", "10/06/" + year.Substring(0, 4), (cash, 5000, 0), (fees, 0, 5000));
+            Voucher("Pa", "20/06/" + year.Substring(0, 4), (salary, 2000, 0), (cash, 0, 2000));
+            return (cash, capital, fees, salary);
+        }
+
+        [Fact]
+        public void AC1_GroupAndLedger_AreSavedWithTheirMainGroupAndOpeningBalance_ADuplicateGroupIsRefused()
+        {
+            string name = "Fees" + dept;
+            AccountGroup group = Open(new AccountGroup());
+            Add();
+            Find<TextBox>(group, "NameTextBox").Text = name;
+            Find<ComboBox>(group, "MGroupComboBox").SelectedValue = 3;
+            Save();
+            DataTable saved = Rows("Select Gr_No, MGroup From Groups Where Name = '" + name + "'");
+            Assert.Equal(3, Convert.ToInt32(saved.Rows[0]["MGroup"]));
+
+            Add();
+            Find<TextBox>(group, "NameTextBox").Text = name;
+            Find<ComboBox>(group, "MGroupComboBox").SelectedValue = 4;
+            using (new UiAnswer("OK"))
+                Save();
+            Assert.Single(Rows("Select 1 From Groups Where Name = '" + name + "'").Rows);
+
+            AccountLedger ledger = Open(new AccountLedger());
+            Add();
+            Find<TextBox>(ledger, "NameTextBox").Text = "Tuition " + dept;
+            Find<ComboBox>(ledger, "GroupComboBox").SelectedValue = saved.Rows[0]["Gr_No"];
+            Find<ComboBox>(ledger, "CrDrTypeComboBox").SelectedIndex = 1;
+            Find<TextBox>(ledger, "OpBalTextBox").Text = "1500";
+            Save();
+            DataTable led = Rows("Select L_No, Gr_No, Op_Balance, Type, accYear From Ledgers Where deptId = " + dept);
+            Assert.Equal(new object[] { 1001, saved.Rows[0]["Gr_No"], 1500m, "CR", year }, led.Rows[0].ItemArray.Select(v => v is int || v is decimal || v is string ? v : Convert.ToInt32(v)));
+        }
+    
+        [Fact]
+        public void AC2_TwoVouchers_SaveTheirEntries_AndLeaveTheLedgerBalances_AnUnbalancedVoucherIsRefused()
+        {
+            var l = TwoVouchers();
+            DataTable tran = Rows("Select V_Type, V_No, tDate From tblTran Where deptId = " + dept + " Order By T_No");
+            Assert.Equal(new[] { "Re 1 " + year.Substring(0, 4) + "0610", "Pa 1 " + year.Substring(0, 4) + "0620" },
+                tran.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+            DataTable detail = Rows("Select L_No, Amount, To_By From tblTran_Detail Where deptId = " + dept + " Order By Td_No");
+            Assert.Equal(new[] { l.cash + " 5000.00 By", l.fees + " -5000.00 To", l.salary + " 2000.00 By", l.cash + " -2000.00 To" },
+                detail.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+
+            modAccount.UpdateClosingBalance(new DateTime(2026, 4, 1), new DateTime(2027, 3, 31), dept, year);
+            DataTable balance = Rows("Select L_No, Balance From Ledgers Where deptId = " + dept + " Order By L_No");
+            Assert.Equal(new[] { 13000m, 10000m, 5000m, 2000m }, balance.Rows.Cast<DataRow>().Select(r => (decimal)r[1]));
+
+            using (new UiAnswer("OK"))
+                Voucher("Jo", "21/06/" + year.Substring(0, 4), (l.salary, 300, 0), (l.fees, 0, 200));
+            Assert.Equal(2, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
+        }
+    }
+}

@@ -380,8 +380,8 @@ namespace VidyalayaWin
                                             // run therefore see it and count it against quotas and
                                             // clashes.
                                             List<DataRow> lstdtTimeTableTemp = (from dr1 in dtTimeTable.AsEnumerable()
-                                                                                where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
-                                                                                where dr1.Field<int>("DayOrder") == CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString())
+                                                                                where dr1.Field<long>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
+                                                                                where dr1.Field<long>("DayOrder") == CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString())
                                                                                 where dr1.Field<long>("DivId") == long.Parse(dtTimeTableTemp.Rows[i]["DivId"].ToString())
                                                                                 select dr1).ToList<DataRow>();
                                             if (lstdtTimeTableTemp.Count > 0)

@@ -844,7 +844,7 @@ namespace VidyalayaWin
             this.label2.Size = new System.Drawing.Size(1225, 29);
             this.label2.TabIndex = 0;
             this.label2.Tag = "3";
-            this.label2.Text = resources.GetString("label2.Text");
+            this.label2.Text = "";
             // 
             // DetailPanel
             // 

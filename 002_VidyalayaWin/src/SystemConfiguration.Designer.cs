@@ -191,7 +191,7 @@ namespace VidyalayaWin
             this.btnBrowse.BackColor = System.Drawing.Color.Transparent;
             this.btnBrowse.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.btnBrowse.ForeColor = System.Drawing.Color.Transparent;
-            this.btnBrowse.Image = ((System.Drawing.Image)(resources.GetObject("btnBrowse.Image")));
+            this.btnBrowse.Image = new System.Drawing.Bitmap(16, 16);
             this.btnBrowse.Location = new System.Drawing.Point(320, 63);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(39, 35);

@@ -27,7 +27,7 @@ namespace VidyalayaWin
             try
             {
                 CommonObj.ApplyColorScheme(this);
-                Bind(cmbUser, "Select 0 As UserCode, '' As UserName Union Select UserCode, UserName From Users Where isActive = 1 Order By UserName", "UserCode", "UserName");
+                Bind(cmbUser, "Select 0 As UserCode, '' As UserName Union Select UserCode, UserName From Users Order By UserName", "UserCode", "UserName");
                 Bind(cmbOrg, "Select 0 As orgId, '' As orgNameEng Union Select orgId, orgNameEng From Organization Order By orgId", "orgId", "orgNameEng");
             }
             catch (Exception ex)

@@ -62,8 +62,8 @@ namespace VidyalayaWin.Tests
 
 
         // A result of one exam (weightage 100) over subjects of maximum 100, passing 35, with the
-        // students' subject choices and marks (marks[student, subject]) entered; returns result id, exam id.
-        internal static int[] ResultFor(int std, int[] sids, int[] subs, int[,] marks)
+        // students' subject choices and marks (marks[student, subject]) entered, unless markRows is false; returns result id, exam id.
+        internal static int[] ResultFor(int std, int[] sids, int[] subs, int[,] marks, bool markRows = true)
         {
             int exam = Id(), result = Id();
             Sql("insert into mstExam (Id, cDesc, LngId, OrderIndex, codeNo) values (" + exam + ", 'Exam " + exam + "', 1, 1, 1)");
@@ -77,7 +77,8 @@ namespace VidyalayaWin.Tests
                 for (int i = 0; i < sids.Length; i++)
                 {
                     Sql("insert into subChoice (subChoiceId, sId, stdId, subId, deptId, choice) values (" + Id() + ", " + sids[i] + ", " + std + ", " + subs[j] + ", 1, 1)");
-                    Sql("insert into markEntry (sid, stdId, examId, subId, obtain, maxiMark, Present, choice, deptId, orgId) values (" + sids[i] + ", " + std + ", " + exam + ", " + subs[j] + ", " + marks[i, j] + ", 100, 1, 1, 1, 1)");
+                    if (markRows)
+                        Sql("insert into markEntry (sid, stdId, examId, subId, obtain, maxiMark, Present, choice, deptId, orgId) values (" + sids[i] + ", " + std + ", " + exam + ", " + subs[j] + ", " + marks[i, j] + ", 100, 1, 1, 1, 1)");
                 }
             }
             return new[] { result, exam };
@@ -409,6 +410,60 @@ namespace VidyalayaWin.Tests
                 Click(form, "BtnPrint");
                 Assert.Equal(new[] { "Sings " + Tick }, ReportRows(form.crf).Rows.Cast<DataRow>().Select(r => r["FirstIndicator"].ToString()));
                 form.crf.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SubjectMaster_EX1_AddsSubjectsAndRefusesARepeatedCode()
+        {
+            Session.Login();
+            Form form = Session.Open(new SubjectMaster());
+            MDIMain.ChildForm = form;
+            int no = Id();
+            try
+            {
+                foreach (string[] subject in new[] { new[] { "M", "Maths" }, new[] { "S", "Science" }, new[] { "M", "Music" } })
+                {
+                    clsEventManager.Handled = false;
+                    clsEventManager.Cancel = false;
+                    new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                    MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                    Get<Control>(form, "NoTextBox").Text = (no % 100000).ToString();
+                    Get<Control>(form, "CodeTextBox").Text = subject[0] + Tick;
+                    Get<Control>(form, "SubjectNameTextBox").Text = subject[1] + " " + Tick;
+                    Get<Control>(form, "ShortNameTextBox").Text = subject[1].Substring(0, 3) + Tick;
+                    Get<Control>(form, "OrderIndexTextBox").Text = (no++ % 100000).ToString();
+                    Save(form);
+                }
+                Assert.Equal(new[] { "Maths " + Tick, "Science " + Tick }, Col("select cDesc from mstSubject where cDesc in ('Maths " + Tick + "', 'Science " + Tick + "', 'Music " + Tick + "') order by ORDERINDEX"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GenerateMarkEntry_EX6_ABlankMarkRowPerStudentAndSubjectOnce()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int[] subs = Subjects(2);
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, null, false)[1];
+            Form form = Session.Open(new GenerateMarkEntry());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbExam", exam.ToString());
+                Click(form, "BtnGenerate", "Yes", "OK");
+                Assert.Equal(new[] { "0.00/100.00", "0.00/100.00", "0.00/100.00", "0.00/100.00" }, Rows("select obtain, maxiMark from markEntry where examId = " + exam).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+                // Generated already: a second generation is refused.
+                Click(form, "BtnGenerate", "Yes", "OK");
+                Assert.Equal(4, Rows("select * from markEntry where examId = " + exam).Rows.Count);
             }
             finally
             {

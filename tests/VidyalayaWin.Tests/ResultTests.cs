@@ -141,6 +141,61 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
+        static int[] Finals(int result, decimal[] percentages, string[] statuses)
+        {
+            int[] school = School(percentages.Length);
+            for (int i = 0; i < percentages.Length; i++)
+                Sql("insert into finalResult (finalResultId, sid, stdId, resultId, percentage, status, includeInRank, pending, IsReTest, deptId, orgId) values (" + Id() + ", " + school[i + 2] + ", " + school[0] + ", " + result + ", " + percentages[i] + ", '" + statuses[i] + "', 1, 0, 0, 1, 1)");
+            return school;
+        }
+
+        [Theory]
+        [InlineData(0, "1,2,2,4,0")]
+        [InlineData(1, "1,2,2,3,0")]
+        public void UpdateRankNo_PassesRankedByPercentageTiesShared_FailsUnranked(int uniqueRank, string ranks)
+        {
+            Session.Login();
+            ModMain.mVarResultPass = "PASS";
+            int result = Id();
+            int[] school = Finals(result, new[] { 90m, 85m, 85m, 80m, 95m }, new[] { "PASS", "PASS", "PASS", "PASS", "FAIL" });
+            int keep = ModMain.gVarUniqueRankNo;
+            ModMain.gVarUniqueRankNo = uniqueRank;
+            try
+            {
+                modExam.updateRankNo(school[1], result);
+            }
+            finally
+            {
+                ModMain.gVarUniqueRankNo = keep;
+            }
+            Assert.Equal(ranks, string.Join(",", Col("select isnull(F.rankno, 0) from finalResult F, Student S where S.sId = F.sid and F.resultId = " + result + " order by S.rollno")));
+        }
+
+        [Theory]
+        [InlineData("1", "0.00,0.00/5.00,3.00")]
+        [InlineData("0", "4.00,2.00/5.00,3.00")]
+        public void RemoveSiddhiKrupaMarksOfFailStudent_OnlyWhenSetAndOnlyTheFailed(string setting, string marks)
+        {
+            Session.Login();
+            ModMain.mVarResultFail = "FAIL";
+            int result = Id();
+            int[] school = Finals(result, new[] { 30m, 60m }, new[] { "FAIL", "PASS" });
+            Sql("insert into resultEntry (sid, stdId, resultId, subId, obtain, obtainSiddhi, obtainKrupa, deptId) values (" + school[2] + ", " + school[0] + ", " + result + ", 1, 20, 4, 2, 1)");
+            Sql("insert into resultEntry (sid, stdId, resultId, subId, obtain, obtainSiddhi, obtainKrupa, deptId) values (" + school[3] + ", " + school[0] + ", " + result + ", 1, 60, 5, 3, 1)");
+            string keep = ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent;
+            ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent = setting;
+            try
+            {
+                modExam.RemoveSiddhiKrupaMarksOfFailStudent(school[0], result);
+            }
+            finally
+            {
+                ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent = keep;
+            }
+            Assert.Equal(marks, string.Join("/", Rows("select obtainSiddhi, obtainKrupa from resultEntry where resultId = " + result + " order by sid").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "," + Convert.ToDecimal(r[1]).ToString("0.00"))));
+        }
+
         [Theory]
         [InlineData("OM >= 75,A;OM >= 35,B;C", 75, "A")]
         [InlineData("OM >= 75,A;OM >= 35,B;C", 74.5, "B")]

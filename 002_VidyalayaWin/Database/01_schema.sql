@@ -141,7 +141,16 @@ CREATE TABLE `aprAvgTemp` (
 );
 CREATE TABLE `auditBoardResult` (
   `deptId` int DEFAULT NULL,
-  `orgid` int DEFAULT NULL
+  `orgid` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `SeatNo` varchar(50) DEFAULT NULL,
+  `TotalMark` decimal(18,2) DEFAULT NULL,
+  `ObtainMark` decimal(18,2) DEFAULT NULL,
+  `Percentage` decimal(18,2) DEFAULT NULL,
+  `Result` varchar(50) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL
 );
 CREATE TABLE `BankStatement` (
   `DEPTId` int DEFAULT NULL,
@@ -950,13 +959,40 @@ CREATE TABLE `ExamMerge` (
   PRIMARY KEY (`ID`)
 );
 CREATE TABLE `ExamPrimaryAnusuchiA` (
-  `Id` int DEFAULT NULL
+  `Id` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL
 );
 CREATE TABLE `ExamPrimaryAnusuchiB` (
-  `Id` int DEFAULT NULL
+  `Id` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL
 );
 CREATE TABLE `ExamPrimaryAnusuchiC` (
-  `Id` int DEFAULT NULL
+  `Id` int DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `divId` int DEFAULT NULL,
+  `resultId` int DEFAULT NULL,
+  `sid` int DEFAULT NULL,
+  `cDesc` varchar(500) DEFAULT NULL,
+  `addUser` int DEFAULT NULL,
+  `addDate` int DEFAULT NULL
 );
 CREATE TABLE `ExamPrimaryMarksheet` (
   `sid` int DEFAULT NULL,
@@ -999,10 +1035,15 @@ CREATE TABLE `feeGroup` (
   `DEPTId` int DEFAULT NULL,
   `feeGroupCode` int DEFAULT NULL,
   `feeGroupId` int DEFAULT NULL,
-  `orgId` int DEFAULT NULL
+  `orgId` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `feeGroupDetail` (
-  `feeGroupId` int DEFAULT NULL
+  `feeGroupId` int DEFAULT NULL,
+  `feeId` int DEFAULT NULL
 );
 CREATE TABLE `FeeHeadDetailTemp` (
   `FeeAmount` decimal(18,2) DEFAULT NULL,
@@ -1107,6 +1148,10 @@ CREATE TABLE `FeeReceiptdetailDelete` (
   `UserName` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptDetailTemp` (
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `FeeChoiceId` int DEFAULT NULL,
   `feereceiptid` int DEFAULT NULL,
   `Id` int NOT NULL AUTO_INCREMENT,
   PRIMARY KEY (`Id`)
@@ -1181,7 +1226,11 @@ CREATE TABLE `FeeStructure` (
   `ReportId` int DEFAULT NULL,
   `stCode` varchar(255) DEFAULT NULL,
   `stDepName` varchar(255) DEFAULT NULL,
-  `stOrgName` varchar(255) DEFAULT NULL
+  `stOrgName` varchar(255) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `finalResult` (
   `aplicableSiddhi` varchar(255) DEFAULT NULL,
@@ -1224,6 +1273,8 @@ CREATE TABLE `finalResult` (
   `totalSiddhi` varchar(50) DEFAULT NULL,
   `totalSpecial` decimal(18,2) DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
   PRIMARY KEY (`finalResultId`)
 );
 CREATE TABLE `FirstTrial` (
@@ -1711,7 +1762,7 @@ CREATE TABLE `libBookMaster` (
 CREATE TABLE `markEntry` (
   `adddate` int DEFAULT NULL,
   `adduser` int DEFAULT NULL,
-  `choice` tinyint(1) DEFAULT NULL,
+  `choice` int DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `Edituser` int DEFAULT NULL,
@@ -1721,7 +1772,7 @@ CREATE TABLE `markEntry` (
   `obtain` decimal(18,2) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `PR` decimal(18,2) DEFAULT NULL,
-  `Present` tinyint(1) DEFAULT NULL,
+  `Present` int DEFAULT NULL,
   `sid` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
   `subId` int DEFAULT NULL,
@@ -2273,7 +2324,11 @@ CREATE TABLE `mstFee` (
   `feeHeadId` int DEFAULT NULL,
   `Id` int DEFAULT NULL,
   `LngId` int DEFAULT NULL,
-  `orderIndex` int DEFAULT NULL
+  `orderIndex` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL
 );
 CREATE TABLE `mstFeeCategory` (
   `AddDate` int DEFAULT NULL,
@@ -3421,7 +3476,10 @@ CREATE TABLE `pyRecordType10` (
   `RecordId` int DEFAULT NULL
 );
 CREATE TABLE `pyRecordType10Detail` (
-  `RecordId` int DEFAULT NULL
+  `RecordId` int DEFAULT NULL,
+  `kEmpId` bigint DEFAULT NULL,
+  `cCode` varchar(50) DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `pyRecordType12` (
   `DEPTId` int DEFAULT NULL,
@@ -3431,7 +3489,10 @@ CREATE TABLE `pyRecordType12` (
   `RecordId` int DEFAULT NULL
 );
 CREATE TABLE `pyRecordType12Detail` (
-  `RecordId` int DEFAULT NULL
+  `RecordId` int DEFAULT NULL,
+  `kEmpId` bigint DEFAULT NULL,
+  `cCode` varchar(50) DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `pyRecordType3` (
   `DEPTId` int DEFAULT NULL,
@@ -3441,7 +3502,10 @@ CREATE TABLE `pyRecordType3` (
   `RecordId` int DEFAULT NULL
 );
 CREATE TABLE `pyRecordType3Detail` (
-  `RecordId` int DEFAULT NULL
+  `RecordId` int DEFAULT NULL,
+  `kEmpId` bigint DEFAULT NULL,
+  `cCode` varchar(50) DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `pyRecordType5` (
   `DEPTId` int DEFAULT NULL,
@@ -3451,7 +3515,10 @@ CREATE TABLE `pyRecordType5` (
   `RecordId` int DEFAULT NULL
 );
 CREATE TABLE `pyRecordType5Detail` (
-  `RecordId` int DEFAULT NULL
+  `RecordId` int DEFAULT NULL,
+  `kEmpId` bigint DEFAULT NULL,
+  `cCode` varchar(50) DEFAULT NULL,
+  `Amount` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `pyTempAnnualSalary` (
   `April` int DEFAULT NULL,
@@ -3535,9 +3602,9 @@ CREATE TABLE `resultEntry` (
   `mini` decimal(18,2) DEFAULT NULL,
   `miniForGrace` varchar(255) DEFAULT NULL,
   `obtain` decimal(18,2) DEFAULT NULL,
-  `obtainKrupa` decimal(18,2) DEFAULT NULL,
-  `obtainSiddhi` decimal(18,2) DEFAULT NULL,
-  `obtainSpecial` decimal(18,2) DEFAULT NULL,
+  `obtainKrupa` decimal(18,2) DEFAULT 0,
+  `obtainSiddhi` decimal(18,2) DEFAULT 0,
+  `obtainSpecial` decimal(18,2) DEFAULT 0,
   `orgId` int DEFAULT NULL,
   `present` tinyint(1) DEFAULT NULL,
   `remark` varchar(255) DEFAULT NULL,
@@ -4342,19 +4409,20 @@ CREATE TABLE `studentTemp` (
   `studentPhoto` longblob DEFAULT NULL
 );
 CREATE TABLE `studentTerm` (
+  `StudentTermId` int NOT NULL AUTO_INCREMENT INVISIBLE,
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
   `DivId` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
   `imonth` int DEFAULT NULL,
-  `rowid` int NOT NULL,
+  `rowid` int DEFAULT NULL,
   `ShiftId` int DEFAULT NULL,
   `Sid` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,
   `WorkingDay` int DEFAULT NULL,
-  PRIMARY KEY (`rowid`)
+  PRIMARY KEY (`StudentTermId`)
 );
 CREATE TABLE `subChoice` (
   `choice` tinyint(1) DEFAULT NULL,
@@ -5001,7 +5069,7 @@ CREATE TABLE `tttempData` (
 CREATE TABLE `ttTimeTable` (
   `DayName` varchar(100) DEFAULT NULL,
   `dayno` bigint DEFAULT NULL,
-  `dayOrder` bigint DEFAULT NULL,
+  `DAYORDER` bigint DEFAULT NULL,
   `deptId` bigint DEFAULT NULL,
   `divId` bigint DEFAULT NULL,
   `empId` bigint DEFAULT NULL,

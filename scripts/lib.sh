@@ -95,7 +95,8 @@ stop_all() {
 }
 
 # Runs a command on $DISPLAY, or in a new Xvfb when there is none.
-# The program runs as a user in India would have it: dates typed dd/MM/yyyy in the en-IN culture, and a
+# The program runs as its users have it: dates typed dd/MM/yyyy (the en-GB culture; Mono's en-IN writes
+# dd-MM-yyyy, which the screens' date checks refuse), and a
 # home under the run folder whose font folder (Mono's SpecialFolder.Fonts) holds the Verdana the PDF
 # export names, here DejaVu Sans.
 program_home() {
@@ -108,6 +109,6 @@ program_home() {
 
 with_display() {
     program_home
-    if [ -n "${DISPLAY:-}" ]; then env HOME="$RUN/home" LANG=en_IN.UTF-8 "$@"
-    else env HOME="$RUN/home" LANG=en_IN.UTF-8 xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi
+    if [ -n "${DISPLAY:-}" ]; then env HOME="$RUN/home" LANG=en_GB.UTF-8 "$@"
+    else env HOME="$RUN/home" LANG=en_GB.UTF-8 xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi
 }

@@ -37,6 +37,7 @@ namespace VidyalayaWin
             {
                 string DeptId = AppGlobel.Cache["DeptId"].ToString();
                 AppGlobel.Cache.Insert("EventMng", EventMng);
+                new MDIMain().passList(new List<clsDataManager>());
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 CommonObj.ApplyColorScheme(this);
                 SSQL = "select distinct stCode, FeeStructure.feeStructureId, orderIndex From FeeStructure, FeeSetting where FeeSetting.FeeStructureId = FeeStructure.feeStructureId and feeSetting.deptId = " + DeptId + " ORDER BY feeStructure.ORDERINDEX";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -35,6 +36,7 @@ namespace VidyalayaWin
             try
             {
                 AppGlobel.Cache.Insert("EventMng", EventMng);
+                new MDIMain().passList(new List<clsDataManager>());
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 CommonObj.ApplyColorScheme(this);
                 FillGrid();

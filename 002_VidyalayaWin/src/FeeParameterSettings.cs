@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
@@ -54,6 +55,7 @@ namespace VidyalayaWin
                 }
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 AppGlobel.Cache.Insert("EventMng", EventMng);
+                new MDIMain().passList(new List<clsDataManager>());
                 CommonObj.ApplyColorScheme(this);
                 DisplayData();
                 SettingsPanel.Enabled = false;

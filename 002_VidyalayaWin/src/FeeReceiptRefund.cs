@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
@@ -37,6 +38,7 @@ namespace VidyalayaWin
             {
                 ReceiptId = ModMain.gvarReceiptIdForRefund;
                 AppGlobel.Cache.Insert("EventMng", EventMng);
+                new MDIMain().passList(new List<clsDataManager>());
                 CommonObj.ApplyColorScheme(this);
                 DbConnectObj.LoadDropDownListValuesWithQuery(cboPaymentType, "select codeno,cDesc from mstpaytype", "CodeNo", "cDesc", "", 0, "", false);
                 DisplayData();

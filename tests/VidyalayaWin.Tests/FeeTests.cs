@@ -70,6 +70,38 @@ namespace VidyalayaWin.Tests
             Answer(() => main.FormEvent(MDIMain.enuToolbarButtons.btnSave), answers);
         }
 
+        // A toolbar button pressed on the screen (Edit, Save, Print ...), as MDIMain's toolbar runs it.
+        static void Press(Form form, MDIMain.enuToolbarButtons button, params string[] answers)
+        {
+            MDIMain.ChildForm = form;
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            Answer(() => new MDIMain().FormEvent(button), answers);
+        }
+
+        static void Click(Form form, string button, params string[] answers)
+        {
+            Answer(() => Field<Button>(form, button).PerformClick(), answers);
+        }
+
+        // The rows the report viewer opened last shows (the Crystal stand-in's grid), the viewer closed.
+        static DataTable ReportRows()
+        {
+            Form viewer = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+            DataTable rows = (DataTable)Grids(viewer).First().DataSource;
+            viewer.Close();
+            return rows;
+        }
+
+        static System.Collections.Generic.IEnumerable<DataGridView> Grids(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is DataGridView) yield return (DataGridView)child;
+                foreach (DataGridView grid in Grids(child)) yield return grid;
+            }
+        }
+
         // Runs a user's action, noting each message box's text and clicking its first listed button.
         static void Answer(Action act, params string[] answers)
         {
@@ -94,39 +126,51 @@ namespace VidyalayaWin.Tests
 
         // A class with one division, a receipt book with a cash ledger, two fees (1000 and 500) set
         // for the class, and a student (fee card Card) whose fee choices hold both.
+        // A class with one division, a receipt book, two fees of one head (1000 and 500, credited to
+        // a fee ledger) set for the class, a cash ledger, and a student (fee card Card) whose fee
+        // choices hold both; Another() admits a second student with the same fees.
         internal class Pupil
         {
-            public int Std, Div, Sid, Card, Book, Fee1, Fee2, Setting1, Setting2, Choice1, Choice2, Ledger;
+            public int Std, Div, Sid, Card, Book, Head, Fee1, Fee2, Setting1, Setting2, Choice1, Choice2, Ledger, FeeLedger;
             public string Tick = (DateTime.Now.Ticks % 100000000).ToString();
 
             public Pupil()
             {
-                Std = Next("Standard", "stdId"); Div = Next("Division", "divId"); Sid = Next("Student", "sId");
-                Card = Next("Student", "feeCardNo") + 1000; Book = Next("FeeStructure", "feeStructureId");
-                Fee1 = Next("mstFee", "Id"); Fee2 = Fee1 + 1; Ledger = Next("Ledgers", "L_No") + 100;
+                Std = Next("Standard", "stdId"); Div = Next("Division", "divId"); Book = Next("FeeStructure", "feeStructureId");
+                Head = Next("mstFeeHead", "id"); Fee1 = Next("mstFee", "Id"); Fee2 = Fee1 + 1; Ledger = Next("Ledgers", "L_No") + 100; FeeLedger = Ledger + 1;
                 Setting1 = Next("FeeSetting", "feeSettingId"); Setting2 = Setting1 + 1;
-                Choice1 = Next("feeChoice", "feeChoiceId"); Choice2 = Choice1 + 1;
                 string year = new Common().gVarAccountYear.Replace("Acc :", "").Trim();
                 Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + Std + ", 'Std" + Tick + "', 1, 1, " + Std + ")");
                 Exec("Insert Into Division (divId, divName, deptId, orgId, stdId) Values (" + Div + ", 'A', 1, 1, " + Std + ")");
-                Exec("Insert Into Student (sId, grno, feeCardNo, deptId, orgId, stdId, divId, rollno, surname, name, father, ACTIVE, bLeft, IsRTE) Values ("
-                    + Sid + ", " + Sid + ", " + Card + ", 1, 1, " + Std + ", " + Div + ", 1, 'Shah', 'Ravi" + Tick + "', 'Mohan', 1, 0, 0)");
                 Exec("Insert Into FeeStructure (feeStructureId, LngId, orderIndex, stCode) Values (" + Book + ", 1, " + Book + ", 'Book" + Tick + "')");
-                Exec("Insert Into mstFee (Id, codeNo, code, cDesc, LngId, orderIndex) Values (" + Fee1 + ", " + Fee1 + ", " + Fee1 + ", 'Tuition" + Tick + "', 1, 1), ("
-                    + Fee2 + ", " + Fee2 + ", " + Fee2 + ", 'Term" + Tick + "', 1, 2)");
-                Exec("Insert Into FeeSetting (feeSettingId, deptId, orgId, stdId, feeId, FeeStructureId, Amount, compulsory) Values ("
-                    + Setting1 + ", 1, 1, " + Std + ", " + Fee1 + ", " + Book + ", 1000, 1), (" + Setting2 + ", 1, 1, " + Std + ", " + Fee2 + ", " + Book + ", 500, 1)");
-                Exec("Insert Into feeChoice (feeChoiceId, feeSettingId, sId, stdId, deptId, amount, exemption, paid, choice) Values ("
-                    + Choice1 + ", " + Setting1 + ", " + Sid + ", " + Std + ", 1, 1000, 0, 0, 1), (" + Choice2 + ", " + Setting2 + ", " + Sid + ", " + Std + ", 1, 500, 0, 0, 1)");
+                Exec("Insert Into mstFeeHead (id, codeNo, Code, cDesc, lngid, ORDERINDEX) Values (" + Head + ", " + Head + ", " + Head + ", 'Head" + Tick + "', 1, " + Head + ")");
+                Exec("Insert Into mstFee (Id, codeNo, code, cDesc, LngId, orderIndex, feeHeadId) Values (" + Fee1 + ", " + Fee1 + ", " + Fee1 + ", 'Tuition" + Tick + "', 1, 1, " + Head + "), ("
+                    + Fee2 + ", " + Fee2 + ", " + Fee2 + ", 'Term" + Tick + "', 1, 2, " + Head + ")");
+                Exec("Insert Into FeeSetting (feeSettingId, deptId, orgId, stdId, feeId, FeeStructureId, Amount, compulsory, feeLedgerId) Values ("
+                    + Setting1 + ", 1, 1, " + Std + ", " + Fee1 + ", " + Book + ", 1000, 1, " + FeeLedger + "), (" + Setting2 + ", 1, 1, " + Std + ", " + Fee2 + ", " + Book + ", 500, 1, " + FeeLedger + ")");
                 if (Rows("Select * From mstPayType Where codeno = 1").Rows.Count == 0)
                     Exec("Insert Into mstPayType (id, codeno, cDesc) Values (1, 1, 'Cash'), (2, 2, 'Cheque')");
-                Exec("Insert Into Ledgers (L_No, Name, deptId, orgId, accYear, ledOrder, Gr_No) Values (" + Ledger + ", 'Cash" + Tick + "', 1, 1, '" + year + "', 1, 3)");
+                Exec("Insert Into Ledgers (L_No, Name, deptId, orgId, accYear, ledOrder, Gr_No) Values (" + Ledger + ", 'Cash" + Tick + "', 1, 1, '" + year + "', 1, 3), ("
+                    + FeeLedger + ", 'Fees" + Tick + "', 1, 1, '" + year + "', 2, 20)");
+                Sid = Another(out Card, out Choice1);
+                Choice2 = Choice1 + 1;
             }
 
-            // What the student still owes on each fee (amount - exemption - paid), fee 1 first.
-            public decimal[] Dues()
+            public int Another(out int card, out int choice)
             {
-                return Rows("Select amount - exemption - paid From feeChoice Where sId = " + Sid + " Order By feeChoiceId")
+                int sid = Next("Student", "sId"), roll = Next("Student Where divId = " + Div, "rollno");
+                card = Next("Student", "feeCardNo") + 1000; choice = Next("feeChoice", "feeChoiceId");
+                Exec("Insert Into Student (sId, grno, feeCardNo, deptId, orgId, stdId, divId, rollno, surname, name, father, ACTIVE, bLeft, IsRTE) Values ("
+                    + sid + ", " + sid + ", " + card + ", 1, 1, " + Std + ", " + Div + ", " + roll + ", 'Shah', 'Ravi" + roll + Tick + "', 'Mohan', 1, 0, 0)");
+                Exec("Insert Into feeChoice (feeChoiceId, feeSettingId, sId, stdId, deptId, amount, exemption, paid, choice) Values ("
+                    + choice + ", " + Setting1 + ", " + sid + ", " + Std + ", 1, 1000, 0, 0, 1), (" + (choice + 1) + ", " + Setting2 + ", " + sid + ", " + Std + ", 1, 500, 0, 0, 1)");
+                return sid;
+            }
+
+            // What a student (this one unless named) still owes on each fee, fee 1 first.
+            public decimal[] Dues(int sid = 0)
+            {
+                return Rows("Select amount - exemption - paid From feeChoice Where sId = " + (sid == 0 ? Sid : sid) + " Order By feeChoiceId")
                     .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])).ToArray();
             }
         }
@@ -141,12 +185,17 @@ namespace VidyalayaWin.Tests
         // the student), the receipt number (SysPara's displayAutoReceiptNo is off), the amount paid on each fee, cash from the book's ledger, Save.
         static void Receipt(FeeReceipt form, Pupil p, int no, decimal fee1, decimal fee2, params string[] answers)
         {
+            Receipt(form, p, no, Today, fee1, fee2, answers);
+        }
+
+        static void Receipt(FeeReceipt form, Pupil p, int no, string date, decimal fee1, decimal fee2, params string[] answers)
+        {
             AddAndSave(form, () =>
             {
                 Pick(Field<ComboBox>(form, "CBOORG"), 1);
                 Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
                 Set(form, "txtReceiptNo", no.ToString());
-                Set(form, "txtReceiptDate", Today);
+                Set(form, "txtReceiptDate", date);
                 Set(form, "txtGrNo", p.Card.ToString());
                 Call(form, "txtGrNo_Leave", null, EventArgs.Empty);
                 DataGridView grid = Field<DataGridView>(form, "DetailGrid");
@@ -182,6 +231,314 @@ namespace VidyalayaWin.Tests
                 DataTable lines = Rows("Select D.FeeChoiceId, D.FeeAmount From FeeReceiptDetail D Where D.FeeReceiptId = " + receipts.Rows[0]["FeeReceiptId"] + " Order By D.FeeChoiceId");
                 Assert.Equal(new[] { p.Choice1 + ":400.00", p.Choice2 + ":100.00" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
                 Assert.Equal(new[] { 300m, 400m }, p.Dues());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeMaster_FE1_FeesSavedUnderTheirHeadOnce()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_2: FeeMaster on MstFee, as the fee head master's enum.
+            FeeMaster form = Session.Open(new FeeMaster { Text = "Fee Master", mvarMasterName = MasterForm.enuMasterName.enuFeeHeadMaster, mvarMainTable = "MstFee" });
+            try
+            {
+                int code = p.Fee2 + 10;
+                foreach (string fee in new[] { "Library", "Sports", "Library" })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "CodeTextBox", (code++).ToString());
+                        Set(form, "DescTextBox", fee + " " + p.Tick);
+                        Pick(Field<ComboBox>(form, "FeeHeadComboBox"), p.Head);
+                    });
+                DataTable rows = Rows("Select cDesc, feeHeadId, LngId From mstFee Where cDesc Like '% " + p.Tick + "' Order By codeNo");
+                Assert.Equal(new[] { "Library " + p.Tick + ":" + p.Head, "Sports " + p.Tick + ":" + p.Head }, rows.Rows.Cast<DataRow>().Select(r => r["cDesc"] + ":" + r["feeHeadId"]));
+                Assert.Contains("Description Already Exist !!!", Said);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeMasterUpdate_FE1_SavesTheGridAndRefusesANameTwice()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_5: FeeMasterUpdate, every fee of the language in its grid.
+            FeeMasterUpdate form = Session.Open(new FeeMasterUpdate());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGrid");
+                DataGridViewRow term = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cDesc"].Value.ToString() == "Term" + p.Tick);
+                term.Cells["cDesc"].Value = "Tuition" + p.Tick;
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Contains("Tuition" + p.Tick + " : Description Already Exist !!!", Said);
+                term = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Id"].Value.ToString() == p.Fee2.ToString());
+                term.Cells["cDesc"].Value = "Exam" + p.Tick;
+                term.Cells["orderIndex"].Value = 9;
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("Exam" + p.Tick + ":9", Rows("Select cDesc, orderIndex From mstFee Where Id = " + p.Fee2).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ReceiptBookMaster_FE2_BooksSavedWithTheirLayoutOnce()
+        {
+            Session.Login();
+            string tick = (DateTime.Now.Ticks % 100000000).ToString();
+            // MnuFee_Form_3: ReceiptBookMaster.
+            ReceiptBookMaster form = Session.Open(new ReceiptBookMaster());
+            try
+            {
+                int n = 0;
+                foreach (string code in new[] { "A", "B", "A" })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "CodeTextBox", code + tick);
+                        Set(form, "DescTextBox", "Book " + code + (n++) + tick);
+                        Set(form, "DepNameTextBox", "Primary");
+                    });
+                DataTable rows = Rows("Select stCode, stDepName, LngId From FeeStructure Where stCode Like '%" + tick + "' Order By feeStructureId");
+                Assert.Equal(new[] { "A" + tick + ":Primary:1", "B" + tick + ":Primary:1" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]));
+                Assert.Contains("Code Already exits !!!", Said);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static string NextNumberShown(FeeReceipt form, Pupil p)
+        {
+            MDIMain.ChildForm = form;
+            new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+            Pick(Field<ComboBox>(form, "CBOORG"), 1);
+            Field<ComboBox>(form, "cboFeeSt").SelectedIndex = 0;
+            Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+            return Field<Control>(form, "txtReceiptNo").Text;
+        }
+
+        [Fact]
+        public void FeeParameterSettings_FE2_TheNextReceiptNumberShownOnceTicked()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_31: FeeParameterSettings; Edit, tick, Save.
+            FeeParameterSettings form = Session.Open(new FeeParameterSettings());
+            FeeReceipt receipt = null;
+            try
+            {
+                Press(form, MDIMain.enuToolbarButtons.btnEdit);
+                Field<CheckBox>(form, "displayAutoReceiptNo").Checked = true;
+                Set(form, "FeeReceiptPrintCopy", "2");
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("1:2", Rows("Select displayAutoReceiptNo, FeeReceiptPrintCopy From SysPara").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).Single());
+                form.Close();
+                // The receipt screen now shows the book's next number when the book is chosen.
+                receipt = Session.Open(new FeeReceipt());
+                Assert.Equal("1", NextNumberShown(receipt, p));
+                Receipt(receipt, p, 1, 100, 0);
+                Assert.Equal("2", NextNumberShown(receipt, p));
+            }
+            finally
+            {
+                Exec("Update SysPara Set displayAutoReceiptNo = 0, FeeReceiptPrintCopy = 0");
+                new ModMain().GetSystemPara();
+                form.Close();
+                if (receipt != null) receipt.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeGroup_FE4_AGroupCodeOnceWithItsFees()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_28: FeeGroup on feegroup.
+            FeeGroup form = Session.Open(new FeeGroup { Text = "Fee Group", mvarMainTable = "feegroup" });
+            try
+            {
+                int code = Next("feeGroup", "feeGroupCode") + 50;
+                foreach (int group in new[] { code, code + 1, code })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "DescTextBox", group.ToString());
+                        CheckedListBox fees = Field<CheckedListBox>(form, "FeesListBox");
+                        for (int i = 0; i < fees.Items.Count; i++)
+                            fees.SetItemChecked(i, ((DataRowView)fees.Items[i])["Id"].ToString() == p.Fee1.ToString() || (group != code && ((DataRowView)fees.Items[i])["Id"].ToString() == p.Fee2.ToString()));
+                    });
+                DataTable rows = Rows("Select G.feeGroupCode, D.feeId From feeGroup G Inner Join feeGroupDetail D On D.feeGroupId = G.feeGroupId Where G.feeGroupCode >= " + code + " And G.DEPTId = 1 Order By G.feeGroupCode, D.feeId");
+                Assert.Equal(new[] { code + ":" + p.Fee1, (code + 1) + ":" + p.Fee1, (code + 1) + ":" + p.Fee2 }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+                Assert.Contains("Description Already Exist !!!", Said);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeMassReceipt_FE9_ADivisionPaysAtOnceFeeByFee()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            // MnuFee_Form_17: FeeMassReceipt; Add, the book and division, Show, the amounts, Save.
+            FeeMassReceipt form = Session.Open(new FeeMassReceipt());
+            try
+            {
+                foreach (decimal second in new[] { 1600m, 600m })
+                    AddAndSave(form, () =>
+                    {
+                        Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                        Pick(Field<ComboBox>(form, "cboStandard"), p.Std);
+                        Pick(Field<ComboBox>(form, "cboDivision"), p.Div);
+                        Click(form, "btnShow");
+                        DataGridView grid = Field<DataGridView>(form, "DetailGrid");
+                        Assert.Equal(new[] { "1500.00", "1500.00" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["Due"].Value).ToString("0.00")));
+                        grid.Rows[1].Cells["Pay"].Value = second;
+                        Field<ComboBox>(form, "cboPaymentType").SelectedIndex = 1;
+                        Pick(Field<ComboBox>(form, "cboLedger"), p.Ledger);
+                        Set(form, "txtReceiptDate", Today);
+                    });
+                // 1600 is more than the 1500 due: refused; then 1500 and 600 are taken, fee 1 first.
+                Assert.Equal("Fee Card No. " + card2 + " : Amount is more than due !!!", Said[0]);
+                Assert.Equal(new[] { 0m, 0m }, p.Dues());
+                Assert.Equal(new[] { 400m, 500m }, p.Dues(sid2));
+                Assert.Equal(new[] { "1:1500.00", "2:600.00" }, Rows("Select FeeReceiptNo, ReceiptAmount From FeeReceipt Where feeStructureId = " + p.Book + " Order By FeeReceiptNo")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeReceiptRefund_FE8_AtMostWhatTheReceiptTook()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            FeeReceipt receipt = Session.Open(new FeeReceipt());
+            Receipt(receipt, p, 1, 400, 100);
+            receipt.Close();
+            // The receipt screen's Refund button: the receipt id in ModMain, then the refund screen.
+            ModMain.gvarReceiptIdForRefund = Convert.ToInt32(Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows[0][0]);
+            FeeReceiptRefund form = Session.Open(new FeeReceiptRefund());
+            try
+            {
+                foreach (string amount in new[] { "200", "301", "300" })
+                {
+                    Press(form, MDIMain.enuToolbarButtons.btnEdit);
+                    Set(form, "txtAmount", amount);
+                    Set(form, "txtRefundDate", Today);
+                    Field<ComboBox>(form, "cboPaymentType").SelectedIndex = 1;
+                    Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                }
+                Assert.Contains("Refund can not be more than 300.00 !!!", Said);
+                Assert.Equal(new[] { "200.00", "300.00" }, Rows("Select RefundAmount From Feerefund Where FeeReceiptId = " + ModMain.gvarReceiptIdForRefund + " Order By FeeRefundNo")
+                    .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeePostingInAccount_FE14_OneVoucherADayByCashToFees()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            string day = "15/03/2027";
+            FeeReceipt receipt = Session.Open(new FeeReceipt());
+            Receipt(receipt, p, 1, day, 400, 100);
+            Receipt(receipt, p, 2, day, 300, 0);
+            receipt.Close();
+            Said.Clear();
+            // MnuFee_Form_18: FeePostingInAccount; the day, Post (twice: the day is posted once).
+            FeePostingInAccount form = Session.Open(new FeePostingInAccount());
+            try
+            {
+                Set(form, "txtFromDate", day);
+                Set(form, "txtToDate", day);
+                Click(form, "btnPost", "OK");
+                Click(form, "btnPost", "OK");
+                Assert.Equal(new[] { "1 Voucher(s) Posted !!!", "0 Voucher(s) Posted !!!" }, Said);
+                long date = VbFunction.DateToNumber(day);
+                DataTable lines = Rows("Select D.L_No, D.Amount From tblTran T Inner Join tblTran_Detail D On D.T_No = T.T_No Where T.Transaction_Type = 'Fee' And T.tDate = " + date + " Order By D.Sr_No");
+                Assert.Equal(new[] { p.Ledger + ":800.00", p.FeeLedger + ":-800.00" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeFolioGeneration_FE15_ASlipOfTheDuesOncePerStudent()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            p.Another(out card2, out choice2);
+            int folio = Next("mstFolio", "id");
+            Exec("Insert Into mstFolio (id, Codeno, Code, cDesc, deptId, orgid, ORDERINDEX, BankName) Values (" + folio + ", " + folio + ", 'F" + folio + "', 'Folio" + p.Tick + "', 1, 1, " + folio + ", 'Bank')");
+            // MnuFee_Form_24: FeeFolioGeneration; folio, book, standard, Generate (twice).
+            FeeFolioGeneration form = Session.Open(new FeeFolioGeneration());
+            try
+            {
+                Pick(Field<ComboBox>(form, "cboFolio"), folio);
+                Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                Pick(Field<ComboBox>(form, "cboStandard"), p.Std);
+                Set(form, "txtReceiptDate", Today);
+                Click(form, "btnGenerate", "OK");
+                Click(form, "btnGenerate", "OK");
+                Assert.Equal(new[] { "2 Folio(s) Generated !!!", "0 Folio(s) Generated !!!" }, Said);
+                Assert.Equal(new[] { "1500.00", "1500.00" }, Rows("Select ReceiptAmount From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+                Assert.Equal(new[] { "1000.00", "500.00" }, Rows("Select D.FeeAmount From feereceiptdetailtemp D Inner Join feereceipttemp T On T.feereceiptid = D.feereceiptid Where T.FOLIOID = " + folio + " And T.sid = " + p.Sid + " Order By D.FeeChoiceId")
+                    .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeHeadReport_FE16_TheLinesCollectedUnderTheHead()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            string day = "16/03/2027";
+            FeeReceipt receipt = Session.Open(new FeeReceipt());
+            Receipt(receipt, p, 1, day, 400, 100);
+            receipt.Close();
+            Said.Clear();
+            // MnuFee_Form_33: FeeHeadReport (modal in MDIMain); the head, the dates, Print.
+            FeeHeadReport form = Session.Open(new FeeHeadReport());
+            try
+            {
+                Pick(Field<ComboBox>(form, "cboFeeHead"), p.Head);
+                Set(form, "txtFromDate", "17/03/2027");
+                Set(form, "txtToDate", day);
+                Click(form, "btnPrint", "OK");
+                Assert.Equal("From Date must not be after To Date !!!", Said.Single());
+                Set(form, "txtFromDate", day);
+                Click(form, "btnPrint", "OK");
+                DataTable rows = ReportRows();
+                Assert.Equal(new[] { "400.00", "100.00" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["FeeAmount"]).ToString("0.00")));
             }
             finally
             {

@@ -265,5 +265,46 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void MasterForm_HR13_KeepsTreasuryGradeCodesOnce()
+        {
+            Session.Login();
+            // mnuComputerPaybill_Code_5: MDIMain.9 opens MasterForm for the grade codes.
+            MasterForm form = Child(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuGradeCode, mvarMainTable = "mstGradeCode" });
+            try
+            {
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "G" + Tick); Set(form, "DescTextBox", "Grade A " + Tick); });
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "H" + Tick); Set(form, "DescTextBox", "Grade B " + Tick); });
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "G" + Tick); Set(form, "DescTextBox", "Grade C " + Tick); });
+                Assert.Equal(new[] { "Grade A " + Tick, "Grade B " + Tick }, Rows("select cDesc from mstGradeCode where cDesc like '% " + Tick + "' order by CodeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void MahekamDetail_HR8_UpdatesTheOrganizationsPosts()
+        {
+            Session.Login();
+            // mnuEmployee_MahekamDetail: the organization found, edited and saved.
+            MahekamDetail form = Child(new MahekamDetail());
+            try
+            {
+                Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                ((clsEventManager)AppGlobel.Cache["EventMng"]).DataControls.SearchRowIDValue = "1";
+                Toolbar(form, MDIMain.enuToolbarButtons.btnViewOk, MDIMain.enuFormMode.fmViewPrintMode);
+                Toolbar(form, MDIMain.enuToolbarButtons.btnEdit, MDIMain.enuFormMode.fmViewPrintMode);
+                Set(form, "txtOSEmp", "4"); Set(form, "TxtOSVac", "1"); Set(form, "TxtHeadClearkEmp", "2");
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { 4, 1, 2 }, Rows("select osRecruited,osVacant,headClerkRecruited from ORGANIZATION where orgid=1").Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

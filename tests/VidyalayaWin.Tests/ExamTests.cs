@@ -472,6 +472,82 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void GenerateSubjectChoice_EX2_AChoiceRowPerStudentAndSubjectOnce()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int[] subs = Subjects(2);
+            for (int j = 0; j < 2; j++)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", " + (1 - j) + ", " + j + ", 1)");
+            Form form = Session.Open(new GenerateSubjectChoice());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Click(form, "BtnGenerate", "Yes", "OK");
+                Assert.Equal(4, Rows("select * from subChoice where stdId = " + school[0]).Rows.Count);
+                // Generated already: refused, still one row each.
+                Click(form, "BtnGenerate", "Yes", "OK");
+                Assert.Equal(4, Rows("select * from subChoice where stdId = " + school[0]).Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SelfAwarenessMaster_EX24_StatementsAddedOrderOnce()
+        {
+            Session.Login();
+            Form form = Session.Open(new SelfAwarenessMaster());
+            MDIMain.ChildForm = form;
+            int order = Id() % 100000, first = order;
+            try
+            {
+                foreach (string statement in new[] { "I help others ", "I finish my work ", "I am punctual " })
+                {
+                    clsEventManager.Handled = false;
+                    clsEventManager.Cancel = false;
+                    new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                    MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                    Get<Control>(form, "cDescTextBox").Text = statement + Tick;
+                    // The third takes the first's order number: refused.
+                    Get<Control>(form, "OrderIndexTextBox").Text = (statement.StartsWith("I am") ? first : order++).ToString();
+                    Save(form);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "I help others " + Tick, "I finish my work " + Tick }, Col("select cDesc from mstStudentSelfAwarness where cDesc like '% " + Tick + "' order by OrderIndex"));
+        }
+
+        [Fact]
+        public void ResultMerge_EX10_ResultsMergedIntoTheMainResult()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] subs = Subjects(1);
+            int main = ResultFor(school[0], new[] { school[2] }, subs, null, false)[0];
+            int term = ResultFor(school[0], new[] { school[2] }, subs, null, false)[0];
+            Form form = Session.Open(new ResultMerge());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "cmbMainresult", main);
+                CheckedListBox list = Get<CheckedListBox>(form, "lstExam");
+                list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == term.ToString()), true);
+                Click(form, "btnSave", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { term.ToString() }, Col("select Result2Id from ResultMerge where Result1Id = " + main + " and stdid = " + school[0]));
+        }
+
+        [Fact]
         public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
         {
             Session.Login();

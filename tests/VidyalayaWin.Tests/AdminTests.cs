@@ -11,13 +11,6 @@ namespace VidyalayaWin.Tests
     // tasks, thoughts, the address book and the admin reports.
     public class AdminTests
     {
-        // The masked dates ("00/00/0000") show the culture's separator and are checked as dd/MM/yyyy:
-        // typed where the separator is '/' (Mono's en-IN has '-').
-        public AdminTests()
-        {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-        }
-
         static int Id(int at)
         {
             return at + int.Parse(Tick) % 99999;

@@ -10,11 +10,6 @@ namespace VidyalayaWin.Tests
     // Inventory (IN1-IN5): the masters and items, stock in and out, issues and the stock reports.
     public class InventoryTests
     {
-        public InventoryTests()
-        {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-        }
-
         static int Id(int at)
         {
             return at + int.Parse(Tick) % 99999;
@@ -154,9 +149,7 @@ namespace VidyalayaWin.Tests
             ItemIssue issue = Session.Open(new ItemIssue { Text = "Issue" });
             try
             {
-                // The detail grid is laid out when the screen becomes the active one (Xvfb has no
-                // window manager to activate it).
-                typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(issue, new object[] { EventArgs.Empty });
+                Activate(issue);
                 Action<string, long> give = (code, qty) => AddAndSave(issue, () =>
                 {
                     Set(issue, "IssueCodeTextBox", code);

@@ -37,6 +37,13 @@ namespace VidyalayaWin.Tests
                 main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
         }
 
+        // What the window manager does when the screen comes to the front (Xvfb has none): the
+        // screens that lay their grids out on Activated.
+        internal static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
         internal static void Pick(Form form, string name, string text)
         {
             ComboBox combo = Field<ComboBox>(form, name);

@@ -21,7 +21,7 @@ namespace VidyalayaWin.Tests
         void School()
         {
             Session.Login();
-            Run("Insert Into Department (deptId, deptName, orgId) Values (" + dept + ", 'TT " + dept + "', 1)");
+            Run("Insert Into Department (deptId, deptName, deptNameEng, deptCode, orgId) Values (" + dept + ", 'TT " + dept + "', 'TT" + dept + "', 'T', 1)");
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
             Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + Id(5000) + ", 'Std " + dept + "', 'S', " + dept + ", 1)");
             for (int d = 0; d < 2; d++)
@@ -125,6 +125,66 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { Id(60000) + "/" + Id(7000) + " 4", Id(60000) + "/" + Id(8000) + " 3", Id(61000) + "/" + Id(7000) + " 2" },
                 given.Rows.Cast<DataRow>().GroupBy(r => r["divId"] + "/" + r["subId"]).OrderBy(g => g.Key).Select(g => g.Key + " " + g.Count()));
             Assert.Equal(given.Rows.Count, given.Rows.Cast<DataRow>().Select(r => r["empId"] + " " + r["dayno"] + " " + r["dayOrder"]).Distinct().Count());
+        }
+
+        // Division A's time table as arranged: Dave's Maths on Monday's first and Wednesday's
+        // second period, Rao's Science on Tuesday's third (DayNo 2 is Monday).
+        void Arranged()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 4);
+            WorkLoad(Id(60000), Id(8000), Id(10000), 3);
+            int[,] periods = { { 7000, 9000, 2, 1 }, { 7000, 9000, 4, 2 }, { 8000, 10000, 3, 3 } };
+            for (int i = 0; i < 3; i++)
+                Run("Insert Into ttTimeTable (ttid, TimeTableCode, divId, stdId, subId, empId, dayno, dayOrder, lockno, orgId, deptId) Values (" + Id(12000 + i) + ", " + Id(11000) + ", " + Id(60000) + ", " + Id(5000) + ", " + Id(periods[i, 0]) + ", " + Id(periods[i, 1]) + ", " + periods[i, 2] + ", " + periods[i, 3] + ", 0, 1, " + dept + ")");
+        }
+
+        [Fact]
+        public void DivisionWiseTimeTable_TT3_ShowsEachPeriodsTeacherAndTheLecturesLeft()
+        {
+            Arranged();
+            DivisionWiseTimeTable view = Session.Open(new DivisionWiseTimeTable());
+            try
+            {
+                Activate(view);
+                Pick(view, "cmbcode", "Regular " + dept);
+                Pick(view, "cmbstandard", "Std " + dept);
+                Pick(view, "cmbdivision", "A");
+                DataGridView week = Field<DataGridView>(view, "DetailGridView2");
+                Assert.Equal(3, week.Rows.Count);
+                Assert.Equal("ND-MA", week.Rows[0].Cells["MON"].Value);
+                Assert.Equal("ND-MA", week.Rows[1].Cells[3].Value);
+                Assert.Equal("AR-SC", week.Rows[2].Cells[2].Value);
+                DataGridView left = Field<DataGridView>(view, "DetailGridView1");
+                Assert.Equal(new[] { "ND-MA 2", "AR-SC 2" }, left.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["empsubcode"].Value + " " + r.Cells["Remainlecture"].Value));
+            }
+            finally
+            {
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void TimeTableReport_TT4_DivisionWiseReportHoldsTheTeachersPeriods()
+        {
+            Arranged();
+            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 901, 'Division wise', 902, 2, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 902)");
+            TimeTableReport report = Session.Open(new TimeTableReport());
+            try
+            {
+                Pick(report, "cmbselectreport", "Division wise");
+                Pick(report, "cmbdept", "TT" + dept + "-T");
+                Pick(report, "cmbteacher", "Dave Nita" + dept + " K");
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            DataTable rows = LibraryTests.ReportRows();
+            Assert.Equal(new[] { "2/1", "4/2" }, rows.Rows.Cast<DataRow>().Select(r => r["dayno"] + "/" + r["dayOrder"]).OrderBy(p => p));
         }
     }
 }

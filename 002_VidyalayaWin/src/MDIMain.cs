@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Web;
 using CrystalDecisions.Shared;
@@ -8,6 +10,101 @@ namespace VidyalayaWin
 {
     public partial class MDIMain : System.Windows.Forms.Form
     {
+        #region Constructor and start
+        public MDIMain()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Fills each category menu the version switches on from its Object rows, leaves visible
+        /// the items the role may use, builds the navigation tree and the user's organizations,
+        /// then opens the start-up pop-ups the system parameters ask for.
+        /// </summary>
+        private void MDIMain_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ToolbarSetting();
+                DataSet dsCategory = DbConnectObj.GetDataSet("select O.CategoryCode,O.ObjectCategory,V.menuname from ObjectCategory O inner join VersionConfiguration V on O.ObjectCategory = V.ObjectCategory where V.Choice=1 order by V.CategoryCode asc");
+                for (int i = 0; dsCategory != null && i < dsCategory.Tables[0].Rows.Count; i++)
+                {
+                    ToolStripMenuItem mnu = menuStrip.Items[dsCategory.Tables[0].Rows[i]["menuname"].ToString()] as ToolStripMenuItem;
+                    if (mnu == null)
+                        continue;
+                    mnu.Visible = true;
+                    SubDetailMenu(mnu, CommonObj.checknullint(dsCategory.Tables[0].Rows[i]["CategoryCode"]), dsCategory.Tables[0].Rows[i]["ObjectCategory"].ToString());
+                }
+                DisableAllMenu();
+                EnableMenu(AppGlobel.Cache["UserName"].ToString());
+                SetMenu_TreeView();
+                FillOrganization();
+                ApplySchema();
+                CommonObj.ApplyColorScheme(this);
+                MdiMainPictureBox.Visible = true;
+                treeView1.Visible = true;
+                MdiMainPictureBox.BringToFront();
+                UserNameLabel.Text = AppGlobel.Cache["UserName"].ToString();
+                DateValueLabel.Text = DateTime.Today.ToString("dd/MM/yyyy");
+                TimeTimer_Tick(null, null);
+                TimeTimer.Start();
+                SetLicenceNoAndNode();
+
+                if (ModMain.gVarShowTask == 1)
+                    new ShowTask().ShowDialog();
+                if (ModMain.gVarShowBirthdateStudent == 1)
+                    new ShowStudentBirthday().ShowDialog();
+                using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
+                using (SqlCommand Cmd = new SqlCommand("Select Count(*) From ClientCommunication Where AddDate = @AddDate And ViewStatus = 2 And MessageType != 'Version Update'", Con))
+                {
+                    Cmd.Parameters.AddWithValue("@AddDate", Brimeria.VidyalayaWinFramework.VbFunction.DateToNumber(DateTime.Now.ToString()));
+                    Con.Open();
+                    if (Convert.ToInt32(Cmd.ExecuteScalar()) > 0)
+                        new frmClientCommunicationShow().ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// The toolbar's organization and department lists: the organizations the user is mapped
+        /// to and the departments of the current one, the current ones selected.
+        /// </summary>
+        public void FillOrganization()
+        {
+            try
+            {
+                ToolStripComboBox cmbOrg = (ToolStripComboBox)toolStrip1.Items["cmbOrg"];
+                ToolStripComboBox cmbDept = (ToolStripComboBox)toolStrip1.Items["cmbDept"];
+                DataTable Orgs = new DataTable(), Depts = new DataTable();
+                using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
+                {
+                    SqlDataAdapter Da = new SqlDataAdapter("Select O.OrgId, O.orgNameEng From Organization O Inner Join UserMapping U On U.orgid = O.OrgId Where U.UserId = @UserCode Order By O.OrgId", Con);
+                    Da.SelectCommand.Parameters.AddWithValue("@UserCode", CommonObj.checknullint(AppGlobel.Cache["UserCode"]));
+                    Da.Fill(Orgs);
+                    Da = new SqlDataAdapter("Select deptId, deptNameEng From Department Where orgId = @OrgId Order By DeptOrder", Con);
+                    Da.SelectCommand.Parameters.AddWithValue("@OrgId", CommonObj.checknullint(AppGlobel.Cache["OrgId"]));
+                    Da.Fill(Depts);
+                }
+                cmbOrg.ComboBox.DataSource = Orgs;
+                cmbOrg.ComboBox.DisplayMember = "orgNameEng";
+                cmbOrg.ComboBox.ValueMember = "OrgId";
+                cmbOrg.ComboBox.SelectedValue = CommonObj.checknullint(AppGlobel.Cache["OrgId"]);
+                cmbDept.ComboBox.DataSource = Depts;
+                cmbDept.ComboBox.DisplayMember = "deptNameEng";
+                cmbDept.ComboBox.ValueMember = "deptId";
+                cmbDept.ComboBox.SelectedValue = CommonObj.checknullint(AppGlobel.Cache["DeptId"]);
+            }
+            catch (Exception ex)
+            {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+            }
+        }
+        #endregion
+
         #region Event Handlers
         private void EmployeeToolStripMenuItem_Click(object sender, EventArgs e)
         {

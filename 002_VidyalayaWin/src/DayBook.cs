@@ -345,27 +345,27 @@ namespace VidyalayaWin
                 }
                 // The total row always goes last, even when the query returns nothing, in which
                 // case both totals show as 0.00.
-                DetailGridView.Rows.Add();
+                int totalRow = DetailGridView.Rows.Add();
                 if (AppGlobel.Cache["LngId"].ToString() == "2") //CASE:VIDYALAYA,GUJ:22-OCT-12
                 {
-                    DetailGridView.Rows[(DetailGridView.Rows.Count - 1)].Cells[2].Value = "»çÔ ð ";
+                    DetailGridView.Rows[totalRow].Cells[2].Value = "»çÔ ð ";
                 }
                 else
                 {
-                    DetailGridView.Rows[(DetailGridView.Rows.Count - 1)].Cells[2].Value = "Total : ";
+                    DetailGridView.Rows[totalRow].Cells[2].Value = "Total : ";
                 }
                 // The totals are written as two-decimal text. For example, 1234.5 shows as
                 // "1234.50".
-                DetailGridView.Rows[(DetailGridView.Rows.Count - 1)].Cells[6].Value = string.Format("{0:0.00}", mDblDebitAmt);
-                DetailGridView.Rows[(DetailGridView.Rows.Count - 1)].Cells[7].Value = string.Format("{0:0.00}", mDblCreditAmt);
+                DetailGridView.Rows[totalRow].Cells[6].Value = string.Format("{0:0.00}", mDblDebitAmt);
+                DetailGridView.Rows[totalRow].Cells[7].Value = string.Format("{0:0.00}", mDblCreditAmt);
                 //=========== START : PUT IN GBUSE : FOR PROPER DISPLAY HEADER ROW MESSSES PURPOSE AS COLOR CHANGE , BACK COLOR , STYLE , BOLD STRING ===
                 this.DetailGridView.ColumnHeadersDefaultCellStyle.BackColor = Color.LightBlue;
                 this.DetailGridView.EnableHeadersVisualStyles = false;
                 this.DetailGridView.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, System.Drawing.FontStyle.Bold);
                 // The total row is the last row added and is styled yellow and bold so it stands
                 // apart from the voucher rows.
-                DetailGridView.Rows[DetailGridView.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Yellow;
-                DetailGridView.Rows[DetailGridView.Rows.Count - 1].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
+                DetailGridView.Rows[totalRow].DefaultCellStyle.BackColor = Color.Yellow;
+                DetailGridView.Rows[totalRow].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
                 //=========== END : PUT IN GBUSE : FOR PROPER DISPLAY HEADER ROW MESSSES PURPOSE AS COLOR CHANGE , BACK COLOR , STYLE , BOLD STRING ===
             }
             catch (Exception ex)

@@ -32,10 +32,9 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             // [Account] of the language's Font_Eng.ini, which ModMain.SetFont reads.
-            AppGlobel.Cache.Insert("AccountCrText", "CR");
-            AppGlobel.Cache.Insert("AccountDrText", "DR");
-            AppGlobel.Cache.Insert("AccountToText", "To");
-            AppGlobel.Cache.Insert("AccountByText", "By");
+            foreach (string[] key in new[] { new[] { "AccountCrText", "CR" }, new[] { "AccountDrText", "DR" }, new[] { "AccountToText", "To" }, new[] { "AccountByText", "By" },
+                new[] { "mvarVoucherContra", "Contra" }, new[] { "mvarVoucherPayment", "Payment" }, new[] { "mvarVoucherReceipt", "Receipt" }, new[] { "mvarVoucherJournal", "Journal" } })
+                AppGlobel.Cache.Insert(key[0], key[1]);
             dept = 1000 + (int)(DateTime.Now.Ticks / 10000 % 900000);
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
             year = new Common().gVarAccountYear.Replace("Acc :", "").Trim();
@@ -76,6 +75,16 @@ namespace VidyalayaWin.Tests
         {
             clsEventManager.Handled = clsEventManager.Cancel = false;
             main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        // Sets a report screen's date range and clicks its Apply button; its grid's rows as text.
+        private string[][] Apply(Form form, string from, string to)
+        {
+            form.Controls.Find("txtfromdate", true).Single().Text = from;
+            form.Controls.Find("txttodate", true).SingleOrDefault()?.Set(c => c.Text = to);
+            ((Button)form.Controls.Find("btnapply", true).Single()).PerformClick();
+            return Find<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
         }
 
         private DataTable Rows(string sql)
@@ -132,6 +141,9 @@ namespace VidyalayaWin.Tests
             return (cash, capital, fees, salary);
         }
 
+        private string From => "01/04/" + year.Substring(0, 4);
+        private string To => "31/03/" + year.Substring(5, 4);
+
         [Fact]
         public void AC1_GroupAndLedger_AreSavedWithTheirMainGroupAndOpeningBalance_ADuplicateGroupIsRefused()
         {
@@ -181,5 +193,31 @@ namespace VidyalayaWin.Tests
                 Voucher("Jo", "21/06/" + year.Substring(0, 4), (l.salary, 300, 0), (l.fees, 0, 200));
             Assert.Equal(2, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
         }
+    
+        [Fact]
+        public void AC5_DayBook_ListsEachEntryOfTheTwoVouchers_WithTheirTotals()
+        {
+            TwoVouchers();
+            string[][] rows = Apply(Open(new DayBook()), From, To);
+            // Each voucher's entries (in the order of its date), by its To/By side.
+            Assert.Equal(new[] { "By Cash 5000.00 |To Fees  5000.00", "By Salary 2000.00 |To Cash  2000.00" },
+                new[] { rows.Take(2), rows.Skip(2).Take(2) }.Select(v => string.Join("|", v.Select(r => r[1] + " " + r[2] + " " + r[6] + " " + r[7]).OrderBy(r => r))));
+            Assert.Contains(rows, r => r[2] == "Total : " && r[6] == "7000.00" && r[7] == "7000.00");
+        }
+
+        [Fact]
+        public void AC11_TrialBalance_BalancesTheLedgersTheTwoVouchersLeave()
+        {
+            var l = TwoVouchers();
+            string[][] rows = Apply(Open(new TrialBalance()), From, To);
+            Assert.Equal(new[] { "Capital 10000.00 ", "Cash  13000.00", "Fees 5000.00 ", "Salary  2000.00" },
+                rows.Take(4).Select(r => r[2] + " " + r[7] + " " + r[6]).OrderBy(r => r));
+            Assert.Contains(rows, r => r[2] == "Total :" && r[6] == "15000" && r[7] == "15000");
+        }
+    }
+
+    internal static class ControlExtensions
+    {
+        public static void Set(this Control control, Action<Control> set) => set(control);
     }
 }

@@ -11,12 +11,6 @@ namespace VidyalayaWin.Tests
     // through the toolbar or the screen's own buttons, and what the tables then hold.
     public class EmployeeTests
     {
-        // Mono's en-IN writes dates with '-', which the screens' dd/MM/yyyy checks refuse.
-        public EmployeeTests()
-        {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-        }
-
         internal static readonly string Tick = (DateTime.Now.Ticks % 100000).ToString();
 
         internal static T Field<T>(Form form, string name) where T : Control
@@ -42,13 +36,6 @@ namespace VidyalayaWin.Tests
                 Field<Button>(form, button).PerformClick();
         }
 
-        static System.Collections.Generic.IEnumerable<Control> All(Control c) { foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; } }
-        static void Dump(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                Console.WriteLine("DIALOG: " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f) + " " + string.Join(" | ", All(f).Select(c => c.GetType().Name + ":" + c.Text)));
-        }
-
         internal static DataTable Rows(string sql)
         {
             return new DbConnect().GetDataSet(sql).Tables[0];
@@ -66,7 +53,6 @@ namespace VidyalayaWin.Tests
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
             MDIMain.mvarActiveFormMode = mode;
-            Application.Idle -= Dump; Application.Idle += Dump;
             using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
                 new MDIMain().FormEvent(button);
         }

@@ -10,11 +10,6 @@ namespace VidyalayaWin.Tests
     // Income tax (IT1-IT4): the screens as MDIMain's IncomeTax handler opens them.
     public class IncomeTaxTests
     {
-        public IncomeTaxTests()
-        {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-        }
-
         [Fact]
         public void IncomeTaxMaster_IT1_KeepsGroupsAndTheirItemsAndRefusesACodeTwice()
         {

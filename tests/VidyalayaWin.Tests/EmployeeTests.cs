@@ -23,11 +23,14 @@ namespace VidyalayaWin.Tests
             Field<Control>(form, name).Text = text;
         }
 
-        // An MDI child as MDIMain's CallChildForm shows it: docked, its caption emptied.
+        // An MDI child as MDIMain's CallChildForm shows it: its caption emptied, shown and activated
+        // (Xvfb has no window manager to raise Activated).
         internal static T Child<T>(T form) where T : Form
         {
             form.Text = string.Empty;
-            return Session.Open(form);
+            Session.Open(form);
+            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+            return form;
         }
 
         internal static void Click(Form form, string button, params string[] answers)

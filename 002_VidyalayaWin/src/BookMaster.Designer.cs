@@ -23,6 +23,7 @@ namespace VidyalayaWin
             this.RemarkLabel = new System.Windows.Forms.Label();
             this.RemarkTextBox = new System.Windows.Forms.TextBox();
             this.IssuableCheckBox = new System.Windows.Forms.CheckBox();
+            this.CancelCheckBox = new System.Windows.Forms.CheckBox();
             this.MainPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -195,7 +196,15 @@ namespace VidyalayaWin
             this.IssuableCheckBox.Size = new System.Drawing.Size(307, 20);
             this.IssuableCheckBox.Text = "Issuable";
             this.MainPanel.Controls.Add(this.IssuableCheckBox);
-            this.MainPanel.Size = new System.Drawing.Size(490, 410);
+            // 
+            // CancelCheckBox
+            // 
+            this.CancelCheckBox.Location = new System.Drawing.Point(165, 393);
+            this.CancelCheckBox.Name = "CancelCheckBox";
+            this.CancelCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.CancelCheckBox.Text = "Cancelled";
+            this.MainPanel.Controls.Add(this.CancelCheckBox);
+            this.MainPanel.Size = new System.Drawing.Size(490, 436);
             // 
             // BookMaster
             // 
@@ -225,5 +234,6 @@ namespace VidyalayaWin
         private System.Windows.Forms.Label RemarkLabel;
         private System.Windows.Forms.TextBox RemarkTextBox;
         private System.Windows.Forms.CheckBox IssuableCheckBox;
+        private System.Windows.Forms.CheckBox CancelCheckBox;
     }
 }

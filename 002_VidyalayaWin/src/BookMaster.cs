@@ -38,6 +38,7 @@ namespace VidyalayaWin
             AddField(PriceTextBox, PriceLabel, "price");
             AddField(QtyTextBox, QtyLabel, "qty");
             AddField(IssuableCheckBox, null, "issuable");
+            AddField(CancelCheckBox, null, "bookCancel");
             AddField(RemarkTextBox, RemarkLabel, "REMARK");
         }
 

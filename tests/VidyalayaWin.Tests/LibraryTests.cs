@@ -113,5 +113,60 @@ namespace VidyalayaWin.Tests
             DataTable rows = ReportRows();
             Assert.Equal(new[] { "Malela Jiv", "Manvini Bhavai" }, rows.Rows.Cast<DataRow>().Select(r => r["BookName"].ToString()).OrderBy(n => n));
         }
+
+        // What leaving a box does (its Validating), as the user tabs on.
+        static void Leave(Form form, string name, string text)
+        {
+            Control box = Field<Control>(form, name);
+            box.Text = text;
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { new System.ComponentModel.CancelEventArgs() });
+        }
+
+        [Fact]
+        public void BookIssueReturn_LB3_IssuesBooksToAReaderOnce()
+        {
+            Session.Login();
+            AddAuthors("Kalapi " + Tick, "Kant " + Tick);
+            int no = 700000 + int.Parse(Tick) % 99999;
+            BookMaster books = Session.Open(new BookMaster { Text = "Book" });
+            try
+            {
+                AddBook(books, no.ToString(), "Kalapino Kekarav", "Kalapi " + Tick, "60");
+                AddBook(books, (no + 1).ToString(), "Purvalap", "Kant " + Tick, "75");
+            }
+            finally
+            {
+                books.Close();
+            }
+            int emp = 920000 + int.Parse(Tick) % 99999;
+            Run("Insert Into emp (Id, iCodeNo, surname, name, father, active, orgId, deptId) Values (" + emp + ", " + emp + ", 'Bhatt', 'Usha" + Tick + "', 'J', 1, 1, 1)");
+            BookIssueReturn form = Session.Open(new BookIssueReturn { Text = "Issue" });
+            try
+            {
+                Activate(form);
+                ComboBox dept = Field<ComboBox>(form, "CBOORG");
+                dept.SelectedIndex = Enumerable.Range(1, dept.Items.Count - 1).First(i => { dept.SelectedIndex = i; return dept.SelectedValue.ToString() == "1"; });
+                Field<ComboBox>(form, "cboReaderType").SelectedIndex = 1;
+                Action<int> issue = book =>
+                {
+                    Leave(form, "txtGrNo", emp.ToString());
+                    Leave(form, "txtBookCode", book.ToString());
+                    Set(form, "txtIssueDate", "01/06/2026");
+                    Set(form, "txtIssueToDate", "08/06/2026");
+                    using (new UiAnswer("Yes", "OK"))
+                        Field<Button>(form, "cmdIssue").PerformClick();
+                };
+                issue(no);
+                issue(no + 1);
+                // The same book again to the same reader is refused.
+                issue(no);
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable rows = Rows("Select m.bookCode, i.readerCode, i.issueDate, i.issueUptoDate, i.isReturn From libBookIssue i, libBookMaster m Where m.BookId = i.bookId And i.readerId = " + emp + " Order By m.bookCode");
+            Assert.Equal(new[] { no + " 2 20260601 20260608 0", (no + 1) + " 2 20260601 20260608 0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToInt64(v)))));
+        }
     }
 }

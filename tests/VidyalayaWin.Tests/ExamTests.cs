@@ -25,6 +25,13 @@ namespace VidyalayaWin.Tests
             using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
                 Get<Button>(form, button).PerformClick();
         }
+        // The activation the MDI window gives a child it shows (no window manager runs under Xvfb).
+        internal static T Activated<T>(T form) where T : Form
+        {
+            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+            return form;
+        }
+
         internal static DataTable Grid(Form form) { return (DataTable)Get<DataGridView>(form, "DetailGridView").DataSource; }
 
         // The toolbar's Save as MDIMain's toolStrip1_ItemClicked runs it, message boxes answered.
@@ -545,6 +552,28 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             Assert.Equal(new[] { term.ToString() }, Col("select Result2Id from ResultMerge where Result1Id = " + main + " and stdid = " + school[0]));
+        }
+
+        [Fact]
+        public void ExamSeatNoGeneration_EX7_ContinuousSeatNumbersOfTheDivisionSaved()
+        {
+            Session.Login();
+            int[] school = School(2);
+            Form form = Activated(Session.Open(new ExamSeatNoGeneration()));
+            try
+            {
+                Pick(form, "StandardComboBox", school[0].ToString());
+                Pick(form, "DivisionComboBox", school[1].ToString());
+                Get<RadioButton>(form, "ContinueRadioButton").Checked = true;
+                Get<Control>(form, "StartFromTextBox").Text = "701";
+                Click(form, "btnGenerate", "Yes", "OK");
+                Save(form, "Yes", "OK");
+                Assert.Equal(new[] { "701", "702" }, Col("select exSeatNo from Student where divId = " + school[1] + " order by rollno"));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         [Fact]

@@ -306,5 +306,43 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void MonthlyPaybillReport_HR11_PrintsTheMonthsTreasuryRecord()
+        {
+            Session.Login();
+            Bill("October", 15000, 16000);
+            RecordType5 record = Child(new RecordType5());
+            try
+            {
+                Field<ComboBox>(record, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(record, "cmbMonth").SelectedItem = "October";
+                Click(record, "btnGenerate");
+            }
+            finally
+            {
+                record.Close();
+            }
+            // mnuEmployee_MonthlyPaybillReports: a modal dialog; "Paybill Record Type - 5" previewed.
+            MonthlyPaybillReport form = Session.Open(new MonthlyPaybillReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 1;
+                Field<ComboBox>(form, "CmbMonth").SelectedItem = "October";
+                Field<CheckedListBox>(form, "LstReport").SetItemChecked(10, true);
+                Field<RadioButton>(form, "rbPreview").Checked = true;
+                Click(form, "btnok");
+                // The report selects the department's record of the month (its lines hang on RecordId).
+                DataTable report = ReportRows();
+                Assert.Equal(1, report.Rows.Count);
+                Assert.Equal(Rows("select RecordId from pyRecordType5 where iMonth='10' and DEPTId=1").Rows[0][0].ToString(), report.Rows[0]["RecordId"].ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

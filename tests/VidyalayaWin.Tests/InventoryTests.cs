@@ -193,5 +193,49 @@ namespace VidyalayaWin.Tests
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "RI" + Tick, "SH" + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()).OrderBy(c => c));
         }
+
+        [Fact]
+        public void ItemIssueStudent_IN4_IssuesToAStudentWithinTheStock()
+        {
+            Session.Login();
+            Items();
+            int sid = 930000 + int.Parse(Tick) % 99999;
+            Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + sid + ", 'Std " + Tick + "', 'S', 1, 1)");
+            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, divCode) Values (" + sid + ", " + sid + ", 1, 1, " + sid + ", 'A', 'A" + Tick + "')");
+            Run("Insert Into Student (sId, grno, stdId, divId, deptId, orgId, ACTIVE, rollno, surnameEng, NameEng, FatherEng) Values (" + sid + ", " + sid + ", " + sid + ", " + sid + ", 1, 1, 1, 7, 'Modi', 'Jay" + Tick + "', 'R')");
+            // mnuInventory_Form_10: the uniform sale to a student.
+            ItemIssueStudent form = Session.Open(new ItemIssueStudent { Text = "Issue to student" });
+            try
+            {
+                Activate(form);
+                Action<string, long> sell = (code, qty) => AddAndSave(form, () =>
+                {
+                    Set(form, "IssueCodeTextBox", code);
+                    Set(form, "txtdate", "12/06/2026");
+                    Pick(form, "FLocationComboBox", "Store " + Tick);
+                    Control gr = Field<Control>(form, "txtGrNo");
+                    gr.Text = sid.ToString();
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
+                    DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                    grid.DataSource = null;
+                    DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                    row.Cells[1].Value = "SH" + Tick;
+                    row.Cells[2].Value = "Shirt";
+                    row.Cells[3].Value = qty;
+                    row.Cells[4].Value = "Store " + Tick;
+                    grid.CurrentCell = row.Cells[3];
+                });
+                sell("U1" + Tick, 2);
+                sell("U2" + Tick, 3);
+                // 40 shirts in stock: 41 are more than there are.
+                sell("U3" + Tick, 41);
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + Tick + "' Order By i.itemIssueCode");
+            Assert.Equal(new[] { "U1" + Tick + " 2 " + sid, "U2" + Tick + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+        }
     }
 }

@@ -25,11 +25,14 @@ namespace VidyalayaWin.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
             Said.Clear();
+            // As at the program's start: no screen's controls for the toolbar's global check yet.
+            new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
         }
 
         public void Dispose()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            Console.WriteLine("DBG said: " + string.Join(" | ", Said));
         }
 
         static int Next(string table, string column)
@@ -77,6 +80,14 @@ namespace VidyalayaWin.Tests
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
             Answer(() => new MDIMain().FormEvent(button), answers);
+        }
+
+        // The screen activated as the MDI child it is (its Activated handler arranges the grid).
+        static T Active<T>(T form) where T : Form
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return form;
         }
 
         static void Click(Form form, string button, params string[] answers)
@@ -539,6 +550,118 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnPrint", "OK");
                 DataTable rows = ReportRows();
                 Assert.Equal(new[] { "400.00", "100.00" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["FeeAmount"]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeCardNoGeneration_FE7_CardsNumberedOnInRollOrder()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int start = Next("Student", "feeCardNo") + 500;
+            // MnuFee_Form_21: FeeCardNoGeneration; standard, division, continuous from a number, Save.
+            FeeCardNoGeneration form = Active(Session.Open(new FeeCardNoGeneration()));
+            try
+            {
+                Pick(Field<ComboBox>(form, "StandardComboBox"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "DivisionComboBox"), p.Div.ToString());
+                Field<RadioButton>(form, "rbContinuous").Checked = true;
+                Set(form, "txtStartFrom", start.ToString());
+                Click(form, "btnGenerate", "Yes");
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal(new[] { start, start + 1 }, Rows("Select feeCardNo From Student Where sId In (" + p.Sid + ", " + sid2 + ") Order By rollno").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Contains("Fee Card No Generated !!!", Said);
+                // Numbering the class again from a card another student holds is refused.
+                int other = new Pupil().Card;
+                Pick(Field<ComboBox>(form, "StandardComboBox"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "DivisionComboBox"), p.Div.ToString());
+                Field<RadioButton>(form, "rbContinuous").Checked = true;
+                Set(form, "txtStartFrom", other.ToString());
+                Click(form, "btnGenerate", "Yes");
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.StartsWith("Fee Card No " + other + " Already Added", Said.Last());
+                Assert.Equal(start, Convert.ToInt32(Rows("Select feeCardNo From Student Where sId = " + p.Sid).Rows[0][0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteFeeReceipt_FE10_ATickedStudentsReceiptsGoAndTheDuesReturn()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            FeeReceipt receipt = Session.Open(new FeeReceipt());
+            Receipt(receipt, p, 1, 400, 100);
+            receipt.Close();
+            Exec("Update feeChoice Set paid = 200 Where feeChoiceId = " + choice2);
+            Exec("Insert Into FeeReceipt (FeeReceiptId, deptId, orgId, feeStructureId, sId, stdId, FeeReceiptNo, FeeReceiptDate, ReceiptAmount, payType) Values ("
+                + Next("FeeReceipt", "FeeReceiptId") + ", 1, 1, " + p.Book + ", " + sid2 + ", " + p.Std + ", 2, " + VbFunction.DateToNumber(Today) + ", 200, 'Cash')");
+            object deleted = Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows[0][0];
+            // MnuFee_Form_20: DeleteFeeReceipt; standard, division, book, the first student ticked, Delete.
+            DeleteFeeReceipt form = Session.Open(new DeleteFeeReceipt());
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
+                Pick(Field<ComboBox>(form, "CmbFeeReceiptBook"), p.Book);
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["sid"].Value.ToString() == p.Sid.ToString()).Cells["Choice"].Value = true;
+                Click(form, "btnDeleteReceipt", "Yes", "OK");
+                Assert.Equal("Receipt Deleted  !!!", Said.Last());
+                Assert.Equal(new[] { sid2 }, Rows("Select sId From FeeReceipt Where feeStructureId = " + p.Book).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Equal(new[] { 1000m, 500m }, p.Dues());
+                Assert.Equal(new[] { 800m, 500m }, p.Dues(sid2));
+                Assert.Equal("500.00", Rows("Select ReceiptAmount From FeeReceiptDelete Where FeeReceiptId = " + deleted).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")).Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChequeClearingEntry_FE11_TheClearingDateAndStatusOfEachCheque()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int id = Next("FeeReceipt", "FeeReceiptId");
+            foreach (int sid in new[] { p.Sid, sid2 })
+                Exec("Insert Into FeeReceipt (FeeReceiptId, deptId, orgId, feeStructureId, sId, stdId, FeeReceiptNo, FeeReceiptDate, ReceiptAmount, payType, chequeNo, BankName, ChqDate, BankSlipNo) Values ("
+                    + (id + sid - p.Sid) + ", 1, 1, " + p.Book + ", " + sid + ", " + p.Std + ", " + (sid - p.Sid + 1) + ", " + VbFunction.DateToNumber(Today) + ", 500, 'Cheque', 'Q" + p.Tick + (sid - p.Sid) + "', 'SBI', " + VbFunction.DateToNumber(Today) + ", '')");
+            // MnuFee_Form_39: ChequeClearingEntry; pending cheques by number, the clearing date applied, one bounced, Save.
+            ChequeClearingEntry form = Session.Open(new ChequeClearingEntry());
+            try
+            {
+                Field<RadioButton>(form, "rbCheque").Checked = true;
+                Field<RadioButton>(form, "OptPending").Checked = true;
+                Set(form, "txtChequeNo", "Q" + p.Tick);
+                Click(form, "btnSearch");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(2, grid.Rows.Count);
+                Set(form, "txtClearDate", Today);
+                Click(form, "btnApplyClearDate");
+                grid.Rows[0].Cells[9].Value = "Clear";
+                grid.Rows[1].Cells[9].Value = "Bounce";
+                grid.Rows[1].Cells[11].Value = "Returned";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal(new[] { VbFunction.DateToNumber(Today) + ":Clear:", VbFunction.DateToNumber(Today) + ":Bounce:Returned" },
+                    Rows("Select ChqClearDate, ChqClearStatus, ChqRemarks From FeeReceipt Where chequeNo Like 'Q" + p.Tick + "%' Order By chequeNo").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]));
+                // Cleared cheques leave the pending list.
+                Click(form, "btnSearch");
+                Assert.Equal(0, grid.Rows.Count);
             }
             finally
             {

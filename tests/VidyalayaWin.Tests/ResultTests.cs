@@ -141,6 +141,27 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void ExamParameterSetting_EX4_ExamFlagsSavedAndReadBack()
+        {
+            Session.Login();
+            Form form = Session.Open(new ExamParameterSetting());
+            try
+            {
+                Get<CheckBox>(form, "chkRemoveSiddhiKrupaMarksOfFailStudent").Checked = true;
+                Click(form, "btnok");
+                Assert.Equal("1", Col("select case when RemoveSiddhiKrupaMarksOfFailStudent = 1 then 1 else 0 end from SysPara").Single());
+                Assert.True(new Common().ConverStringToBool(ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent) || ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent == "1");
+                Get<CheckBox>(form, "chkRemoveSiddhiKrupaMarksOfFailStudent").Checked = false;
+                Click(form, "btnok");
+                Assert.Equal("0", Col("select case when RemoveSiddhiKrupaMarksOfFailStudent = 1 then 1 else 0 end from SysPara").Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
         static int[] Finals(int result, decimal[] percentages, string[] statuses)
         {

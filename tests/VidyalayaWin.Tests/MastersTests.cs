@@ -186,5 +186,78 @@ namespace VidyalayaWin.Tests
             }
             Assert.Equal("Bus " + Tick, Rows("Select cDesc From mstBus Where Code = 'GJ" + Tick + "'").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void SurnameMaster_MS5_KeepsEachSurnameOnceWithItsDefaults()
+        {
+            Session.Login();
+            int id = 940000 + int.Parse(Tick) % 99999;
+            Run("Insert Into mstReligion (Id, Code, cDesc, LngId) Values (" + id + ", 'H', 'Hindu " + Tick + "', 1)");
+            Run("Insert Into mstCatagory (Id, Code, cDesc, LngId) Values (" + id + ", 'G', 'General " + Tick + "', 1)");
+            SurnameMaster form = Session.Open(new SurnameMaster { Text = "Surname" });
+            try
+            {
+                Action<string> surname = name => AddAndSave(form, () =>
+                {
+                    Set(form, "SurnameTextBox", name);
+                    Set(form, "SurnameEngTextBox", name);
+                    Pick(form, "ReligionComboBox", "Hindu " + Tick);
+                    Pick(form, "CategoryComboBox", "General " + Tick);
+                });
+                surname("Patel" + Tick);
+                surname("Shah" + Tick);
+                surname("Patel" + Tick);
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable rows = Rows("Select surname, ReligionId, categoryId From mstSurname Where surname Like '%" + Tick + "' Order By surnameNo");
+            Assert.Equal(new[] { "Patel" + Tick, "Shah" + Tick }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(id + " " + id, rows.Rows[1][1] + " " + rows.Rows[1][2]);
+        }
+
+        [Fact]
+        public void ActivityAndIndicatorMasters_MS8_SaveActivitiesOfATypeAndTheirIndicators()
+        {
+            Session.Login();
+            int id = 950000 + int.Parse(Tick) % 99999;
+            Run("Insert Into mstActivityType (Id, Code, cDesc, LngId, BoardId) Values (" + id + ", 'S', 'Sports " + Tick + "', 1, " + ModMain.gBoard + ")");
+            ActivityMaster activity = Session.Open(new ActivityMaster { Text = "Activity" });
+            try
+            {
+                Action<string, string> add = (code, name) => AddAndSave(activity, () =>
+                {
+                    Set(activity, "ActivityCodeTextBox", code);
+                    Set(activity, "ActivityNameTextBox", name);
+                    Pick(activity, "ActivityTitleComboBox", "Sports " + Tick);
+                });
+                add("K" + Tick, "Kabaddi " + Tick);
+                add("Y" + Tick, "Yoga " + Tick);
+                // A code already used is refused.
+                add("K" + Tick, "Kho-kho " + Tick);
+            }
+            finally
+            {
+                activity.Close();
+            }
+            Assert.Equal(new[] { "Kabaddi " + Tick, "Yoga " + Tick }, Rows("Select cDesc From mstActivity Where ActivityTypeId = " + id + " Order By codeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            IndicatorMaster indicator = Session.Open(new IndicatorMaster { Text = "Indicator" });
+            try
+            {
+                AddAndSave(indicator, () =>
+                {
+                    Pick(indicator, "ActivityTitleComboBox", "Yoga " + Tick);
+                    Set(indicator, "ActivityCodeTextBox", "B" + Tick);
+                    Set(indicator, "IndicatorNameTextBox", "Balance " + Tick);
+                });
+            }
+            finally
+            {
+                indicator.Close();
+            }
+            Assert.Equal("Yoga " + Tick, Rows("Select a.cDesc From mstIndicator i, mstActivity a Where a.Id = i.ActivityId And i.cDesc = 'Balance " + Tick + "'").Rows[0][0].ToString());
+        }
     }
 }

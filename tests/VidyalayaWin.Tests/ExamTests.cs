@@ -577,6 +577,39 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamReport_EX17_MarkEntryCheckListOfTheDivisionPrinted()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Subjects(1)[0];
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 45 }, { 72 } })[1];
+            Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1, 1)");
+            // The report the chooser lists (ReportMaster, group 801): the mark entry check list.
+            Sql("delete from ReportMaster where reportGroup = 801 and ReportNo = 804");
+            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (804, 'Check List For Mark Entry', 801, 1, 1)");
+            Form form = Session.Open(new ExamReport());
+            try
+            {
+                Pick(form, "cmbreport", 804);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", exam);
+                Pick(form, "cmbsubject", subject);
+                Click(form, "btnok");
+                Form report = Application.OpenForms.OfType<CrystalReportForm>().Last();
+                DataTable rows = ReportRows(report);
+                // The selection names Student and markEntry: the lines of the division's pupils with their marks.
+                Assert.Equal(new[] { "45.00", "72.00" }, rows.Rows.Cast<DataRow>().Where(r => r["sId"].ToString() == r["sid1"].ToString()).OrderBy(r => r["rollno"]).Select(r => Convert.ToDecimal(r["obtain"]).ToString("0.00")));
+                report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
         {
             Session.Login();

@@ -68,7 +68,7 @@ start_standins() {
     fi
     local web="$ROOT/stubs/WebServices/bin/$CONFIG/WebServices.dll"
     if [ -f "$web" ]; then
-        dotnet "$web" --port "$WEBSERVICES_PORT" --mariadb-port "$MARIADB_PORT" --root "$ROOT" --run "$RUN" >"$RUN/webservices.log" 2>&1 &
+        dotnet "$web" --port "$WEBSERVICES_PORT" --smtp-port "${SMTP_PORT:-2525}" --mariadb-port "$MARIADB_PORT" --root "$ROOT" --run "$RUN" >"$RUN/webservices.log" 2>&1 &
         echo $! >"$RUN/webservices.pid"
         wait_port "$WEBSERVICES_PORT"
     fi

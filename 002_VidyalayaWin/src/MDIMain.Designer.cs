@@ -28,8 +28,8 @@ namespace VidyalayaWin
         /// <summary>
         /// The top-level menus are named as VersionConfiguration.menuname names them; MDIMain_Load
         /// fills each from its category's Object rows. The menus, toolbar items and labels carry the
-        /// names the handlers look them up by; the toolbar's order is the one ToolbarSetting gives
-        /// its images by position.
+        /// names the handlers look them up by; the toolbar's order is the one ToolbarSetting and
+        /// UpdateToolbarStatus give images by position (5 and 6 are Add/Save and Edit/Revert).
         /// </summary>
         private void InitializeComponent()
         {
@@ -101,15 +101,15 @@ namespace VidyalayaWin
             // toolStrip1
             //
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                new System.Windows.Forms.ToolStripButton("Add") { Name = "AddSave" },
-                new System.Windows.Forms.ToolStripButton("Edit") { Name = "EditRevert" },
-                new System.Windows.Forms.ToolStripButton("Delete") { Name = "Delete1" },
-                new System.Windows.Forms.ToolStripButton("View") { Name = "View" },
-                new System.Windows.Forms.ToolStripSeparator(),
                 new System.Windows.Forms.ToolStripButton("First") { Name = "First" },
                 new System.Windows.Forms.ToolStripButton("Previous") { Name = "Previous" },
                 new System.Windows.Forms.ToolStripButton("Next") { Name = "Next" },
                 new System.Windows.Forms.ToolStripButton("Last") { Name = "Last" },
+                new System.Windows.Forms.ToolStripSeparator(),
+                new System.Windows.Forms.ToolStripButton("Add") { Name = "AddSave" },
+                new System.Windows.Forms.ToolStripButton("Edit") { Name = "EditRevert" },
+                new System.Windows.Forms.ToolStripButton("Delete") { Name = "Delete1" },
+                new System.Windows.Forms.ToolStripButton("View") { Name = "View" },
                 new System.Windows.Forms.ToolStripSeparator(),
                 new System.Windows.Forms.ToolStripButton("Print") { Name = "Print" },
                 new System.Windows.Forms.ToolStripSeparator(),

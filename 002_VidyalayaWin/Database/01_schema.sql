@@ -1120,7 +1120,7 @@ CREATE TABLE `FeeReceiptDelete` (
   `Standard` varchar(255) DEFAULT NULL,
   `Status` varchar(255) DEFAULT NULL,
   `StudentName` varchar(100) DEFAULT NULL,
-  `UserName` int DEFAULT NULL
+  `UserName` varchar(100) DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptDetail` (
   `AddDate` int DEFAULT NULL,
@@ -1722,7 +1722,7 @@ CREATE TABLE `libBookIssue` (
   `Qty` int DEFAULT NULL,
   `readerCode` int DEFAULT NULL,
   `readerId` int DEFAULT NULL,
-  `ReturnDate` int DEFAULT NULL,
+  `ReturnDate` int DEFAULT 0,
   `returnRemark` varchar(500) DEFAULT NULL,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL
 );
@@ -1741,7 +1741,7 @@ CREATE TABLE `libBookMaster` (
   `cancelDate` int DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `edition` varchar(255) DEFAULT NULL,
-  `issuable` tinyint(1) DEFAULT NULL,
+  `issuable` smallint DEFAULT NULL,
   `LngId` int DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `price` varchar(255) DEFAULT NULL,

@@ -27,7 +27,7 @@ case "${1:-program}" in
         ;;
     program)
         exe="$ROOT/002_VidyalayaWin/bin/$CONFIG/VidyalayaWin.exe"
-        [ -f "$exe" ] || { echo "VidyalayaWin.exe is not built yet: 002 builds as a library until its start exists." >&2; exit 1; }
+        [ -f "$exe" ] || { echo "VidyalayaWin.exe is not built." >&2; exit 1; }
         cd "$(dirname "$exe")"
         with_display mono VidyalayaWin.exe
         ;;

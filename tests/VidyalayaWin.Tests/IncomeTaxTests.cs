@@ -47,36 +47,64 @@ namespace VidyalayaWin.Tests
             Assert.Equal(rows.Rows[1]["id"].ToString(), Rows("select GroupId from IncomeTaxMaster where cDesc='Mediclaim " + Tick + "'").Rows[0][0].ToString());
         }
     
-        [Fact]
-        public void IncomeTaxChallanEntry_IT3_GeneratesTheMonthsChallanRowsAndSavesTheTaxPaid()
+        // Two employees' tax of a month put in through the challan screen (mnuIncomeTax_Entry_5).
+        static long[] Challans(int month, int tax1, int tax2)
         {
-            Session.Login();
-            long first = Employee("Tax" + Tick, 40000);
-            long second = Employee("Tds" + Tick, 45000);
-            // mnuIncomeTax_Entry_5: October of the first year, generated, the tax typed in, saved.
+            long first = Employee("Tax" + month + Tick, 40000);
+            long second = Employee("Tds" + month + Tick, 45000);
             IncomeTaxChallanEntry form = Child(new IncomeTaxChallanEntry());
             try
             {
                 Field<ComboBox>(form, "cmbyear").SelectedIndex = 0;
-                Field<ComboBox>(form, "cmbmonth").SelectedValue = 10;
+                Field<ComboBox>(form, "cmbmonth").SelectedValue = month;
                 Click(form, "btngenerate");
-                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
-                foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
                 {
                     long emp = Convert.ToInt64(row.Cells["EmpId"].Value);
                     if (emp != first && emp != second) continue;
-                    row.Cells["TaxAmt"].Value = emp == first ? "1200" : "1500";
+                    row.Cells["TaxAmt"].Value = (emp == first ? tax1 : tax2).ToString();
                     row.Cells["BSRCode"].Value = "0510308";
                     row.Cells["TaxDepositedDate"].Value = "07/11/2026";
                     row.Cells["ChallanNo"].Value = "4455";
                 }
                 Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");
-                DataTable rows = Rows("select empId,TAXAMT,BsrCode,TaxDepositedDate,ChallanNo from ChallanEntry where iMonth=10 and empId in (" + first + "," + second + ") order by empId");
-                Assert.Equal(new[] { "1200:0510308:20261107:4455", "1500:0510308:20261107:4455" },
-                    rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TAXAMT"]) + ":" + r["BsrCode"] + ":" + r["TaxDepositedDate"] + ":" + r["ChallanNo"]));
                 // Generating the month again adds nobody twice.
                 Click(form, "btngenerate");
-                Assert.Equal(2, Rows("select ID from ChallanEntry where iMonth=10 and empId in (" + first + "," + second + ")").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+            return new[] { first, second };
+        }
+
+        [Fact]
+        public void IncomeTaxChallanEntry_IT3_GeneratesTheMonthsChallanRowsAndSavesTheTaxPaid()
+        {
+            Session.Login();
+            long[] emp = Challans(10, 1200, 1500);
+            DataTable rows = Rows("select empId,TAXAMT,BsrCode,TaxDepositedDate,ChallanNo from ChallanEntry where iMonth=10 and empId in (" + emp[0] + "," + emp[1] + ") order by empId");
+            Assert.Equal(new[] { "1200:0510308:20261107:4455", "1500:0510308:20261107:4455" },
+                rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TAXAMT"]) + ":" + r["BsrCode"] + ":" + r["TaxDepositedDate"] + ":" + r["ChallanNo"]));
+        }
+
+        [Fact]
+        public void IncomeTaxReport_IT4_PrintsTheTaxPaidOfTheMonth()
+        {
+            Session.Login();
+            long[] emp = Challans(11, 900, 1100);
+            // mnuIncomeTax_Entry_4: a modal dialog; "Paid Challan Report" for November.
+            IncomeTaxReport form = Session.Open(new IncomeTaxReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 2;
+                Field<ComboBox>(form, "CmbMonth").SelectedIndex = 10;
+                Click(form, "btnok");
+                DataTable report = PayrollTests.ReportRows();
+                Assert.Equal(new[] { 900, 1100 }, report.Rows.Cast<DataRow>().Where(r => emp.Contains(Convert.ToInt64(r["empId"])) && r["empId"].ToString() == r["Id"].ToString())
+                    .OrderBy(r => Convert.ToInt64(r["empId"])).Select(r => Convert.ToInt32(r["TAXAMT"])));
             }
             finally
             {

@@ -610,6 +610,36 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamMaster_EX3_ExamsAndResultsDefined()
+        {
+            Session.Login();
+            foreach (string table in new[] { "MstExam", "MstResult" })
+            {
+                // mnuExam_ExamMaster / mnuExam_ResultMaster: MDIMain.10.cs sets the master and its table before Show.
+                MasterForm form = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuExamMaster, mvarMainTable = table, Text = table });
+                MDIMain.ChildForm = form;
+                try
+                {
+                    foreach (string name in new[] { "Unit test ", "Term end " })
+                    {
+                        clsEventManager.Handled = false;
+                        clsEventManager.Cancel = false;
+                        new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                        MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                        Get<Control>(form, "CodeTextBox").Text = (Id() % 100000).ToString();
+                        Get<Control>(form, "DescTextBox").Text = name + Tick;
+                        Save(form);
+                    }
+                }
+                finally
+                {
+                    form.Close();
+                }
+                Assert.Equal(new[] { "Unit test " + Tick, "Term end " + Tick }, Col("select cDesc from " + table + " where cDesc like '% " + Tick + "' order by codeNo"));
+            }
+        }
+
+        [Fact]
         public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
         {
             Session.Login();

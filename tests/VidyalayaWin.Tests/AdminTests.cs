@@ -157,5 +157,102 @@ namespace VidyalayaWin.Tests
                 show.Close();
             }
         }
+
+        [Fact]
+        public void TrustAndTrusteeMasters_AD1_SaveTheTrustAndItsTrustees()
+        {
+            Session.Login();
+            Run("Insert Into mstDesignation (Id, Code, cDesc, LngId) Values (" + Id(960000) + ", 'P', 'President " + Tick + "', 1)");
+            TrustMaster trust = Session.Open(new TrustMaster { Text = "Trust" });
+            try
+            {
+                AddAndSave(trust, () => Set(trust, "DescTextBox", "Vidya Trust " + Tick));
+                AddAndSave(trust, () => Set(trust, "DescTextBox", "Seva Mandal " + Tick));
+                // A trust's name twice is refused.
+                AddAndSave(trust, () => Set(trust, "DescTextBox", "Vidya Trust " + Tick));
+            }
+            finally
+            {
+                trust.Close();
+            }
+            DataTable trusts = Rows("Select TrustId, TrustName, LngId From TrustMaster Where TrustName In ('Vidya Trust " + Tick + "', 'Seva Mandal " + Tick + "') Order By TrustId");
+            Assert.Equal(new[] { "Vidya Trust " + Tick, "Seva Mandal " + Tick }, trusts.Rows.Cast<DataRow>().Select(r => r[1].ToString()));
+
+            TrusteeMaster trustee = Session.Open(new TrusteeMaster { Text = "Trustee" });
+            try
+            {
+                Action<string> add = name => AddAndSave(trustee, () =>
+                {
+                    Pick(trustee, "TrustNameComboBox", "Vidya Trust " + Tick);
+                    Set(trustee, "NameTextBox", name);
+                    Set(trustee, "JoinDateMaskedTextBox", "01/04/2020");
+                    Pick(trustee, "DesignationComboBox", "President " + Tick);
+                });
+                add("Mehta " + Tick);
+                add("Desai " + Tick);
+            }
+            finally
+            {
+                trustee.Close();
+            }
+            Assert.Equal(new[] { "Mehta " + Tick + " 20200401", "Desai " + Tick + " 20200401" },
+                Rows("Select Name, JoiningDate From TrusteeMaster Where TrustId = " + trusts.Rows[0][0] + " Order By TrusteeId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
+        public void ThoughtMaster_AD5_SavesTheThoughtsOfTheDay()
+        {
+            Session.Login();
+            ThoughtMaster form = Session.Open(new ThoughtMaster { Text = "Thought" });
+            try
+            {
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "T1" + Tick); Set(form, "DescTextBox", "Truth alone triumphs " + Tick); });
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "T2" + Tick); Set(form, "DescTextBox", "Knowledge is power " + Tick); });
+                // The same thought twice is refused.
+                AddAndSave(form, () => { Set(form, "CodeTextBox", "T3" + Tick); Set(form, "DescTextBox", "Knowledge is power " + Tick); });
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "T1" + Tick, "T2" + Tick }, Rows("Select Code From mstThought Where cDesc Like '% " + Tick + "' Order By CodeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void AddressBookAndLabels_AD6_PrintTheCitysContacts()
+        {
+            Session.Login();
+            AddressBook book = Session.Open(new AddressBook { Text = "Address Book" });
+            try
+            {
+                Action<string, string> contact = (name, city) => AddAndSave(book, () =>
+                {
+                    Set(book, "DescTextBox", name);
+                    Set(book, "AddressTextBox", "Station Road");
+                    Set(book, "CityTextBox", city);
+                    Set(book, "MobileNoTextBox", "9825012345");
+                    Set(book, "BirthDateTextBox", "26/01/1980");
+                });
+                contact("Joshi " + Tick, "Rajkot" + Tick);
+                contact("Trivedi " + Tick, "Surat" + Tick);
+                contact("Pandya " + Tick, "Rajkot" + Tick);
+            }
+            finally
+            {
+                book.Close();
+            }
+            Assert.Equal("19800126", Rows("Select iBirthdate From AddressBook Where Name = 'Joshi " + Tick + "'").Rows[0][0].ToString());
+            AddressLabelReport labels = Session.Open(new AddressLabelReport());
+            try
+            {
+                Pick(labels, "cmbCity", "Rajkot" + Tick);
+                Field<Button>(labels, "btnok").PerformClick();
+            }
+            finally
+            {
+                labels.Close();
+            }
+            Assert.Equal(new[] { "Joshi " + Tick, "Pandya " + Tick }, LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).OrderBy(n => n));
+        }
     }
 }

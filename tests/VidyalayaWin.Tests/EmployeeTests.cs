@@ -245,5 +245,32 @@ namespace VidyalayaWin.Tests
                 interview.Close();
             }
         }
+    
+        [Fact]
+        public void EmployeeUserReport_HR9_ListsTheEmployeesOfTheChosenFilters()
+        {
+            Session.Login();
+            long first = Employee("Query" + Tick, 21000);
+            long second = Employee("Search" + Tick, 22000);
+            // mnuEmployee_UserReport: two fields chosen (a double click moves each), then View.
+            EmployeeUserReport form = Child(new EmployeeUserReport());
+            try
+            {
+                ListBox from = Field<ListBox>(form, "lstviewfieldfrom");
+                for (int i = 0; i < 2; i++)
+                {
+                    from.SelectedIndex = 0;
+                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(from, new object[] { EventArgs.Empty });
+                }
+                Assert.Equal(2, Field<ListBox>(form, "lstviewfieldto").Items.Count);
+                Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                DataTable grid = (DataTable)Field<DataGridView>(form, "FindGridView").DataSource;
+                Assert.Equal(new[] { "Query" + Tick, "Search" + Tick }, grid.Rows.Cast<DataRow>().Select(r => r["surname"].ToString()).Where(n => n.EndsWith(Tick)).OrderBy(n => n));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

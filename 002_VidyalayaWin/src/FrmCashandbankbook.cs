@@ -9,7 +9,7 @@ using Brimeria.VidyalayaWinFramework;
 using VidyalayaWin.Forms.BasicForm;
 namespace VidyalayaWin
 {
-	public partial class FrmCashandbankbook : Form
+	public partial class FrmCashandbankbook : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
 	{
 		private string sErrorText = string.Empty;
 		private string sErrorTextGuj = string.Empty;

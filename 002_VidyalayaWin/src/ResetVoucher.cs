@@ -310,11 +310,10 @@ namespace VidyalayaWin
                for (int i = 0; i < Ds.Tables[0].Rows.Count; i++)
                {
                    int No = i + 1;
-                    // Column 0 of the SELECT * result is used as T_No, so that column must stay
-                    // first in tblTran. The type, department and year filters are repeated so the
-                    // update cannot touch rows outside the set that was read. DeptId is
+                    // The type, department and year filters are repeated so the update cannot
+                    // touch rows outside the set that was read. DeptId is
                     // concatenated without quotes or escaping, so it must hold a numeric value.
-                    SSQL = "Update tblTran Set V_No=" + No + "  Where T_No='" + CommonObj.checknullint(Ds.Tables[0].Rows[i][0].ToString()) + "' AND V_Type='" + SqlText(Type) + "' AND DEPTID=" + AppGlobel.Cache["DeptId"] + " AND accYear='" + SqlText(CommonObj.gVarAccountYear) + "' " ;
+                    SSQL = "Update tblTran Set V_No=" + No + "  Where T_No='" + CommonObj.checknullint(Ds.Tables[0].Rows[i]["T_No"].ToString()) + "' AND V_Type='" + SqlText(Type) + "' AND DEPTID=" + AppGlobel.Cache["DeptId"] + " AND accYear='" + SqlText(CommonObj.gVarAccountYear) + "' " ;
                     DbConnectObj.GetDataSet(SSQL);
                }
             }

@@ -38,9 +38,7 @@ namespace VidyalayaWin.Tests
             dept = 1000 + (int)(DateTime.Now.Ticks / 10000 % 900000);
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
             year = new Common().gVarAccountYear.Replace("Acc :", "").Trim();
-            main = new MDIMain { Name = "MDIMain", IsMdiContainer = true, toolStrip1 = new ToolStrip(), CurrentUILabel = new Label() };
-            foreach (string name in new[] { "AddSave", "EditRevert", "View", "Delete1", "First", "Previous", "Next", "Last", "Print", "Exit", "Help" })
-                main.toolStrip1.Items.Add(new ToolStripButton(name) { Name = name });
+            main = new MDIMain();
             main.Show();
         }
 
@@ -85,6 +83,17 @@ namespace VidyalayaWin.Tests
             ((Button)form.Controls.Find("btnapply", true).Single()).PerformClick();
             return Find<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+        }
+
+        // The rows the report stand-in's viewer shows in the report window the screen opened.
+        private static DataTable Report()
+        {
+            Form form = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+            Func<Control, DataGridView> grid = null;
+            grid = c => c as DataGridView ?? c.Controls.Cast<Control>().Select(grid).FirstOrDefault(g => g != null);
+            DataTable rows = (DataTable)grid(form).DataSource;
+            form.Close();
+            return rows;
         }
 
         private DataTable Rows(string sql)
@@ -194,6 +203,30 @@ namespace VidyalayaWin.Tests
             Assert.Equal(2, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
         }
     
+        [Fact]
+        public void AC3_ResetVoucher_RenumbersTheVouchersOfEachTypeInDateOrder()
+        {
+            int cash = Ledger("Cash", 7, "DR", 0), fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0);
+            Voucher("Re", "20/06/" + year.Substring(0, 4), (cash, 300, 0), (fees, 0, 300));
+            Voucher("Re", "10/06/" + year.Substring(0, 4), (cash, 100, 0), (fees, 0, 100));
+            using (new UiAnswer("OK"))
+                Find<Button>(Open(new ResetVoucher()), "OkButton").PerformClick();
+            Assert.Equal(new[] { "610 1", "620 2" }, Rows("Select tDate, V_No From tblTran Where deptId = " + dept + " Order By tDate")
+                .Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0]) % 10000 + " " + r[1]));
+        }
+
+        [Fact]
+        public void AC4_CashAndBankBook_ShowsTheCashLedgersMovements_AndPrintsThem()
+        {
+            TwoVouchers();
+            FrmCashandbankbook book = Open(new FrmCashandbankbook());
+            string[][] rows = Apply(book, From, To);
+            Assert.Equal(new[] { "Cash|10000.00|2000|5000|-|13000.00" }, rows.Select(r => string.Join("|", r.Skip(1).Take(6))));
+            main.FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+            DataRow printed = Report().Rows.Cast<DataRow>().Single();
+            Assert.Equal("Cash 10000.00 13000.00", printed["LedgerName"] + " " + printed["opening"] + " " + printed["ClosingDebit"]);
+        }
+
         [Fact]
         public void AC5_DayBook_ListsEachEntryOfTheTwoVouchers_WithTheirTotals()
         {

@@ -272,5 +272,32 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void UpdateEmployeeData_HR2_UpdatesOneFieldOfManyEmployees()
+        {
+            Session.Login();
+            long first = Employee("Bulk" + Tick, 21000);
+            long second = Employee("Mass" + Tick, 22000);
+            // mnuEmployee_UpdateEmployeeData: "Sort Name" listed, typed for two employees, saved.
+            UpdateEmployeeData form = Child(new UpdateEmployeeData());
+            try
+            {
+                Field<ComboBox>(form, "cmbFieldType").SelectedIndex = 1;
+                Click(form, "BtnSearch");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                {
+                    long emp = Convert.ToInt64(row.Cells["EmpId"].Value);
+                    if (emp == first || emp == second)
+                        row.Cells["sField"].Value = (emp == first ? "BK" : "MS") + Tick;
+                }
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "BK" + Tick, "MS" + Tick }, Rows("select sortName from Emp where Id in (" + first + "," + second + ") order by Id").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

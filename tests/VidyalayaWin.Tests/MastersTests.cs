@@ -259,5 +259,67 @@ namespace VidyalayaWin.Tests
             }
             Assert.Equal("Yoga " + Tick, Rows("Select a.cDesc From mstIndicator i, mstActivity a Where a.Id = i.ActivityId And i.cDesc = 'Balance " + Tick + "'").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void OrganizationMaster_MS1_AddsTheSchoolWithItsFirstDepartment()
+        {
+            Session.Login();
+            int trust = 970000 + int.Parse(Tick) % 99999;
+            Run("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (" + trust + ", 'Kelavani Trust " + Tick + "', 1)");
+            OrganizationMasterForm form = Session.Open(new OrganizationMasterForm { Text = "Organization" });
+            try
+            {
+                Action<string> school = name => AddAndSave(form, () =>
+                {
+                    Pick(form, "SoftwareLanguageComboBox", "English");
+                    Set(form, "EnglsihOrgNameTextBox", name);
+                    Set(form, "OrganizationNameTextBox", name);
+                    Pick(form, "TrustNameComboBox", "Kelavani Trust " + Tick);
+                    Field<ComboBox>(form, "SchoolBoardComboBox").SelectedIndex = 1;
+                    Field<ComboBox>(form, "AdministrativeTypeComboBox").SelectedIndex = 1;
+                    Field<ComboBox>(form, "TypeOfSchoolComboBox").SelectedIndex = 1;
+                    Set(form, "CityTextBox", "Anand");
+                });
+                school("Navchetan Vidyalaya " + Tick);
+                school("Sardar Vidyalaya " + Tick);
+                // A school's name twice is refused.
+                school("Navchetan Vidyalaya " + Tick);
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable orgs = Rows("Select o.orgNameEng, o.City, d.deptName From Organization o, Department d Where d.orgId = o.orgId And o.orgName Like '% " + Tick + "' Order By o.orgId");
+            Assert.Equal(new[] { "Navchetan Vidyalaya " + Tick + " Anand Dept1", "Sardar Vidyalaya " + Tick + " Anand Dept1" }, orgs.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+        }
+
+        [Fact]
+        public void DepartmentMaster_MS2_AddsSectionsWithAFourDigitCode()
+        {
+            Session.Login();
+            DepartmentMaster form = Session.Open(new DepartmentMaster { Text = "Department" });
+            try
+            {
+                Action<string, string> section = (no, name) => AddAndSave(form, () =>
+                {
+                    Set(form, "DeptCodeTextBox", name.Substring(0, 3));
+                    Set(form, "DeptCodeNoTextBox", no);
+                    Set(form, "EngNameTextBox", name);
+                    Set(form, "NameTextBox", name);
+                    Set(form, "ClassFromTextBox", "1");
+                    Set(form, "ClassToTextBox", "8");
+                });
+                section("1001", "Primary " + Tick);
+                section("1002", "Secondary " + Tick);
+                // A code number of 3 digits is refused.
+                section("103", "Higher " + Tick);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "1001 Primary " + Tick + " 1", "1002 Secondary " + Tick + " 1" },
+                Rows("Select DeptCodeNo, deptNameEng, orgId From Department Where deptNameEng Like '% " + Tick + "' Order By deptId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+        }
     }
 }

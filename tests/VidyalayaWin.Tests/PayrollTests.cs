@@ -344,5 +344,38 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void PayElement_HR5_KeepsTheChosenElementsOfTheDepartment()
+        {
+            Session.Login();
+            foreach (object[] m in new[] { new object[] { 950, "ieSPPay", 1 }, new object[] { 951, "idSociety", 2 } })
+            {
+                Sql("delete from mstPayBillFieldMapping where id=" + m[0]);
+                Sql("insert into mstPayBillFieldMapping (id,PaybillFieldName,DisplayName,FieldHeaderName,PayType) values (" + m[0] + ",'" + m[1] + "','" + m[1] + "','" + m[1] + "'," + m[2] + ")");
+            }
+            // mnuEmployee_PayElement: two elements chosen with their rule, saved by the screen's button.
+            PayElement form = Child(new PayElement());
+            try
+            {
+                Click(form, "btnsearch");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                {
+                    int id = Convert.ToInt32(row.Cells["ID"].Value);
+                    if (id != 950 && id != 951) continue;
+                    row.Cells["Choice"].Value = 1;
+                    row.Cells["Param"].Value = id == 950 ? "Fix Value" : "Percent%";
+                    row.Cells["payelementValue"].Value = id == 950 ? "750" : "2";
+                    row.Cells["EffectFrom"].Value = id == 950 ? "Nothing" : "Basic";
+                }
+                Click(form, "btnSave", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "950:Fix Value:750:Nothing", "951:Percent%:2:Basic" }, Rows("select PaybillFieldMappingId,Param,payelementValue,EffectFrom from PayElement where deptid=1 and PaybillFieldMappingId in (950,951) order by PaybillFieldMappingId")
+                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
+        }
     }
 }

@@ -111,5 +111,29 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void EmployeeDetailEntry_IT2_ImportsTheYearsSalaryFromThePaybill()
+        {
+            Session.Login();
+            long[] emp = PayrollTests.Bill("December", 30000, 32000);
+            // mnuIncomeTax_Entry_3: the employee chosen, the year's salary imported, saved.
+            EmployeeDetailEntry form = Child(new EmployeeDetailEntry());
+            try
+            {
+                // Nothing is imported without an employee.
+                Click(form, "btnimportdata", "OK");
+                Field<ComboBox>(form, "CmbEmployee").SelectedValue = (int)emp[0];
+                Click(form, "btnimportdata");
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");
+                DataRow row = Rows("select * from empTaxEntry where empId=" + emp[0]).Rows[0];
+                // December's basic 30000 and DA 50%: the gross salary of the year so far.
+                Assert.Equal(new[] { 30000.0, 15000.0, 45000.0, 45000.0 }, new[] { "R_basic", "R_da", "T_SalaryGrossIncome", "T_netTaxableIncome" }.Select(c => Convert.ToDouble(row[c])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

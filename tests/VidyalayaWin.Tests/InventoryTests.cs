@@ -10,40 +10,46 @@ namespace VidyalayaWin.Tests
     // Inventory (IN1-IN5): the masters and items, stock in and out, issues and the stock reports.
     public class InventoryTests
     {
-        static int Id(int at)
+        // Each test files its own items (codes and names end in T), as the stock rules count
+        // every movement of an item.
+        static int made;
+        readonly int n = System.Threading.Interlocked.Increment(ref made);
+        string T { get { return Tick + "i" + n; } }
+
+        int Id(int at)
         {
-            return at + int.Parse(Tick) % 99999;
+            return at + int.Parse(Tick) % 9999 * 10 + n;
         }
 
         // The unit (through the unit master as mnuInventory_Form_1 opens it), group, location and
         // stock type items are filed under.
-        internal static void Masters()
+        void Masters()
         {
             MasterForm units = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuUnit, mvarMainTable = "mstItemUnit", Text = "Unit" });
             try
             {
-                AddAndSave(units, () => { Set(units, "CodeTextBox", "N" + Tick); Set(units, "DescTextBox", "Nos " + Tick); });
-                AddAndSave(units, () => { Set(units, "CodeTextBox", "K" + Tick); Set(units, "DescTextBox", "Kg " + Tick); });
+                AddAndSave(units, () => { Set(units, "CodeTextBox", "N" + T); Set(units, "DescTextBox", "Nos " + T); });
+                AddAndSave(units, () => { Set(units, "CodeTextBox", "K" + T); Set(units, "DescTextBox", "Kg " + T); });
             }
             finally
             {
                 units.Close();
             }
-            Run("Insert Into mstItemGroup (id, Code, Cdesc, LngId) Values (" + Id(840000) + ", 'U', 'Uniform " + Tick + "', 1)");
-            Run("Insert Into mstItemLocation (id, Code, Cdesc, LngId) Values (" + Id(850000) + ", 'S', 'Store " + Tick + "', 1)");
-            Run("Insert Into itemStockType (StockTypeID, StockTypeDesc) Values (" + Id(860000) + ", 'Consumable " + Tick + "')");
+            Run("Insert Into mstItemGroup (id, Code, Cdesc, LngId) Values (" + Id(840000) + ", 'U', 'Uniform " + T + "', 1)");
+            Run("Insert Into mstItemLocation (id, Code, Cdesc, LngId) Values (" + Id(850000) + ", 'S', 'Store " + T + "', 1)");
+            Run("Insert Into itemStockType (StockTypeID, StockTypeDesc) Values (" + Id(860000) + ", 'Consumable " + T + "')");
         }
 
-        internal static void Item(ItemMaster form, string code, string name, string unit, string rate, string opening)
+        void Item(ItemMaster form, string code, string name, string unit, string rate, string opening)
         {
             AddAndSave(form, () =>
             {
                 Set(form, "txtItemCode", code);
                 Set(form, "txtItemName", name);
                 Pick(form, "cboUnit", unit);
-                Pick(form, "cboItemGroup", "Uniform " + Tick);
-                Pick(form, "cboLocation", "Store " + Tick);
-                Pick(form, "cmbStockType", "Consumable " + Tick);
+                Pick(form, "cboItemGroup", "Uniform " + T);
+                Pick(form, "cboLocation", "Store " + T);
+                Pick(form, "cmbStockType", "Consumable " + T);
                 Set(form, "txtRate", rate);
                 Set(form, "txtOpneingStock", opening);
             });
@@ -57,23 +63,23 @@ namespace VidyalayaWin.Tests
             ItemMaster items = Session.Open(new ItemMaster { Text = "Item" });
             try
             {
-                Item(items, "SH" + Tick, "Shirt", "Nos " + Tick, "250", "40");
-                Item(items, "RI" + Tick, "Rice", "Kg " + Tick, "45", "100");
+                Item(items, "SH" + T, "Shirt", "Nos " + T, "250", "40");
+                Item(items, "RI" + T, "Rice", "Kg " + T, "45", "100");
                 // An item code already in use is refused.
-                Item(items, "SH" + Tick, "Shorts", "Nos " + Tick, "200", "10");
+                Item(items, "SH" + T, "Shorts", "Nos " + T, "200", "10");
             }
             finally
             {
                 items.Close();
             }
-            DataTable rows = Rows("Select i.ItemName, u.Cdesc, i.rate, i.OpeningStock From itemMaster i, mstItemUnit u Where u.id = i.ItemUnitId And i.ItemCode In ('SH" + Tick + "', 'RI" + Tick + "') Order By i.ItemId");
-            Assert.Equal(new[] { "Shirt|Nos " + Tick + "|250|40", "Rice|Kg " + Tick + "|45|100" },
+            DataTable rows = Rows("Select i.ItemName, u.Cdesc, i.rate, i.OpeningStock From itemMaster i, mstItemUnit u Where u.id = i.ItemUnitId And i.ItemCode In ('SH" + T + "', 'RI" + T + "') Order By i.ItemId");
+            Assert.Equal(new[] { "Shirt|Nos " + T + "|250|40", "Rice|Kg " + T + "|45|100" },
                 rows.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + Convert.ToDecimal(r[2]).ToString("0.##") + "|" + Convert.ToDecimal(r[3]).ToString("0.##")));
         }
 
         // Lines typed into a voucher's detail grid: code, name, quantity, rate and the grid's
         // location column.
-        static void Lines(Form form, string location, params object[][] lines)
+        void Lines(Form form, string location, params object[][] lines)
         {
             DataGridView grid = Field<DataGridView>(form, "DetailGridView");
             grid.DataSource = null;
@@ -90,14 +96,14 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        static void Items()
+        void Items()
         {
             Masters();
             ItemMaster items = Session.Open(new ItemMaster { Text = "Item" });
             try
             {
-                Item(items, "SH" + Tick, "Shirt", "Nos " + Tick, "250", "40");
-                Item(items, "RI" + Tick, "Rice", "Kg " + Tick, "45", "100");
+                Item(items, "SH" + T, "Shirt", "Nos " + T, "250", "40");
+                Item(items, "RI" + T, "Rice", "Kg " + T, "45", "100");
             }
             finally
             {
@@ -105,7 +111,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        static decimal Stock(string code)
+        decimal Stock(string code)
         {
             return Convert.ToDecimal(Rows("Select stock From itemMaster Where ItemCode = '" + code + "'").Rows[0][0]);
         }
@@ -120,22 +126,22 @@ namespace VidyalayaWin.Tests
             try
             {
                 // A voucher without lines is refused.
-                AddAndSave(inward, () => { Set(inward, "txtInwardCode", "V" + Tick); Set(inward, "txtdate", "10/06/2026"); });
+                AddAndSave(inward, () => { Set(inward, "txtInwardCode", "V" + T); Set(inward, "txtdate", "10/06/2026"); });
                 AddAndSave(inward, () =>
                 {
-                    Set(inward, "txtInwardCode", "V" + Tick);
+                    Set(inward, "txtInwardCode", "V" + T);
                     Set(inward, "txtdate", "10/06/2026");
-                    Lines(inward, "Store " + Tick, new object[] { "SH" + Tick, "Shirt", 20L, 250L }, new object[] { "RI" + Tick, "Rice", 50L, 45L });
+                    Lines(inward, "Store " + T, new object[] { "SH" + T, "Shirt", 20L, 250L }, new object[] { "RI" + T, "Rice", 50L, 45L });
                 });
             }
             finally
             {
                 inward.Close();
             }
-            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + Tick + "' Order By m.ItemCode");
-            Assert.Equal(new[] { "RI" + Tick + " 50 45", "SH" + Tick + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
-            Assert.Equal(60m, Stock("SH" + Tick));
-            Assert.Equal(150m, Stock("RI" + Tick));
+            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + T + "' Order By m.ItemCode");
+            Assert.Equal(new[] { "RI" + T + " 50 45", "SH" + T + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
+            Assert.Equal(60m, Stock("SH" + T));
+            Assert.Equal(150m, Stock("RI" + T));
         }
 
         [Fact]
@@ -144,8 +150,8 @@ namespace VidyalayaWin.Tests
             Session.Login();
             Items();
             int emp = 910000 + int.Parse(Tick) % 99999;
-            Run("Insert Into mstEmployeeType (Id, Code, cDesc, LngId) Values (" + emp + ", 'P', 'Peon " + Tick + "', 1)");
-            Run("Insert Into emp (Id, surname, name, father, active, orgId, deptId, typeId) Values (" + emp + ", 'Vyas', 'Kiran" + Tick + "', 'M', 1, 1, 1, " + emp + ")");
+            Run("Insert Into mstEmployeeType (Id, Code, cDesc, LngId) Values (" + emp + ", 'P', 'Peon " + T + "', 1)");
+            Run("Insert Into emp (Id, surname, name, father, active, orgId, deptId, typeId) Values (" + emp + ", 'Vyas', 'Kiran" + T + "', 'M', 1, 1, 1, " + emp + ")");
             ItemIssue issue = Session.Open(new ItemIssue { Text = "Issue" });
             try
             {
@@ -154,22 +160,22 @@ namespace VidyalayaWin.Tests
                 {
                     Set(issue, "IssueCodeTextBox", code);
                     Set(issue, "txtdate", "11/06/2026");
-                    Pick(issue, "FLocationComboBox", "Store " + Tick);
-                    Pick(issue, "EmpTypComboBox", "Peon " + Tick);
-                    Pick(issue, "EmpcomboBox", "Vyas Kiran" + Tick + " M");
-                    Lines(issue, "Store " + Tick, new object[] { "SH" + Tick, "Shirt", qty, 0L });
+                    Pick(issue, "FLocationComboBox", "Store " + T);
+                    Pick(issue, "EmpTypComboBox", "Peon " + T);
+                    Pick(issue, "EmpcomboBox", "Vyas Kiran" + T + " M");
+                    Lines(issue, "Store " + T, new object[] { "SH" + T, "Shirt", qty, 0L });
                 });
-                give("I1" + Tick, 25);
-                give("I2" + Tick, 10);
+                give("I1" + T, 25);
+                give("I2" + T, 10);
                 // 40 shirts in stock, 35 issued: 6 more is more than is left.
-                give("I3" + Tick, 6);
+                give("I3" + T, 6);
             }
             finally
             {
                 issue.Close();
             }
-            DataTable rows = Rows("Select i.ItemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode Like 'I%" + Tick + "' Order By i.ItemIssueCode");
-            Assert.Equal(new[] { "I1" + Tick + " 25 " + emp, "I2" + Tick + " 10 " + emp }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+            DataTable rows = Rows("Select i.ItemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode Like 'I%" + T + "' Order By i.ItemIssueCode");
+            Assert.Equal(new[] { "I1" + T + " 25 " + emp, "I2" + T + " 10 " + emp }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
         }
 
         [Fact]
@@ -182,7 +188,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Pick(report, "CmbSelectReport", "Group wise item register");
-                Pick(report, "CmbGroup", "Uniform " + Tick);
+                Pick(report, "CmbGroup", "Uniform " + T);
                 Field<Button>(report, "btnok").PerformClick();
                 Application.DoEvents();
             }
@@ -191,7 +197,7 @@ namespace VidyalayaWin.Tests
                 report.Close();
             }
             DataTable rows = LibraryTests.ReportRows();
-            Assert.Equal(new[] { "RI" + Tick, "SH" + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()).OrderBy(c => c));
+            Assert.Equal(new[] { "RI" + T, "SH" + T }, rows.Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()).OrderBy(c => c));
         }
 
         [Fact]
@@ -200,9 +206,9 @@ namespace VidyalayaWin.Tests
             Session.Login();
             Items();
             int sid = 930000 + int.Parse(Tick) % 99999;
-            Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + sid + ", 'Std " + Tick + "', 'S', 1, 1)");
-            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, divCode) Values (" + sid + ", " + sid + ", 1, 1, " + sid + ", 'A', 'A" + Tick + "')");
-            Run("Insert Into Student (sId, grno, stdId, divId, deptId, orgId, ACTIVE, rollno, surnameEng, NameEng, FatherEng) Values (" + sid + ", " + sid + ", " + sid + ", " + sid + ", 1, 1, 1, 7, 'Modi', 'Jay" + Tick + "', 'R')");
+            Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + sid + ", 'Std " + T + "', 'S', 1, 1)");
+            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, divCode) Values (" + sid + ", " + sid + ", 1, 1, " + sid + ", 'A', 'A" + T + "')");
+            Run("Insert Into Student (sId, grno, stdId, divId, deptId, orgId, ACTIVE, rollno, surnameEng, NameEng, FatherEng) Values (" + sid + ", " + sid + ", " + sid + ", " + sid + ", 1, 1, 1, 7, 'Modi', 'Jay" + T + "', 'R')");
             // mnuInventory_Form_10: the uniform sale to a student.
             ItemIssueStudent form = Session.Open(new ItemIssueStudent { Text = "Issue to student" });
             try
@@ -212,30 +218,30 @@ namespace VidyalayaWin.Tests
                 {
                     Set(form, "IssueCodeTextBox", code);
                     Set(form, "txtdate", "12/06/2026");
-                    Pick(form, "FLocationComboBox", "Store " + Tick);
+                    Pick(form, "FLocationComboBox", "Store " + T);
                     Control gr = Field<Control>(form, "txtGrNo");
                     gr.Text = sid.ToString();
                     typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
                     DataGridView grid = Field<DataGridView>(form, "DetailGridView");
                     grid.DataSource = null;
                     DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                    row.Cells[1].Value = "SH" + Tick;
+                    row.Cells[1].Value = "SH" + T;
                     row.Cells[2].Value = "Shirt";
                     row.Cells[3].Value = qty;
-                    row.Cells[4].Value = "Store " + Tick;
+                    row.Cells[4].Value = "Store " + T;
                     grid.CurrentCell = row.Cells[3];
                 });
-                sell("U1" + Tick, 2);
-                sell("U2" + Tick, 3);
+                sell("U1" + T, 2);
+                sell("U2" + T, 3);
                 // 40 shirts in stock: 41 are more than there are.
-                sell("U3" + Tick, 41);
+                sell("U3" + T, 41);
             }
             finally
             {
                 form.Close();
             }
-            DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + Tick + "' Order By i.itemIssueCode");
-            Assert.Equal(new[] { "U1" + Tick + " 2 " + sid, "U2" + Tick + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+            DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + T + "' Order By i.itemIssueCode");
+            Assert.Equal(new[] { "U1" + T + " 2 " + sid, "U2" + T + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
         }
     }
 }

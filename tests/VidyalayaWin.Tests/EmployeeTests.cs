@@ -299,5 +299,33 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void EmployeeReport_HR10_ListsTheChosenEmployees()
+        {
+            Session.Login();
+            long first = Employee("List" + Tick, 21000);
+            long second = Employee("Roll" + Tick, 22000);
+            // mnuEmployee_Reports: a modal dialog; the employee list (ReportMaster 6007) of two employees.
+            EmployeeReport form = Session.Open(new EmployeeReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 6007;
+                CheckedListBox list = Field<CheckedListBox>(form, "lstEmployee");
+                for (int i = 0; i < list.Items.Count; i++)
+                {
+                    long id = Convert.ToInt64(((DataRowView)list.Items[i])["id"]);
+                    list.SetItemChecked(i, id == first || id == second);
+                }
+                Click(form, "btnok");
+                Assert.Equal(new[] { "List" + Tick, "Roll" + Tick }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["Surname"].ToString()).OrderBy(n => n));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Brimeria.VidyalayaWinFramework;
 using Xunit;
 using static VidyalayaWin.Tests.MastersTests;
 
@@ -167,6 +168,21 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = Rows("Select m.bookCode, i.readerCode, i.issueDate, i.issueUptoDate, i.isReturn From libBookIssue i, libBookMaster m Where m.BookId = i.bookId And i.readerId = " + emp + " Order By m.bookCode");
             Assert.Equal(new[] { no + " 2 20260601 20260608 0", (no + 1) + " 2 20260601 20260608 0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToInt64(v)))));
+        }
+
+        // A late return's fine days: the days past the due date, less Sundays and the holidays'
+        // other days (a Sunday inside a holiday counted once).
+        [Theory]
+        [InlineData("02/05/2033", "16/05/2033", null, null, "12")]
+        [InlineData("07/03/2033", "21/03/2033", "09/03/2033", "10/03/2033", "10")]
+        [InlineData("04/04/2033", "18/04/2033", "09/04/2033", "11/04/2033", "10")]
+        public void BookIssueReturn_PenaltyDays_LeaveOutSundaysAndHolidays(string due, string returned, string holidayFrom, string holidayTo, string days)
+        {
+            Session.Login();
+            if (holidayFrom != null)
+                Run("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + VbFunction.DateToNumber(holidayFrom) % 1000000 + ", 'Holiday', " + VbFunction.DateToNumber(holidayFrom) + ", " + VbFunction.DateToNumber(holidayTo) + ", 1)");
+            using (BookIssueReturn form = new BookIssueReturn())
+                Assert.Equal(days, form.PenaltyDayCount(due, returned));
         }
     }
 }

@@ -377,5 +377,16 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "950:Fix Value:750:Nothing", "951:Percent%:2:Basic" }, Rows("select PaybillFieldMappingId,Param,payelementValue,EffectFrom from PayElement where deptid=1 and PaybillFieldMappingId in (950,951) order by PaybillFieldMappingId")
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
         }
+    
+        // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.
+        [Theory]
+        [InlineData(15000, "200")]
+        [InlineData(12000, "200")]
+        [InlineData(8000, "80")]
+        [InlineData(5999, null)]
+        public void GetRangeValue_PaysTheSlabTheAmountReaches(double amount, string expected)
+        {
+            Assert.Equal(expected, NonGrantedPayElement.GetRangeValue("FM >= 12000,200;FM >= 6000,80;0", "FM >=", amount));
+        }
     }
 }

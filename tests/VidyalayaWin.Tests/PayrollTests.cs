@@ -378,6 +378,26 @@ namespace VidyalayaWin.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
         }
     
+        [Fact]
+        public void GroupInsuranceCategory_HR5_KeepsEachCategoryOnceWithItsAmount()
+        {
+            Session.Login();
+            // mnuEmployee_GICategory: two group-insurance categories, then a code again.
+            GroupInsuranceCategory form = Child(new GroupInsuranceCategory());
+            try
+            {
+                AddAndSave(form, () => { Set(form, "txtCode", "A" + Tick); Set(form, "TxtGICategory", "Class A " + Tick); Set(form, "txtamount", "960"); });
+                AddAndSave(form, () => { Set(form, "txtCode", "B" + Tick); Set(form, "TxtGICategory", "Class B " + Tick); Set(form, "txtamount", "480"); });
+                AddAndSave(form, () => { Set(form, "txtCode", "A" + Tick); Set(form, "TxtGICategory", "Class C " + Tick); Set(form, "txtamount", "240"); });
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "Class A " + Tick + ":960", "Class B " + Tick + ":480" }, Rows("select cDesc,Amount from mstGICategory where cDesc like '% " + Tick + "' order by codeNo")
+                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDouble(r[1])));
+        }
+
         // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.
         [Theory]
         [InlineData(15000, "200")]

@@ -243,5 +243,24 @@ namespace VidyalayaWin.Tests
             DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + T + "' Order By i.itemIssueCode");
             Assert.Equal(new[] { "U1" + T + " 2 " + sid, "U2" + T + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
         }
+
+        // An item's stock: opening + inward less outward (stock type 2: less issued), valued at the
+        // average rate of opening and inward (40 at 250 and 20 at 280: 260).
+        [Theory]
+        [InlineData(1, "55", "14300.00")]
+        [InlineData(2, "57", "14820.00")]
+        public void StockUpdate_CountsTheMovementsOfTheItemsStockType(int stockType, string stock, string value)
+        {
+            Session.Login();
+            int item = Id(980000);
+            Run("Insert Into itemMaster (ItemId, ItemCode, ItemName, OpeningStock, rate, StockTypeId, deptId, orgId) Values (" + item + ", 'ST" + T + "', 'Chalk', 40, 250, " + stockType + ", 1, 1)");
+            Run("Insert Into itemInwardDetail (itemIssueId, itemid, Qty, RATE) Values (" + item + ", " + item + ", 20, 280)");
+            Run("Insert Into itemOutwardDetail (itemIssueId, itemid, Qty, RATE) Values (" + item + ", " + item + ", 5, 280)");
+            Run("Insert Into itemIssueDetail (itemIssueId, itemId, Qty) Values (" + item + ", " + item + ", 3)");
+            string current = "", worth = "", message = "";
+            VidyalayaWin.Class.modGeneral.StockUpdate(item.ToString(), ref current, ref worth, ref message);
+            Assert.Equal(stock + " " + value, current + " " + worth);
+            Assert.Equal(decimal.Parse(stock), Convert.ToDecimal(Rows("Select Stock From itemMaster Where ItemId = " + item).Rows[0][0]));
+        }
     }
 }

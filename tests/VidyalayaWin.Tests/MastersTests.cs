@@ -132,6 +132,17 @@ namespace VidyalayaWin.Tests
         public void CityBirthPlaceAndPreviousSchoolMasters_MS6_SaveTheirOwnFields()
         {
             Session.Login();
+            Run("Insert Into mstDistrict (Id, Code, cDesc, LngId) Values (" + (710000 + int.Parse(Tick) % 99999) + ", 'M', 'Mehsana " + Tick + "', 1)");
+            CityMaster city = Session.Open(new CityMaster { Text = "City" });
+            try
+            {
+                AddAndSave(city, () => { Set(city, "CityCodeTextBox", "V" + Tick); Set(city, "CityNameTextBox", "Visnagar " + Tick); Set(city, "CityPincodeTextBox", "384315"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
+            }
+            finally
+            {
+                city.Close();
+            }
+            Assert.Equal("Mehsana " + Tick + " 384315", string.Join(" ", Rows("Select district, pincode From mstCity Where Code = 'V" + Tick + "'").Rows[0].ItemArray));
             BirthPlaceMaster birth = Session.Open(new BirthPlaceMaster { Text = "Birth Place" });
             try
             {

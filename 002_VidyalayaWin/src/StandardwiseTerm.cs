@@ -86,13 +86,12 @@ namespace VidyalayaWin
         public void EventMng_Validate()
         {
             string sError = "";
-            DateTime dFrom, dTo;
+            long dFrom = VbFunction.DateToNumber(txtFromDate.Text), dTo = VbFunction.DateToNumber(txtToDate.Text);
             if (cmbStandard.SelectedIndex < 1)
                 sError = "Select the Standard !!!";
             else if (cmbTerm.SelectedIndex < 1)
                 sError = "Select the Term !!!";
-            else if (!DateTime.TryParseExact(txtFromDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dFrom)
-                || !DateTime.TryParseExact(txtToDate.Text, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dTo))
+            else if (dFrom == 0 || dTo == 0)
                 sError = "Enter the From and To Date !!!";
             else if (dFrom > dTo)
                 sError = "From Date must not be after To Date !!!";

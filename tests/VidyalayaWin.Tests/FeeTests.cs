@@ -27,10 +27,16 @@ namespace VidyalayaWin.Tests
             Said.Clear();
             // As at the program's start: no screen's controls for the toolbar's global check yet.
             new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
+            Application.Idle += Note;
+            ok = new UiAnswer("OK");
         }
+
+        readonly UiAnswer ok;
 
         public void Dispose()
         {
+            Application.Idle -= Note;
+            ok.Dispose();
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             Console.WriteLine("DBG said: " + string.Join(" | ", Said));
         }
@@ -113,21 +119,22 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        // Runs a user's action, noting each message box's text and clicking its first listed button.
+        // Notes each message box's text as the user reads it.
+        static void Note(object sender, EventArgs e)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
+            {
+                string text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t));
+                if (text != null && (Said.Count == 0 || Said[Said.Count - 1] != text)) Said.Add(text);
+            }
+        }
+
+        // Runs a user's action, clicking the first listed button of each question it asks (an OK
+        // is always clicked).
         static void Answer(Action act, params string[] answers)
         {
-            EventHandler note = (o, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
-                {
-                    string text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t));
-                    if (text != null && (Said.Count == 0 || Said[Said.Count - 1] != text)) Said.Add(text);
-                }
-            };
-            Application.Idle += note;
-            using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
+            using (new UiAnswer(answers))
                 act();
-            Application.Idle -= note;
         }
 
         static object Call(Form form, string method, params object[] args)
@@ -135,8 +142,6 @@ namespace VidyalayaWin.Tests
             return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
         }
 
-        // A class with one division, a receipt book with a cash ledger, two fees (1000 and 500) set
-        // for the class, and a student (fee card Card) whose fee choices hold both.
         // A class with one division, a receipt book, two fees of one head (1000 and 500, credited to
         // a fee ledger) set for the class, a cash ledger, and a student (fee card Card) whose fee
         // choices hold both; Another() admits a second student with the same fees.
@@ -662,6 +667,73 @@ namespace VidyalayaWin.Tests
                 // Cleared cheques leave the pending list.
                 Click(form, "btnSearch");
                 Assert.Equal(0, grid.Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StandardwiseFee_FE3_EachFeeOfTheStandardWithItsBookAndLedger()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int std = Next("Standard", "stdId");
+            Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + std + ", 'New" + p.Tick + "', 1, 1, " + std + ")");
+            // MnuFee_Form_4: StandardwiseFee; Add, a standard whose fees are set is refused, a new one takes two fees.
+            StandardwiseFee form = Session.Open(new StandardwiseFee());
+            try
+            {
+                AddAndSave(form, () =>
+                {
+                    Field<ComboBox>(form, "cboStandard").SelectedValue = p.Std;
+                    Assert.Equal("Fee already addded !!!", Said.Last());
+                    Pick(Field<ComboBox>(form, "cboStandard"), std);
+                    DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                    DataTable fees = (DataTable)grid.DataSource;
+                    // The user's two lines, typed in the grid's new-row line (Mono's grid keeps that line
+                    // only for rows its table holds when bound: they are bound with the table).
+                    grid.DataSource = null;
+                    foreach (var fee in new[] { Tuple.Create(p.Fee1, 1200), Tuple.Create(p.Fee2, 300) })
+                    {
+                        DataRow row = fees.NewRow();
+                        row["feeId"] = fee.Item1;
+                        row["reid"] = p.Book;
+                        row["Ledgerid"] = p.FeeLedger;
+                        row["amount"] = fee.Item2;
+                        fees.Rows.Add(row);
+                    }
+                    grid.DataSource = fees;
+                }, "OK");
+                Assert.Equal(new[] { p.Fee1 + ":1200.00:" + p.Book + ":" + p.FeeLedger, p.Fee2 + ":300.00:" + p.Book + ":" + p.FeeLedger },
+                    Rows("Select feeId, Amount, FeeStructureId, feeLedgerId From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>()
+                    .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + r[2] + ":" + r[3]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GenerateFee_FE5_ANewStudentGetsTheStandardsFeesOnce()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int sid = Next("Student", "sId");
+            Exec("Insert Into Student (sId, feeCardNo, deptId, orgId, stdId, divId, rollno, surname, name, ACTIVE, IsRTE) Values (" + sid + ", " + (p.Card + 1) + ", 1, 1, " + p.Std + ", " + p.Div + ", 9, 'Joshi', 'Asha', 1, 0)");
+            // MnuFee_Form_7: GenerateFee; standard, division, Generate.
+            GenerateFee form = Session.Open(new GenerateFee());
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
+                Click(form, "BtngenerateFee", "Yes", "OK");
+                Assert.Equal("Fee Generated !!!", Said.Last());
+                Assert.Equal(new[] { p.Setting1 + ":1000.00:1", p.Setting2 + ":500.00:1" }, Rows("Select feeSettingId, amount, choice From feeChoice Where sId = " + sid + " Order By feeSettingId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + Convert.ToInt32(r[2])));
+                Assert.Equal(2, Rows("Select * From feeChoice Where sId = " + p.Sid).Rows.Count);
             }
             finally
             {

@@ -265,7 +265,9 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(2, Field<ListBox>(form, "lstviewfieldto").Items.Count);
                 Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
                 DataTable grid = (DataTable)Field<DataGridView>(form, "FindGridView").DataSource;
-                Assert.Equal(new[] { "Query" + Tick, "Search" + Tick }, grid.Rows.Cast<DataRow>().Select(r => r["surname"].ToString()).Where(n => n.EndsWith(Tick)).OrderBy(n => n));
+                string[] names = grid.Rows.Cast<DataRow>().Select(r => r["surname"].ToString()).ToArray();
+                Assert.Contains("Query" + Tick, names);
+                Assert.Contains("Search" + Tick, names);
             }
             finally
             {

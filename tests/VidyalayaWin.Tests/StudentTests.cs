@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VidyalayaWin.Tests
+{
+    // Student (ST1-ST20): each screen opened as MDIMain's handler opens it, against a standard with
+    // two divisions and the masters a student needs, put in once per run.
+    public class StudentTests
+    {
+        internal static readonly int Tick = (int)(DateTime.Now.Ticks % 100000);
+        internal static readonly int Std = 700000 + Tick, Std2 = Std + 1, Div = Std, Div2 = Std + 1, Div3 = Std + 2, Sex = Std, Religion = Std, Category = Std;
+        static bool seeded;
+
+        internal static void Login()
+        {
+            Session.Login();
+            // Dates are typed dd/MM/yyyy: Mono's en-IN would turn the masks' '/' into '-'.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            if (seeded) return;
+            Application.Idle += Record;
+            seeded = true;
+            Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdNo, stdGrpNo, stdOrder) Values ({0}, 'Std{0}', 1, 1, 5, 5, 5), ({1}, 'Std{1}', 1, 1, 6, 6, 6)", Std, Std2);
+            Exec("Insert Into Division (divId, orgId, deptId, stdId, divName, divOrder) Values ({0}, 1, 1, {3}, 'A', 1), ({1}, 1, 1, {3}, 'B', 2), ({2}, 1, 1, {4}, 'A', 1)", Div, Div2, Div3, Std, Std2);
+            foreach (string t in new[] { "mstSex", "mstReligion", "mstCatagory", "mstSchoolType", "mstBloodGroup" })
+                Exec("Insert Into " + t + " (Id, Code, CodeNo, cDesc, LngId, OrderIndex) Values ({0}, 1, {0}, '" + t + "{0}', 1, 1)", Std);
+        }
+
+        internal static void Exec(string sql, params object[] args)
+        {
+            new DbConnect().GetDataSet(string.Format(sql, args));
+        }
+
+        internal static DataTable Rows(string sql, params object[] args)
+        {
+            return new DbConnect().GetDataSet(string.Format(sql, args)).Tables[0];
+        }
+
+        internal static T Field<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        internal static void Set(Form form, string name, object value)
+        {
+            Control c = Field<Control>(form, name);
+            ComboBox combo = c as ComboBox;
+            if (combo == null || value is string) c.Text = value.ToString();
+            else
+            {
+                combo.SelectedValue = value;
+                if (combo.SelectedIndex < 0) combo.SelectedValue = value.ToString();
+            }
+        }
+
+        // The toolbar's Add, the user's typing, then Save, as MDIMain's toolStrip1_ItemClicked runs them.
+        internal static void AddAndSave(Form form, Action fill, params string[] answers)
+        {
+            MDIMain.ChildForm = form;
+            MDIMain main = new MDIMain();
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+            fill();
+            using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
+                main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        static long grSeq;
+        // The text of each message box the screens showed (Mono's message box keeps it in msgbox_text).
+        internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        static void Record(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
+            {
+                string text = (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                if (text != null && (Shown.Count == 0 || Shown[Shown.Count - 1] != text)) Shown.Add(text);
+            }
+        }
+
+        // Students put straight into the register (as the GR entry leaves them), of a standard and division.
+        internal static int[] Students(int std, int div, params string[] names)
+        {
+            return names.Select((name, i) =>
+            {
+                int sid = Convert.ToInt32(Rows("Select isnull(max(sId),0)+1 From Student").Rows[0][0]);
+                Exec("Insert Into Student (sId, grno, feeCardNo, surname, name, father, stdId, divId, deptId, orgId, sexId, catagoryId, ReligionId, birthdate, AdmissionDate, ACTIVE, bLeft, rollno, tempGr)"
+                    + " Values ({0}, {1}, {1}, 'Shah', '{2}', 'Ramesh', {3}, {4}, 1, 1, {5}, {5}, {5}, 20150601, 20200610, 1, 0, {6}, 0)", sid, Std * 100L + ++grSeq, name, std, div, Sex, i + 1);
+                return sid;
+            }).ToArray();
+        }
+
+        internal static void Click(Form form, string button)
+        {
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        // The toolbar's Save on a screen that does its work in EventMng_Validate.
+        internal static void Save(Form form, params string[] answers)
+        {
+            MDIMain.ChildForm = form;
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        internal static string Names(string sql, params object[] args)
+        {
+            return string.Join(",", Rows(sql, args).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        internal static void Gr(StudentGr form, long grno, string name, int div)
+        {
+            AddAndSave(form, () =>
+            {
+                Set(form, "GRNoTextBox", grno); Set(form, "SurnameComboBox", "Shah"); Set(form, "NametextBox", name); Set(form, "FathertextBox", "Ramesh");
+                Set(form, "SexComboBox", Sex); Set(form, "ReligionComboBox", Religion); Set(form, "CategoryComboBox", Category); Set(form, "PreSchTypComboBox", Std); Set(form, "BloodGroupComboBox", Std);
+                Set(form, "AdmissionStdComboBox", Std); Set(form, "CurrentStdComboBox", Std); Application.DoEvents(); Set(form, "CurrentDivComboBox", div);
+                Set(form, "BirthDateMaskTextBox", "01/06/2015"); Set(form, "AdmissionDateMaskTextBox", "10/06/2020"); Set(form, "CurrentDateMaskTextBox", "10/06/2026"); Set(form, "AdmissionYeartextBox", "2020"); Set(form, "CurrentYeartextBox", "2026");
+            });
+        }
+
+        [Fact]
+        public void StudentGr_ST3_SavesEachStudentOfTheRegister()
+        {
+            Login();
+            StudentGr form = Session.Open(new StudentGr());
+            try
+            {
+                Gr(form, Std * 10L + 1, "Asha", Div);
+                Gr(form, Std * 10L + 2, "Ravi", Div2);
+                DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where stdId = {0} Order By grno", Std);
+                Assert.Equal(new[] { "Asha", "Ravi" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentEnquiryForm_ST1_KeepsEachEnquiryWithItsNumber()
+        {
+            Login();
+            StudentEnquiryForm form = Session.Open(new StudentEnquiryForm());
+            try
+            {
+                foreach (string name in new[] { "Mira" + Tick, "Kiran" + Tick, "" })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "cmbSurname", "Patel"); Set(form, "txtName", name); Set(form, "txtFatherName", "Vijay");
+                        Set(form, "txtEnquiryDate", "01/03/2026"); Set(form, "txtBirthDate", "05/04/2021"); Set(form, "cmbStd", Std); Set(form, "cmbSex", Sex); Set(form, "txtMobileNo", "9876543210");
+                    });
+                // The third, without a name, is refused.
+                Assert.Equal("Mira" + Tick + " 20210405 " + Std + ",Kiran" + Tick + " 20210405 " + Std,
+                    Names("Select name, Birthdate, stdId From studentEnquiry Where name Like '%{0}' Order By EnquiryNo", Tick));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AdmissionAgeCriteria_ST2_KeepsTheBirthDateRangeOfEachStandard()
+        {
+            Login();
+            AdmissionAgeCriteria form = Session.Open(new AdmissionAgeCriteria());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (row.Cells["stdId"].Value.ToString() == Std.ToString()) { row.Cells["FromDate"].Value = "01/06/2020"; row.Cells["ToDate"].Value = "31/05/2021"; }
+                    if (row.Cells["stdId"].Value.ToString() == Std2.ToString()) { row.Cells["FromDate"].Value = "01/06/2019"; row.Cells["ToDate"].Value = "31/05/2020"; }
+                }
+                using (new UiAnswer("OK")) Click(form, "SaveButton");
+                Assert.Equal("20200601 20210531,20190601 20200531", Names("Select FromDate, ToDate From AdmissionAgeCriteria Where StdId In ({0}, {1}) Order By StdId", Std, Std2));
+                // A range that ends before it starts is refused and leaves the saved ranges.
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["stdId"].Value.ToString() == Std.ToString()).Cells["ToDate"].Value = "01/01/2020";
+                using (new UiAnswer("OK")) Click(form, "SaveButton");
+                Assert.Equal("20200601 20210531", Names("Select FromDate, ToDate From AdmissionAgeCriteria Where StdId = {0}", Std));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentAdmissionForm_ST2_SavesEachAdmissionForm()
+        {
+            Login();
+            StudentAdmissionForm form = Session.Open(new StudentAdmissionForm());
+            try
+            {
+                foreach (string name in new[] { "Nila" + Tick, "Om" + Tick, "Pia" + Tick })
+                    AddAndSave(form, () =>
+                    {
+                        // The third repeats the first's form no.: refused.
+                        Set(form, "FormNoTextBox", Tick * 10 + (name.StartsWith("Om") ? 2 : 1));
+                        Set(form, "SurnameComboBox", "Desai"); Set(form, "NameTextBox", name); Set(form, "FathernameTextBox", "Anil");
+                        Set(form, "FormDateMaskedTextBox", "02/03/2026"); Set(form, "BirthDateMaskedTextBox", "10/10/2020"); Set(form, "StandardComboBox", Std);
+                        Set(form, "SexComboBox", Sex); Set(form, "MeritMarkTextBox", "75");
+                    }, "OK", "No");
+                Assert.Contains(" Form No. Already Exist !!!", Shown);
+                Assert.Equal("Nila" + Tick + " 20201010 " + Std + ",Om" + Tick + " 20201010 " + Std,
+                    Names("Select name, birthdate, stdId From studentAdmission Where name Like '%{0}' Order By FormNo", Tick));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

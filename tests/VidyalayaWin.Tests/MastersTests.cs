@@ -332,5 +332,35 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "1001 Primary " + Tick + " 1", "1002 Secondary " + Tick + " 1" },
                 Rows("Select DeptCodeNo, deptNameEng, orgId From Department Where deptNameEng Like '% " + Tick + "' Order By deptId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
+
+        // The student screen's F2 on a drop-down: the master's editor as a dialog, a value typed and
+        // saved, the same value again refused, closed; then the drop-down's query finds it.
+        [Theory]
+        [InlineData(false, "mstHobby")]
+        [InlineData(true, "mstSchool")]
+        public void MasterModelPopups_MS4_AddAValueFromTheStudentScreen(bool newPopup, string table)
+        {
+            Session.Login();
+            Form popup = newPopup ? (Form)new MasterModelPopupNew { mvarMaster = MasterModelPopupNew.enuMaster.enuPreviousSchool, mvarTempTable = table }
+                                  : new MasterModelPopup { mvarMaster = MasterModelPopup.enuMaster.enuHobby, mvarTempTable = table };
+            bool done = false;
+            EventHandler type = (o, e) =>
+            {
+                if (done || !popup.Visible)
+                    return;
+                done = true;
+                Set(popup, "CodeTextBox", "R" + Tick);
+                Set(popup, "DescTextBox", "Reading " + Tick);
+                Field<Button>(popup, "SaveButton").PerformClick();
+                Set(popup, "DescTextBox", "Reading " + Tick);
+                Field<Button>(popup, "SaveButton").PerformClick();
+                popup.Close();
+            };
+            Application.Idle += type;
+            using (new UiAnswer("OK"))
+                popup.ShowDialog();
+            Application.Idle -= type;
+            Assert.Equal(new[] { "R" + Tick + " 1" }, Rows("Select Code, LngId From " + table + " Where cDesc = 'Reading " + Tick + "'").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
     }
 }

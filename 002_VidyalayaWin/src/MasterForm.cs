@@ -27,7 +27,6 @@ namespace VidyalayaWin
             EventMng_PrintReport,
             EventMng_ExitForm
     {
-        string sErrorText = string.Empty;
         string SSQL = string.Empty;
         // The column the numbers, codes and descriptions are unique within (LngId, else DeptId).
         string ScopeField = string.Empty;

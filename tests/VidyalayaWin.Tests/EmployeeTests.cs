@@ -247,7 +247,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeUserReport_HR9_ListsTheEmployeesOfTheChosenFilters()
+        public void EmployeeUserReport_HR9_ListsTheEmployeesWithTheChosenFields()
         {
             Session.Login();
             long first = Employee("Query" + Tick, 21000);

@@ -162,6 +162,33 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void SujectwiseGradeCount_PupilsOfTheDivisionPerSubjectGradeWithTheirShare()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            foreach (string subject in Col("select distinct subId from resultEntry where resultId = " + result))
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1)");
+            modExam.SujectwiseGradeCount(school[0], result, school[1]);
+            // Subject grades (OM >= 60 A, >= 35 B, else C): first subject 80, 40, 20; second 90, 50, 60.
+            Assert.Equal(new[] { "A/1/3/33.33", "B/1/3/33.33", "C/1/3/33.33", "A/2/3/66.67", "B/1/3/33.33" },
+                Rows("select Grade, StudentCount, TotalCount, Percentage from ExamStudentCountGradewise where ResultId = " + result + " and DivId = " + school[1] + " order by SubId, Grade").Rows.Cast<DataRow>()
+                    .Select(r => r[0] + "/" + r[1] + "/" + r[2] + "/" + Convert.ToDecimal(r[3]).ToString("0.00")));
+        }
+
+        [Fact]
+        public void SceMarkUpdate_TheExamsMarksIntoTheirEvaluationColumns()
+        {
+            Session.Login();
+            int[] school;
+            int[] result = Generated(out school);
+            Sql("update mstExam set codeNo = 1003 where Id = " + result[1]);
+            modExam.SCE_MARK_UPDATE_SP(result[0], school[0], school[1], 0, 0);
+            Assert.Equal(new[] { "80.00/100.00", "90.00/100.00" }, Rows("select SA1, SA1MAX from resultEntry where resultId = " + result[0] + " and sid = " + school[2] + " order by subOrder").Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "/" + Convert.ToDecimal(r[1]).ToString("0.00")));
+        }
+
         // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
         static int[] Finals(int result, decimal[] percentages, string[] statuses)
         {

@@ -189,6 +189,38 @@ namespace VidyalayaWin.Tests
                 .Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "/" + Convert.ToDecimal(r[1]).ToString("0.00")));
         }
 
+        [Fact]
+        public void ExamReportSCE_EX20_FinalResultInGradeCountsTheDivisionsGrades()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            foreach (string subject in Col("select distinct subId from resultEntry where resultId = " + result))
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1)");
+            // A final SCE result (code 2003) and the report the chooser lists (ReportMaster, group 7001).
+            Sql("update mstResult set codeNo = 2003 where Id = " + result);
+            Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result);
+            Sql("delete from ReportMaster where reportGroup = 7001 and ReportNo = 7007");
+            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (7007, 'Final Result In Grade', 7001, 1, 1)");
+            Form form = Session.Open(new ExamReport_SCE());
+            try
+            {
+                Pick(form, "cmbreport", 7007);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", result);
+                Click(form, "btnok");
+                foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "3", "3" }, Col("select sum(StudentCount) from ExamStudentCountGradewise where ResultId = " + result + " and DivId = " + school[1] + " group by SubId"));
+        }
+
         // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
         static int[] Finals(int result, decimal[] percentages, string[] statuses)
         {

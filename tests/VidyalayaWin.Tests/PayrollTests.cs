@@ -188,7 +188,8 @@ namespace VidyalayaWin.Tests
             PayBill form = Child(new PayBill());
             try
             {
-                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                // January to May fall in the second year of the accounting year.
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = new[] { "January", "February", "March", "April", "May" }.Contains(month) ? 1 : 0;
                 Field<ComboBox>(form, "cmbMonth").SelectedItem = month;
                 Click(form, "btnGenerate");
             }
@@ -396,6 +397,31 @@ namespace VidyalayaWin.Tests
             }
             Assert.Equal(new[] { "Class A " + Tick + ":960", "Class B " + Tick + ":480" }, Rows("select cDesc,Amount from mstGICategory where cDesc like '% " + Tick + "' order by codeNo")
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDouble(r[1])));
+        }
+
+        [Fact]
+        public void PaybillReport_HR11_PrintsTheMonthsPayRegister()
+        {
+            Session.Login();
+            long[] emp = Bill("January", 17000, 18000);
+            // mnuEmployee_PaybillReports: a modal dialog; the monthly pay register (ReportMaster 2006) of January.
+            PaybillReport form = Session.Open(new PaybillReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 2006;
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 2;
+                Field<ComboBox>(form, "CmbMonth").SelectedItem = "January";
+                Click(form, "btnok");
+                // The register's rows of the two employees: basic + DA 50%.
+                Assert.Equal(new[] { 25500.0, 27000.0 }, ReportRows().Rows.Cast<DataRow>().Where(r => emp.Contains(Convert.ToInt64(r["kEmpId"])) && r["kEmpId"].ToString() == r["Id"].ToString())
+                    .OrderBy(r => Convert.ToInt64(r["kEmpId"])).Select(r => Convert.ToDouble(r["ieTotalEarning"])));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.

@@ -38,7 +38,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void InwardRegister_AD3_RecordsLettersWithTheirFile()
+        public void InwardAndOutwardRegisters_AD3_RecordLettersWithTheirFile()
         {
             Session.Login();
             Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(800000) + ", 'F', 'Grant file " + Tick + "', 1)");
@@ -61,6 +61,24 @@ namespace VidyalayaWin.Tests
             {
                 inward.Close();
             }
+            // mnuAdmin_Form_11: the reply sent.
+            OutwardRegister outward = Session.Open(new OutwardRegister { Text = "Outward" });
+            try
+            {
+                AddAndSave(outward, () =>
+                {
+                    Set(outward, "SendDatemaskedTextBox", "12/06/2026");
+                    Set(outward, "SendToComboBox", "Collector " + Tick);
+                    Set(outward, "NoTextBox", Tick + "4");
+                    Set(outward, "PostExpenseTextBox", "25");
+                    Pick(outward, "FeildNoComboBox", "Grant file " + Tick);
+                });
+            }
+            finally
+            {
+                outward.Close();
+            }
+            Assert.Equal("20260612 " + Id(800000), string.Join(" ", Rows("Select receivedDate, fileId From OutwardRegister Where letterNo = " + Tick + "4").Rows[0].ItemArray));
             DataTable rows = Rows("Select receivedDate, ByParty, fileId, deptId From InwardRegister Where letterNo In (" + Tick + "1," + Tick + "2," + Tick + "3) Order By receivedDate");
             Assert.Equal(new[] { "20260605", "20260609" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("Collector " + Tick + "|" + Id(800000) + "|1", rows.Rows[0][1] + "|" + rows.Rows[0][2] + "|" + rows.Rows[0][3]);

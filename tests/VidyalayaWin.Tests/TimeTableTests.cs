@@ -141,7 +141,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DivisionWiseTimeTable_TT3_ShowsEachPeriodsTeacherAndTheLecturesLeft()
+        public void DivisionAndTeacherWiseTimeTables_TT3_ShowEachPeriodsTeacherAndTheLecturesLeft()
         {
             Arranged();
             DivisionWiseTimeTable view = Session.Open(new DivisionWiseTimeTable());
@@ -162,6 +162,21 @@ namespace VidyalayaWin.Tests
             finally
             {
                 view.Close();
+            }
+            // mnuTimeTable_Setup_8: Dave's week.
+            TeacherWiseTimeTable teacher = Session.Open(new TeacherWiseTimeTable());
+            try
+            {
+                Pick(teacher, "cmbcode", "Regular " + dept);
+                Pick(teacher, "cmbemployee", "Dave Nita" + dept + " K");
+                DataGridView week = Field<DataGridView>(teacher, "DetailGridView2");
+                Assert.Equal("ND-MA", week.Rows[0].Cells[1].Value);
+                Assert.Equal("ND-MA", week.Rows[1].Cells[3].Value);
+                Assert.Null(week.Rows[2].Cells[2].Value);
+            }
+            finally
+            {
+                teacher.Close();
             }
         }
 

@@ -620,7 +620,7 @@ namespace VidyalayaWin
                                     foreach (DataRow drw1 in drs1)
                                     {
                                         FindGridView.Rows[x].Cells[col].Value = drw1[1].ToString();
-                                        total = total + CommonObj.checknullint(drw1[1].ToString());
+                                        total = total + CommonObj.checknullDecimal(drw1[1].ToString());
                                     }
                                     col = col + 1;
                                 }
@@ -700,7 +700,7 @@ namespace VidyalayaWin
                                         {
                                             FindGridView.Rows[x].Cells[col].Value = drw1["PENDING"].ToString();
                                         }
-                                        total = total + CommonObj.checknullint(drw1["PENDING"].ToString());
+                                        total = total + CommonObj.checknullDecimal(drw1["PENDING"].ToString());
                                     }
                                     col = col + 1;
                                 }
@@ -773,7 +773,7 @@ namespace VidyalayaWin
                                         FindGridView.Rows[x].Cells[col].Value = drw1["PENDING"].ToString();
                                         // The total is read back from the cell text just written,
                                         // which holds the Pending value.
-                                        total = total + CommonObj.checknullint(FindGridView.Rows[x].Cells[col].Value.ToString());
+                                        total = total + CommonObj.checknullDecimal(FindGridView.Rows[x].Cells[col].Value.ToString());
                                     }
                                     col = col + 1;
                                 }
@@ -836,7 +836,7 @@ namespace VidyalayaWin
                                     foreach (DataRow drw1 in drs1)
                                     {
                                         FindGridView.Rows[x].Cells[col].Value = drw1["feeAmount"].ToString();
-                                        total = total + CommonObj.checknullint(FindGridView.Rows[x].Cells[col].Value);
+                                        total = total + CommonObj.checknullDecimal(FindGridView.Rows[x].Cells[col].Value);
                                         // FeeReceiptDate is stored as a number and is converted to
                                         // a date by VbFunction.NumberToDate before it is formatted
                                         // as day and month.
@@ -1698,6 +1698,7 @@ namespace VidyalayaWin
             this.FindGridView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.FindGridView.AllowUserToAddRows = false;
             this.FindGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.FindGridView.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             this.FindGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -58,7 +58,11 @@ namespace VidyalayaWin.Tests
 
         static T Field<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            Control[] found = form.Controls.Find(name, true);
+            if (found.Length == 1)
+                return (T)found[0];
+            // A screen whose InitializeComponent names no control: its field of that name.
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         static void Set(Form form, string name, string text)
@@ -739,6 +743,74 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void MassFeeExemption_FE6_TheTickedFeeExemptedForTheCardsGiven()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            Exec("Update feeChoice Set paid = 300 Where feeChoiceId = " + p.Choice1);
+            // MnuFee_Form_13: MassFeeExemption; only the first fee ticked, the two fee cards, Apply.
+            MassFeeExemption form = Session.Open(new MassFeeExemption());
+            try
+            {
+                Click(form, "BtnDeselectAll");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["id"].Value.ToString() == p.Fee1.ToString()).Cells["Choice"].Value = true;
+                Set(form, "TxtFeeCardNo", p.Card + ",x");
+                Click(form, "BtnApply");
+                Assert.Equal("Entered Fee Card No Is Not Valid.!!!", Said.Last());
+                Set(form, "TxtFeeCardNo", p.Card + "," + card2);
+                Click(form, "BtnApply");
+                Assert.Equal("MassFeeExemption Updated Successfully !!!", Said.Last());
+                Assert.Equal(new[] { 0m, 500m }, p.Dues());
+                Assert.Equal(new[] { 0m, 500m }, p.Dues(sid2));
+                Assert.Equal("700.00", Convert.ToDecimal(Rows("Select exemption From feeChoice Where feeChoiceId = " + p.Choice1).Rows[0][0]).ToString("0.00"));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeRegisterReport_FE17_EachStudentsPendingFeesAndTotal()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            p.Another(out card2, out choice2);
+            Exec("Update feeChoice Set paid = 300 Where feeChoiceId = " + p.Choice1);
+            Exec("Update feeChoice Set paid = 500 Where feeChoiceId = " + (choice2 + 1));
+            // MnuFee_Form_35: FeeRegisterReport; department, standard, pending register by fee card, both fees, OK.
+            FeeRegisterReport form = Session.Open(new FeeRegisterReport());
+            try
+            {
+                MDIMain.ChildForm = form;
+                Pick(Field<ComboBox>(form, "cmbdept"), 1);
+                Pick(Field<ComboBox>(form, "cmbstandard"), p.Std);
+                Field<ComboBox>(form, "cmbselectreport").SelectedValue = 1;
+                Field<ComboBox>(form, "cmborderby").SelectedValue = 6;
+                CheckedListBox fees = Field<CheckedListBox>(form, "lstFee");
+                for (int i = 0; i < fees.Items.Count; i++)
+                    fees.SetItemChecked(i, new[] { p.Fee1, p.Fee2 }.Contains(Convert.ToInt32(((DataRowView)fees.Items[i])["id"])));
+                Click(form, "btnok");
+                DataGridView grid = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { p.Card + ":700.00:500.00:1200", card2 + ":1000.00::1000" },
+                    grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ":" + Fmt(r.Cells[5].Value) + ":" + Fmt(r.Cells[6].Value) + ":" + r.Cells[grid.Columns.Count - 1].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        static string Fmt(object value)
+        {
+            return value == null || value.ToString() == "" ? "" : Convert.ToDecimal(value).ToString("0.00");
         }
     }
 }

@@ -107,7 +107,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void EmployeeMaster_HR1_SavesEmployeesWithNextCodeAndRefusesAMissingName()
+        public void EmployeeMaster_HR1_SavesEmployeesWithNextCodeAndRefusesAMissingNameOrATakenOrder()
         {
             Session.Login();
             long first = Employee("Shah" + Tick, 25000);
@@ -125,6 +125,10 @@ namespace VidyalayaWin.Tests
             {
                 AddAndSave(form, () => { Fill(form, "", 1000); Set(form, "FathertextBox", "Nobody" + Tick); });
                 Assert.Equal(0, Rows("select Id from Emp where Father='Nobody" + Tick + "'").Rows.Count);
+                // So is a paybill order the department already has.
+                string order = Rows("select paybillOrder from Emp where Id=" + first).Rows[0][0].ToString();
+                AddAndSave(form, () => { Fill(form, "Again" + Tick, 1000); Set(form, "PaybilltextBox", order); });
+                Assert.Equal(0, Rows("select Id from Emp where Surname='Again" + Tick + "'").Rows.Count);
             }
             finally
             {

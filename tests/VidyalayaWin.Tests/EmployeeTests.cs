@@ -190,6 +190,20 @@ namespace VidyalayaWin.Tests
             {
                 entry.Close();
             }
+            // mnuEmployee_LeaveReports: a modal dialog; the leave report of the CL type.
+            EmployeeLeaveReport report = Session.Open(new EmployeeLeaveReport());
+            try
+            {
+                Field<ComboBox>(report, "CmbSelectReport").SelectedIndex = 1;
+                Field<ComboBox>(report, "CmbLeaveType").SelectedValue = cl;
+                Click(report, "btnok");
+                Assert.Equal(new[] { 2, 3 }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => r["empId"].ToString() == emp.ToString() && r["Id"].ToString() == emp.ToString())
+                    .Select(r => Convert.ToInt32(r["LeaveDaysCount"])).OrderBy(d => d));
+            }
+            finally
+            {
+                report.Close();
+            }
         }
     
         [Fact]

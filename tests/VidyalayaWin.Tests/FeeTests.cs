@@ -38,7 +38,6 @@ namespace VidyalayaWin.Tests
             Application.Idle -= Note;
             ok.Dispose();
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            Console.WriteLine("DBG said: " + string.Join(" | ", Said));
         }
 
         static int Next(string table, string column)
@@ -811,6 +810,36 @@ namespace VidyalayaWin.Tests
         static string Fmt(object value)
         {
             return value == null || value.ToString() == "" ? "" : Convert.ToDecimal(value).ToString("0.00");
+        }
+
+        [Fact]
+        public void FeeNewAdmission_FE8_ANewStudentAtTheCounterGetsTheNextCardAndTheFees()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // F5 in a receipt's fee card box: the department in AppGlobel, then the admission dialog.
+            AppGlobel.gVarDeptId = 1;
+            FeeNewAdmission form = Session.Open(new FeeNewAdmission());
+            try
+            {
+                int card = Convert.ToInt32(Field<Control>(form, "txtGrNo").Text);
+                Assert.Equal(Next("Student Where deptId = 1", "feeCardNo"), card);
+                Pick(Field<ComboBox>(form, "cboStandard"), p.Std);
+                Pick(Field<ComboBox>(form, "cboDivision"), p.Div);
+                Set(form, "txtSurName", "Mehta");
+                Click(form, "btnOk");
+                Assert.Equal("Please Enter the Name !!!", Said.Last());
+                Set(form, "txtName", "Kiran" + p.Tick);
+                Click(form, "btnOk");
+                Assert.Equal("Student Admitted with Fee Card No. " + card + " !!!", Said.Last());
+                int sid = Convert.ToInt32(Rows("Select sId From Student Where name = 'Kiran" + p.Tick + "' And feeCardNo = " + card + " And divId = " + p.Div + " And ACTIVE = 1").Rows[0][0]);
+                Assert.Equal(new[] { 1000m, 500m }, p.Dues(sid));
+            }
+            finally
+            {
+                AppGlobel.gVarDeptId = 0;
+                form.Close();
+            }
         }
     }
 }

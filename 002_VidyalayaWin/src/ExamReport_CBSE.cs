@@ -966,7 +966,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                             else if (ds1.Tables[0].Rows[0]["codeNo"].ToString() == "1002")
@@ -975,7 +975,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                             else if (ds1.Tables[0].Rows[0]["codeNo"].ToString() == "1003")
@@ -984,7 +984,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                             else if (ds1.Tables[0].Rows[0]["codeNo"].ToString() == "1004")
@@ -993,7 +993,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                             else if (ds1.Tables[0].Rows[0]["codeNo"].ToString() == "1005")
@@ -1002,7 +1002,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                             else if (ds1.Tables[0].Rows[0]["codeNo"].ToString() == "1006")
@@ -1011,7 +1011,7 @@ namespace VidyalayaWin
                                 this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
                                 + " and resultId = " + this.cmbexam.SelectedValue
                                 + " and deptId = " + this.cmbdept.SelectedValue
-                                + " AND sid = " + dsrow["sid"].ToString();
+                                + " AND sid = " + dsrow["sid"].ToString() + " and subId = " + dsrow["subid"].ToString();
                                 this.DbConnectObj.GetDataSet(this.SSQL);
                             }
                         }

@@ -221,6 +221,39 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "3", "3" }, Col("select sum(StudentCount) from ExamStudentCountGradewise where ResultId = " + result + " and DivId = " + school[1] + " group by SubId"));
         }
 
+        [Fact]
+        public void ExamReportCBSE_EX21_TermReportCardTakesTheTermsMarksAndPrints()
+        {
+            Session.Login();
+            int[] school;
+            int[] result = Generated(out school);
+            // A first-term SCE result (code 2001) over an exam coded as the first summative assessment (1003).
+            Sql("update mstResult set codeNo = 2001 where Id = " + result[0]);
+            Sql("update mstExam set codeNo = 1003 where Id = " + result[1]);
+            Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result[0]);
+            Sql("delete from ReportMaster where reportGroup = 8001 and ReportNo = 8001");
+            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (8001, 'Term Result In Detail', 8001, 1, 1)");
+            Form form = Session.Open(new ExamReport_CBSE());
+            try
+            {
+                Pick(form, "cmbselectreport", 8001);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", result[0]);
+                Click(form, "btnok");
+                CrystalReportForm report = Application.OpenForms.OfType<CrystalReportForm>().Last();
+                Assert.Contains(school[2].ToString(), ReportRows(report).Rows.Cast<DataRow>().Select(r => r["sid"].ToString()));
+                report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "80.00/100", "90.00/100" }, Rows("select SA1, SA1MAX from resultEntry where resultId = " + result[0] + " and sid = " + school[2] + " order by subOrder").Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "/" + Convert.ToDecimal(r[1]).ToString("0")));
+        }
+
         // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
         static int[] Finals(int result, decimal[] percentages, string[] statuses)
         {

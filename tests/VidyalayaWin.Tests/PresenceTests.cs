@@ -61,7 +61,8 @@ namespace VidyalayaWin.Tests
         {
             Control box = Find<Control>(form, name);
             box.Text = text;
-            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            using (new UiAnswer("OK"))
+                typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         // Picks the combo box item whose value is the given one, as a user picks it.
@@ -110,8 +111,8 @@ namespace VidyalayaWin.Tests
             for (int i = 0; i < rollNos.Length; i++)
             {
                 ids[i + 2] = NextId++;
-                Db.GetDataSet("Insert Into Student (sId, grno, rollno, name, father, surname, nameEng, fatherEng, surnameEng, divId, stdId, deptId, orgId, Active, AdmissionDate, currentStandardAdmissionDate, inActiveDate, dateofleaving, birthdate, sexId) Values (" +
-                    ids[i + 2] + ", " + ids[i + 2] + ", " + rollNos[i] + ", 'N" + rollNos[i] + "', 'F', 'Shah', 'N" + rollNos[i] + "', 'F', 'Shah', " + div + ", " + std + ", 1, 1, 1, 20000101, 20000101, 0, 0, 20100101, 1)");
+                Db.GetDataSet("Insert Into Student (sId, grno, rollno, name, father, surname, nameEng, fatherEng, surnameEng, divId, stdId, AdmissionStandard, deptId, orgId, Active, AdmissionDate, currentStandardAdmissionDate, inActiveDate, dateofleaving, birthdate, sexId) Values (" +
+                    ids[i + 2] + ", " + ids[i + 2] + ", " + rollNos[i] + ", 'N" + rollNos[i] + "', 'F', 'Shah', 'N" + rollNos[i] + "', 'F', 'Shah', " + div + ", " + std + ", " + std + ", 1, 1, 1, 20000101, 20000101, 0, 0, 20100101, 1)");
             }
             return ids;
         }

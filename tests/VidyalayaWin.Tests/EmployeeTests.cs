@@ -166,7 +166,7 @@ namespace VidyalayaWin.Tests
             EmployeeLeaveEntry entry = Child(new EmployeeLeaveEntry());
             try
             {
-                foreach (string[] leave in new[] { new[] { "1", "06/07/2026", "07/07/2026" }, new[] { "2", "10/07/2026", "12/07/2026" }, new[] { "3", "11/07/2026", "11/07/2026" } })
+                foreach (string[] leave in new[] { new[] { "1", "06/07/2026", "07/07/2026" }, new[] { "2", "10/07/2026", "12/07/2026" }, new[] { "3", "09/07/2026", "10/07/2026" } })
                     AddAndSave(entry, () =>
                     {
                         Field<ComboBox>(entry, "EmpcomboBox").SelectedValue = (int)emp;
@@ -177,7 +177,7 @@ namespace VidyalayaWin.Tests
                         Set(entry, "FromdateTextBox", leave[1]);
                         Set(entry, "TodateTextBox", leave[2]);
                     });
-                // The third overlaps the second and is refused.
+                // The third takes a day the second starts on and is refused.
                 DataTable rows = Rows("select LeaveDaysCount,fromDate,Todate from LeaveEntry where empId=" + emp + " order by fromDate");
                 Assert.Equal(new[] { 2, 3 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LeaveDaysCount"])));
                 Assert.Equal(20260706L, Convert.ToInt64(rows.Rows[0]["fromDate"]));
@@ -190,12 +190,13 @@ namespace VidyalayaWin.Tests
             {
                 entry.Close();
             }
-            // mnuEmployee_LeaveReports: a modal dialog; the leave report of the CL type.
+            // mnuEmployee_LeaveReports: a modal dialog; the leave report of the CL type in July.
             EmployeeLeaveReport report = Session.Open(new EmployeeLeaveReport());
             try
             {
                 Field<ComboBox>(report, "CmbSelectReport").SelectedIndex = 1;
                 Field<ComboBox>(report, "CmbLeaveType").SelectedValue = cl;
+                Set(report, "txtFromDate", "01/07/2026"); Set(report, "txtToDate", "31/07/2026");
                 Click(report, "btnok");
                 Assert.Equal(new[] { 2, 3 }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => r["empId"].ToString() == emp.ToString() && r["Id"].ToString() == emp.ToString())
                     .Select(r => Convert.ToInt32(r["LeaveDaysCount"])).OrderBy(d => d));

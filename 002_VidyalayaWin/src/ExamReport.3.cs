@@ -59,7 +59,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                 " and deptId = " + cmbdept.SelectedValue +
-                                " AND sid = " + drresult["sid"].ToString() + "";
+                                " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                             else if (dsExam.Tables[0].Rows[0]["codeNo"].ToString() == "1002")
@@ -68,7 +68,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                 " and deptId = " + cmbdept.SelectedValue +
-                                " AND sid = " + drresult["sid"].ToString() + "";
+                                " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                             else if (dsExam.Tables[0].Rows[0]["codeNo"].ToString() == "1003")
@@ -77,7 +77,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                " and deptId = " + cmbdept.SelectedValue +
-                               " AND sid = " + drresult["sid"].ToString() + "";
+                               " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                             else if (dsExam.Tables[0].Rows[0]["codeNo"].ToString() == "1004")
@@ -86,7 +86,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                " and deptId = " + cmbdept.SelectedValue +
-                               " AND sid = " + drresult["sid"].ToString() + "";
+                               " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                             else if (dsExam.Tables[0].Rows[0]["codeNo"].ToString() == "1005")
@@ -95,7 +95,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                " and deptId = " + cmbdept.SelectedValue +
-                               " AND sid = " + drresult["sid"].ToString() + "";
+                               " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                             else if (dsExam.Tables[0].Rows[0]["codeNo"].ToString() == "1006")
@@ -104,7 +104,7 @@ namespace VidyalayaWin
 
                                 SSQL = SSQL + " WHERE stdId = " + cmbstandard.SelectedValue + " and resultId = " + cmbexam.SelectedValue +
                                " and deptId = " + cmbdept.SelectedValue +
-                               " AND sid = " + drresult["sid"].ToString() + "";
+                               " AND sid = " + drresult["sid"].ToString() + " and subId = " + drresult["subid"].ToString();
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                         }

@@ -254,6 +254,36 @@ namespace VidyalayaWin.Tests
                 .Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "/" + Convert.ToDecimal(r[1]).ToString("0")));
         }
 
+        [Fact]
+        public void ExamReport_EX17_SceTermResultTakesEachSubjectsMark()
+        {
+            Session.Login();
+            int[] school;
+            int[] result = Generated(out school);
+            Sql("update mstResult set codeNo = 2001 where Id = " + result[0]);
+            Sql("update mstExam set codeNo = 1003 where Id = " + result[1]);
+            Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result[0]);
+            Sql("delete from ReportMaster where reportGroup = 801 and ReportNo = 823");
+            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (823, 'SCE Student wise Term Result', 801, 1, 2)");
+            Form form = Session.Open(new ExamReport());
+            try
+            {
+                Pick(form, "cmbreport", 823);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", result[0]);
+                Click(form, "btnok");
+                foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "80", "90" }, Col("select SA1 from resultEntry where resultId = " + result[0] + " and sid = " + school[2] + " order by subOrder").Select(v => Convert.ToDecimal(v).ToString("0")));
+        }
+
         // Final results of a division's pupils with the percentages and statuses given; returns their sIds.
         static int[] Finals(int result, decimal[] percentages, string[] statuses)
         {

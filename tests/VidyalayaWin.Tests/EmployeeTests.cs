@@ -207,34 +207,31 @@ namespace VidyalayaWin.Tests
             }
         }
     
-        [Fact]
-        public void Recruitment_HR4_AdvertisementApplicationsAndInterviewCallsByMerit()
+        // A post advertised (mnuEmployee_AdvertiseEntry) and its applications (mnuEmployee_ApplicationEntry):
+        // Amit 20+25+15, Bina 10+12+8, and one without a name, which is refused.
+        internal static int Advertisement(string post)
         {
-            Session.Login();
-            // mnuEmployee_AdvertiseEntry: the post advertised.
             Emp_AdvertisementEntry ad = Child(new Emp_AdvertisementEntry());
             try
             {
                 AddAndSave(ad, () =>
                 {
                     Set(ad, "AdvertisementdateTextBox", "01/05/2026"); Set(ad, "NewsPaperTextBox", "Sandesh");
-                    Set(ad, "PosttextBox", "Teacher" + Tick); Set(ad, "intdateTextBox", "20/06/2026");
+                    Set(ad, "PosttextBox", post); Set(ad, "intdateTextBox", "20/06/2026");
                 });
             }
             finally
             {
                 ad.Close();
             }
-            int adId = Convert.ToInt32(Rows("select AdId from AdEntry where postType='Teacher" + Tick + "'").Rows[0][0]);
-
-            // mnuEmployee_ApplicationEntry: two applicants; the merit mark is the sum of the marks.
+            int adId = Convert.ToInt32(Rows("select AdId from AdEntry where postType='" + post + "'").Rows[0][0]);
             ApplicationEntry app = Child(new ApplicationEntry());
             try
             {
                 Field<ComboBox>(app, "CmbAdvertisement").SelectedValue = adId;
-                foreach (string[] a in new[] { new[] { "Amit", "20", "25", "15" }, new[] { "Bina", "10", "12", "8" }, new[] { "", "30", "30", "30" } })
+                foreach (string[] a in new[] { new[] { "Amit ", "20", "25", "15" }, new[] { "Bina ", "10", "12", "8" }, new[] { "", "30", "30", "30" } })
                 {
-                    Set(app, "txtAppName", a[0]); Set(app, "txtSsc", a[1]); Set(app, "txtHsc", a[2]); Set(app, "txtDegree", a[3]);
+                    Set(app, "txtAppName", a[0] == "" ? "" : a[0] + post); Set(app, "txtSsc", a[1]); Set(app, "txtHsc", a[2]); Set(app, "txtDegree", a[3]);
                     Toolbar(app, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmAddMode);
                 }
             }
@@ -242,9 +239,17 @@ namespace VidyalayaWin.Tests
             {
                 app.Close();
             }
-            // The one without a name is refused.
+            return adId;
+        }
+
+        [Fact]
+        public void Recruitment_HR4_AdvertisementApplicationsAndInterviewCallsByMerit()
+        {
+            Session.Login();
+            int adId = Advertisement("Teacher" + Tick);
+            // The merit mark is the sum of the marks; the one without a name was refused.
             DataTable apps = Rows("select AppName,meritMark from adApplication where adId=" + adId + " order by AppId");
-            Assert.Equal(new[] { "Amit:60", "Bina:30" }, apps.Rows.Cast<DataRow>().Select(r => r["AppName"] + ":" + Convert.ToDouble(r["meritMark"])));
+            Assert.Equal(new[] { "Amit Teacher" + Tick + ":60", "Bina Teacher" + Tick + ":30" }, apps.Rows.Cast<DataRow>().Select(r => r["AppName"] + ":" + Convert.ToDouble(r["meritMark"])));
 
             // mnuEmployee_InterviewSetting: those with a merit mark of 50 or more are called.
             InterviewSetting interview = Child(new InterviewSetting());
@@ -255,9 +260,9 @@ namespace VidyalayaWin.Tests
                 Set(interview, "txtMinMerit", "50");
                 Click(interview, "btnCallByMerit");
                 Toolbar(interview, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
-                Assert.Equal(new[] { "Amit:1", "Bina:0" }, Rows("select AppName,forInterview from adApplication where adId=" + adId + " order by AppId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+                Assert.Equal(new[] { "Amit Teacher" + Tick + ":1", "Bina Teacher" + Tick + ":0" }, Rows("select AppName,forInterview from adApplication where adId=" + adId + " order by AppId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
                 Toolbar(interview, MDIMain.enuToolbarButtons.btnPrint, MDIMain.enuFormMode.fmBlankForm);
-                Assert.Equal(new[] { "Amit" }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["AppName"].ToString()));
+                Assert.Equal(new[] { "Amit Teacher" + Tick }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["AppName"].ToString()).Where(n => n.EndsWith(Tick)));
             }
             finally
             {
@@ -342,6 +347,29 @@ namespace VidyalayaWin.Tests
                 }
                 Click(form, "btnok");
                 Assert.Equal(new[] { "List" + Tick, "Roll" + Tick }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["Surname"].ToString()).OrderBy(n => n));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+        [Fact]
+        public void EmployeeBharatiReport_HR4_ListsTheApplicationsFromAMeritMark()
+        {
+            Session.Login();
+            int adId = Advertisement("Clerk" + Tick);
+            // mnuEmployee_BharatiReports: a modal dialog; the application report (ReportMaster 4009) from merit 50.
+            EmployeeBharatiReport form = Session.Open(new EmployeeBharatiReport());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 4009;
+                Field<ComboBox>(form, "CmbAdvertisement").SelectedValue = adId;
+                Set(form, "txtMerit1", "50");
+                Click(form, "btnok");
+                Assert.Equal(new[] { "Amit Clerk" + Tick }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["AppName"].ToString()).Where(n => n.EndsWith("Clerk" + Tick)));
             }
             finally
             {

@@ -121,7 +121,7 @@ namespace VidyalayaWin
                 string stoDate = txttodate.MaskCompleted ? txttodate.Text : ModMain.gDatAccEDate.ToString("dd/MM/yyyy");
                 // Amount is debit minus credit (as the vouchers save it), so a voucher balances
                 // when its entries add up to 0.
-                string SSQL = " SELECT tblTran.T_No, tblTran.V_Type, tblTran.V_No, tblTran.tDate, COUNT(tblTran_Detail.T_No) AS Lines, " +
+                string SSQL = " SELECT tblTran.T_No, tblTran.V_Type, tblTran.V_No, tblTran.tDate, COUNT(tblTran_Detail.T_No) AS Entries, " +
                               " SUM(CASE WHEN tblTran_Detail.Amount > 0 THEN tblTran_Detail.Amount ELSE 0 END) AS Debit, " +
                               " SUM(CASE WHEN tblTran_Detail.Amount < 0 THEN 0 - tblTran_Detail.Amount ELSE 0 END) AS Credit, " +
                               " SUM(CASE WHEN tblTran_Detail.T_No IS NOT NULL AND NOT EXISTS (SELECT 1 FROM Ledgers WHERE Ledgers.L_No = tblTran_Detail.L_No " +
@@ -145,7 +145,7 @@ namespace VidyalayaWin
                     double debit = CommonObj.checknullDecimal(DtRow["Debit"]);
                     double credit = CommonObj.checknullDecimal(DtRow["Credit"]);
                     string remark;
-                    if (CommonObj.checknullint(DtRow["Lines"]) == 0)
+                    if (CommonObj.checknullint(DtRow["Entries"]) == 0)
                         remark = "No entries";
                     else if (CommonObj.checknullint(DtRow["Missing"]) > 0)
                         remark = "Ledger not found";

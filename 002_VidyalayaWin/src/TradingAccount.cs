@@ -514,14 +514,14 @@ namespace VidyalayaWin
                     mDblBalance = 0;
 
 
-                    // This query gives group totals of current balances for groups with MGroup 3,
-                    // filtered by department, language and account year. Their sum becomes the
-                    // income side.
+                    // This query gives group totals of current balances for the trading groups with
+                    // MGroup 3 (as the detailed view takes them), filtered by department, language
+                    // and account year. Their sum becomes the income side.
                     SSQL = " SELECT Groups.Gr_No, Groups.Name, SUM(Ledgers.Balance)  AS Amt " +
                               " FROM Groups, Ledgers " +
                               " WHERE Groups.Gr_No = Ledgers.Gr_No " +
                               " And Ledgers.DeptId = " + AppGlobel.Cache["DeptId"].ToString() + " AND Groups.LngId = " + AppGlobel.Cache["LngId"] + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' " +
-                              " AND Groups.MGroup = 3 GROUP BY Groups.Gr_No, Groups.Name Order By Groups.Name";
+                              " AND Groups.MGroup = 3 and Groups.Trading =1 GROUP BY Groups.Gr_No, Groups.Name Order By Groups.Name";
                     rs = DbConnectObj.GetDataSet(SSQL);
 
                     mStrGName = string.Empty;

@@ -110,9 +110,9 @@ namespace VidyalayaWin.Tests
         }
 
         // A ledger of this test's department and year: its L_No.
-        private int Ledger(string name, int group, string type, decimal opening)
+        private int Ledger(string name, int group, string type, decimal opening, long no = 0)
         {
-            long no = db.GetMaxId("L_No", "Ledgers", "deptId = " + dept);
+            no = no > 0 ? no : db.GetMaxId("L_No", "Ledgers", "deptId = " + dept);
             db.GetDataSet("Insert Into Ledgers (L_No, Name, Gr_No, Type, Op_Balance, Balance, deptId, orgId, accYear) Values (" + no + ", '" + name + "', " +
                           group + ", '" + type + "', " + opening + ", " + opening + ", " + dept + ", 1, '" + year + "')");
             return (int)no;
@@ -143,7 +143,8 @@ namespace VidyalayaWin.Tests
         // Cash 10000 and capital 10000 at the start; fees received 5000 in cash, salary paid 2000.
         private (int cash, int capital, int fees, int salary) TwoVouchers()
         {
-            int cash = Ledger("Cash", 7, "DR", 10000), capital = Ledger("Capital", 6, "CR", 10000);
+            // Capital is ledger 1 and cash ledger 2 (modAccount.gConCashAc), as the books a department opens with.
+            int capital = Ledger("Capital", 6, "CR", 10000), cash = Ledger("Cash", 7, "DR", 10000);
             int fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
             Voucher("Re", "10/06/" + year.Substring(0, 4), (cash, 5000, 0), (fees, 0, 5000));
             Voucher("Pa", "20/06/" + year.Substring(0, 4), (salary, 2000, 0), (cash, 0, 2000));
@@ -196,7 +197,7 @@ namespace VidyalayaWin.Tests
 
             modAccount.UpdateClosingBalance(new DateTime(2026, 4, 1), new DateTime(2027, 3, 31), dept, year);
             DataTable balance = Rows("Select L_No, Balance From Ledgers Where deptId = " + dept + " Order By L_No");
-            Assert.Equal(new[] { 13000m, 10000m, 5000m, 2000m }, balance.Rows.Cast<DataRow>().Select(r => (decimal)r[1]));
+            Assert.Equal(new[] { 10000m, 13000m, 5000m, 2000m }, balance.Rows.Cast<DataRow>().Select(r => (decimal)r[1]));
 
             using (new UiAnswer("OK"))
                 Voucher("Jo", "21/06/" + year.Substring(0, 4), (l.salary, 300, 0), (l.fees, 0, 200));
@@ -246,6 +247,120 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Capital 10000.00 ", "Cash  13000.00", "Fees 5000.00 ", "Salary  2000.00" },
                 rows.Take(4).Select(r => r[2] + " " + r[7] + " " + r[6]).OrderBy(r => r));
             Assert.Contains(rows, r => r[2] == "Total :" && r[6] == "15000" && r[7] == "15000");
+        }
+
+        [Fact]
+        public void AC6_LedgerBook_ListsTheCashLedgersEntries_AndItsClosingBalance()
+        {
+            var l = TwoVouchers();
+            Ledgerbook book = Open(new Ledgerbook());
+            book.cmbLedger.SelectedValue = l.cash;
+            string[][] rows = Apply(book, From, To);
+            Assert.Equal(new[] { "10/06/2026 Fees 5000 ", "20/06/2026 Salary  2000" }, rows.Take(2).Select(r => r[0] + " " + r[1] + " " + r[6] + " " + r[7]));
+            Assert.Equal("10000 5000 2000 13000", string.Join(" ", rows[0].Skip(15).Take(5).Where(c => c != "")));
+        }
+
+        [Fact]
+        public void AC7_GroupSummary_GivesEachLedgerOfTheGroup_AndTheGroupsTotal()
+        {
+            TwoVouchers();
+            int bank = Ledger("Bank", 3, "DR", 400);
+            GroupSummary summary = Open(new GroupSummary());
+            summary.cmbgroup.SelectedValue = 7;
+            string[][] rows = Apply(summary, From, To);
+            Assert.Equal(new[] { "Cash|10000.00|2000|5000|-|13000.00", "Total : |10000|2000|5000|0|13000" },
+                rows.Where(r => r[1] != "").Select(r => string.Join("|", r.Skip(1).Take(6))));
+        }
+
+        [Fact]
+        public void AC8_JournalRegister_CountsTheJournalVouchersOfEachMonth()
+        {
+            var l = TwoVouchers();
+            Voucher("Jo", "26/06/" + year.Substring(0, 4), (l.salary, 100, 0), (l.capital, 0, 100));
+            Voucher("Jo", "02/07/" + year.Substring(0, 4), (l.salary, 50, 0), (l.capital, 0, 50));
+            Voucher("Jo", "03/07/" + year.Substring(0, 4), (l.salary, 60, 0), (l.capital, 0, 60));
+            string[][] rows = Find<DataGridView>(Open(new Journalregister()), "DetailGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value).Trim()).ToArray()).ToArray();
+            Assert.Equal(new[] { "April 0", "May 0", "June 1", "July 2", "August 0" }, rows.Take(5).Select(r => r[2] + " " + r[3]));
+        }
+
+        [Fact]
+        public void AC9_NegativeCash_ListsTheDaysTheCashLedgerEndsBelowZero()
+        {
+            // A cash ledger numbered apart from every other department's (the report's sums match
+            // ledger numbers across departments of the organization).
+            int cash = Ledger("Cash", 7, "DR", 1000, dept), fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            Voucher("Pa", "10/06/" + year.Substring(0, 4), (salary, 1500, 0), (cash, 0, 1500));
+            Voucher("Re", "12/06/" + year.Substring(0, 4), (cash, 800, 0), (fees, 0, 800));
+            Voucher("Pa", "15/06/" + year.Substring(0, 4), (salary, 200, 0), (cash, 0, 200));
+            NativeCashAndBank report = Open(new NativeCashAndBank());
+            Find<ComboBox>(report, "cmbledger").SelectedValue = cash;
+            Assert.Equal(new[] { "10/06/2026|1000.00|0.00|1500.00|-500.00" }, Apply(report, From, To).Select(r => string.Join("|", r.Take(5))));
+        }
+
+        [Fact]
+        public void AC10_ClosingStock_SavesTheClosingValueOfEachStockLedger()
+        {
+            int books = Ledger("Books stock", 60, "DR", 1000), paper = Ledger("Paper stock", 60, "DR", 300);
+            ClosingStock form = Open(new ClosingStock());
+            DataGridView grid = Find<DataGridView>(form, "DetailGridView");
+            Assert.Equal(new[] { "Books stock 1000.00", "Paper stock 300.00" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value + " " + r.Cells["op_Balance"].Value));
+            grid.Rows[0].Cells["balance"].Value = "1500";
+            grid.Rows[1].Cells["balance"].Value = "250";
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnsave").PerformClick();
+            Assert.Equal(new[] { 1500m, 250m }, Rows("Select Balance From Ledgers Where deptId = " + dept + " Order By L_No").Rows.Cast<DataRow>().Select(r => (decimal)r[0]));
+        }
+
+        // Capital 11000 against cash 10000 and opening stock 1000; closing stock 1500; books sold
+        // 1200 and bought 800 (trading), fees 5000 received and salary 2000 paid (not trading).
+        private void TheYearsBooks()
+        {
+            int capital = Ledger("Capital", 6, "CR", 11000), cash = Ledger("Cash", 7, "DR", 10000), stock = Ledger("Stock", 60, "DR", 1000);
+            db.GetDataSet("Update Ledgers Set Balance = 1500 Where L_No = " + stock + " And deptId = " + dept);
+            int sales = Ledger("Book sales", Group("Sales", 3, 1), "CR", 0), purchase = Ledger("Books bought", Group("Purchases", 4, 1), "DR", 0);
+            int fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            string y = year.Substring(0, 4);
+            Voucher("Re", "10/06/" + y, (cash, 5000, 0), (fees, 0, 5000));
+            Voucher("Pa", "20/06/" + y, (salary, 2000, 0), (cash, 0, 2000));
+            Voucher("Pa", "25/06/" + y, (purchase, 800, 0), (cash, 0, 800));
+            Voucher("Re", "28/06/" + y, (cash, 1200, 0), (sales, 0, 1200));
+        }
+
+        [Fact]
+        public void AC12_TradingAccount_ProfitAndLoss_AndBalanceSheet_CarryTheYearsResult()
+        {
+            TheYearsBooks();
+            string[][] trading = Apply(Open(new TradingAccount()), From, To);
+            Assert.Equal(new[] { "Opening Balance 1000.00|Sales" + dept + " 1200", "Purchases" + dept + " 800|Closing Stock 1500.00", "Gross Profit : 900.00| " },
+                trading.Skip(1).Take(3).Select(r => r[0] + " " + r[2] + "|" + r[3] + " " + r[5]));
+
+            string[][] pl = Apply(Open(new ProfitandlossAccount()), From, To);
+            Assert.Equal(new[] { "Salary" + dept + " 2000.00|Gross Profit b/d 900.00", "Net Profit : 3900.00|Fees" + dept + " 5000.00" },
+                pl.Select(r => r[0] + " " + r[1] + "|" + r[2] + " " + r[3]));
+
+            BalanceSheet sheet = Open(new BalanceSheet());
+            string[][] bs = Apply(sheet, From, To);
+            Assert.Equal(new[] { "Capital Account 11000.00|Cash-in-Hand 13400.00", "Net Profit : 3900.00|Closing Stock 1500.00" },
+                bs.Select(r => r[0] + " " + r[1] + "|" + r[2] + " " + r[3]));
+            Assert.Equal("14900.00 14900.00", Find<Label>(sheet, "LblExpencesTotal").Text + " " + Find<Label>(sheet, "lblIncomeTotal").Text);
+        }
+
+        [Fact]
+        public void AC13_AccountVerification_ListsTheVouchersThatSpoilTheBooks()
+        {
+            var l = TwoVouchers();
+            long t = db.GetMaxId("T_No", "tblTran");
+            string y = year.Substring(0, 4);
+            // A voucher whose entries were lost, and one whose ledger was deleted.
+            db.GetDataSet("Insert Into tblTran (T_No, deptId, orgId, accYear, tDate, V_Type, V_No) Values (" + t + ", " + dept + ", 1, '" + year + "', " + y + "0701, 'Jo', 7), (" +
+                          (t + 1) + ", " + dept + ", 1, '" + year + "', " + y + "0702, 'Re', 8)");
+            db.GetDataSet("Insert Into tblTran_Detail (T_No, L_No, Amount, To_By, deptId, accYear) Values (" + (t + 1) + ", " + l.cash + ", 300, 'By', " + dept + ", '" + year + "'), (" +
+                          (t + 1) + ", 9999, -300, 'To', " + dept + ", '" + year + "')");
+            AccountVerification form = Open(new AccountVerification());
+            string[][] rows = Apply(form, From, To);
+            Assert.Equal(new[] { "Journal 7 01/07/2026 0.00 0.00 No entries", "Receipt 8 02/07/2026 300.00 300.00 Ledger not found" }, rows.Select(r => string.Join(" ", r.Skip(2))));
+            Assert.Equal("4 vouchers checked, 2 with faults", Find<Label>(form, "lblResult").Text);
         }
     }
 

@@ -202,12 +202,12 @@ namespace VidyalayaWin.Tests
 
         // One receipt through the toolbar: Add, department, book, fee card (leaving the field loads
         // the student), the receipt number (SysPara's displayAutoReceiptNo is off), the amount paid on each fee, cash from the book's ledger, Save.
-        static void Receipt(FeeReceipt form, Pupil p, int no, decimal fee1, decimal fee2, params string[] answers)
+        static void Receipt(Form form, Pupil p, int no, decimal fee1, decimal fee2, params string[] answers)
         {
             Receipt(form, p, no, Today, fee1, fee2, answers);
         }
 
-        static void Receipt(FeeReceipt form, Pupil p, int no, string date, decimal fee1, decimal fee2, params string[] answers)
+        static void Receipt(Form form, Pupil p, int no, string date, decimal fee1, decimal fee2, params string[] answers)
         {
             AddAndSave(form, () =>
             {

@@ -362,6 +362,60 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Journal 7 01/07/2026 0.00 0.00 No entries", "Receipt 8 02/07/2026 300.00 300.00 Ledger not found" }, rows.Select(r => string.Join(" ", r.Skip(2))));
             Assert.Equal("4 vouchers checked, 2 with faults", Find<Label>(form, "lblResult").Text);
         }
+
+        // The books' balances for a range: what came before it is the opening, credit-type ledgers
+        // count credits as positive, stock ledgers keep the closing value entered for them.
+        [Fact]
+        public void UpdateClosingBalance_SplitsTheEntriesAtTheRange_AndCountsCreditLedgersByTheirCredits()
+        {
+            var l = TwoVouchers();
+            int stock = Ledger("Stock", 60, "DR", 1000);
+            db.GetDataSet("Update Ledgers Set Balance = 1500 Where L_No = " + stock + " And deptId = " + dept);
+            modAccount.UpdateClosingBalance(new DateTime(2026, 6, 15), new DateTime(2026, 6, 30), dept, year);
+            DataTable led = Rows("Select Temp_Op_Balance, Balance From Ledgers Where deptId = " + dept + " Order By L_No");
+            Assert.Equal(new[] { "10000.00 10000.00", "15000.00 13000.00", "5000.00 5000.00", "0.00 2000.00", " 1500.00" },
+                led.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            modAccount.UpdateClosingBalance(new DateTime(2026, 4, 1), new DateTime(2026, 6, 15), dept, year);
+            Assert.Equal(15000m, Rows("Select Balance From Ledgers Where L_No = " + l.cash + " And deptId = " + dept).Rows[0][0]);
+        }
+
+        // A voucher is dated in the accounting year (April to March); a payment credits, and a
+        // receipt debits, a cash or bank ledger.
+        [Theory]
+        [InlineData("Re", "01/04/2026", true, 1)]
+        [InlineData("Re", "31/03/2027", true, 1)]
+        [InlineData("Re", "31/03/2026", true, 0)]
+        [InlineData("Re", "01/04/2027", true, 0)]
+        [InlineData("Pa", "10/06/2026", false, 0)]
+        [InlineData("Jo", "10/06/2026", false, 1)]
+        public void Voucher_IsSavedOnlyInTheYear_AndAPaymentOrReceiptOnlyThroughCashOrBank(string type, string date, bool throughCash, int saved)
+        {
+            int cash = Ledger("Cash", 7, "DR", 1000), fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            using (new UiAnswer("OK"))
+                if (type == "Re")
+                    Voucher(type, date, (cash, 100, 0), (fees, 0, 100));
+                else
+                    Voucher(type, date, (salary, 100, 0), (throughCash ? cash : fees, 0, 100));
+            Assert.Equal(saved, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
+        }
+
+        // Renumbering touches the types ticked only.
+        [Fact]
+        public void ResetVoucher_LeavesTheTypesNotTicked()
+        {
+            int cash = Ledger("Cash", 7, "DR", 1000), fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            string y = year.Substring(0, 4);
+            Voucher("Pa", "20/06/" + y, (salary, 10, 0), (cash, 0, 10));
+            Voucher("Pa", "10/06/" + y, (salary, 20, 0), (cash, 0, 20));
+            Voucher("Re", "20/06/" + y, (cash, 30, 0), (fees, 0, 30));
+            Voucher("Re", "10/06/" + y, (cash, 40, 0), (fees, 0, 40));
+            ResetVoucher reset = Open(new ResetVoucher());
+            Find<CheckBox>(reset, "PaymentCheckBox").Checked = false;
+            using (new UiAnswer("OK"))
+                Find<Button>(reset, "OkButton").PerformClick();
+            Assert.Equal(new[] { "Pa 610 2", "Pa 620 1", "Re 610 1", "Re 620 2" }, Rows("Select V_Type, tDate, V_No From tblTran Where deptId = " + dept + " Order By V_Type, tDate")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToInt32(r[1]) % 10000 + " " + r[2]));
+        }
     }
 
     internal static class ControlExtensions

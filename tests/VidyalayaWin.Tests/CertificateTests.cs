@@ -90,5 +90,77 @@ namespace VidyalayaWin.Tests
             Assert.Single(Rows("Select LCID From LcEngLISH Where sId = " + d[2]).Rows);
             form.Close();
         }
+    
+        [Fact]
+        public void CE3_CBSETC_KeepsTheTransferCertificateAndRefusesItsNumberTwice()
+        {
+            int[] d = Division(1, 2);
+            // The screen finds a student with the religion and category on record.
+            Db.GetDataSet("Insert Into mstReligion (Id, cDesc, Lngid) Values (" + d[0] + ", 'Hindu', 1)");
+            Db.GetDataSet("Insert Into mstCatagory (Id, cDesc, lngId) Values (" + d[0] + ", 'General', 1)");
+            Db.GetDataSet("Update Student Set ReligionId = " + d[0] + ", catagoryId = " + d[0] + " Where divId = " + d[1]);
+            CBSETC form = Session.Open(new CBSETC());
+            Add(form);
+            long lcNo = Db.GetMaxId("lcNo", "Lc", "deptId = 1");
+            Find<TextBox>(form, "txtLcNo").Text = lcNo.ToString();
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<MaskedTextBox>(form, "txtLcDate").Text = "02/05/2027";
+            Save(form);
+            Assert.Equal(lcNo + ":20270502", string.Join(":", Rows("Select lcNo, Lcdate From Lc Where sId = " + d[2]).Rows[0].ItemArray));
+            // The next student with the same LC number: refused.
+            Add(form);
+            Find<TextBox>(form, "txtLcNo").Text = lcNo.ToString();
+            Type(form, "txtGrNo", d[3].ToString());
+            Save(form);
+            Assert.Empty(Rows("Select LCID From Lc Where sId = " + d[3]).Rows);
+            form.Close();
+        }
+
+        [Fact]
+        public void CE4_CharacterTrialCertificate_KeepsTheCharacterCertificatePrintsItAndRefusesASecond()
+        {
+            int[] d = Division(1);
+            CharacterTrialCertificate form = new CharacterTrialCertificate { mvarMasterName = CharacterTrialCertificate.enuMasterName.enuCharacter, mvarMainTable = "Character" };
+            Session.Open(form);
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtCertiNo").Text = d[2].ToString();
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
+            Save(form);
+            DataTable row = Rows("Select CharacterId, CharacterNo, CharacterDate From Character Where sId = " + d[2]);
+            Assert.Equal(d[2] + ":20270315", row.Rows[0]["CharacterNo"] + ":" + row.Rows[0]["CharacterDate"]);
+            Assert.Equal(row.Rows[0]["CharacterId"].ToString(), ReportRows().Rows.Cast<DataRow>().Single()["CharacterId"].ToString());
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtCertiNo").Text = (d[2] + 1).ToString();
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
+            Save(form);
+            Assert.Single(Rows("Select CharacterId From Character Where sId = " + d[2]).Rows);
+            form.Close();
+        }
+
+        [Fact]
+        public void CE5_CharacterTrialCertificateMass_GeneratesTheTickedStudentsCertificates()
+        {
+            int[] d = Division(1, 2, 3);
+            CharacterTrialCertificateMass form = new CharacterTrialCertificateMass { mvarMasterName = CharacterTrialCertificateMass.enuMasterName.enuCharacter, mvarMainTable = "Character" };
+            Session.Open(form);
+            Pick(form, "cboStandard", d[0]);
+            Pick(form, "cboDivision", d[1]);
+            DataGridView grid = Find<DataGridView>(form, "FindGridView");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["sid"].Value) == d[3]).Cells["Checkbox"].Value = false;
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "16/03/2027";
+            // A starting number below the next free one: refused.
+            Find<TextBox>(form, "txtCertiNo").Text = "0";
+            using (new UiAnswer("OK", "Yes"))
+                Find<Button>(form, "GenerateCertificate").PerformClick();
+            Assert.Empty(Rows("Select CharacterId From Character Where sId = " + d[2]).Rows);
+            long next = Db.GetMaxId("CharacterNo", "Character", "deptId = 1");
+            Find<TextBox>(form, "txtCertiNo").Text = next.ToString();
+            using (new UiAnswer("OK", "Yes"))
+                Find<Button>(form, "GenerateCertificate").PerformClick();
+            Assert.Equal(new[] { d[2] + ":" + next + ":20270316", d[4] + ":" + (next + 1) + ":20270316" }, Rows("Select sId, CharacterNo, CharacterDate From Character Where sId In (" + d[2] + "," + d[3] + "," + d[4] + ") Order By sId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
+            form.Close();
+        }
     }
 }

@@ -76,6 +76,8 @@ namespace VidyalayaWin.Tests
             MDIMain main = new MDIMain();
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
+            // The toolbar's Add unlocks the screen's fields before the add (toolStrip1_ItemClicked).
+            new Common().UpdateFormEditLock(form, true);
             main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
             fill();
@@ -838,6 +840,34 @@ namespace VidyalayaWin.Tests
             finally
             {
                 AppGlobel.gVarDeptId = 0;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DepositeReceipt_FE12_ADepositTakenWithItsNumber()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_36: DepositeReceipt; Add, department, the student, the amount, Save (a 0 amount refused).
+            DepositeReceipt form = Session.Open(new DepositeReceipt());
+            try
+            {
+                foreach (string amount in new[] { "0", "2000" })
+                    AddAndSave(form, () =>
+                    {
+                        Pick(Field<ComboBox>(form, "cmbORG"), 1);
+                        Set(form, "TXTSID", p.Sid.ToString());
+                        Set(form, "txtReceiptDate", Today);
+                        Set(form, "txtAmount", amount);
+                        Call(form, "txtAmount_Validated", null, EventArgs.Empty);
+                        Field<ComboBox>(form, "cmbPaymentType").SelectedIndex = 0;
+                    }, "Yes", "OK");
+                Assert.Contains("Amount must greater then 0  !!!", Said);
+                Assert.Equal(new[] { "2000.00" }, Rows("Select FeeDiscountAmt From DepositeFeeReceipt Where Sid = " + p.Sid).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+            }
+            finally
+            {
                 form.Close();
             }
         }

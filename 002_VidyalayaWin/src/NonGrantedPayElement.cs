@@ -380,6 +380,8 @@ namespace VidyalayaWin
             try
             {
                 this.DetailGridView.DataSource = null;
+                // Columns are rebuilt below: sizing them to their cells while they are added fails under Mono.
+                this.DetailGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 DataGridViewColumn c = new DataGridViewTextBoxColumn();
                 this.DetailGridView.AutoGenerateColumns = false;
                 this.DetailGridView.Columns.Clear();

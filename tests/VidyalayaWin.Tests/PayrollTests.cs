@@ -424,6 +424,56 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void NonGrantedPayElement_HR7_GeneratesTheMonthForThePaybillStaff()
+        {
+            Session.Login();
+            long first = Employee("Fix" + Tick, 12000);
+            long second = Employee("Adhoc" + Tick, 14000);
+            PayElements(new object[] { "ieBasic", 1, "No Action", "Nothing", "0" }, new object[] { "ieDa", 1, "Percent%", "Basic", "50" },
+                        new object[] { "ieTotalEarning", 1, "No Action", "Nothing", "0" }, new object[] { "idTotalDeduction", 2, "No Action", "Nothing", "0" });
+            // The month's working days, as the working days screen keeps them.
+            WorkingDays days = Child(new WorkingDays());
+            try
+            {
+                foreach (DataGridViewRow row in Field<DataGridView>(days, "DetailGridView").Rows)
+                    row.Cells["Days"].Value = "25";
+                Toolbar(days, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+            }
+            finally
+            {
+                days.Close();
+            }
+            // Presence from the leave entries, not a biometric device.
+            BioMetricSetting bio = Child(new BioMetricSetting());
+            try
+            {
+                Field<CheckBox>(bio, "chkBioMatrics").Checked = false;
+                Toolbar(bio, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+            }
+            finally
+            {
+                bio.Close();
+            }
+            // mnuEmployee_NonGrantedPaybill: November of the first year generated, leave pulled, saved.
+            NonGrantedPayElement form = Child(new NonGrantedPayElement());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "November";
+                Click(form, "btnGenerate");
+                Click(form, "BtnUpdateLeave");
+                Click(form, "btnsave");
+            }
+            finally
+            {
+                form.Close();
+            }
+            DataTable rows = Rows("select kEmpId,ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=11 and kEmpId in (" + first + "," + second + ") order by kEmpId");
+            // Present all 25 working days: the full basic, DA 50% of it, net their sum.
+            Assert.Equal(new[] { "12000:6000:18000:25", "14000:7000:21000:25" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ieBasic"]) + ":" + Convert.ToDouble(r["ieDa"]) + ":" + Convert.ToDouble(r["iNetPay"]) + ":" + r["PresentDays"]));
+        }
+
         // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.
         [Theory]
         [InlineData(15000, "200")]

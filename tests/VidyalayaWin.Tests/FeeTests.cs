@@ -871,5 +871,41 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void RemainFeeForNextYear_FE13_LastYearsDuesBecomeTheChosenFee()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // Last year's database: the same student (GR no.) owes 500 on one fee and nothing on another.
+            string old = "[Vidyalaya2025-2026].dbo.";
+            Exec("CREATE DATABASE [Vidyalaya2025-2026]");
+            Exec("CREATE TABLE " + old + "Student (sId int, GRNo bigint, deptId int)");
+            Exec("CREATE TABLE " + old + "FeeSetting (feeSettingId int, FeeStructureId int, deptId int)");
+            Exec("CREATE TABLE " + old + "FeeChoice (feeChoiceId int, feeSettingId int, sId int, amount decimal(18,2), exemption decimal(18,2), paid decimal(18,2), choice int)");
+            int oldSid = p.Sid + 100000;
+            Exec("Insert Into " + old + "Student (sId, GRNo, deptId) Values (" + oldSid + ", " + p.Sid + ", 1)");
+            Exec("Insert Into " + old + "FeeSetting (feeSettingId, FeeStructureId, deptId) Values (" + oldSid + ", 1, 1)");
+            Exec("Insert Into " + old + "FeeChoice (feeChoiceId, feeSettingId, sId, amount, exemption, paid, choice) Values (1, " + oldSid + ", " + oldSid + ", 800, 0, 300, 1), (2, " + oldSid + ", " + oldSid + ", 400, 100, 300, 1)");
+            // MnuFee_Form_19: RemainFeeForNextYear; last year, every book, the fee it becomes, Import.
+            RemainFeeForNextYear form = Session.Open(new RemainFeeForNextYear());
+            try
+            {
+                ComboBox year = Field<ComboBox>(form, "CmbRYear");
+                year.SelectedValue = "Vidyalaya2025-2026";
+                Assert.Equal("2025-2026", year.Text);
+                Field<ComboBox>(form, "CmbRRebook").SelectedIndex = 0;
+                Pick(Field<ComboBox>(form, "CmbRImportFee"), p.Fee2);
+                Click(form, "BtnImportRemainfee", "Yes");
+                Assert.Equal("Fee Import Sucessfully !!!", Said.Last());
+                Assert.Equal(new[] { 1000m, 500m }, p.Dues());
+                Assert.Equal(new[] { "1000.00:1", "500.00:1" }, Rows("Select amount, choice From feeChoice Where sId = " + p.Sid + " Order By feeChoiceId")
+                    .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + ":" + Convert.ToInt32(r[1])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -578,7 +578,7 @@ CREATE TABLE `Emp` (
   `empPhotoPath` varchar(255) DEFAULT NULL,
   `Father` varchar(100) DEFAULT NULL,
   `fatherFullName` varchar(100) DEFAULT NULL,
-  `FixSalary` tinyint(1) DEFAULT NULL,
+  `FixSalary` int DEFAULT NULL,
   `gICategoryId` int DEFAULT NULL,
   `GPFOpening` varchar(255) DEFAULT NULL,
   `iAppointmentDate` int DEFAULT NULL,
@@ -1016,7 +1016,7 @@ CREATE TABLE `feeChoice` (
   `addDate` int DEFAULT NULL,
   `addUser` int DEFAULT NULL,
   `amount` decimal(18,2) DEFAULT NULL,
-  `choice` tinyint(1) DEFAULT NULL,
+  `choice` smallint DEFAULT NULL,
   `deptId` bigint DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
@@ -1699,6 +1699,7 @@ CREATE TABLE `Ledgers` (
   `Temp_op_balance` decimal(18,2) DEFAULT NULL,
   `Type` varchar(255) DEFAULT NULL,
   `op_narration` varchar(255) DEFAULT NULL,
+  `Display` int DEFAULT NULL,
   PRIMARY KEY (`L_Id`)
 );
 CREATE TABLE `libBookIssue` (
@@ -4733,7 +4734,7 @@ CREATE TABLE `tempLeave` (
   `UsedLeave` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `tempLedger` (
-  `addUser` int DEFAULT NULL,
+  `adduser` int DEFAULT NULL,
   `closingBalance` decimal(18,2) DEFAULT NULL,
   `ClosingCredit` varchar(255) DEFAULT NULL,
   `ClosingDebit` varchar(255) DEFAULT NULL,
@@ -4745,7 +4746,7 @@ CREATE TABLE `tempLedger` (
   `orgId` int DEFAULT NULL,
   `TranCredit` varchar(255) DEFAULT NULL,
   `TranDebit` varchar(255) DEFAULT NULL,
-  `type` varchar(255) DEFAULT NULL
+  `Type` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `tempLedgerBook` (
   `addUser` int DEFAULT NULL,
@@ -5067,19 +5068,23 @@ CREATE TABLE `tttempData` (
   `Col7` bigint DEFAULT NULL
 );
 CREATE TABLE `ttTimeTable` (
-  `DayName` varchar(100) DEFAULT NULL,
-  `dayno` bigint DEFAULT NULL,
-  `DAYORDER` bigint DEFAULT NULL,
-  `deptId` bigint DEFAULT NULL,
+  `ttid` bigint NOT NULL AUTO_INCREMENT,
   `divId` bigint DEFAULT NULL,
-  `empId` bigint DEFAULT NULL,
-  `lockColour` varchar(255) DEFAULT NULL,
-  `lockno` bigint DEFAULT NULL,
-  `orgId` bigint DEFAULT NULL,
   `stdId` bigint DEFAULT NULL,
   `subId` bigint DEFAULT NULL,
+  `empId` bigint DEFAULT NULL,
+  `dayno` bigint DEFAULT NULL,
+  `DayName` varchar(100) DEFAULT NULL,
+  `orgId` bigint DEFAULT NULL,
+  `deptId` bigint DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `EditUser` int DEFAULT NULL,
+  `EditDate` int DEFAULT NULL,
   `TimeTableCode` bigint DEFAULT NULL,
-  `ttid` bigint NOT NULL AUTO_INCREMENT,
+  `lockno` bigint DEFAULT NULL,
+  `lockColour` varchar(255) DEFAULT NULL,
+  `DAYORDER` bigint DEFAULT NULL,
   PRIMARY KEY (`ttid`)
 );
 CREATE TABLE `ttTimetablePrint` (

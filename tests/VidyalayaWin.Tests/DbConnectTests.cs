@@ -83,6 +83,8 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void LoadDropDownListValuesWithQuery_FillsTheComboBoxBehindABlankRow()
         {
+            long id = db.GetMaxId("Id", "mstCity");
+            db.GetDataSet("Insert Into mstCity (Id, Code, cDesc, LngId) Values (" + id + ", " + id + ", 'Nadiad', 1)");
             ComboBox combo = new ComboBox();
             db.LoadDropDownListValuesWithQuery(combo, "Select Id, cDesc From mstCity Order By cDesc", "Id", "cDesc", "", 0, "", false);
             DataTable rows = (DataTable)combo.DataSource;

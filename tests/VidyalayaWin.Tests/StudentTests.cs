@@ -28,6 +28,15 @@ namespace VidyalayaWin.Tests
                 Exec("Insert Into " + t + " (Id, Code, CodeNo, cDesc, LngId, OrderIndex) Values ({0}, 1, {0}, '" + t + "{0}', 1, 1)", Std);
         }
 
+        // Shown as MDIMain shows a child; Xvfb has no window manager to activate it, which MDI does.
+        internal static T Open<T>(T form) where T : Form
+        {
+            Session.Open(form);
+            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return form;
+        }
+
         internal static void Exec(string sql, params object[] args)
         {
             new DbConnect().GetDataSet(string.Format(sql, args));
@@ -96,7 +105,8 @@ namespace VidyalayaWin.Tests
 
         internal static void Click(Form form, string button)
         {
-            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
+            using (new UiAnswer("OK"))
+                typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Field<Button>(form, button), new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
 
@@ -108,6 +118,15 @@ namespace VidyalayaWin.Tests
             clsEventManager.Cancel = false;
             using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
                 new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnSave);
+        }
+
+        // The rows the report shown last lists (the report stand-in's viewer grid); the report is closed.
+        internal static DataTable ReportRows()
+        {
+            Form report = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+            DataTable rows = (DataTable)report.Controls.Find("crystalReportViewer1", true).Single().Controls.OfType<DataGridView>().Single().DataSource;
+            report.Close();
+            return rows;
         }
 
         internal static string Names(string sql, params object[] args)
@@ -130,12 +149,12 @@ namespace VidyalayaWin.Tests
         public void StudentGr_ST3_SavesEachStudentOfTheRegister()
         {
             Login();
-            StudentGr form = Session.Open(new StudentGr());
+            StudentGr form = Open(new StudentGr());
             try
             {
                 Gr(form, Std * 10L + 1, "Asha", Div);
                 Gr(form, Std * 10L + 2, "Ravi", Div2);
-                DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where stdId = {0} Order By grno", Std);
+                DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where grno In ({0}1, {0}2) Order By grno", Std);
                 Assert.Equal(new[] { "Asha", "Ravi" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
             }
             finally
@@ -148,7 +167,7 @@ namespace VidyalayaWin.Tests
         public void StudentEnquiryForm_ST1_KeepsEachEnquiryWithItsNumber()
         {
             Login();
-            StudentEnquiryForm form = Session.Open(new StudentEnquiryForm());
+            StudentEnquiryForm form = Open(new StudentEnquiryForm());
             try
             {
                 foreach (string name in new[] { "Mira" + Tick, "Kiran" + Tick, "" })
@@ -171,7 +190,7 @@ namespace VidyalayaWin.Tests
         public void AdmissionAgeCriteria_ST2_KeepsTheBirthDateRangeOfEachStandard()
         {
             Login();
-            AdmissionAgeCriteria form = Session.Open(new AdmissionAgeCriteria());
+            AdmissionAgeCriteria form = Open(new AdmissionAgeCriteria());
             try
             {
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
@@ -180,11 +199,11 @@ namespace VidyalayaWin.Tests
                     if (row.Cells["stdId"].Value.ToString() == Std.ToString()) { row.Cells["FromDate"].Value = "01/06/2020"; row.Cells["ToDate"].Value = "31/05/2021"; }
                     if (row.Cells["stdId"].Value.ToString() == Std2.ToString()) { row.Cells["FromDate"].Value = "01/06/2019"; row.Cells["ToDate"].Value = "31/05/2020"; }
                 }
-                using (new UiAnswer("OK")) Click(form, "SaveButton");
+                Click(form, "SaveButton");
                 Assert.Equal("20200601 20210531,20190601 20200531", Names("Select FromDate, ToDate From AdmissionAgeCriteria Where StdId In ({0}, {1}) Order By StdId", Std, Std2));
                 // A range that ends before it starts is refused and leaves the saved ranges.
                 grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["stdId"].Value.ToString() == Std.ToString()).Cells["ToDate"].Value = "01/01/2020";
-                using (new UiAnswer("OK")) Click(form, "SaveButton");
+                Click(form, "SaveButton");
                 Assert.Equal("20200601 20210531", Names("Select FromDate, ToDate From AdmissionAgeCriteria Where StdId = {0}", Std));
             }
             finally
@@ -197,7 +216,7 @@ namespace VidyalayaWin.Tests
         public void StudentAdmissionForm_ST2_SavesEachAdmissionForm()
         {
             Login();
-            StudentAdmissionForm form = Session.Open(new StudentAdmissionForm());
+            StudentAdmissionForm form = Open(new StudentAdmissionForm());
             try
             {
                 foreach (string name in new[] { "Nila" + Tick, "Om" + Tick, "Pia" + Tick })
@@ -212,6 +231,189 @@ namespace VidyalayaWin.Tests
                 Assert.Contains(" Form No. Already Exist !!!", Shown);
                 Assert.Equal("Nila" + Tick + " 20201010 " + Std + ",Om" + Tick + " 20201010 " + Std,
                     Names("Select name, birthdate, stdId From studentAdmission Where name Like '%{0}' Order By FormNo", Tick));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GrnoAllotment_ST5_AllotsGrNumbersInOrderToTheTemporaryEntries()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Temp1" + Tick, "Temp2" + Tick);
+            Exec("Update Student Set tempGr = 1 Where sId In ({0}, {1})", ids[0], ids[1]);
+            GrnoAllotment form = Open(new GrnoAllotment());
+            try
+            {
+                Set(form, "StandardComboBox", Std2);
+                Click(form, "SearchButton");
+                Set(form, "GrNoTextBox", Tick * 10 + 5);
+                Click(form, "ApplyButton");
+                Click(form, "btnSelectall");
+                Save(form, "Yes", "OK");
+                Assert.Equal((Tick * 10 + 5) + " False," + (Tick * 10 + 6) + " False", Names("Select grno, tempGr From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeDivision_ST6_MovesTheStudentToTheChosenDivision()
+        {
+            Login();
+            int[] ids = Students(Std, Div, "Div1" + Tick, "Div2" + Tick);
+            ChangeDivision form = Open(new ChangeDivision());
+            try
+            {
+                Set(form, "StandardComboBox", Std);
+                Click(form, "ApplyButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    if (Convert.ToInt32(row.Cells[0].Value) == ids[1]) row.Cells[3].Value = Div2.ToString();
+                Save(form, "Yes", "OK");
+                Assert.Equal(Div + "," + Div2, Names("Select divId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeStandard_ST6_MovesTheTickedStudentsUnlessPresenceIsEntered()
+        {
+            Login();
+            int[] ids = Students(Std, Div2, "Up1" + Tick, "Up2" + Tick, "Up3" + Tick);
+            Exec("Insert Into dpr (sId, readDate) Values ({0}, 20260615)", ids[2]);
+            ChangeStandard form = Open(new ChangeStandard());
+            try
+            {
+                Set(form, "StandardComboBox", Std); Set(form, "DivisionComboBox", Div2);
+                Click(form, "ApplyButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    row.Cells["Sel"].Value = Convert.ToInt32(row.Cells["sId"].Value) != ids[0];
+                // Without the standard to move to, nothing moves.
+                Save(form);
+                Assert.Contains("Select the Standard and Division to move to !!!", Shown);
+                Set(form, "ToStandardComboBox", Std2); Set(form, "ToDivisionComboBox", Div3);
+                Save(form);
+                Assert.Equal(Std + " " + Div2 + "," + Std2 + " " + Div3 + "," + Std + " " + Div2, Names("Select stdId, divId From Student Where sId In ({0}, {1}, {2}) Order By sId", ids[0], ids[1], ids[2]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void VerifyGREntry_ST14_ListsTheEntriesToCorrect()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Ok" + Tick, "NoBirth" + Tick, "SameUid" + Tick);
+            Exec("Update Student Set birthdate = 0 Where sId = {0}", ids[1]);
+            Exec("Update Student Set UID = 'U{0}' Where sId In ({1}, {2})", Tick, ids[0], ids[2]);
+            VerifyGREntry form = Open(new VerifyGREntry());
+            try
+            {
+                Set(form, "StandardComboBox", Std2);
+                Save(form);
+                string listed = string.Join(",", Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["StudentName"].Value.ToString().Contains(Tick.ToString())).Select(r => r.Cells["Problem"].Value));
+                Assert.Equal("UID of another student,Birth Date,UID of another student", listed);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Scholarship_ST15_SettingsSavedAndReported()
+        {
+            Login();
+            int cat = Std + 7;
+            Exec("Insert Into mstScholarshipCatagory (ID, Code, CodeNo, cDesc, LngId, ORDERINDEX) Values ({0}, 'S', {0}, 'Merit{0}', 1, 1)", cat);
+            int[] ids = Students(Std2, Div3, "Sch1" + Tick, "Sch2" + Tick);
+            ScholarshipSettings form = Open(new ScholarshipSettings());
+            try
+            {
+                Set(form, "StandardComboBox", Std2);
+                Click(form, "ApplyButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    if (ids.Contains(Convert.ToInt32(row.Cells["sId"].Value)))
+                    {
+                        row.Cells["Category"].Value = cat;
+                        row.Cells["Eligible"].Value = Convert.ToInt32(row.Cells["sId"].Value) == ids[0];
+                    }
+                Save(form);
+                Assert.Equal(cat + " True," + cat + " False", Names("Select s.Scholarshipcatagoryid, o.IsScholarshipEligible From Student s Join StudentOtherDetails o On o.Sid = s.sId Where s.sId In ({0}, {1}) Order By s.sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The category's report lists both, the eligible report the first only.
+            StudentScholarshipReport report = Open(new StudentScholarshipReport());
+            Set(report, "CategoryComboBox", cat);
+            Click(report, "PrintButton");
+            Assert.Equal(new[] { "Sch1" + Tick, "Sch2" + Tick }, ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).OrderBy(n => n));
+            report.Close();
+            ScholarShipPaidReports paid = Open(new ScholarShipPaidReports());
+            Set(paid, "CategoryComboBox", cat);
+            Click(paid, "PrintButton");
+            Assert.Equal(new[] { "Sch1" + Tick }, ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            paid.Close();
+        }
+
+        [Fact]
+        public void StudentReports_ST16_PrintTheRegisterAndTheLists()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Reg1" + Tick, "Reg2" + Tick, "Reg3" + Tick);
+            Exec("Update Student Set bLeft = 1, birthdate = 20140101 Where sId = {0}", ids[2]);
+            long first = Convert.ToInt64(Rows("Select grno From Student Where sId = {0}", ids[0]).Rows[0][0]);
+            StudentGrReport gr = Open(new StudentGrReport());
+            try
+            {
+                Set(gr, "FromGrTextBox", first); Set(gr, "ToGrTextBox", first + 1);
+                Click(gr, "PrintButton");
+                Assert.Equal("Reg1" + Tick + ",Reg2" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"]).OrderBy(n => n)));
+                // From after To is refused.
+                Set(gr, "FromGrTextBox", first + 1); Set(gr, "ToGrTextBox", first);
+                Click(gr, "PrintButton");
+                Assert.Contains("Enter the From and To G.R.No !!!", Shown);
+            }
+            finally
+            {
+                gr.Close();
+            }
+            StudentReport other = Open(new StudentReport());
+            Set(other, "StandardComboBox", Std2);
+            Field<ComboBox>(other, "ReportComboBox").SelectedIndex = 1;
+            Click(other, "PrintButton");
+            Assert.Equal("Reg3" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"])));
+            Field<ComboBox>(other, "ReportComboBox").SelectedIndex = 2;
+            Set(other, "FromDateTextBox", "01/01/2015"); Set(other, "ToDateTextBox", "31/12/2015");
+            Click(other, "PrintButton");
+            Assert.DoesNotContain("Reg3" + Tick, ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+            other.Close();
+        }
+
+        [Fact]
+        public void StudentDIAS_ST20_ListsTheStudentsDataOfTheDivision()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Dias1" + Tick, "Dias2" + Tick);
+            StudentDIAS form = Open(new StudentDIAS());
+            try
+            {
+                Set(form, "StandardComboBox", Std2); Set(form, "DivisionComboBox", Div3);
+                Click(form, "ApplyButton");
+                DataRow[] rows = ((DataTable)Field<DataGridView>(form, "DetailGridView").DataSource).Rows.Cast<DataRow>().Where(r => r["StudentName"].ToString().Contains("Dias")).ToArray();
+                Assert.Equal(2, rows.Length);
+                Assert.Equal("01/06/2015 mstSex" + Std, rows[0]["BirthDate"] + " " + rows[0]["Gender"]);
             }
             finally
             {

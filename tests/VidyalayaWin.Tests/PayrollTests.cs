@@ -474,6 +474,30 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "12000:6000:18000:25", "14000:7000:21000:25" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ieBasic"]) + ":" + Convert.ToDouble(r["ieDa"]) + ":" + Convert.ToDouble(r["iNetPay"]) + ":" + r["PresentDays"]));
         }
 
+        [Fact]
+        public void HeadWiseAnnualSalary_HR11_ShowsEachEmployeesHeadMonthByMonth()
+        {
+            Session.Login();
+            long[] emp = Bill("February", 10000, 11000);
+            // mnuEmployee_HeadwiseAnnualSalary: a modal dialog; the DA head (ReportMaster 3002) of the year.
+            HeadWiseAnnualSalary form = Session.Open(new HeadWiseAnnualSalary());
+            try
+            {
+                Click(form, "btnok", "OK");
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
+                Field<ComboBox>(form, "CmbHead").SelectedValue = 3002;
+                Click(form, "btnok");
+                ReportRows();
+                // The statement the report prints: each employee's DA month by month (February: 50% of basic).
+                Assert.Equal(new[] { 5000.0, 5500.0 }, Rows("select KEMPId,February from pyTempAnnualSalary where KEMPId in (" + emp[0] + "," + emp[1] + ") order by KEMPId")
+                    .Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["February"])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.
         [Theory]
         [InlineData(15000, "200")]

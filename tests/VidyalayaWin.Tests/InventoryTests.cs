@@ -182,7 +182,6 @@ namespace VidyalayaWin.Tests
         public void InventoryReport_IN5_GroupWiseRegisterListsTheGroupsItems()
         {
             Session.Login();
-            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 5001, 'Group wise item register', 5001, 1, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 5001)");
             Items();
             InventoryReport report = Session.Open(new InventoryReport());
             try

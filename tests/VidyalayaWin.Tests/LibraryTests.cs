@@ -85,7 +85,6 @@ namespace VidyalayaWin.Tests
         public void LibraryReport_LB4_AuthorWiseListHoldsTheAuthorsBooks()
         {
             Session.Login();
-            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 1001, 'Author wise book list', 1001, 1, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 1001)");
             AddAuthors("Pannalal " + Tick, "Dhumketu " + Tick);
             int no = 600000 + int.Parse(Tick) % 99999;
             BookMaster books = Session.Open(new BookMaster { Text = "Book" });

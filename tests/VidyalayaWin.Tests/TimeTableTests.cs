@@ -184,7 +184,6 @@ namespace VidyalayaWin.Tests
         public void TimeTableReport_TT4_DivisionWiseReportHoldsTheTeachersPeriods()
         {
             Arranged();
-            Run("Insert Into ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) Select 901, 'Division wise', 902, 2, 1 From Organization Where OrgId = 1 And Not Exists (Select 1 From ReportMaster Where ReportNo = 902)");
             TimeTableReport report = Session.Open(new TimeTableReport());
             try
             {

@@ -162,5 +162,73 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { d[2] + ":" + next + ":20270316", d[4] + ":" + (next + 1) + ":20270316" }, Rows("Select sId, CharacterNo, CharacterDate From Character Where sId In (" + d[2] + "," + d[3] + "," + d[4] + ") Order By sId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
             form.Close();
         }
+    
+        [Fact]
+        public void CE6_FirstTrialCertificateEnglish_KeepsTheCertificatePrintsItAndRefusesASecond()
+        {
+            int[] d = Division(1);
+            FirstTrialCertificateEnglish form = Session.Open(new FirstTrialCertificateEnglish());
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtSeatNo").Text = "4512";
+            Save(form);
+            DataTable row = Rows("Select FirstTrialID, seatNo, StudentName From FirstTrialEng Where sId = " + d[2]);
+            Assert.Equal("4512:Shah  N1  F", row.Rows[0]["seatNo"] + ":" + row.Rows[0]["StudentName"]);
+            Assert.Equal(row.Rows[0]["FirstTrialID"].ToString(), ReportRows().Rows.Cast<DataRow>().Single()["FirstTrialID"].ToString());
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Save(form);
+            Assert.Single(Rows("Select FirstTrialID From FirstTrialEng Where sId = " + d[2]).Rows);
+            form.Close();
+        }
+
+        [Fact]
+        public void CE6_BirthAndBonafiedCertificateEnglish_RecordTheStudentOnceAndPrintWithTheDate()
+        {
+            int[] d = Division(1);
+            BirthCertificateEnglish birth = Session.Open(new BirthCertificateEnglish());
+            // No student: refused.
+            Save(birth);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Type(birth, "txtGrNo", d[2].ToString());
+            Assert.Equal("Shah N1 F", Find<Label>(birth, "lblStudentName").Text);
+            Save(birth);
+            Save(birth);
+            Assert.Single(Rows("Select sId From BirthEng Where sId = " + d[2]).Rows);
+            Assert.Equal(d[2], Convert.ToInt32(ReportRows().Rows.Cast<DataRow>().Single()["sId"]));
+            birth.Close();
+            BonafiedCertificateEnglish bonafied = Session.Open(new BonafiedCertificateEnglish());
+            Type(bonafied, "txtGrNo", d[2].ToString());
+            Save(bonafied);
+            Assert.Single(Rows("Select sId From BonafiedEng Where sId = " + d[2]).Rows);
+            Assert.Single(ReportRows().Rows);
+            bonafied.Close();
+        }
+
+        [Fact]
+        public void CE7_OtherReports_PrintsTheTickedStudentsCheckList()
+        {
+            int[] d = Division(1, 2, 3);
+            // Admitted this year (the screen lists the year it opens with, 2026-27).
+            Db.GetDataSet("Update Student Set admissionyear = '2026-27' Where divId = " + d[1]);
+            OtherReports form = Activated(Session.Open(new OtherReports()));
+            Find<ComboBox>(form, "cboSelectReport").SelectedIndex = (int)OtherReports.enuOtherCertificateReport.enuLcCheckAdmit;
+            Pick(form, "cboStandard", d[0]);
+            Pick(form, "cboDivision", d[1]);
+            // A GR list ending in its separator: refused, nothing listed.
+            Find<TextBox>(form, "txtGrNo").Text = d[2] + ".";
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "cmdApply").PerformClick();
+            DataGridView grid = Find<DataGridView>(form, "FindGridView");
+            Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Find<TextBox>(form, "txtGrNo").Text = "";
+            Find<Button>(form, "cmdApply").PerformClick();
+            Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            foreach (DataGridViewRow r in grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                r.Cells["Checkbox"].Value = Convert.ToInt32(r.Cells["sid"].Value) != d[3];
+            Find<Button>(form, "cmdPrint").PerformClick();
+            Assert.Equal(new[] { d[2], d[4] }, ReportRows().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["sId"])).OrderBy(i => i).ToArray());
+            form.Close();
+        }
     }
 }

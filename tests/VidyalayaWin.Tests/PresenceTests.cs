@@ -56,6 +56,13 @@ namespace VidyalayaWin.Tests
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
+        // The screen made the active window (its Activated handler runs), as the MDI frame activates the child it shows.
+        internal static T Activated<T>(T form) where T : Form
+        {
+            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+            return form;
+        }
+
         // Types into the box and leaves it, as a user tabs on.
         internal static void Type(Control form, string name, string text)
         {

@@ -376,5 +376,34 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+        [Fact]
+        public void EmployeeMaster_HR1_FindsAnEmployeeAndSavesTheEdit()
+        {
+            Session.Login();
+            long id = Employee("Find" + Tick, 26000);
+            EmployeeMaster form = Child(new EmployeeMaster());
+            try
+            {
+                // View: the search panel finds the employee by surname; OK loads the record.
+                Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                Set(form, "Surnametext", "Find" + Tick);
+                Click(form, "SearchButton");
+                DataGridView grid = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { id.ToString() }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Id"].Value.ToString()));
+                grid.CurrentCell = grid.Rows[0].Cells["FullName"];
+                Click(form, "OkSearchButton");
+                Assert.Equal("Find" + Tick, Field<TextBox>(form, "SurnametextBox").Text);
+                // Edit: a new basic saved.
+                Toolbar(form, MDIMain.enuToolbarButtons.btnEdit, MDIMain.enuFormMode.fmViewPrintMode);
+                Set(form, "basictextBox", "27500");
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(27500, Convert.ToDouble(Rows("select iBasic from Emp where Id=" + id).Rows[0][0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -74,8 +74,9 @@ namespace VidyalayaWin
                 AppGlobel.Cache.Insert("TeacherTimeOff", Empty("EmpId"));
                 AppGlobel.Cache.Insert("TimeTableClassRoomTimeOff", Empty("ClassRoomId"));
 
-                // Monday (DayId 1) to Friday have the most regular-day periods of the divisions,
-                // Saturday the most half-day periods.
+                // Monday (DayNo 2, as the time table numbers days from Sunday 1; DayId 1) to Friday
+                // have the most regular-day periods of the divisions, Saturday the most half-day
+                // periods. The time table reads the periods and the DayNo by position.
                 int Regular = 0, Half = 0;
                 foreach (DataRow Div in dsDivision.Tables[0].Rows)
                 {
@@ -85,11 +86,12 @@ namespace VidyalayaWin
                 DataSet dsSetup = new DataSet();
                 DataTable dtSetup = dsSetup.Tables.Add();
                 dtSetup.Columns.Add("Periods", typeof(int));
+                dtSetup.Columns.Add("DayNo", typeof(int));
                 dtSetup.Columns.Add("DayId", typeof(int));
                 dtSetup.Columns.Add("DayName", typeof(string));
                 for (int Day = 1; Day <= 6; Day++)
                     if ((Day < 6 ? Regular : Half) > 0)
-                        dtSetup.Rows.Add(Day < 6 ? Regular : Half, Day, System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.DayNames[Day]);
+                        dtSetup.Rows.Add(Day < 6 ? Regular : Half, Day + 1, Day, System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.DayNames[Day]);
                 AppGlobel.Cache.Insert("TimeTableTimeSetup", dsSetup);
 
                 TimeTable Frm = new TimeTable();

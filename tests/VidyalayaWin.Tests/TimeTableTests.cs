@@ -92,6 +92,21 @@ namespace VidyalayaWin.Tests
                 Rows("Select empId, subId, NOOFLECTURE From ttTeacherwiseWorkLoad Where deptId = " + dept + " Order By empId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
 
+        // mnuTimeTable_Setup_5: the code is picked, then the time table screen opens.
+        TimeTable Open()
+        {
+            TimeTableSchemaNameForm pick = Session.Open(new TimeTableSchemaNameForm());
+            Pick(pick, "SchemaComboBox", "Regular " + dept);
+            Field<Button>(pick, "OpenButton").PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<TimeTable>().Single();
+        }
+
+        int Periods(string where = "")
+        {
+            return Rows("Select 1 From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + where).Rows.Count;
+        }
+
         [Fact]
         public void TimeTable_TT2_GeneratesThePeriodsAndArrangesEachWorkloadWithoutClashes()
         {
@@ -100,19 +115,14 @@ namespace VidyalayaWin.Tests
             WorkLoad(Id(60000), Id(7000), Id(9000), 4);
             WorkLoad(Id(60000), Id(8000), Id(10000), 3);
             WorkLoad(Id(61000), Id(7000), Id(9000), 2);
-            // mnuTimeTable_Setup_5: the code is picked, then the time table screen opens.
-            TimeTableSchemaNameForm pick = Session.Open(new TimeTableSchemaNameForm());
-            Pick(pick, "SchemaComboBox", "Regular " + dept);
-            Field<Button>(pick, "OpenButton").PerformClick();
-            Application.DoEvents();
-            TimeTable table = Application.OpenForms.OfType<TimeTable>().Single();
+            TimeTable table = Open();
             try
             {
                 using (new UiAnswer("OK"))
                 {
                     Menu(table, "GenerateTimeTableMenuItem").PerformClick();
                     // 2 divisions x (5 days x 3 periods + Saturday's 2) empty periods.
-                    Assert.Equal(34, Rows("Select 1 From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept).Rows.Count);
+                    Assert.Equal(34, Periods());
                     Menu(table, "AutoArrangeTimeTableMenuItem").PerformClick();
                 }
             }
@@ -199,6 +209,31 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "2/1", "4/2" }, rows.Rows.Cast<DataRow>().Select(r => r["dayno"] + "/" + r["dayOrder"]).OrderBy(p => p));
+        }
+
+        // Generating again after the divisions get a fourth regular period adds the new periods
+        // and keeps every period already given.
+        [Fact]
+        public void TimeTable_RegeneratingAddsPeriodsAndKeepsTheArrangement()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 4);
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+            {
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+                Menu(table, "AutoArrangeTimeTableMenuItem").PerformClick();
+            }
+            table.Close();
+            Assert.Equal(4, Periods(" And empId > 0"));
+            Run("Update Division Set regularday = '4' Where deptId = " + dept);
+            table = Open();
+            using (new UiAnswer("Yes", "OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            Assert.Equal(34 + 2 * 5, Periods());
+            Assert.Equal(4, Periods(" And empId > 0"));
         }
     }
 }

@@ -557,6 +557,8 @@ namespace VidyalayaWin
                     // Columns are added by hand, so only the ones declared here show. Each binds
                     // by a DataPropertyName equal to its Name.
                     DetailGridView.AutoGenerateColumns = false;
+                    // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                    DetailGridView.AllowUserToAddRows = false;
                     DetailGridView.Columns.Clear();
 
                     DataGridViewCheckBoxColumn ChkGridColumn = new DataGridViewCheckBoxColumn();

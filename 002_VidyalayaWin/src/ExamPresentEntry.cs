@@ -185,6 +185,8 @@ namespace VidyalayaWin
             {
                 System.Windows.Forms.DataGridViewColumn column = new System.Windows.Forms.DataGridViewTextBoxColumn();
                 DetailGridView.AutoGenerateColumns = false;
+                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
                 
                 System.Windows.Forms.DataGridViewCheckBoxColumn DynamicCheckBox = new System.Windows.Forms.DataGridViewCheckBoxColumn();

@@ -1,0 +1,77 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.ExamTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Exam entry and review screens (EX8, EX9, EX13 ...) as MDIMain's handlers open them.
+    public class ExamEntryTests
+    {
+        [Fact]
+        public void ExamPresentEntry_EX8_AbsentPupilsUntickedAndSaved()
+        {
+            Session.Login();
+            int[] school = School(2);
+            // The screen finds a subject by its name: names of this test's own.
+            string[] names = { "Hindi " + Id(), "Drawing " + Id() };
+            int[] subs = names.Select(n => Master("mstSubject", n)).ToArray();
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 40, 50 }, { 60, 70 } })[1];
+            Form form = Activated(Session.Open(new ExamPresentEntry()));
+            try
+            {
+                Pick(form, "StandardComboBox", school[0].ToString());
+                Pick(form, "DivisionComboBox", school[1].ToString());
+                Pick(form, "ExamComboBox", exam.ToString());
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                // Every pupil's mark row says present: each subject's box is ticked.
+                Assert.Equal(new object[] { true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[names[1]].Value));
+                grid.Rows[1].Cells[names[1]].Value = false;
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "1", "1", "1", "0" }, Col("select Present from markEntry where examId = " + exam + " order by sid, subId"));
+        }
+
+        [Fact]
+        public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
+        {
+            Session.Login();
+            int[] school;
+            int result = ResultTests.Generated(out school)[0];
+            string keep = Col("select manualResultEntry from SysPara").Single();
+            // The system parameter that lets results be corrected by hand (read at login).
+            Sql("update SysPara set manualResultEntry = '1'");
+            Session.Login();
+            Form form = Activated(Session.Open(new DivisionWiseResultInDetail()));
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1].ToString());
+                Pick(form, "CmbExam", result);
+                Click(form, "BtnApply");
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                Assert.Equal(new[] { "170.00/PASS", "90.00/PASS", "80.00/FAIL" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["TOTALOBTAIN"].Value).ToString("0.00") + "/" + r.Cells["STATUS"].Value));
+                // The third pupil's first subject (20, below 35) corrected to 36; refused while the result is locked.
+                grid.Rows[2].Cells[10].Value = "36";
+                Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
+                Click(form, "BtnSave", "Yes", "OK");
+                Assert.Equal("20.00", Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder").First());
+                Sql("delete from ExamLock where Id = " + result);
+                Click(form, "BtnSave", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+                Sql("update SysPara set manualResultEntry = '" + keep + "'");
+                Session.Login();
+            }
+            Assert.Equal(new[] { "36.00", "60.00" }, Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder"));
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VidyalayaWin.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.PresenceTests;
+
+namespace VidyalayaWin.Tests
+{
+    // The ICard menu's jobs (IC1-IC4) through their screens as MDIMain opens them.
+    public class ICardTests
+    {
+        static ICardTests()
+        {
+            Session.Login();
+        }
+
+        [Fact]
+        public void IC1_ReportForm_PrintsTheTickedStudentsCardsOrTheWholeList()
+        {
+            int[] d = Division(1, 2, 3);
+            ReportForm form = Session.Open(new ReportForm());
+            Pick(form, "cmbStandard", d[0]);
+            // Print before the students are listed: refused.
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnPrint").PerformClick();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Pick(form, "cmbDivision", d[1]);
+            Find<Button>(form, "btnShow").PerformClick();
+            Find<Button>(form, "btnPrint").PerformClick();
+            Assert.Equal(new[] { d[2], d[3], d[4] }, ReportRows().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["sId"])).OrderBy(i => i).ToArray());
+            DataGridView grid = Find<DataGridView>(form, "StudentGridView");
+            grid.Rows[1].Cells["Select"].Value = true;
+            Find<Button>(form, "btnPrint").PerformClick();
+            Assert.Equal(d[3], Convert.ToInt32(ReportRows().Rows.Cast<DataRow>().Single()["sId"]));
+            form.Close();
+        }
+
+        [Fact]
+        public void IC2_EmployeeICard_PrintsTheTickedActiveEmployeesCards()
+        {
+            int active = NextId++, left = NextId++;
+            Db.GetDataSet("Insert Into Emp (Id, TypeId, deptId, OrgId, surname, Name, Code, ACTIVE) Values (" + active + ", 1, 1, 1, 'Patel', 'Asha', " + active + ", 1), (" + left + ", 1, 1, 1, 'Shah', 'Ravi', " + left + ", 0)");
+            EmployeeICard form = Session.Open(new EmployeeICard());
+            Find<Button>(form, "btnShow").PerformClick();
+            DataGridView grid = Find<DataGridView>(form, "EmployeeGridView");
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["EmpId"].Value) == left);
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["EmpId"].Value) == active).Cells["Select"].Value = true;
+            Find<Button>(form, "btnPrint").PerformClick();
+            DataRow card = ReportRows().Rows.Cast<DataRow>().Single();
+            Assert.Equal(active + ":Asha", card["Id"] + ":" + card["Name"]);
+            form.Close();
+        }
+
+        [Fact]
+        public void IC3_ParentsICardForm_SavesVisitorsAndRefusesAGatePassWithoutAStudent()
+        {
+            string name = "Visitor " + NextId++;
+            ParentsICardForm form = Session.Open(new ParentsICardForm());
+            long passes = Db.GetExecuteScalar("Select Count(*) From GatePassEntry");
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "SaveGatePassButton").PerformClick();
+            Assert.Equal(passes, Db.GetExecuteScalar("Select Count(*) From GatePassEntry"));
+            // The visitor entry's tab, as the user opens it.
+            Control page = Find<Button>(form, "SaveVisitButton");
+            while (!(page is TabPage))
+                page = page.Parent;
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            foreach (string reason in new[] { "Admission enquiry", "Fee counter" })
+            {
+                Find<TextBox>(form, "VisitorNameTextBox").Text = name;
+                Find<TextBox>(form, "VisitorContactNoTextBox").Text = "9876543210";
+                Find<TextBox>(form, "VisitorReasonTextbox").Text = reason;
+                Find<DateTimePicker>(form, "VisitDateTextBox").Value = new DateTime(2026, 7, 14);
+                using (new UiAnswer("OK"))
+                    Find<Button>(form, "SaveVisitButton").PerformClick();
+            }
+            Assert.Equal(new[] { "Admission enquiry:2026-07-14", "Fee counter:2026-07-14" }, Rows("Select Reason, VisitDate From VisitorEntry Where VisitorName = '" + name + "' Order By Reason").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            Assert.Equal("", Find<TextBox>(form, "VisitorNameTextBox").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void IC4_ImageResize_WritesEachPhotoAtTheSizeGiven()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "photos" + NextId++);
+            Directory.CreateDirectory(folder);
+            using (Bitmap a = new Bitmap(300, 400)) a.Save(Path.Combine(folder, "1001.png"));
+            using (Bitmap b = new Bitmap(200, 100)) b.Save(Path.Combine(folder, "1002.jpg"));
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a photo");
+            ImageResize form = Session.Open(new ImageResize());
+            Find<TextBox>(form, "txtFolder").Text = folder;
+            // No width: refused, nothing written.
+            Find<TextBox>(form, "txtWidth").Text = "";
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnResize").PerformClick();
+            Assert.False(Directory.Exists(Path.Combine(folder, "Resized")));
+            Find<TextBox>(form, "txtWidth").Text = "60";
+            Find<TextBox>(form, "txtHeight").Text = "80";
+            Find<Button>(form, "btnResize").PerformClick();
+            string[] files = Directory.GetFiles(Path.Combine(folder, "Resized")).OrderBy(f => f).ToArray();
+            Assert.Equal(new[] { "1001.jpg", "1002.jpg" }, files.Select(Path.GetFileName).ToArray());
+            Assert.All(files, f => { using (Image i = Image.FromFile(f)) Assert.Equal(new Size(60, 80), i.Size); });
+            form.Close();
+        }
+
+        [Fact]
+        public void IC4_DBSetting_KeepsOnlySettingsThatConnect()
+        {
+            string connection = DbConnect.sConnStr;
+            DBSetting form = Session.Open(new DBSetting());
+            ComboBox database = Find<ComboBox>(form, "cmbDatabase");
+            Assert.Contains(DbConnect.CurrentDBName, database.Items.Cast<string>());
+            database.Text = "NoSuchYear";
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnSave").PerformClick();
+            Assert.Equal("Not Saved", Find<Label>(form, "lblResult").Text);
+            Assert.Equal(connection, DbConnect.sConnStr);
+            database.Text = DbConnect.CurrentDBName;
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnTest").PerformClick();
+            Assert.Equal("Connected", Find<Label>(form, "lblResult").Text);
+            form.Close();
+        }
+    }
+}

@@ -79,7 +79,8 @@ namespace VidyalayaWin.Tests
         private string[][] Apply(Form form, string from, string to)
         {
             form.Controls.Find("txtfromdate", true).Single().Text = from;
-            form.Controls.Find("txttodate", true).SingleOrDefault()?.Set(c => c.Text = to);
+            foreach (Control box in form.Controls.Find("txttodate", true))
+                box.Text = to;
             ((Button)form.Controls.Find("btnapply", true).Single()).PerformClick();
             return Find<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
@@ -226,6 +227,19 @@ namespace VidyalayaWin.Tests
             main.FormEvent(MDIMain.enuToolbarButtons.btnPrint);
             DataRow printed = Report().Rows.Cast<DataRow>().Single();
             Assert.Equal("Cash 10000.00 13000.00", printed["LedgerName"] + " " + printed["opening"] + " " + printed["ClosingDebit"]);
+
+            // The T-shaped cash book: each day's opening and closing cash.
+            string[][] tshape = Apply(Open(new CashBookTShape()), From, To);
+            Assert.Equal(new[] { "10000", "15000" }, tshape.Where(r => r[8] == "OPENING BALANCE").Select(r => r[7]));
+            Assert.Equal(new[] { "15000", "13000" }, tshape.Where(r => r[17] == "CLOSING BALANCE").Select(r => r[16]));
+
+            // The day's cash register (Rojmel) of 20 June: the cash brought in, the salary paid.
+            Rojmel rojmel = Open(new Rojmel());
+            Find<MaskedTextBox>(rojmel, "txtFromDate").Text = "20/06/" + year.Substring(0, 4);
+            Find<Button>(rojmel, "btnApply").PerformClick();
+            string[] cells = Find<DataGridView>(rojmel, "DetailGridView").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+            Assert.Equal("15000.00", cells[Array.IndexOf(cells, "--- Op.Balance ---") + 2]);
+            Assert.Equal("13000.00", cells[Array.IndexOf(cells, "--Cl.Balance--") + 2]);
         }
 
         [Fact]
@@ -237,6 +251,11 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "By Cash 5000.00 |To Fees  5000.00", "By Salary 2000.00 |To Cash  2000.00" },
                 new[] { rows.Take(2), rows.Skip(2).Take(2) }.Select(v => string.Join("|", v.Select(r => r[1] + " " + r[2] + " " + r[6] + " " + r[7]).OrderBy(r => r))));
             Assert.Contains(rows, r => r[2] == "Total : " && r[6] == "7000.00" && r[7] == "7000.00");
+
+            // The T-shaped day book: each day's opening and closing cash.
+            string[][] tshape = Apply(Open(new DayBookTShape()), From, To);
+            Assert.Equal(new[] { "10000", "15000" }, tshape.Where(r => r[8] == "OPENING BALANCE").Select(r => r[7]));
+            Assert.Equal(new[] { "15000.00", "13000.00" }, tshape.Where(r => r[17] == "CLOSING BALANCE").Select(r => r[16]));
         }
 
         [Fact]
@@ -247,6 +266,11 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Capital 10000.00 ", "Cash  13000.00", "Fees 5000.00 ", "Salary  2000.00" },
                 rows.Take(4).Select(r => r[2] + " " + r[7] + " " + r[6]).OrderBy(r => r));
             Assert.Contains(rows, r => r[2] == "Total :" && r[6] == "15000" && r[7] == "15000");
+
+            // Tarij: each ledger's opening, the year's debits and credits, and its closing.
+            string[][] tarij = Apply(Open(new Tarij()), From, To);
+            Assert.Equal(new[] { "Capital 10000.00 0.00 0.00 10000.00", "Cash 10000.00 5000.00 2000.00 13000.00", "Fees 0.00 0.00 5000.00 5000.00",
+                "Salary 0.00 2000.00 0.00 2000.00", "Total : 20000.00 7000.00 7000.00 30000.00" }, tarij.Where(r => r[2] != "").Select(r => r[2] + " " + string.Join(" ", r.Skip(5).Take(4))));
         }
 
         [Fact]
@@ -258,6 +282,13 @@ namespace VidyalayaWin.Tests
             string[][] rows = Apply(book, From, To);
             Assert.Equal(new[] { "10/06/2026 Fees 5000 ", "20/06/2026 Salary  2000" }, rows.Take(2).Select(r => r[0] + " " + r[1] + " " + r[6] + " " + r[7]));
             Assert.Equal("10000 5000 2000 13000", string.Join(" ", rows[0].Skip(15).Take(5).Where(c => c != "")));
+
+            // The T-shaped ledger book: the salary paid on one side, the fees received on the other, the closing cash.
+            LedgerBookTShape tshape = Open(new LedgerBookTShape());
+            Find<ComboBox>(tshape, "cmbledger").SelectedValue = l.cash;
+            string[][] t = Apply(tshape, From, To);
+            Assert.Equal(new[] { "2000 20/06/2026", "13000 31/03/2027", "15000 " }, t.Where(r => r[7] != "").Select(r => r[7] + " " + r[8]));
+            Assert.Equal(new[] { "10000 01/04/2026", "5000 10/06/2026", "15000 " }, t.Where(r => r[16] != "").Select(r => r[16] + " " + r[17]));
         }
 
         [Fact]
@@ -416,10 +447,5 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Pa 610 2", "Pa 620 1", "Re 610 1", "Re 620 2" }, Rows("Select V_Type, tDate, V_No From tblTran Where deptId = " + dept + " Order By V_Type, tDate")
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToInt32(r[1]) % 10000 + " " + r[2]));
         }
-    }
-
-    internal static class ControlExtensions
-    {
-        public static void Set(this Control control, Action<Control> set) => set(control);
     }
 }

@@ -957,7 +957,9 @@ namespace VidyalayaWin
             this.SchoolTimeTableDivisionwise.Click += new System.EventHandler(this.SchoolTimeTableDivisionwise_Click);
             this.DivisionwiseTimeTable.Click += new System.EventHandler(this.DivisionwiseTimeTable_Click);
             this.TeacherwiseTimeTable.Click += new System.EventHandler(this.TeacherwiseTimeTable_Click);
-            this.SetByTeacherMenuItem.Click += new System.EventHandler(this.SetByTeacherMenuItem_Click);
+            // "Set By Teacher" arranges the chosen teacher's periods: SetInt64acherMenuItem_Click
+            // (SetByTeacherMenuItem_Click in TimeTable.9 has an empty body).
+            this.SetByTeacherMenuItem.Click += new System.EventHandler(this.SetInt64acherMenuItem_Click);
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             ((System.ComponentModel.ISupportInitialize)(this.MainDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SearchdataGridView)).EndInit();

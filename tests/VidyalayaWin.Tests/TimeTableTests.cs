@@ -147,7 +147,7 @@ namespace VidyalayaWin.Tests
             WorkLoad(Id(60000), Id(8000), Id(10000), 3);
             int[,] periods = { { 7000, 9000, 2, 1 }, { 7000, 9000, 4, 2 }, { 8000, 10000, 3, 3 } };
             for (int i = 0; i < 3; i++)
-                Run("Insert Into ttTimeTable (ttid, TimeTableCode, divId, stdId, subId, empId, dayno, dayOrder, lockno, orgId, deptId) Values (" + Id(12000 + i) + ", " + Id(11000) + ", " + Id(60000) + ", " + Id(5000) + ", " + Id(periods[i, 0]) + ", " + Id(periods[i, 1]) + ", " + periods[i, 2] + ", " + periods[i, 3] + ", 0, 1, " + dept + ")");
+                Run("Insert Into ttTimeTable (TimeTableCode, divId, stdId, subId, empId, dayno, dayOrder, lockno, orgId, deptId) Values (" + Id(11000) + ", " + Id(60000) + ", " + Id(5000) + ", " + Id(periods[i, 0]) + ", " + Id(periods[i, 1]) + ", " + periods[i, 2] + ", " + periods[i, 3] + ", 0, 1, " + dept + ")");
         }
 
         [Fact]
@@ -234,6 +234,37 @@ namespace VidyalayaWin.Tests
             table.Close();
             Assert.Equal(34 + 2 * 5, Periods());
             Assert.Equal(4, Periods(" And empId > 0"));
+        }
+
+        // Arranging by teacher gives only the chosen teacher's periods, as many as the workload.
+        [Fact]
+        public void TimeTable_SetByTeacherArrangesOnlyThatTeachersWorkload()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 4);
+            WorkLoad(Id(60000), Id(8000), Id(10000), 3);
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            // Later: the saved time table shown, the teacher picked and arranged.
+            table = Open();
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Menu(table, "ShowTimeTableMenuItem").PerformClick();
+                    Pick(table, "OrganizationcomboBox", "TT " + dept);
+                    Pick(table, "TeacherComboBox", "Dave Nita" + dept + " K");
+                    Menu(table, "SetByTeacherMenuItem").PerformClick();
+                }
+            }
+            finally
+            {
+                table.Close();
+            }
+            Assert.Equal(new[] { Id(9000) + " " + Id(7000) + " 4" }, Rows("Select empId, subId, Count(*) From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId > 0 Group By empId, subId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
     }
 }

@@ -368,5 +368,48 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { d[2] + ":Fever", d[4] + ":" }, Rows("Select Sid, Remarks From PROFolloup Where Prodate = 20260713 And ShiftId = " + shift + " Order By Sid").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
             form.Close();
         }
+    
+        // The date rules of the daily presence: not on a Sunday, not outside the academic year
+        // (June 2026 to May 2027), not on a holiday.
+        [Theory]
+        [InlineData(2026, 7, 14, false, true)]
+        [InlineData(2026, 7, 12, false, false)]
+        [InlineData(2027, 6, 15, false, false)]
+        [InlineData(2026, 9, 15, true, false)]
+        public void DailyPresence_RefusesSundaysDaysOutsideTheYearAndHolidays(int year, int month, int day, bool holiday, bool saved)
+        {
+            int[] d = Division(1);
+            int shift = Shift();
+            int date = year * 10000 + month * 100 + day;
+            if (holiday && Rows("Select HolidayId From Holiday Where FromDate = " + date).Rows.Count == 0)
+                Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + NextId++ + ", 'Navratri', " + date + ", " + date + ", 1)");
+            DailyPresence form = Session.Open(new DailyPresence());
+            Add(form);
+            Pick(form, "ShiftcomboBox", shift);
+            Pick(form, "StandardComboBox", d[0]);
+            Pick(form, "DivisionComboBox", d[1]);
+            Find<DateTimePicker>(form, "txtdate").Value = new DateTime(year, month, day);
+            Save(form);
+            Assert.Equal(saved, Dpr(d[1], date).Rows.Count == 1);
+            form.Close();
+        }
+
+        // A month's figures the presence screens rest on: working days summed over the standard's
+        // terms; present days of the shift (1, or none) between admission and leaving; absences by
+        // leave type (1 absent, 2 official, 3 sick).
+        [Fact]
+        public void ModPresence_CountsTheMonthsDaysByShiftAdmissionAndLeaveType()
+        {
+            int[] d = Division(1);
+            Db.GetDataSet("Update Student Set AdmissionDate = 20260707 Where sId = " + d[2]);
+            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul) Values (" + NextId++ + ", 1, " + d[0] + ", 1, 10), (" + NextId++ + ", 1, " + d[0] + ", 2, 12)");
+            InsertDpr(d[2], d[0], 20260706, 1, 0);
+            InsertDpr(d[2], d[0], 20260707, 1, 1);
+            InsertDpr(d[2], d[0], 20260708, 1, 2);
+            InsertDpr(d[2], d[0], 20260709, 0, 0);
+            Db.GetDataSet("Insert Into dpr (RowId, DEPTID, StdId, sid, ReadDate, Present, LeaveTypeNo, ShiftId) Values (1, 1, " + d[0] + ", " + d[2] + ", 20260710, 0, 2, 0), (1, 1, " + d[0] + ", " + d[2] + ", 20260713, 0, 3, 0)");
+            Assert.Equal(new[] { 22, 1, 1, 1, 1 }, new[] { modPresence.GetWorkingDaysForMonth(7, d[0]), modPresence.GetPresentDaysForMonth(7, d[2]),
+                modPresence.GetAbsentDaysForMonth(7, d[2]), modPresence.GetOfficialLeaveForMonth(7, d[2]), modPresence.GetSickLeaveForMonth(7, d[2]) });
+        }
     }
 }

@@ -2405,6 +2405,8 @@ namespace VidyalayaWin
 
           k = respStreamReader.Read(content, 0, bufferSize);
         }
+        // The response holds one of the few connections to the gateway until it is closed.
+        HttpWResp.Close();
         ManualSMSDAL objDAL = new ManualSMSDAL();
         objDAL.InsertSMSReponse(respContent);
         string[] strResult;

@@ -717,6 +717,7 @@ namespace VidyalayaWin
         private void btnSearch_Click(object sender, EventArgs e)
         {
             lblErrorMsg.Text = string.Empty;
+            ArrangeDetailGrid();
             BindGrid(string.Empty, string.Empty);
         }
 
@@ -880,6 +881,8 @@ namespace VidyalayaWin
         {
             if (grdStudentDetail.DataSource == null)
                 return;
+            // Sizing the columns to their cells while one is added fails under Mono.
+            grdStudentDetail.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             if (!grdStudentDetail.Columns.Contains("Choice"))
             {
                 DataGridViewCheckBoxColumn choice = new DataGridViewCheckBoxColumn();
@@ -894,6 +897,9 @@ namespace VidyalayaWin
 
         private void ArrangeDetailGrid()
         {
+            // Sizing the columns to their cells while they are bound or added fails under Mono.
+            grdStudentDetail.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            grdStudentDetail.AllowUserToAddRows = false;
             foreach (DataGridViewColumn col in grdStudentDetail.Columns)
             {
                 col.ReadOnly = col.Name != "Choice" && col.Name != "message";

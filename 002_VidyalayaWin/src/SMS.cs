@@ -282,7 +282,7 @@ namespace VidyalayaWin
                     return 0;
 
                 HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(strSMSURL);
-                webRequest.Method = "get";
+                webRequest.Method = "GET";
                 webRequest.ContentType = "application/x-www-form-urlencoded";
                 webRequest.ContentLength = 0;
 
@@ -311,6 +311,8 @@ namespace VidyalayaWin
                     CreditValue = CreditValue + (outputData);
                     count = streamRead.Read(readBuff, 0, 256);
                 }
+                // The response holds one of the few connections to the gateway until it is closed.
+                WebResp.Close();
 
                 // AppSettings "vender" must be present. If it is missing, Equals throws and the
                 // lookup returns -101.

@@ -110,6 +110,9 @@ namespace VidyalayaWin
                 column = new DataGridViewTextBoxColumn();
 
                 grdStudentDetail.AutoGenerateColumns = false;
+                grdStudentDetail.DataSource = null;
+                // Columns are rebuilt below: sizing them to their cells while they are added fails under Mono.
+                grdStudentDetail.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 grdStudentDetail.Columns.Clear();
 
                 chkColumn = new DataGridViewCheckBoxColumn();

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,9 +15,36 @@ namespace VidyalayaWin.Tests
     {
         internal static readonly int Tick = (int)(DateTime.Now.Ticks % 100000) + 1000;
 
+        // Mono: the first web-service client made in the tests' AppDomain swaps ConfigurationManager's
+        // configuration system for System.Web's, which doesn't know the tests' appSettings (a program
+        // run in its own first AppDomain keeps them). The swap is made once, here, and undone.
+        static UtilityTests()
+        {
+            FieldInfo system = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+                .GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = system?.GetValue(null);
+            try
+            {
+                Activator.CreateInstance(Type.GetType("VidyalayaWin.BiometricSyncWebService, VidyalayaWin"));
+            }
+            catch (Exception)
+            {
+            }
+            if (saved != null)
+                system.SetValue(null, saved);
+        }
+
+        // Opens a screen as Session.Open does, answering the message boxes its Load shows.
+        internal static T Open<T>(T form) where T : Form
+        {
+            using (new UiAnswer("OK"))
+                return Session.Open(form);
+        }
+
+        // A control by its designer field's name.
         internal static T Field<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
         // A button clicked as the user clicks it; message boxes it shows are answered.
@@ -86,7 +114,7 @@ namespace VidyalayaWin.Tests
             int user = Tick;
             Rows("Insert Into Users (UserCode, UserName, RoleCode, ORGID, DEPTID) Values (@p0, @p1, 1, 1, 1)", user, "clerk" + Tick);
             int first = Department("First " + Tick), second = Department("Second " + Tick);
-            UserMapping form = Session.Open(new UserMapping { Text = "User Mapping" });
+            UserMapping form = Open(new UserMapping { Text = "User Mapping" });
             try
             {
                 Pick(form, "cmbOrg", 1);
@@ -122,7 +150,7 @@ namespace VidyalayaWin.Tests
             Rows("Insert Into " + old + " (sId, deptId, grno, surnameEng, NameEng, ACTIVE) Values (@p0, @p1, 1, 'Shah', 'Asha', 1), (@p2, @p1, 2, 'Patel', 'Ravi', 1), (@p3, @p1, 3, 'Left', 'Gone', 0)",
                 dept * 10 + 1, dept, dept * 10 + 2, dept * 10 + 3);
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
-            PrepareStudentDatabase form = Session.Open(new PrepareStudentDatabase { Text = "Prepare Student Database" });
+            PrepareStudentDatabase form = Open(new PrepareStudentDatabase { Text = "Prepare Student Database" });
             try
             {
                 ToolbarSave(form);
@@ -148,7 +176,7 @@ namespace VidyalayaWin.Tests
             Student(dept * 10 + 1, dept, 1, " Shah ", "Asha  Ben", rollNo: 4);
             Student(dept * 10 + 2, dept, 2, "Patel", "Ravi", active: 0, left: 1, rollNo: 7);
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
-            OtherUtility form = Session.Open(new OtherUtility { Text = "Other Utility" });
+            OtherUtility form = Open(new OtherUtility { Text = "Other Utility" });
             try
             {
                 Click(form, "btnLeftRollNo");
@@ -168,7 +196,7 @@ namespace VidyalayaWin.Tests
         public void SystemParameter_UT11_SavesChangedValuesAndRefusesTextInANumber()
         {
             Session.Login();
-            SystemParameter form = Session.Open(new SystemParameter { Text = "System Parameter" });
+            SystemParameter form = Open(new SystemParameter { Text = "System Parameter" });
             try
             {
                 DataGridView grid = Field<DataGridView>(form, "dgvParameter");
@@ -197,7 +225,7 @@ namespace VidyalayaWin.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "birth.txt"), "birth certificate");
             File.WriteAllText(Path.Combine(dir, "leaving.txt"), "leaving certificate");
-            DocumentManagement form = Session.Open(new DocumentManagement { Text = "Document Management" });
+            DocumentManagement form = Open(new DocumentManagement { Text = "Document Management" });
             try
             {
                 Field<TextBox>(form, "txtFile").Text = Path.Combine(dir, "birth.txt");

@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.UtilityTests;
+
+namespace VidyalayaWin.Tests
+{
+    // SMS (SM1-SM6) through the SMS gateway stand-in (stubs/WebServices): what the screens send, what
+    // SmsHistory keeps and what the gateway took (portal.Sms).
+    public class SmsTests
+    {
+        // The gateway's addresses as SMSCredential stores them, on the stand-in the settings name.
+        internal static void Gateway(string creditUrl = "/sms/credit?username=vidyalaya&password=sms123")
+        {
+            string host = Common.GetSettingFromAppConfig("SmsMobiuiXmlUrl").Replace("/sms/xml", "");
+            new SmsConfiguration().SetSMSURL(host + "/sms/send?username=vidyalaya", creditUrl == "" ? "" : host + creditUrl, 1, "vidyalaya", "sms123", "VIDYAL",
+                host + "/sms/xml", "127.0.0.1", "2525", 0, "school@vidyalaya.local", "mail123", "school@vidyalaya.local", "");
+        }
+
+        // A standard and division of a new department, and two students in them with their mobiles.
+        internal static int Class(string name, out string[] mobiles)
+        {
+            int dept = Department(name);
+            Rows("Insert Into Standard (stdId, stdCode, stdName, deptId, orgId, stdOrder) Values (@p0, 'V', 'Five', @p0, 1, 1)", dept);
+            Rows("Insert Into Division (divId, orgId, deptId, stdId, divName, divCode, divOrder) Values (@p0, 1, @p0, @p0, 'A', 'A', 1)", dept);
+            mobiles = new[] { "97" + (Tick * 1000 + 1).ToString("D8"), "97" + (Tick * 1000 + 2).ToString("D8") };
+            for (int i = 0; i < 2; i++)
+            {
+                Student(dept * 10 + i + 1, dept, i + 1, "Shah", i == 0 ? "Asha" : "Ravi", mobile: mobiles[i]);
+                Rows("Update Student Set stdId = @p0, divId = @p0 Where sId = @p1", dept, dept * 10 + i + 1);
+            }
+            return dept;
+        }
+
+        [Fact]
+        public void ManualSMS_SM1_SendsTheTickedStudentsMessageAndKeepsItsHistory()
+        {
+            Session.Login();
+            Gateway();
+            int dept = Class("Sms " + Tick, out string[] mobiles);
+            ManualSMS form = Open(new ManualSMS());
+            try
+            {
+                Pick(form, "ddlSMSType", 21);
+                Pick(form, "ddlOrg", 1);
+                Pick(form, "ddlDepartment", dept);
+                Pick(form, "ddlStandard", dept);
+                Field<TextBox>(form, "txtMessage").Text = "School closed tomorrow " + Tick;
+                Click(form, "btnSearch");
+                DataGridView grid = Field<DataGridView>(form, "grdStudentDetail");
+                Assert.Equal(2, grid.Rows.Count);
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells["Choice"].Value = true;
+                foreach (string box in new[] { "PrimaryCheckBox", "FatherCheckBox", "MotherCheckBox" })
+                    Field<CheckBox>(form, box).Checked = false;
+                Click(form, "btnSend");
+                Assert.Empty(Rows("Select id From SmsHistory Where MobileNo In (@p0, @p1)", mobiles[0], mobiles[1]).Rows);
+                Field<CheckBox>(form, "PrimaryCheckBox").Checked = true;
+                Click(form, "btnSend");
+                Assert.Equal(mobiles, Rows("Select MobileNo From SmsHistory Where Message = @p0 And SMSType = 'Custom' Order By MobileNo", "School closed tomorrow " + Tick)
+                    .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(mobiles, Rows("Select MobileNo From portal.Sms Where MsgText = @p0 Order By MobileNo", "School closed tomorrow " + Tick)
+                    .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SMSTemplate_SM2_SavesEachTypesMessage()
+        {
+            Session.Login();
+            SMSTemplate form = Open(new SMSTemplate());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "grdStudentDetail");
+                DataGridViewRow Row(int type) => grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SMSTypeId"].Value) == type);
+                Row(15).Cells["Message"].Value = "Happy birthday " + Tick;
+                Row(15).Cells["TempID"].Value = "T15";
+                Row(1).Cells["Message"].Value = "Absent today " + Tick;
+                Click(form, "btnSave");
+                Assert.Equal("Happy birthday " + Tick, new ManualSMSDAL().GetSMSTemplateText("Birthdate").Trim());
+                Assert.Equal(new object[] { "Absent today " + Tick, "" }, Rows("Select SMSText, TEMPID From SMSTemplate Where SMSTypeId = 1").Rows[0].ItemArray);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact(Skip = "The SQL Server stand-in leaves GetSMSHistory's date literals ('2026-Dec-14 00:00:00 AM') as they are; MariaDB reads them as no date")]
+        public void SMSHistory_SM3_ListsTheMessagesSentToAMobile()
+        {
+            Session.Login();
+            int dept = Class("History " + Tick, out string[] mobiles);
+            for (int i = 0; i < 2; i++)
+                Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, @p1, 1, @p2, @p3, 1, CURRENT_TIMESTAMP, 'Custom', @p4)",
+                    dept * 10 + i, dept * 10 + 1, "Fees due " + i, mobiles[0], i == 0 ? "1" : "9");
+            SMSHistory form = Open(new SMSHistory());
+            try
+            {
+                Field<TextBox>(form, "txtMobileNo").Text = mobiles[0];
+                Click(form, "btnSearch");
+                DataGridView grid = Field<DataGridView>(form, "grdHistory");
+                Assert.Equal(new[] { "Fees due 0 Delivrd", "Fees due 1 Invalid No." }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Message"].Value + " " + r.Cells["StatusDesc"].Value).OrderBy(s => s));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SMSCredential_SM4_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
+        {
+            Session.Login();
+            SMSCredential form = Open(new SMSCredential());
+            try
+            {
+                string before = Value("Select SMSURL From SMSConfig").ToString();
+                Field<TextBox>(form, "txtSMSURL").Text = "";
+                Click(form, "btnSave");
+                Assert.Equal(before, Value("Select SMSURL From SMSConfig").ToString());
+                Field<TextBox>(form, "txtSMSURL").Text = "http://127.0.0.1:8090/sms/send?user=school" + Tick;
+                Field<TextBox>(form, "txtSenderId").Text = "SCHOOL";
+                Field<TextBox>(form, "txtCredit").Text = "250";
+                int credit = new SmsConfiguration().GetSMSCredit();
+                Click(form, "btnSave");
+                DataRow config = new SmsConfiguration().GetSMSURL().Tables[0].Rows[0];
+                Assert.Equal("http://127.0.0.1:8090/sms/send?user=school" + Tick, General.DecryptURL(config["smsURL"].ToString()));
+                Assert.Equal("SCHOOL", General.DecryptURL(config["LoginsenderId"].ToString()));
+                Assert.Equal(credit + 250, new SmsConfiguration().GetSMSCredit());
+            }
+            finally
+            {
+                form.Close();
+                Gateway();
+            }
+        }
+
+        [Theory]
+        [InlineData("/sms/credit?username=vidyalaya", 1)]
+        [InlineData("", 0)]
+        public void SMS_SM6_EventSmsGoesOutOnlyWithCreditAndIsKept(string creditUrl, int kept)
+        {
+            Session.Login();
+            Gateway(creditUrl);
+            try
+            {
+                string mobile = "96" + (Tick * 1000 + kept).ToString("D8");
+                new SMS().SendSMS("Fee received " + Tick, mobile, 0, 5, "Fee Receipt Entry");
+                new SMS().SendSMS("Fee received again " + Tick, mobile, 0, 5, "Fee Receipt Entry");
+                DataTable rows = Rows("Select Message, status From SmsHistory Where MobileNo = @p0 Order By id", mobile);
+                Assert.Equal(kept * 2, rows.Rows.Count);
+                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("1", r["status"].ToString()));
+                Assert.Equal(kept * 2, Rows("Select Id From portal.Sms Where MobileNo = @p0", mobile).Rows.Count);
+            }
+            finally
+            {
+                Gateway();
+            }
+        }
+    }
+}

@@ -17,6 +17,7 @@ namespace VidyalayaWin
         {
             this.MainPanel = new System.Windows.Forms.Panel();
             this.IdTextBox = new System.Windows.Forms.TextBox();
+            this.BoardIdTextBox = new System.Windows.Forms.TextBox();
             this.CodeNoLabel = new System.Windows.Forms.Label();
             this.CodeNoTextBox = new System.Windows.Forms.TextBox();
             this.CodeLabel = new System.Windows.Forms.Label();
@@ -45,6 +46,7 @@ namespace VidyalayaWin
             this.MainPanel.BackColor = System.Drawing.Color.White;
             this.MainPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.MainPanel.Controls.Add(this.IdTextBox);
+            this.MainPanel.Controls.Add(this.BoardIdTextBox);
             this.MainPanel.Controls.Add(this.CodeNoLabel);
             this.MainPanel.Controls.Add(this.CodeNoTextBox);
             this.MainPanel.Controls.Add(this.CodeLabel);
@@ -65,6 +67,13 @@ namespace VidyalayaWin
             this.IdTextBox.Size = new System.Drawing.Size(209, 20);
             this.IdTextBox.TabIndex = 1;
             this.IdTextBox.Visible = false;
+            // 
+            // BoardIdTextBox
+            // 
+            this.BoardIdTextBox.Location = new System.Drawing.Point(380, 3);
+            this.BoardIdTextBox.Name = "BoardIdTextBox";
+            this.BoardIdTextBox.Size = new System.Drawing.Size(50, 20);
+            this.BoardIdTextBox.Visible = false;
             // 
             // CodeNoLabel
             // 
@@ -253,6 +262,7 @@ namespace VidyalayaWin
 
         protected System.Windows.Forms.Panel MainPanel;
         private System.Windows.Forms.TextBox IdTextBox;
+        private System.Windows.Forms.TextBox BoardIdTextBox;
         protected System.Windows.Forms.Label CodeNoLabel;
         private System.Windows.Forms.TextBox CodeNoTextBox;
         private System.Windows.Forms.Label CodeLabel;

@@ -117,6 +117,10 @@ namespace VidyalayaWin
                 AddField(CodeTextBox, CodeLabel, CodeColumn, false, "Please Enter the Code !!!");
                 AddField(DescTextBox, DescLabel, DescColumn, true, "Please Enter the Description !!!");
                 AddField(OrderIndexTextBox, OrderIndexLabel, OrderColumn, false, "");
+                // A list kept per school board (activity types) belongs to the board in use.
+                if (Columns.Contains("BoardId"))
+                    AddField(BoardIdTextBox, null, "BoardId");
+                BoardIdTextBox.Visible = false;
                 AddFields();
 
                 EventMng.MainFrameName = "MainPanel";
@@ -217,6 +221,7 @@ namespace VidyalayaWin
                     CodeNoTextBox.Text = DbConnectObj.GetMaxId(NoColumn, mvarMainTable, sWhere).ToString();
                 if (OrderColumn != "")
                     OrderIndexTextBox.Text = DbConnectObj.GetMaxId(OrderColumn, mvarMainTable, sWhere).ToString();
+                BoardIdTextBox.Text = ModMain.gBoard.ToString();
                 IdTextBox.Enabled = false;
                 CodeNoTextBox.Focus();
             }

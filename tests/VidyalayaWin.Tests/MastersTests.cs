@@ -232,8 +232,17 @@ namespace VidyalayaWin.Tests
         public void ActivityAndIndicatorMasters_MS8_SaveActivitiesOfATypeAndTheirIndicators()
         {
             Session.Login();
-            int id = 950000 + int.Parse(Tick) % 99999;
-            Run("Insert Into mstActivityType (Id, Code, cDesc, LngId, BoardId) Values (" + id + ", 'S', 'Sports " + Tick + "', 1, " + ModMain.gBoard + ")");
+            // mnuMaster_Entry_47: the activity types, kept for the school's board.
+            MasterForm types = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuActivityTitleMaster, mvarMainTable = "mstActivityType", Text = "Activity Type" });
+            try
+            {
+                AddAndSave(types, () => { Set(types, "CodeTextBox", "SP" + Tick); Set(types, "DescTextBox", "Sports " + Tick); });
+            }
+            finally
+            {
+                types.Close();
+            }
+            string id = Rows("Select Id From mstActivityType Where cDesc = 'Sports " + Tick + "'").Rows[0][0].ToString();
             ActivityMaster activity = Session.Open(new ActivityMaster { Text = "Activity" });
             try
             {

@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.UtilityTests;
+
+namespace VidyalayaWin.Tests
+{
+    // Help menu and start-up pop-ups (HP1-HP6), each screen as MDIMain.13's handler opens it.
+    public class HelpTests
+    {
+        static int Today => Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));
+
+        [Fact]
+        public void ClientCommunication_HP1_MarksTheTickedMessagesRead()
+        {
+            Session.Login();
+            for (int i = 0; i < 2; i++)
+                Rows("Insert Into ClientCommunication (Id, AddDate, MessageDate, MessageType, MessageRemark, ViewStatus) Values (@p0, @p1, @p1, 'Notice', @p2, 0)",
+                    Tick * 10 + i, Today, "Fee software update " + Tick + " " + i);
+            frmClientCommunication form = Open(new frmClientCommunication { Text = "Communication" });
+            try
+            {
+                Click(form, "cmdSearch");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow[] ours = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["MessageRemark"].Value).StartsWith("Fee software update " + Tick)).ToArray();
+                Assert.Equal(2, ours.Length);
+                foreach (DataGridViewRow row in ours)
+                    row.Cells["ViewStatus"].Value = true;
+                Click(form, "cmdSave");
+                Assert.Equal(new[] { 1, 1 }, Rows("Select ViewStatus From ClientCommunication Where Id In (@p0, @p1)", Tick * 10, Tick * 10 + 1).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void HelpScreens_HP5_ReleaseNotesAboutFavouritesAndSupportDetails()
+        {
+            Session.Login();
+            Rows("Insert Into ClientCommunication (Id, AddDate, MessageDate, MessageType, MessageRemark, ViewStatus) Values (@p0, 20990101, 20990101, 'Version Update', @p1, 1), (@p2, 20990102, 20990102, 'Version Update', @p3, 1)",
+                Tick * 10 + 5, "Version 5.1: fee receipts " + Tick, Tick * 10 + 6, "Version 5.2: SMS history " + Tick);
+            frmVersionReleaseNotes notes = Open(new frmVersionReleaseNotes { Text = "Version Release Note" });
+            frmAbout about = Open(new frmAbout { Text = "About Us" });
+            frmOnlineSupport support = Open(new frmOnlineSupport { Text = "Support Utility" });
+            frmFavoriteScreen favorite = Open(new frmFavoriteScreen { Text = "Favorite Screen" });
+            try
+            {
+                Assert.Equal(new[] { "Version 5.2: SMS history " + Tick, "Version 5.1: fee receipts " + Tick },
+                    Field<DataGridView>(notes, "dgvReleaseNote").Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells["ReleaseNote"].Value.ToString()));
+                Assert.Equal("Licensed To : Demo Version", Field<Label>(about, "lblLicensee").Text);
+                Assert.Equal("Organization : Vidyalaya School", Field<Label>(about, "lblOrganization").Text);
+                Assert.Contains("Database : " + DbConnect.CurrentDBName, Field<TextBox>(support, "txtDetail").Text);
+                CheckedListBox screens = Field<CheckedListBox>(favorite, "chkListScreen");
+                screens.SetItemChecked(0, true);
+                screens.SetItemChecked(2, true);
+                Click(favorite, "btnSave");
+                string[] saved = File.ReadAllLines(frmFavoriteScreen.FavoriteFile("1"));
+                Assert.Equal(new[] { 0, 2 }.Select(i => ((DataRowView)screens.Items[i])["ObjectName"].ToString()), saved);
+            }
+            finally
+            {
+                foreach (Form form in new Form[] { notes, about, support, favorite })
+                    form.Close();
+            }
+        }
+
+        [Fact]
+        public void ShowStudentBirthday_HP6_ListsTodaysBirthdays()
+        {
+            Session.Login();
+            int dept = SmsTests.Class("Birthday " + Tick, out string[] mobiles);
+            Rows("Update Student Set birthdate = @p0, surname = 'Shah', name = 'Asha', father = 'B' Where sId = @p1", Convert.ToInt32("2015" + DateTime.Now.ToString("MMdd")), dept * 10 + 1);
+            Rows("Update Student Set birthdate = @p0, surname = 'Shah', name = 'Ravi', father = 'B' Where sId = @p1", Convert.ToInt32("2015" + DateTime.Now.AddDays(1).ToString("MMdd")), dept * 10 + 2);
+            ShowStudentBirthday form = Open(new ShowStudentBirthday());
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(new[] { "Shah Asha B" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Department"].Value.ToString() == "Birthday " + Tick)
+                    .Select(r => r.Cells["Name"].Value.ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}

@@ -391,6 +391,8 @@ namespace VidyalayaWin
             this.DetailGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DetailGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DetailGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            // No new-row line: the columns are rebuilt on each search (Mono cannot add a column beside it), and the grid takes no added rows.
+            this.DetailGridView.AllowUserToAddRows = false;
             this.DetailGridView.Location = new System.Drawing.Point(0, 0);
             this.DetailGridView.Name = "DetailGridView";
             this.DetailGridView.Size = new System.Drawing.Size(903, 339);

@@ -54,7 +54,12 @@ namespace VidyalayaWin.Tests
 
         internal static void Set(Form form, string name, object value)
         {
-            Control c = Field<Control>(form, name);
+            using (new UiAnswer("OK"))
+                SetValue(Field<Control>(form, name), value);
+        }
+
+        static void SetValue(Control c, object value)
+        {
             ComboBox combo = c as ComboBox;
             if (combo == null || value is string) c.Text = value.ToString();
             else
@@ -414,6 +419,87 @@ namespace VidyalayaWin.Tests
                 DataRow[] rows = ((DataTable)Field<DataGridView>(form, "DetailGridView").DataSource).Rows.Cast<DataRow>().Where(r => r["StudentName"].ToString().Contains("Dias")).ToArray();
                 Assert.Equal(2, rows.Length);
                 Assert.Equal("01/06/2015 mstSex" + Std, rows[0]["BirthDate"] + " " + rows[0]["Gender"]);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentHouseAllotment_ST7_AllotsAndClearsTheHouse()
+        {
+            Login();
+            int house = Std + 3;
+            Exec("Insert Into mstHouse (Id, Code, CodeNo, cDesc, lngId, OrderIndex) Values ({0}, 'R', {0}, 'Red{0}', 1, 1)", house);
+            int[] ids = Students(Std2, Div3, "House1" + Tick, "House2" + Tick);
+            StudentHouseAllotment form = Open(new StudentHouseAllotment());
+            try
+            {
+                Set(form, "StandardComboBox", Std2);
+                Click(form, "SearchButton");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells["Choice"].Value = ids.Contains(Convert.ToInt32(row.Cells["sId"].Value)) ? 1 : 0;
+                Set(form, "HouseComboBox", house);
+                Click(form, "ApplyAllButton");
+                Assert.Equal(house + "," + house, Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells["Choice"].Value = Convert.ToInt32(row.Cells["sId"].Value) == ids[1] ? 1 : 0;
+                using (new UiAnswer("Yes")) Click(form, "DeleteButton");
+                Assert.Equal(house + ",0", Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentActivityDetail_ST8_RecordsTheStudentsActivities()
+        {
+            Login();
+            int activity = Std + 4;
+            Exec("Insert Into mstActivity (Id, Code, codeNo, cDesc, LngId, ORDERINDEX) Values ({0}, 'E', {0}, 'Essay{0}', 1, 1)", activity);
+            int[] ids = Students(Std2, Div3, "Act" + Tick);
+            StudentActivityDetail form = Open(new StudentActivityDetail());
+            try
+            {
+                foreach (string detail in new[] { "First prize " + Tick, "Second prize " + Tick, "" })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "cmbactivity", activity); Set(form, "CmbStandard", Std2); Set(form, "CmbDivision", Div3);
+                        // The third names no student: refused.
+                        if (detail != "") Set(form, "CmbStudent", ids[0]);
+                        Set(form, "TxtDate", "15/08/2026"); Set(form, "txtdetail", detail);
+                    });
+                Assert.Contains("Select the Student !!!", Shown);
+                Assert.Equal("First prize " + Tick + " 20260815 " + activity + ",Second prize " + Tick + " 20260815 " + activity,
+                    Names("Select Details, Date, ActivityId From StudentActivity Where StudentId = {0} Order By id", ids[0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SSCSubjectChoice_ST9_AppliesTheChoiceToAllAndSavesIt()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Ssc1" + Tick, "Ssc2" + Tick);
+            string[] gr = Rows("Select grno From Student Where sId In ({0}, {1}) Order By grno", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            SSCSubjectChoice form = Open(new SSCSubjectChoice());
+            try
+            {
+                Set(form, "cmbstandard", Std2); Set(form, "txtgrnofrom", gr[0]); Set(form, "txtgrnoto", gr[1]);
+                Click(form, "SearchButton");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Name == "SUB1").Index];
+                Set(form, "txtapplyall", "Maths");
+                Click(form, "btnapplyall");
+                Save(form);
+                Assert.Equal("Maths,Maths", Names("Select sub1 From sscSubChoice Where sId In ({0}, {1})", ids[0], ids[1]));
             }
             finally
             {

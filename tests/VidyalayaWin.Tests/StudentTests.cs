@@ -102,8 +102,8 @@ namespace VidyalayaWin.Tests
             return names.Select((name, i) =>
             {
                 int sid = Convert.ToInt32(Rows("Select isnull(max(sId),0)+1 From Student").Rows[0][0]);
-                Exec("Insert Into Student (sId, grno, feeCardNo, surname, name, father, stdId, divId, deptId, orgId, sexId, catagoryId, ReligionId, birthdate, AdmissionDate, ACTIVE, bLeft, rollno, tempGr)"
-                    + " Values ({0}, {1}, {1}, 'Shah', '{2}', 'Ramesh', {3}, {4}, 1, 1, {5}, {5}, {5}, 20150601, 20200610, 1, 0, {6}, 0)", sid, Std * 100L + ++grSeq, name, std, div, Sex, i + 1);
+                Exec("Insert Into Student (sId, grno, feeCardNo, surname, name, father, stdId, divId, deptId, orgId, sexId, catagoryId, ReligionId, birthdate, AdmissionDate, inActiveDate, ACTIVE, bLeft, rollno, tempGr)"
+                    + " Values ({0}, {1}, {1}, 'Shah', '{2}', 'Ramesh', {3}, {4}, 1, 1, {5}, {5}, {5}, 20150601, 20200610, 0, 1, 0, {6}, 0)", sid, Std * 100L + ++grSeq, name, std, div, Sex, i + 1);
                 return sid;
             }).ToArray();
         }
@@ -500,6 +500,49 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnapplyall");
                 Save(form);
                 Assert.Equal("Maths,Maths", Names("Select sub1 From sscSubChoice Where sId In ({0}, {1})", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentMeritReport_ST17_ListsTheAdmissionsWithinTheMeritMarks()
+        {
+            Login();
+            Exec("Insert Into ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) Values (401, 401, 'Merit List', 1, 1)");
+            for (int i = 0; i < 3; i++)
+                Exec("Insert Into studentAdmission (Id, FormNo, name, surname, stdId, deptId, MeritMarks) Values ({0}, {0}, 'Merit{1}{2}', 'Joshi', {3}, 1, {4})", Std * 10 + i, i, Tick, Std2, 55 + i * 20);
+            StudentMeritReport form = Open(new StudentMeritReport());
+            try
+            {
+                Set(form, "cmbdept", 1); Set(form, "cmbreport", 401); Set(form, "cmbstandard", Std2);
+                Set(form, "txtMeritMarks1", "70"); Set(form, "txtMeritMarks2", "100");
+                Click(form, "btnok");
+                Assert.Equal("Merit1" + Tick + ",Merit2" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).Where(n => n.EndsWith(Tick.ToString())).OrderBy(n => n)));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CategoryGenderWiseSummaryReport_ST19_CountsTheDivisionsStudentsOfTheGender()
+        {
+            Login();
+            Exec("Insert Into StandardGroup (id, codeNo, code, stdgrpNo, deptId, orgId) Values ({0}, {0}, 6, 6, 1, 1)", Std);
+            int[] ids = Students(Std2, Div3, "Cat1" + Tick, "Cat2" + Tick, "Cat3" + Tick);
+            Exec("Update Student Set sexId = 0 Where sId = {0}", ids[2]);
+            CategoryGenderWiseSummaryReport form = Open(new CategoryGenderWiseSummaryReport());
+            try
+            {
+                Set(form, "cmbdept", 1); Set(form, "cmbstdgrp", 6); Set(form, "cmbstandard", Std2); Set(form, "cmbdivision", Div3); Set(form, "cmbgender", Sex);
+                Click(form, "btnok");
+                DataRow[] rows = ReportRows().Rows.Cast<DataRow>().ToArray();
+                Assert.Equal("Cat1" + Tick + ",Cat2" + Tick, string.Join(",", rows.Select(r => r["name"].ToString()).Where(n => n.StartsWith("Cat")).OrderBy(n => n)));
+                Assert.All(rows, r => Assert.Equal(Sex.ToString(), r["sexId"].ToString()));
             }
             finally
             {

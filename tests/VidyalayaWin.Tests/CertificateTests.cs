@@ -187,9 +187,10 @@ namespace VidyalayaWin.Tests
         {
             int[] d = Division(1);
             BirthCertificateEnglish birth = Session.Open(new BirthCertificateEnglish());
+            int reports = Reports();
             // No student: refused.
             Save(birth);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Assert.Equal(reports, Reports());
             Type(birth, "txtGrNo", d[2].ToString());
             Assert.Equal("Shah N1 F", Find<Label>(birth, "lblStudentName").Text);
             Save(birth);
@@ -228,6 +229,23 @@ namespace VidyalayaWin.Tests
                 r.Cells["Checkbox"].Value = Convert.ToInt32(r.Cells["sid"].Value) != d[3];
             Find<Button>(form, "cmdPrint").PerformClick();
             Assert.Equal(new[] { d[2], d[4] }, ReportRows().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["sId"])).OrderBy(i => i).ToArray());
+            form.Close();
+        }
+    
+        // The English LC's attendance: at most the days the school worked.
+        [Theory]
+        [InlineData("220", "220", true)]
+        [InlineData("221", "220", false)]
+        public void LCEnglish_RefusesMoreAttendanceThanWorkingDays(string attended, string outOf, bool saved)
+        {
+            int[] d = Division(1);
+            LCEnglish form = Session.Open(new LCEnglish());
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtattandance").Text = attended;
+            Find<TextBox>(form, "txtoutof").Text = outOf;
+            Save(form);
+            Assert.Equal(saved, Rows("Select Attandance From LcEngLISH Where sId = " + d[2]).Rows.Count == 1);
             form.Close();
         }
     }

@@ -24,10 +24,11 @@ namespace VidyalayaWin.Tests
             int[] d = Division(1, 2, 3);
             ReportForm form = Session.Open(new ReportForm());
             Pick(form, "cmbStandard", d[0]);
+            int reports = Reports();
             // Print before the students are listed: refused.
             using (new UiAnswer("OK"))
                 Find<Button>(form, "btnPrint").PerformClick();
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Assert.Equal(reports, Reports());
             Pick(form, "cmbDivision", d[1]);
             Find<Button>(form, "btnShow").PerformClick();
             Find<Button>(form, "btnPrint").PerformClick();

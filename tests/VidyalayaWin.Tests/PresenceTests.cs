@@ -32,6 +32,11 @@ namespace VidyalayaWin.Tests
             Db.GetDataSet("Insert Into dpr (RowId, orgId, DEPTID, StdId, sid, ReadDate, Present, LeaveTypeNo, ShiftId) Values (1, 1, 1, " + std + ", " + sid + ", " + date + ", " + present + ", " + (1 - present) + ", " + shift + ")");
         }
 
+        internal static int Reports()
+        {
+            return Application.OpenForms.Cast<Form>().Count(f => f is CrystalReportForm);
+        }
+
         // The rows the report form last opened shows in its viewer (the Crystal stand-in's grid).
         internal static DataTable ReportRows()
         {
@@ -317,10 +322,11 @@ namespace VidyalayaWin.Tests
             PresenceReport form = Session.Open(new PresenceReport());
             Find<ComboBox>(form, "cmbReport").SelectedIndex = 0;
             Pick(form, "cmbStandard", d[0]);
+            int reports = Reports();
             // Without a division: refused, no report.
             using (new UiAnswer("OK"))
                 Find<Button>(form, "btnPrint").PerformClick();
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+            Assert.Equal(reports, Reports());
             Pick(form, "cmbDivision", d[1]);
             Find<MaskedTextBox>(form, "txtDate").Text = "10/07/2026";
             Find<Button>(form, "btnPrint").PerformClick();

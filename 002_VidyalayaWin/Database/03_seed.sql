@@ -560,6 +560,103 @@ INSERT INTO ReportMaster (reportGroup, reportName, ReportNo, reportOrder, report
 -- Receipt layouts a receipt book (ReceiptBookMaster, FeeStructure.ReportId) may name; FeeReceipt.3.cs prints ReportFee\\<Lng>\\<ReportUserName>.rpt
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect, ReportUserName) VALUES
 (1300, 1301, 'Fee full receipt', 1, 1, 'Fee_full_Receipt'), (1300, 1302, 'Fee print receipt', 2, 1, 'Fee_Print_Receipt'), (1300, 1303, 'Fee head receipt', 3, 1, 'Fee_Head_Receipt');
+-- ExamReport.LoadCombo: the exam reports (reportGroup 801, ExamReport.enuExamwise; the numbers btnok_Click prints)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(801, 801, 'Exam Seat No Generation', 1, 1),
+(801, 802, 'Subjectwise Blank Marksheet', 2, 1),
+(801, 803, 'All Subject Blank Marksheet', 3, 1),
+(801, 804, 'Check List For Mark Entry', 4, 1),
+(801, 805, 'Check List For Mark Entry Multi Subject', 5, 1),
+(801, 806, 'Divisionwise Result', 6, 1),
+(801, 807, 'Divisionwise Result Detail', 7, 1),
+(801, 808, 'Student Marksheet', 8, 1),
+(801, 809, 'Board Marksheet', 9, 1),
+(801, 810, 'Board Marksheet With Photo', 10, 1),
+(801, 811, 'Rank Report Divisionwise', 11, 1),
+(801, 812, 'Subjectwise Rank', 12, 1),
+(801, 813, 'Subjectwise Result', 13, 1),
+(801, 814, 'Examwise Subject Marks', 14, 1),
+(801, 815, 'Studentwise Final Result In Detail', 15, 1),
+(801, 816, 'Subjectwise Final Result In Detail', 16, 1),
+(801, 817, 'Result Statistics', 17, 1),
+(801, 818, 'Divisionwise Result Grade', 18, 1),
+(801, 819, 'Rank Report Standardwise', 19, 1),
+(801, 820, 'Rank Report Departmentwise', 20, 1),
+(801, 821, 'Student Marksheet With Photo', 21, 1),
+(801, 822, 'Subjectchoicewise Blank Marksheet', 22, 1),
+(801, 823, 'SCE Studentwise Term Result In Detail', 23, 1),
+(801, 824, 'SCE Studentwise Final Result In Detail', 24, 1),
+(801, 834, 'Student List Optional Subject', 34, 1),
+(801, 835, 'Student Marksheet With Photo Page 2', 35, 1),
+(801, 836, 'Mark Entry Conversion', 36, 1),
+(801, 837, 'Fail Student List', 37, 1),
+(801, 838, 'Hall Ticket', 38, 1),
+(801, 839, 'Student Count Percentage Grade', 39, 1),
+(801, 840, 'Student Count Subject Mark Grade', 40, 1),
+(801, 841, 'Divisionwise Result With Subject Exam', 41, 1),
+(801, 842, 'Student Count Category Grade', 42, 1),
+(801, 843, 'Student Count Percentage Gender Percent', 43, 1),
+(801, 844, 'Student Count Subject Mark Gender Percent', 44, 1);
+-- ExamReport_SCE: the SCE reports (reportGroup 7001, ExamReport_SCE.enuExamwise)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(7001, 7001, 'SCE Studentwise Term Result In Detail', 1, 1),
+(7001, 7002, 'SCE Studentwise Final Result In Detail', 2, 1),
+(7001, 7003, 'SCE Subjectwise Term Indicators', 3, 1),
+(7001, 7004, 'SCE Subjectwise Result', 4, 1),
+(7001, 7005, 'SCE Subject Wise Result Optional Subject', 5, 1),
+(7001, 7006, 'SCE Activity Wise Term Indicator', 6, 1),
+(7001, 7007, 'SCE Final Result In Grade', 7, 1),
+(7001, 7008, 'SCE Anusuchi 14', 8, 1),
+(7001, 7009, 'Check List For Mark Entry OMR', 9, 1),
+(7001, 7010, 'SCE Studentwise Final Result In Detail Page 1', 10, 1),
+(7001, 7011, 'SCE Studentwise Final Result In Detail Page 2', 11, 1),
+(7001, 7012, 'OMR Answer Key Analysis', 12, 1),
+(7001, 7013, 'SCE Studentwise Term Result In Detail Photo', 13, 1),
+(7001, 7014, 'SCE Studentwise Final Result In Detail Photo', 14, 1),
+(7001, 7015, 'Anusuchi 1', 15, 1),
+(7001, 7016, 'Anusuchi 2', 16, 1),
+(7001, 7017, 'Anusuchi 8-2', 17, 1),
+(7001, 7018, 'Anusuchi 7', 18, 1),
+(7001, 7019, 'Anusuchi 5', 19, 1),
+(7001, 7020, 'Check List For Mark Entry OMR Student Wise', 20, 1),
+(7001, 7021, 'Anusuchi 2A', 21, 1),
+(7001, 7022, 'SCE Studentwise Term Result In Detail 10', 22, 1),
+(7001, 7023, 'SCE Studentwise Term Result In Detail 10 FASA', 23, 1),
+(7001, 7024, 'Anusuchi Online Entry', 24, 1),
+(7001, 7025, 'SCE Student FA Evaluation', 25, 1),
+(7001, 7026, 'Anusuchi Drawing Subject', 26, 1),
+(7001, 7027, 'Activity Indicator', 27, 1);
+-- ExamReport_CBSE: the CBSE report cards (reportGroup 8001, ExamReport_CBSE.enuExamwise)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(8001, 8001, 'CBSE Studentwise Term Result In Detail', 1, 1),
+(8001, 8002, 'CBSE Studentwise Final Result In Detail', 2, 1),
+(8001, 8003, 'CBSE Studentwise Term Result In Detail Page 1', 3, 1),
+(8001, 8004, 'CBSE Studentwise Term Result In Detail Page 2', 4, 1),
+(8001, 8005, 'CBSE Studentwise Term Result In Detail Page 3', 5, 1),
+(8001, 8006, 'CBSE Studentwise Term Result In Detail Page 4', 6, 1),
+(8001, 8007, 'CBSE Studentwise Term Result In Detail Page 5', 7, 1),
+(8001, 8008, 'CBSE Studentwise Term Result In Detail Page 6', 8, 1),
+(8001, 8009, 'CBSE Studentwise Final Result In Detail Page 1', 9, 1),
+(8001, 8010, 'CBSE Studentwise Final Result In Detail Page 2', 10, 1),
+(8001, 8011, 'CBSE Studentwise Final Result In Detail Page 3', 11, 1),
+(8001, 8012, 'CBSE Studentwise Final Result In Detail Page 4', 12, 1),
+(8001, 8013, 'CBSE Studentwise Final Result In Detail Page 5', 13, 1),
+(8001, 8014, 'CBSE Studentwise Final Result In Detail Page 6', 14, 1),
+(8001, 8015, 'CBSE CCE ASL', 15, 1);
+-- ExamReport_Primary: the primary reports (reportGroup 9001, ExamReport_Primary.enuExamwise)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(9001, 9001, 'Primary Marksheet', 1, 1),
+(9001, 9002, 'Primary Anusuchi C', 2, 1);
+-- ExamReport_Science: the science stream reports (reportGroup 1101, ExamReport_Science.enuExamwise)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(1101, 1101, 'Science Entire Result Summary', 1, 1),
+(1101, 1102, 'Science Progress Card With Graph', 2, 1),
+(1101, 1103, 'Science Monthwise Examtypewise', 3, 1),
+(1101, 1104, 'Science Monthwise Merit Result', 4, 1),
+(1101, 1105, 'Science Subjectwise Resultsheet Select Exam', 5, 1),
+(1101, 1106, 'Science Subjectwise Result With Rank', 6, 1),
+(1101, 1107, 'Science Datewise Result Sheet', 7, 1),
+(1101, 1108, 'Science Monthwise Examtypewise With Highest Mark', 8, 1);
 -- EmployeeReport.LoadCombo: the employee reports (reportGroup 6001)
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
 (6001, 6001, 'Personal Detail', 1, 1),

@@ -206,6 +206,34 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void PR3_DailyPresence_ImportsTheDaysPunchesFromThePayTimeDatabase()
+        {
+            int[] d = Division(1, 2, 3);
+            // The punches of students 1 and 3 on 16 July, their cards mapped to the students.
+            Db.GetDataSet("Insert Into PayTime.dbo.EmpMaster (EmpCode, SourceId, DeptCode, SourceTypeId) Values (" + d[2] + ", " + d[2] + ", 1, 2001), (" + d[4] + ", " + d[4] + ", 1, 2001)");
+            Db.GetDataSet("Insert Into PayTime.dbo.AllDataSub (EmpCode, Attn_Dt) Values (" + d[2] + ", '2026-07-16'), (" + d[4] + ", '2026-07-16')");
+            Db.GetDataSet("Update SysPara Set BiomatricsDBName = 'PayTime'");
+            Db.GetDataSet("Update Department Set IsBioMatrics = 1 Where deptId = 1");
+            try
+            {
+                DailyPresence form = Session.Open(new DailyPresence());
+                Add(form);
+                Pick(form, "StandardComboBox", d[0]);
+                Pick(form, "DivisionComboBox", d[1]);
+                Find<DateTimePicker>(form, "txtdate").Value = new DateTime(2026, 7, 16);
+                using (new UiAnswer("Yes", "OK"))
+                    Find<Button>(form, "btnPresence").PerformClick();
+                Assert.Equal(new[] { "1:1", "2:0", "3:1" }, Dpr(d[1], 20260716).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+                form.Close();
+            }
+            finally
+            {
+                Db.GetDataSet("Update SysPara Set BiomatricsDBName = Null");
+                Db.GetDataSet("Update Department Set IsBioMatrics = 0 Where deptId = 1");
+            }
+        }
+
+        [Fact]
         public void PR4_QuickPresenceEntry_MarksTheRollNumbersTypedAbsentAndTheRestPresent()
         {
             int[] d = Division(1, 2, 3, 4);

@@ -428,6 +428,30 @@ namespace VidyalayaWin.Tests
             form.Close();
         }
 
+        // The holiday's date rules: not overlapping another holiday of the department, not over
+        // days whose presence is taken, the from date not after the to date.
+        [Theory]
+        [InlineData("02/12/2026", "05/12/2026", false)]
+        [InlineData("07/12/2026", "09/12/2026", false)]
+        [InlineData("16/12/2026", "14/12/2026", false)]
+        [InlineData("14/12/2026", "15/12/2026", true)]
+        public void HolidayMaster_RefusesOverlapsDaysWithPresenceAndReversedDates(string from, string to, bool saved)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + NextId++ + ", 'Winter " + NextId++ + "', 20261201, 20261203, 1)");
+            InsertDpr(NextId++, 0, 20261208, 1, 0);
+            string name = "Holiday " + NextId++;
+            HolidayMaster form = Session.Open(new HolidayMaster());
+            Add(form);
+            Find<TextBox>(form, "NameTextBox").Text = name;
+            Find<MaskedTextBox>(form, "FromdateTextBox").Text = from;
+            Find<MaskedTextBox>(form, "ToDateTextBox").Text = to;
+            Save(form);
+            Assert.Equal(saved, Rows("Select HolidayId From Holiday Where Name = '" + name + "'").Rows.Count == 1);
+            form.Close();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+        }
+
         // A month's figures the presence screens rest on: working days summed over the standard's
         // terms; present days of the shift (1, or none) between admission and leaving; absences by
         // leave type (1 absent, 2 official, 3 sick).

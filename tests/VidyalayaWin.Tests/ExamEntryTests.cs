@@ -39,6 +39,40 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamWiseMarkEntry_EX9_MarksOfTheDivisionSaved()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Master("mstSubject", "Maths " + Id());
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 0 }, { 0 } })[1];
+            // Under Mono the grid's column lookups by name are case-sensitive: the screen's
+            // Columns["Grno"] (a column named grno) fails and its error box is answered.
+            Form form;
+            using (new UiAnswer("OK"))
+                form = Activated(Session.Open(new ExamWiseMarkEntry()));
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Pick(form, "CmbStandard", school[0].ToString());
+                    Pick(form, "CmbDivision", school[1].ToString());
+                    Pick(form, "CmbExam", exam.ToString());
+                    Pick(form, "CmbSubject", subject);
+                }
+                DataTable grid = Grid(form);
+                Assert.Equal(2, grid.Rows.Count);
+                grid.Rows[0]["obtain"] = 64.5;
+                grid.Rows[1]["obtain"] = 91;
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "64.50", "91.00" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -384,6 +384,11 @@ namespace VidyalayaWin
                 MessageBox.Show("Voucher Saved Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 EventMng_Save();
                 EventMng_AfterSave();
+                // The voucher is written here; the toolbar's global save of the bound header must not
+                // add a second, empty tblTran row (as ContraVoucher stops it).
+                clsEventManager.Cancel = true;
+                clsEventManager.Handled = true;
+                clsEventManager.Skip = true;
                 
             }
             catch (Exception Ex)

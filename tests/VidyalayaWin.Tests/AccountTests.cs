@@ -203,6 +203,26 @@ namespace VidyalayaWin.Tests
             using (new UiAnswer("OK"))
                 Voucher("Jo", "21/06/" + year.Substring(0, 4), (l.salary, 300, 0), (l.fees, 0, 200));
             Assert.Equal(2, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
+
+            // The multi-voucher screen: a payment of two lines out of cash, its type chosen on the screen.
+            MultiVoucherEntry multi = Open(new MultiVoucherEntry());
+            Add();
+            Find<ComboBox>(multi, "cmbTransactionType").SelectedIndex = 2;
+            Find<MaskedTextBox>(multi, "txtDate").Text = "22/06/" + year.Substring(0, 4);
+            DataGridView grid = Find<DataGridView>(multi, "DetailGridView");
+            foreach (var line in new[] { (l.salary, "By", "300", ""), (l.fees, "By", "200", ""), (l.cash, "To", "", "500") })
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["L_no"].Value = line.Item1;
+                row.Cells["To_By"].Value = line.Item2;
+                row.Cells["Particulars"].Value = line.Item1.ToString();
+                row.Cells["Debit"].Value = line.Item3;
+                row.Cells["Credit"].Value = line.Item4;
+            }
+            using (new UiAnswer("OK", "No"))
+                Save();
+            Assert.Equal(new[] { "Pa 2 300.00 200.00 -500.00" }, Rows("Select T_No, V_Type, V_No From tblTran Where deptId = " + dept + " And tDate = " + year.Substring(0, 4) + "0622").Rows.Cast<DataRow>()
+                .Select(r => r[1] + " " + r[2] + " " + string.Join(" ", Rows("Select Amount From tblTran_Detail Where T_No = " + r[0] + " Order By Td_No").Rows.Cast<DataRow>().Select(d => d[0]))));
         }
     
         [Fact]

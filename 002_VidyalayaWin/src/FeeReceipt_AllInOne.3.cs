@@ -354,7 +354,7 @@ namespace VidyalayaWin
                             {
                                 // With no typed amount, each structure's full pending total is
                                 // paid.
-                                Amount_Paid = int.Parse(ds.Tables[0].Rows[i]["feeAmount"].ToString());
+                                Amount_Paid = CommonObj.checknullDecimal(ds.Tables[0].Rows[i]["feeAmount"].ToString());
                                 Amount_Paid_Edit = tAmt;
                             }
 

@@ -944,7 +944,7 @@ namespace VidyalayaWin
         {
 			try {
 				SSQL = "select feecardno from student where sid = (select sid from FeeReceipt where feereceiptid = '" + this.CommonObj.checknullBigint(this.txtReceiptId.Text) + "') and deptId = " + AppGlobel.Cache[("DeptId")].ToString() + " and orgId = " + AppGlobel.Cache[("OrgId")].ToString();
-				ds = this.DbConnectObj.GetDataSet(SSQL);
+				DataSet ds = this.DbConnectObj.GetDataSet(SSQL);
 				if ((ds != null) && this.CommonObj.Checknullds(ds))
 				{
 					this.txtGrNo.Text = ds.Tables[0].Rows[0][0].ToString();

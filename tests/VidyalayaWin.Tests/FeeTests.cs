@@ -17,13 +17,9 @@ namespace VidyalayaWin.Tests
 
         // The message boxes' texts, as the user read them (Mono's MessageBoxForm keeps its text in a field).
         static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
-        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
-        // The fee screens' masked dates ("00/00/0000") show the culture's date separator, and their
-        // checks parse dd/MM/yyyy: they run where the separator is '/' (Mono's en-IN has '-').
         public FeeTests()
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
             Said.Clear();
             // As at the program's start: no screen's controls for the toolbar's global check yet.
             new MDIMain().passList(new System.Collections.Generic.List<clsDataManager>());
@@ -37,7 +33,6 @@ namespace VidyalayaWin.Tests
         {
             Application.Idle -= Note;
             ok.Dispose();
-            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
         }
 
         static int Next(string table, string column)
@@ -252,6 +247,50 @@ namespace VidyalayaWin.Tests
                 DataTable lines = Rows("Select D.FeeChoiceId, D.FeeAmount From FeeReceiptDetail D Where D.FeeReceiptId = " + receipts.Rows[0]["FeeReceiptId"] + " Order By D.FeeChoiceId");
                 Assert.Equal(new[] { p.Choice1 + ":400.00", p.Choice2 + ":100.00" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
                 Assert.Equal(new[] { 300m, 400m }, p.Dues());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeReceiptAllInOne_FE8_ATypedAmountSpreadOverTheDuesThenTheRestInFull()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_16: FeeReceipt_AllInOne; Add, department, book, fee card, the amount typed
+            // (leaving it lists the lines it pays), cash, Save; then the rest with no amount typed.
+            FeeReceipt_AllInOne form = Session.Open(new FeeReceipt_AllInOne());
+            try
+            {
+                foreach (string amount in new[] { "", "1200", "" })
+                    AddAndSave(form, () =>
+                    {
+                        Pick(Field<ComboBox>(form, "CBOORG"), 1);
+                        Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                        Set(form, "txtReceiptDate", Today);
+                        Set(form, "txtGrNo", p.Card.ToString());
+                        Call(form, "txtGrNo_Leave", null, EventArgs.Empty);
+                        Set(form, "txtAmount", amount);
+                        Call(form, "txtAmount_Leave", null, EventArgs.Empty);
+                        if (amount == "" && p.Dues()[0] == 0)
+                        {
+                            // The user picks the fee still due in the grid (its line shows what remains).
+                            DataGridView grid = Field<DataGridView>(form, "DetailGrid");
+                            int r = grid.Rows.Add();
+                            grid.Rows[r].Cells[3].Value = p.Choice2;
+                            grid.Rows[r].Cells["Amount"].Value = "300";
+                        }
+                        Field<ComboBox>(form, "cboPaymentType").SelectedIndex = 1;
+                        Pick(Field<ComboBox>(form, "cboLedger"), p.Ledger);
+                    }, "OK");
+                Assert.Equal("Amount must be greate then 0 !!!", Said.First());
+                Assert.Equal(new[] { "1:1200.00", "2:300.00" }, Rows("Select FeeReceiptNo, ReceiptAmount From FeeReceipt Where sId = " + p.Sid + " Order By FeeReceiptNo")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+                Assert.Equal(new[] { p.Choice1 + ":1000.00", p.Choice2 + ":200.00", p.Choice2 + ":300.00" }, Rows("Select D.FeeChoiceId, D.FeeAmount From FeeReceiptDetail D Inner Join FeeReceipt R On R.FeeReceiptId = D.FeeReceiptId Where R.sId = " + p.Sid + " Order By D.FeeReceiptDetailId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+                Assert.Equal(new[] { 0m, 0m }, p.Dues());
             }
             finally
             {

@@ -73,6 +73,43 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamWiseMarkSetting_EX5_MaximumMarksOfTheStandardsSubjectsOnce()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] subs = Subjects(2);
+            for (int j = 0; j < 2; j++)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 1, " + (j + 1) + ", 1)");
+            int exam = Master("mstExam", "Unit " + Id());
+            Form form = Activated(Session.Open(new ExamWiseMarkSetting()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                foreach (int maxi in new[] { 50, 80 })
+                {
+                    clsEventManager.Handled = false;
+                    clsEventManager.Cancel = false;
+                    new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                    MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                    // The second time the standard's exam is set already: refused.
+                    using (new UiAnswer("OK"))
+                    {
+                        Pick(form, "cboStandard", school[0].ToString());
+                        Pick(form, "CmbExam", exam);
+                    }
+                    foreach (DataGridViewRow row in Get<DataGridView>(form, "DetailGridView").Rows)
+                        row.Cells["maxi"].Value = maxi;
+                    Save(form);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "50", "50" }, Col("select maxi from markSetting where stdId = " + school[0] + " and examId = " + exam + " order by subOrder").Select(v => v.Split('.')[0]));
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -584,9 +584,7 @@ namespace VidyalayaWin.Tests
             int subject = Subjects(1)[0];
             int exam = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 45 }, { 72 } })[1];
             Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1, 1)");
-            // The report the chooser lists (ReportMaster, group 801): the mark entry check list.
-            Sql("delete from ReportMaster where reportGroup = 801 and ReportNo = 804");
-            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (804, 'Check List For Mark Entry', 801, 1, 1)");
+            // The mark entry check list, as the chooser lists it (the seed's ReportMaster row 804).
             Form form = Session.Open(new ExamReport());
             try
             {

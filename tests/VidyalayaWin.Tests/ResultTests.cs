@@ -197,11 +197,9 @@ namespace VidyalayaWin.Tests
             int result = Generated(out school)[0];
             foreach (string subject in Col("select distinct subId from resultEntry where resultId = " + result))
                 Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1)");
-            // A final SCE result (code 2003) and the report the chooser lists (ReportMaster, group 7001).
+            // A final SCE result (code 2003), printed as the seed's ReportMaster row 7007.
             Sql("update mstResult set codeNo = 2003 where Id = " + result);
             Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result);
-            Sql("delete from ReportMaster where reportGroup = 7001 and ReportNo = 7007");
-            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (7007, 'Final Result In Grade', 7001, 1, 1)");
             Form form = Session.Open(new ExamReport_SCE());
             try
             {
@@ -231,8 +229,6 @@ namespace VidyalayaWin.Tests
             Sql("update mstResult set codeNo = 2001 where Id = " + result[0]);
             Sql("update mstExam set codeNo = 1003 where Id = " + result[1]);
             Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result[0]);
-            Sql("delete from ReportMaster where reportGroup = 8001 and ReportNo = 8001");
-            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (8001, 'Term Result In Detail', 8001, 1, 1)");
             Form form = Session.Open(new ExamReport_CBSE());
             try
             {
@@ -263,8 +259,6 @@ namespace VidyalayaWin.Tests
             Sql("update mstResult set codeNo = 2001 where Id = " + result[0]);
             Sql("update mstExam set codeNo = 1003 where Id = " + result[1]);
             Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result[0]);
-            Sql("delete from ReportMaster where reportGroup = 801 and ReportNo = 823");
-            Sql("insert into ReportMaster (ReportNo, reportName, reportGroup, reportSelect, reportOrder) values (823, 'SCE Student wise Term Result', 801, 1, 2)");
             Form form = Session.Open(new ExamReport());
             try
             {

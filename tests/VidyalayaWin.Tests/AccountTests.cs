@@ -467,5 +467,24 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Pa 610 2", "Pa 620 1", "Re 610 1", "Re 620 2" }, Rows("Select V_Type, tDate, V_No From tblTran Where deptId = " + dept + " Order By V_Type, tDate")
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToInt32(r[1]) % 10000 + " " + r[2]));
         }
+
+        // A group is deleted only when no ledger of the year uses it and it is not one the program keeps.
+        [Theory]
+        [InlineData(false, false, 0)]
+        [InlineData(true, false, 1)]
+        [InlineData(false, true, 1)]
+        public void AccountGroup_Delete_KeepsAGroupInUseOrProtected(bool used, bool kept, int left)
+        {
+            int g = Group("Old", 4, 0);
+            if (kept)
+                db.GetDataSet("Update Groups Set DelType = 'P' Where Gr_No = " + g);
+            if (used)
+                Ledger("Rent", g, "DR", 0);
+            AccountGroup form = Open(new AccountGroup());
+            Find<TextBox>(form, "NoTextBox").Text = g.ToString();
+            using (new UiAnswer("Yes", "OK"))
+                main.FormEvent(MDIMain.enuToolbarButtons.btnDelete);
+            Assert.Equal(left, Rows("Select 1 From Groups Where Gr_No = " + g).Rows.Count);
+        }
     }
 }

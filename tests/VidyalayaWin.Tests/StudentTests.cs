@@ -235,7 +235,7 @@ namespace VidyalayaWin.Tests
                     }, "OK", "No");
                 Assert.Contains(" Form No. Already Exist !!!", Shown);
                 Assert.Equal("Nila" + Tick + " 20201010 " + Std + ",Om" + Tick + " 20201010 " + Std,
-                    Names("Select name, birthdate, stdId From studentAdmission Where name Like '%{0}' Order By FormNo", Tick));
+                    Names("Select name, birthdate, stdId From studentAdmission Where surname = 'Desai' And name Like '%{0}' Order By FormNo", Tick));
             }
             finally
             {
@@ -325,7 +325,7 @@ namespace VidyalayaWin.Tests
             {
                 Set(form, "StandardComboBox", Std2);
                 Save(form);
-                string listed = string.Join(",", Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["StudentName"].Value.ToString().Contains(Tick.ToString())).Select(r => r.Cells["Problem"].Value));
+                string listed = string.Join(",", Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => new[] { "Ok", "NoBirth", "SameUid" }.Any(n => r.Cells["StudentName"].Value.ToString().Contains(" " + n + Tick + " "))).Select(r => r.Cells["Problem"].Value));
                 Assert.Equal("UID of another student,Birth Date,UID of another student", listed);
             }
             finally

@@ -110,6 +110,48 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ResultStatistics_EX15_SubjectPassShareSavedWithItsTeacher()
+        {
+            Session.Login();
+            int[] school;
+            int result = ResultTests.Generated(out school)[0];
+            string[] subs = Col("select distinct subId from resultEntry where resultId = " + result + " order by subId");
+            foreach (string subject in subs)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, " + subject + ", 1)");
+            // The standards are listed by group number with no blank first line: this one last.
+            Sql("update Standard set stdgrpNo = 99 where stdId = " + school[0]);
+            int teacher = Id();
+            Sql("insert into Emp (Id, surname, Name, Father, ACTIVE, deptId) values (" + teacher + ", 'Teacher', '" + teacher + "', '', 1, 1)");
+            Form form = Activated(Session.Open(new ResultStatistics()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbResult", result);
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                // Marks 80/40/20 (pass mark 35) and 90/50/60: 2 and 3 of 3 passed.
+                Assert.Equal(new[] { "3/2/66.67", "3/3/100.00" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[8].Value + "/" + r.Cells[9].Value + "/" + r.Cells[10].Value));
+                Assert.Equal("2", Get<Control>(form, "TxtPassStudent").Text);
+                // No teacher given: refused.
+                Save(form);
+                Assert.Empty(Col("select resultStatasticId from ResultStatastic where resultId = " + result));
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells[5].Value = teacher;
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "2/66.67", "3/100.00" }, Rows("select PassStudentInSubject, PercentageInSubject from ResultStatasticDetail where resultId = " + result + " and empId = " + teacher + " order by subId").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -93,7 +93,8 @@ namespace VidyalayaWin.Tests
 
         internal static int[] Subjects(int n)
         {
-            return Enumerable.Range(0, n).Select(i => Master("mstSubject", "Subject " + i + " " + Tick)).ToArray();
+            // Names of their own: screens find a subject by its name (top 1 of that name).
+            return Enumerable.Range(0, n).Select(i => Master("mstSubject", "Subject " + i + " " + Id())).ToArray();
         }
 
         // The rows the report stand-in's viewer shows for a printed report.

@@ -1,0 +1,80 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static VidyalayaWin.Tests.UtilityTests;
+
+namespace VidyalayaWin.Tests
+{
+    // The web portal sync (UT16) and the CRM support tickets (HP2) through the outside-services
+    // stand-in (stubs/WebServices), which keeps what is uploaded in its portal schemas.
+    public class PortalTests
+    {
+        [Fact]
+        public void WebPortaldataUpload_UT16_UploadsTheDepartmentsClassesAndDivisions()
+        {
+            Session.Login();
+            int dept = SmsTests.Class("Portal " + Tick, out string[] mobiles);
+            int web = Tick;
+            Rows("Update Department Set WebOrgId = @p0 Where deptId = @p1", web, dept);
+            Rows("Insert Into sSetup.tOrganizationMaster (Id, OrgGroupId, Title) Values (@p0, @p0, 'Portal school')", web);
+            Rows("Insert Into sSetup.tBatchMaster (Id, OrgGroupBatchId, OrgId, Title, IsActive) Values (@p0, 1, @p0, '2026-2027', 1)", web);
+            Rows("Update SysPara Set OrgGrpId = @p0", web);
+            WebPortaldataUpload form = Open(new WebPortaldataUpload { Text = "Web Portal Data Upload" });
+            try
+            {
+                Click(form, "MasterDataSynchButton", "Yes", "OK");
+                Assert.Empty(Rows("Select Id From sSetup.tClassMaster Where OrgId = @p0", web).Rows);
+                Pick(form, "OrganizationComboBox", dept.ToString());
+                Click(form, "MasterDataSynchButton", "Yes", "OK");
+                Assert.Equal(new object[] { "Five", "V", web }, Rows("Select Title, Code, BatchId From sSetup.tClassMaster Where OrgId = @p0 And Id = @p1", web, dept)
+                    .Rows[0].ItemArray.Select(v => v is string ? v : (object)Convert.ToInt32(v)));
+                Assert.Equal("A", Value("Select Title From sSetup.tDivisionMaster Where OrgId = @p0 And Id = @p1 And ClassId = @p1", web, dept));
+            }
+            finally
+            {
+                using (new UiAnswer("OK"))
+                    form.Close();
+                Rows("Update SysPara Set OrgGrpId = Null");
+            }
+        }
+
+        [Fact]
+        public void SupportTicket_HP2_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
+        {
+            Session.Login();
+            Rows("Update SysPara Set OrgGrpId = @p0", Tick);
+            SupportTicket form = Open(new SupportTicket { Text = "Support Ticket" });
+            try
+            {
+                foreach (string contact in new[] { "Mehta " + Tick, "Joshi " + Tick, "" })
+                {
+                    MDIMain.ChildForm = form;
+                    MDIMain main = new MDIMain();
+                    clsEventManager.Handled = false;
+                    clsEventManager.Cancel = false;
+                    main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                    MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                    foreach (string combo in new[] { "cmbOrganization", "cmbModule", "cmbSupportCategory", "cmbSupportTicketStatus", "cmbSupportPriority" })
+                        Field<ComboBox>(form, combo).SelectedIndex = 1;
+                    Field<DateTimePicker>(form, "FromTime").Value = DateTime.Today.AddHours(10);
+                    Field<DateTimePicker>(form, "ToTime").Value = DateTime.Today.AddHours(12);
+                    Field<TextBox>(form, "txtContactName").Text = contact;
+                    Field<TextBox>(form, "txtContactNo").Text = "9825000000";
+                    Field<TextBox>(form, "txtIssueStep").Text = "Receipt does not print " + Tick;
+                    using (new UiAnswer("OK"))
+                        main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
+                }
+                Assert.Equal(new[] { "Joshi " + Tick, "Mehta " + Tick }, Rows("Select ContactName From portal.Ticket Where OrgGroupId = @p0 And IssueDescription = @p1 Order By ContactName",
+                    Tick, "Receipt does not print " + Tick).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                using (new UiAnswer("OK"))
+                    form.Close();
+                Rows("Update SysPara Set OrgGrpId = Null");
+            }
+        }
+    }
+}

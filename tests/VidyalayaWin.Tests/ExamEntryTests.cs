@@ -152,6 +152,45 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void HealthPresenceAndOtherDetail_EX23_HealthDetailsWithTheBmiWorkedOutSaved()
+        {
+            Session.Login();
+            int[] school = School(2);
+            // The lists have no blank first line but the screen takes only a later line: the
+            // standard last, a division and a result before this one's.
+            Sql("update Standard set stdOrder = 999 where stdId = " + school[0]);
+            Sql("insert into Division (divId, divName, stdId, deptId, orgId, divOrder) values (" + Id() + ", 'Z', " + school[0] + ", 1, 1, 0)");
+            int[] subs = Subjects(1);
+            ResultFor(school[0], school.Skip(2).ToArray(), subs, null, false);
+            int result = ResultFor(school[0], school.Skip(2).ToArray(), subs, null, false)[0];
+            Sql("update mstResult set orderIndex = 2 where Id = " + result);
+            int other = Id(), health = Id();
+            Sql("insert into mstCBSEOtherStatusType (id, Cdesc, LngId, orderIndex) values (" + other + ", 'Attendance', 1, 0), (" + health + ", 'Health', 1, 1)");
+            foreach (string status in new[] { "Height", "Weight", "Vision", "Teeth", "Hearing", "Blood Group", "BMI" })
+                Sql("insert into mstCBSEOtherStatus (id, cbseOtherTypeId, cDesc) values (" + Id() + ", " + health + ", '" + status + "')");
+            Form form = Activated(Session.Open(new HealthPresenceAndOtherDetail()));
+            try
+            {
+                Pick(form, "cmbStandard", school[0].ToString());
+                Pick(form, "cmbDivision", school[1]);
+                Pick(form, "cmbExam", result);
+                Pick(form, "cmbStatusCode", health);
+                Click(form, "btnSearch");
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                grid.Rows[0].Cells[5].Value = "150"; grid.Rows[0].Cells[6].Value = "45";
+                grid.Rows[1].Cells[5].Value = "160"; grid.Rows[1].Cells[6].Value = "64";
+                Click(form, "btnBMICalc");
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "Height 150", "Weight 45", "BMI 20" }, Rows("select m.cDesc, c.cDesc from CBSEStatusCode c, mstCBSEOtherStatus m where m.id = c.cbseStatusid and c.sid = " + school[2] + " and c.resultid = " + result + " and c.cDesc <> '' order by c.id").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal("25", Col("select c.cDesc from CBSEStatusCode c, mstCBSEOtherStatus m where m.id = c.cbseStatusid and m.cDesc = 'BMI' and c.sid = " + school[3] + " and c.resultid = " + result).Single());
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -25,7 +25,7 @@ namespace VidyalayaWin.Tests
             int dept = Department(name);
             Rows("Insert Into Standard (stdId, stdCode, stdName, deptId, orgId, stdOrder) Values (@p0, 'V', 'Five', @p0, 1, 1)", dept);
             Rows("Insert Into Division (divId, orgId, deptId, stdId, divName, divCode, divOrder) Values (@p0, 1, @p0, @p0, 'A', 'A', 1)", dept);
-            mobiles = new[] { "97" + (Tick * 1000 + 1).ToString("D8"), "97" + (Tick * 1000 + 2).ToString("D8") };
+            mobiles = new[] { "97" + (Tick % 100000 * 1000 + 1).ToString("D8"), "97" + (Tick % 100000 * 1000 + 2).ToString("D8") };
             for (int i = 0; i < 2; i++)
             {
                 Student(dept * 10 + i + 1, dept, i + 1, "Shah", i == 0 ? "Asha" : "Ravi", mobile: mobiles[i]);
@@ -152,7 +152,7 @@ namespace VidyalayaWin.Tests
             Gateway(creditUrl);
             try
             {
-                string mobile = "96" + (Tick * 1000 + kept).ToString("D8");
+                string mobile = "96" + (Tick % 100000 * 1000 + kept).ToString("D8");
                 new SMS().SendSMS("Fee received " + Tick, mobile, 0, 5, "Fee Receipt Entry");
                 new SMS().SendSMS("Fee received again " + Tick, mobile, 0, 5, "Fee Receipt Entry");
                 DataTable rows = Rows("Select Message, status From SmsHistory Where MobileNo = @p0 Order By id", mobile);

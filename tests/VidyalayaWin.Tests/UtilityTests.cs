@@ -93,10 +93,12 @@ namespace VidyalayaWin.Tests
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
-        // A department of organization 1 and students in it (sId = id * 10 + n).
+        // A new department of organization 1 (students in it get sId = id * 10 + n).
+        private static int departments;
+
         internal static int Department(string name)
         {
-            int id = Tick * 10 + Math.Abs(name.GetHashCode() % 10);
+            int id = Tick * 100 + System.Threading.Interlocked.Increment(ref departments);
             Rows("Insert Into Department (deptId, orgId, deptName, deptNameEng, DeptOrder) Values (@p0, 1, @p1, @p1, @p0)", id, name);
             return id;
         }
@@ -213,6 +215,32 @@ namespace VidyalayaWin.Tests
             finally
             {
                 Rows("Update SysPara Set bookDefaultDays = 7, FeeReceiptPrintCopy = 1");
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void UStudentSearch_UT14_FindsStudentsByGrNumbersAndRefusesATrailingComma()
+        {
+            Session.Login();
+            int dept = SmsTests.Class("Search " + Tick, out string[] mobiles);
+            Rows("Update Student Set surnameEng = @p0, grno = sId Where deptId = @p1", "Srch" + Tick, dept);
+            UStudentSearch form = Open(new UStudentSearch());
+            try
+            {
+                Field<TextBox>(form, "txtsurnameeng").Text = "Srch" + Tick;
+                Field<TextBox>(form, "txtgrno").Text = (dept * 10 + 1) + ",";
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                object shown = grid.DataSource;
+                Click(form, "btnsearch");
+                Assert.Same(shown, grid.DataSource);
+                Field<TextBox>(form, "txtgrno").Text = (dept * 10 + 1) + "," + (dept * 10 + 2);
+                Click(form, "btnsearch");
+                Assert.Equal(new[] { mobiles[0], mobiles[1] }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["MobileNo"].Value.ToString()).OrderBy(m => m));
+            }
+            finally
+            {
                 form.Close();
             }
         }

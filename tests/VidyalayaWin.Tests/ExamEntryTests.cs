@@ -118,8 +118,6 @@ namespace VidyalayaWin.Tests
             string[] subs = Col("select distinct subId from resultEntry where resultId = " + result + " order by subId");
             foreach (string subject in subs)
                 Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, " + subject + ", 1)");
-            // The standards are listed by group number with no blank first line: this one last.
-            Sql("update Standard set stdgrpNo = 99 where stdId = " + school[0]);
             int teacher = Id();
             Sql("insert into Emp (Id, surname, Name, Father, ACTIVE, deptId) values (" + teacher + ", 'Teacher', '" + teacher + "', '', 1, 1)");
             Form form = Activated(Session.Open(new ResultStatistics()));
@@ -156,14 +154,7 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             int[] school = School(2);
-            // The lists have no blank first line but the screen takes only a later line: the
-            // standard last, a division and a result before this one's.
-            Sql("update Standard set stdOrder = 999 where stdId = " + school[0]);
-            Sql("insert into Division (divId, divName, stdId, deptId, orgId, divOrder) values (" + Id() + ", 'Z', " + school[0] + ", 1, 1, 0)");
-            int[] subs = Subjects(1);
-            ResultFor(school[0], school.Skip(2).ToArray(), subs, null, false);
-            int result = ResultFor(school[0], school.Skip(2).ToArray(), subs, null, false)[0];
-            Sql("update mstResult set orderIndex = 2 where Id = " + result);
+            int result = ResultFor(school[0], school.Skip(2).ToArray(), Subjects(1), null, false)[0];
             int other = Id(), health = Id();
             Sql("insert into mstCBSEOtherStatusType (id, Cdesc, LngId, orderIndex) values (" + other + ", 'Attendance', 1, 0), (" + health + ", 'Health', 1, 1)");
             foreach (string status in new[] { "Height", "Weight", "Vision", "Teeth", "Hearing", "Blood Group", "BMI" })

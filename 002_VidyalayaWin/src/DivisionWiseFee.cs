@@ -371,6 +371,8 @@ namespace VidyalayaWin
                     // are dropped along with the columns.
                     DataGridViewColumn column = new DataGridViewTextBoxColumn();
                     DetailGridView.AutoGenerateColumns = false;
+                    // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                    DetailGridView.AllowUserToAddRows = false;
                     DetailGridView.Columns.Clear();
 
                     // Both language branches build the same seven fixed columns in the same order.

@@ -946,5 +946,138 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+
+        // A student's row (by its sId cell) in a grid laid out from row 2, as the per-student fee screens lay it.
+        static DataGridViewRow StudentRow(DataGridView grid, int sid, string column = "SID")
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[column].Value) == sid.ToString());
+        }
+
+        [Fact]
+        public void OptionalFee_FE6_TheTickedStudentsTakeTheOptionalFee()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            // A third fee of the class, optional (compulsory 0), not yet chosen by either student.
+            int setting = Next("FeeSetting", "feeSettingId"), choice = Next("feeChoice", "feeChoiceId");
+            Exec("Insert Into FeeSetting (feeSettingId, deptId, orgId, stdId, feeId, FeeStructureId, Amount, compulsory, feeLedgerId) Values (" + setting + ", 1, 1, " + p.Std + ", " + p.Fee2 + ", " + p.Book + ", 700, 0, " + p.FeeLedger + ")");
+            foreach (int sid in new[] { p.Sid, sid2 })
+                Exec("Insert Into feeChoice (feeChoiceId, feeSettingId, sId, stdId, deptId, amount, exemption, paid, choice) Values (" + (choice++) + ", " + setting + ", " + sid + ", " + p.Std + ", 1, 700, 0, 0, 0)");
+            // MnuFee_Form_9: OptionalFee; Save with no division refused; then the class, both ticked, Save.
+            OptionalFee form = Session.Open(new OptionalFee());
+            try
+            {
+                Pick(Field<ComboBox>(form, "StandardComboBox"), p.Std.ToString());
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("Select The Division !!!", Said.Last());
+                Pick(Field<ComboBox>(form, "DivisionComboBox"), p.Div.ToString());
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewColumn optional = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == setting.ToString());
+                foreach (int sid in new[] { p.Sid, sid2 })
+                    StudentRow(grid, sid).Cells[optional.Index].Value = true;
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("Optional Fee Saved!!!", Said.Last());
+                Assert.Equal(new[] { 1, 1 }, Rows("Select choice From feeChoice Where feeSettingId = " + setting + " Order By sId").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DivisionWiseFee_FE6_EachStudentsAmountAndExemptionNeverBelowWhatIsPaid()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            Exec("Update feeChoice Set paid = 300 Where feeChoiceId = " + choice2);
+            // MnuFee_Form_10: DivisionWiseFee; the class, Search, fee 1's amount and exemption per student, Save.
+            DivisionWiseFee form = Session.Open(new DivisionWiseFee());
+            try
+            {
+                Pick(Field<ComboBox>(form, "StandardComboBox"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "DivisionComboBox"), p.Div.ToString());
+                Click(form, "cmdSearch");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                // Each fee has three columns (row 1 tells which: 0 amount, 1 exemption, 2 paid).
+                int amount = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == p.Setting1.ToString() && Convert.ToString(grid.Rows[1].Cells[c.Index].Value) == "0").Index;
+                StudentRow(grid, p.Sid, "SId").Cells[amount].Value = "1200";
+                StudentRow(grid, p.Sid, "SId").Cells[amount + 1].Value = "150";
+                StudentRow(grid, sid2, "SId").Cells[amount].Value = "250";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("Not a Valid Input on Fee Card No: " + card2 + Environment.NewLine + "Total Amount Less Then Paid Amount  !!!", Said.Last());
+                StudentRow(grid, sid2, "SId").Cells[amount].Value = "800";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("DivisionWise Fee Details Saved !!!", Said.Last());
+                Assert.Equal(new[] { 1050m, 500m }, p.Dues());
+                Assert.Equal(new[] { 500m, 500m }, p.Dues(sid2));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void StudentwiseFee_FE6_AnExemptionUpToWhatRemains()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            Exec("Update feeChoice Set paid = 600 Where feeChoiceId = " + p.Choice1);
+            // MnuFee_Form_11: StudentwiseFee; the fee card (leaving it lists the fees), fee 1's exemption, Save.
+            StudentwiseFee form = Session.Open(new StudentwiseFee());
+            try
+            {
+                Set(form, "txtFeeCardNo", p.Card.ToString());
+                Call(form, "txtFeeCardNo_Leave", null, EventArgs.Empty);
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow fee1 = StudentRow(grid, p.Choice1, "feeChoiceId");
+                fee1.Cells["exemption"].Value = "500";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("Exempted Amount is Greater Than The Remain Amount !!!", Said.Last());
+                fee1.Cells["exemption"].Value = "250";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("StudentwiseFee Saved Successfully !!!", Said.Last());
+                Assert.Equal(new[] { 150m, 500m }, p.Dues());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeSchedule_FE3_EachFeesDueDateForTheStandard()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_30: FeeSchedule; the standard lists its fees, a date for each, Save (a wrong date refused).
+            FeeSchedule form = Session.Open(new FeeSchedule());
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.Rows[0].Cells["ScheduleDate"].Value = "31/02/2027";
+                grid.Rows[1].Cells["ScheduleDate"].Value = "10/07/2027";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("Please Enter Valid Date !!!!", Said.Last());
+                grid.Rows[0].Cells["ScheduleDate"].Value = "10/06/2027";
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("FeeSchedule Saved Successfully. !!!", Said.Last());
+                Assert.Equal(new[] { VbFunction.DateToNumber("10/06/2027"), VbFunction.DateToNumber("10/07/2027") },
+                    Rows("Select scheduleDate From FeeSetting Where stdId = " + p.Std + " Order By feeId").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -112,6 +112,8 @@ namespace VidyalayaWin
             this.DetailGridView.DefaultCellStyle = dataGridViewCellStyle2;
             this.DetailGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DetailGridView.Location = new System.Drawing.Point(0, 0);
+            // No new-row line: the columns are rebuilt on each search (Mono cannot add a column beside it), and the grid takes no added rows.
+            this.DetailGridView.AllowUserToAddRows = false;
             this.DetailGridView.Name = "DetailGridView";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;

@@ -549,5 +549,32 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void StudentDetailsPeltanex_ST13_SavesTheNamesAndExportsThem()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Pel1" + Tick, "Pel2" + Tick);
+            string[] gr = Rows("Select grno From Student Where sId In ({0}, {1}) Order By grno", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            StudentDetailsPeltanex form = Open(new StudentDetailsPeltanex());
+            try
+            {
+                Set(form, "CmbStandard", Std2); Set(form, "txtGrNoFrom", gr[0]); Set(form, "txtGrNoTo", gr[1]);
+                Click(form, "BtnSearch");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    row.Cells["NamePeltanex"].Value = "P" + row.Cells["sid"].Value;
+                Save(form);
+                // The export is written through the Excel interop (the stand-in) to the documents folder.
+                string xls = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "StudentDetailPeltanex.xls");
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Click(form, "cmdExport");
+                Assert.True(System.IO.File.Exists(xls) && System.IO.File.GetLastWriteTime(xls) >= before);
+                Assert.Equal("P" + ids[0] + ",P" + ids[1], Names("Select NamePeltanex From StudentPeltanex Where Sid In ({0}, {1}) Order By Sid", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -195,6 +195,32 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void UdpateDatabase_UT10_WritesEachValidBirthDateInWordsOnlyWhenConfirmed()
+        {
+            Session.Login();
+            int dept = Department("Words " + Tick);
+            Student(dept * 10 + 1, dept, 1, "Shah", "Asha");
+            Student(dept * 10 + 2, dept, 2, "Patel", "Ravi");
+            Rows("Update Student Set birthdate = Case sId When @p0 Then 20150305 Else 0 End, birthDateWord = '' Where deptId = @p1", dept * 10 + 1, dept);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            UdpateDatabase form = Open(new UdpateDatabase());
+            try
+            {
+                Click(form, "btnupdatebirthinword", "No");
+                Assert.Equal("", Value("Select birthDateWord From Student Where sId = @p0", dept * 10 + 1));
+                Click(form, "btnupdatebirthinword", "Yes", "OK");
+                DataTable rows = Rows("Select birthDateWord From Student Where deptId = @p0 Order By grno", dept);
+                Assert.Contains("March", rows.Rows[0][0].ToString(), StringComparison.OrdinalIgnoreCase);
+                Assert.Equal("", rows.Rows[1][0].ToString());
+            }
+            finally
+            {
+                AppGlobel.Cache.Insert("DeptId", "1");
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SystemParameter_UT11_SavesChangedValuesAndRefusesTextInANumber()
         {
             Session.Login();

@@ -576,5 +576,44 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void StudentoldGrReport_ST18_AddressListingEmptiesTheOldGrWorkTable()
+        {
+            Login();
+            Exec("Insert Into OLDGR (Id) Values ({0}), ({1})", Std, Std + 1);
+            StudentoldGrReport form = Open(new StudentoldGrReport());
+            try
+            {
+                Click(form, "btnAddressListing");
+                Assert.Equal(0, Rows("Select Id From OLDGR").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void UpdateStudentData_ST10_UpdatesTheChosenFieldOfEachStudent()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Upd1" + Tick, "Upd2" + Tick);
+            UpdateStudentData form = Open(new UpdateStudentData());
+            try
+            {
+                Field<ComboBox>(form, "CmbField").SelectedIndex = 0;
+                Set(form, "CmbStandard", Std2); Set(form, "CmbDivision", Div3);
+                Click(form, "BtnSearch");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    if (ids.Contains(Convert.ToInt32(row.Cells["sid"].Value))) row.Cells["sField"].Value = "Mother" + row.Cells["sid"].Value;
+                Save(form);
+                Assert.Equal("Mother" + ids[0] + ",Mother" + ids[1], Names("Select Mother From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -182,6 +182,46 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamReportScience_EX19_EntireResultSummaryTakesEachPupilsMarks()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int[] subs = Subjects(2);
+            // The second pupil's 0 in the second subject is left out of the summary.
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 40, 30 }, { 90, 0 } })[1];
+            foreach (int subject in subs)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1, 1)");
+            int type = Id();
+            Sql("insert into MstExamType (iD, cDESC, lngid, OrderIndex) values (" + type + ", 'Weekly test " + type + "', 1, 1)");
+            Form form = Session.Open(new ExamReport_Science());
+            try
+            {
+                Pick(form, "cmbSelectReport", 1101);
+                Pick(form, "cmbDepartment", 1);
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "cmbDivision", school[1]);
+                // Weekly tests of June of the year the screen offers first, counted in the summary (CombineOMR).
+                Sql("update markSetting set CombineOMR = 1, ExamTypeId = " + type + ", ExamDate = " + Get<ComboBox>(form, "cmbYear").Text + "0615 where examId = " + exam);
+                Get<CheckedListBox>(form, "lstExam").SetItemChecked(5, true);
+                CheckedListBox types = Get<CheckedListBox>(form, "lstExamType");
+                types.SetItemChecked(types.Items.Cast<DataRowView>().ToList().FindIndex(r => r["iD"].ToString() == type.ToString()), true);
+                CheckedListBox subjects = Get<CheckedListBox>(form, "lstSubject");
+                for (int i = 0; i < subjects.Items.Count; i++)
+                    subjects.SetItemChecked(i, true);
+                Click(form, "btnok");
+                foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+            // Each pupil's marks per subject with the percentage, the lines the summary prints.
+            Assert.Equal(new[] { "40/100/40", "30/100/30", "90/100/90" }, Rows("select obtain, Maximark, Per from tempmarkentry where SubId <> 1001 order by sid, SubId").Rows.Cast<DataRow>()
+                .Select(r => string.Join("/", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))));
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -85,6 +85,31 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void IC3_ParentsICardForm_SavesTheParentsCardAndAGatePassToTheFather()
+        {
+            int[] d = Division(1);
+            ParentsICardForm form = Session.Open(new ParentsICardForm());
+            Pick(form, "OrganizationTab1ComboBox", 1);
+            Pick(form, "DepartmentTab1ComboBox", 1);
+            TextBox grNo = Find<TextBox>(form, "GrNumberTextBox");
+            grNo.Text = d[2].ToString();
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grNo, new object[] { new System.ComponentModel.CancelEventArgs() });
+            Find<TextBox>(form, "FatherNameTextBox").Text = "Mahesh Shah";
+            Find<TextBox>(form, "FatherPhonenoTextBox").Text = "9825012345";
+            // Clicking the father's photo keeps the card and makes him the pass's receiver.
+            using (new UiAnswer("OK"))
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<PictureBox>(form, "FatherPictureBox"), new object[] { EventArgs.Empty });
+            Find<TextBox>(form, "ReceiverReasonTextBox").Text = "Dentist";
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "SaveGatePassButton").PerformClick();
+            DataTable father = Rows("Select PD.Id, PD.Name, PD.PhoneNo From ParentsICardDetail PD Inner Join ParentsICard P On P.Id = PD.ParentsICardId Where PD.Relation = 'Father' And P.SID = " + d[2]);
+            Assert.Equal("Mahesh Shah:9825012345", father.Rows[0]["Name"] + ":" + father.Rows[0]["PhoneNo"]);
+            DataTable pass = Rows("Select Relation, ParentICardDetailId, Reason, InOutStatus From GatePassEntry Where SID = " + d[2]);
+            Assert.Equal("Father:" + father.Rows[0]["Id"] + ":Dentist:OUT", string.Join(":", pass.Rows[0].ItemArray));
+            form.Close();
+        }
+
+        [Fact]
         public void IC4_ImageResize_WritesEachPhotoAtTheSizeGiven()
         {
             string folder = Path.Combine(Path.GetTempPath(), "photos" + NextId++);

@@ -81,7 +81,8 @@ namespace VidyalayaWin.Tests
         internal static void Pick(Control form, string name, object value)
         {
             ComboBox box = Find<ComboBox>(form, name);
-            box.SelectedIndex = Enumerable.Range(0, box.Items.Count).First(i => Convert.ToString(((DataRowView)box.Items[i])[box.ValueMember]) == value.ToString());
+            Func<object, object> valueOf = item => item is DataRowView ? ((DataRowView)item)[box.ValueMember] : System.ComponentModel.TypeDescriptor.GetProperties(item)[box.ValueMember].GetValue(item);
+            box.SelectedIndex = Enumerable.Range(0, box.Items.Count).First(i => Convert.ToString(valueOf(box.Items[i])) == value.ToString());
             Application.DoEvents();
         }
 

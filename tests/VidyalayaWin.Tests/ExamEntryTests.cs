@@ -222,6 +222,45 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ResultSetting_EX11_ResultOfAnExamWithItsWeightageAndSubjects()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] subs = Subjects(2);
+            int exam = Master("mstExam", "Term exam " + Id(), ", codeNo", ", 1");
+            int result = Master("mstResult", "Annual " + Id(), ", codeNo", ", 1");
+            for (int j = 0; j < 2; j++)
+            {
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 1, " + (j + 1) + ", 1)");
+                Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + school[0] + ", " + exam + ", " + subs[j] + ", 100, 1, 1, " + (j + 1) + ")");
+            }
+            Form form = Activated(Session.Open(new ResultSetting()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbResult", result);
+                // No exam ticked: refused.
+                Save(form);
+                Assert.Empty(Col("select stdId from resultWeightage where resultId = " + result));
+                DataGridView exams = Get<DataGridView>(form, "DG_Exam");
+                exams.Rows[0].Cells["Choice"].Value = 1;
+                exams.Rows[0].Cells["Weightage"].Value = 50;
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(exam + "/50", Rows("select examId, weightage from resultWeightage where resultId = " + result + " and stdId = " + school[0]).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]).Single());
+            Assert.Equal(subs.Select(s => s.ToString()), Col("select subId from ResultSetting where resultId = " + result + " order by subOrder"));
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

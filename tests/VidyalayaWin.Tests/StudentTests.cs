@@ -615,5 +615,27 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void GrSearch_ST4_FindsTheStudentsInTheYearDatabases()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Find1" + Tick, "Find2" + Tick, "Other" + Tick);
+            GrSearch form = Open(new GrSearch());
+            try
+            {
+                // Left students only is ticked when the screen opens; these are current students.
+                Field<CheckBox>(form, "chkLeft").Checked = false;
+                Set(form, "txtName", "Find");
+                Click(form, "btnSearch");
+                DataTable rows = (DataTable)Field<DataGridView>(form, "DetailGridView").DataSource;
+                Assert.Equal(ids[0] + " " + ids[1], string.Join(" ", rows.Rows.Cast<DataRow>().Select(r => r["sid"]).OrderBy(id => Convert.ToInt32(id))));
+                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("Std" + Std2, r["STDNAME"].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -57,9 +57,14 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // The combo box's item of that value chosen, whatever type its list holds the value as.
         internal static void Pick(Form form, string name, object value)
         {
-            Field<ComboBox>(form, name).SelectedValue = value;
+            ComboBox combo = Field<ComboBox>(form, name);
+            combo.SelectedValue = value;
+            if (Convert.ToString(combo.SelectedValue) != value.ToString())
+                combo.SelectedIndex = Enumerable.Range(0, combo.Items.Count)
+                    .First(i => Convert.ToString(((DataRowView)combo.Items[i])[combo.ValueMember]) == value.ToString());
             Application.DoEvents();
         }
 

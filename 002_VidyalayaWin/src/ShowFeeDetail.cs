@@ -214,6 +214,8 @@ namespace VidyalayaWin
             {
                 DataGridViewTextBoxColumn dgvTextBoxCol = new DataGridViewTextBoxColumn();
                 DetailGridView.AutoGenerateColumns = false;
+                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
                 DataGridViewCheckBoxColumn dgvCheckBoxCol = new DataGridViewCheckBoxColumn();
                 if (AppGlobel.Cache["LngId"].ToString() == "2")
@@ -687,7 +689,7 @@ namespace VidyalayaWin
                         clsEventManager.Skip = true;
                         return;
                     }
-                    if ((CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[col_exemption].Value)) > (CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[COL_total].Value) + CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[col_Paid].Value)))
+                    if ((CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[col_exemption].Value)) > (CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[COL_total].Value) - CommonObj.checknullDecimal(DetailGridView.Rows[i].Cells[col_Paid].Value)))
                     {
                         MessageBox.Show("Exempted Amount is Greater Than The Remain Amount !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         clsEventManager.Cancel = true;

@@ -1079,5 +1079,161 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+
+        [Fact]
+        public void DefaultFeeGroup_FE4_EachStandardsFeeGroup()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int group = Next("feeGroup", "feeGroupCode") + 70;
+            // MnuFee_Form_29: DefaultFeeGroup; the standard's row takes the group, Save.
+            DefaultFeeGroup form = Active(Session.Open(new DefaultFeeGroup()));
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                StudentRow(grid, p.Std, "stdid").Cells["Feegroupid"].Value = group;
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("DefaultFeeGroup Saved Successfully. !!!", Said.Last());
+                Assert.Equal(group.ToString(), Rows("Select feeGroup From Standard Where stdId = " + p.Std).Rows[0][0].ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeCategoryWiseSetting_FE6_ANewAmountForTheTickedFeeWhereItCoversWhatIsPaid()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            Exec("Update feeChoice Set paid = 950 Where feeChoiceId = " + choice2);
+            // MnuFee_Form_12: FeeCategoryWiseSetting; the class (every student ticked), fee 1 ticked with 900, Fee Amount, Save.
+            FeeCategoryWiseSetting form = Active(Session.Open(new FeeCategoryWiseSetting()));
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
+                Click(form, "BtnSave");
+                Assert.Equal("Please Select Fee type !!!", Said.Last());
+                Field<ComboBox>(form, "cbofee").SelectedIndex = 0;
+                DataGridViewRow fee1 = StudentRow(Field<DataGridView>(form, "DetailGrid_Fee"), p.Setting1, "feesettingid");
+                fee1.Cells["Choice"].Value = 1;
+                fee1.Cells["Amount"].Value = 900;
+                Click(form, "BtnSave", "Yes", "OK");
+                Assert.Equal("Fee Updated Successfully !!!", Said.Last());
+                Assert.Equal(new[] { 900m, 500m }, p.Dues());
+                Assert.Equal(new[] { 50m, 500m }, p.Dues(sid2));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void FolioMaster_FE15_BankFoliosSavedWithTheirBankOnce()
+        {
+            Session.Login();
+            string tick = (DateTime.Now.Ticks % 100000000).ToString();
+            int no = Next("mstFolio", "Codeno") + 10, order = Next("mstFolio", "ORDERINDEX") + 10;
+            // MnuFee_Form_23: FolioMaster; Add, number, code, name, bank, order, Save (the second code again).
+            FolioMaster form = Session.Open(new FolioMaster());
+            try
+            {
+                foreach (string code in new[] { "A", "B", "A" })
+                    AddAndSave(form, () =>
+                    {
+                        Set(form, "txtNo", (no++).ToString());
+                        Set(form, "txtCode", code + tick);
+                        Set(form, "txtFolioName", "Folio " + no + " " + tick);
+                        Set(form, "txtBankName", "SBI");
+                        Set(form, "txtorderindex", (order++).ToString());
+                    });
+                Assert.Contains("Code Already exits !!!", Said);
+                Assert.Equal(new[] { "A" + tick + ":SBI:1", "B" + tick + ":SBI:1" }, Rows("Select Code, BankName, deptId From mstFolio Where Code Like '%" + tick + "' Order By Codeno")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void FolioDelete_FE15_TheTickedStudentsSlipsOfTheFolioGo()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int folio = Next("mstFolio", "id");
+            Exec("Insert Into mstFolio (id, Codeno, Code, cDesc, deptId, orgid, ORDERINDEX, BankName) Values (" + folio + ", " + folio + ", 'F" + folio + "', 'Folio" + p.Tick + "', 1, 1, " + folio + ", 'Bank')");
+            FeeFolioGeneration generation = Session.Open(new FeeFolioGeneration());
+            Pick(Field<ComboBox>(generation, "cboFolio"), folio);
+            Pick(Field<ComboBox>(generation, "cboFeeSt"), p.Book);
+            Pick(Field<ComboBox>(generation, "cboStandard"), p.Std);
+            Set(generation, "txtReceiptDate", Today);
+            Click(generation, "btnGenerate", "OK");
+            generation.Close();
+            // MnuFee_Form_25: FolioDelete; the folio ticked, the class lists its slips, the second student unticked, Delete.
+            FolioDelete form = Session.Open(new FolioDelete());
+            try
+            {
+                CheckedListBox folios = Field<CheckedListBox>(form, "LstFolio");
+                for (int i = 0; i < folios.Items.Count; i++)
+                    folios.SetItemChecked(i, ((DataRowView)folios.Items[i])["id"].ToString() == folio.ToString());
+                Pick(Field<ComboBox>(form, "cmbStandard"), p.Std);
+                Pick(Field<ComboBox>(form, "cmbDivision"), p.Div);
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                StudentRow(grid, sid2, "sid").Cells["Choice"].Value = false;
+                Click(form, "btnDelete", "Yes");
+                Assert.Equal(new[] { sid2 }, Rows("Select sid From feereceipttemp Where FOLIOID = " + folio).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Equal(2, Rows("Select D.FeeAmount From feereceiptdetailtemp D Inner Join feereceipttemp T On T.feereceiptid = D.feereceiptid Where T.FOLIOID = " + folio).Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    
+
+        [Fact]
+        public void ShowFeeDetail_FE8_TheStudentsFeesCorrectedFromTheReceipt()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            Exec("Update feeChoice Set paid = 400 Where feeChoiceId = " + p.Choice1);
+            // The receipt's fee detail button: the student's fields filled, then the dialog.
+            ShowFeeDetail form = new ShowFeeDetail();
+            form.TXTSID.Text = p.Sid.ToString();
+            form.txtfeeCard.Text = p.Card.ToString();
+            form.txtdeptId.Text = "1";
+            form.lblOpenFrom.Text = "Receipt";
+            Session.Open(form);
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow fee1 = StudentRow(grid, p.Choice1, grid.Columns[0].Name);
+                fee1.Cells[4].Value = "700";
+                Click(form, "cmdSave", "Yes");
+                Assert.Equal("Exempted Amount is Greater Than The Remain Amount !!!", Said.Last());
+                fee1.Cells[3].Value = "1200";
+                fee1.Cells[4].Value = "300";
+                Click(form, "cmdSave", "Yes");
+                Assert.Equal(new[] { 500m, 500m }, p.Dues());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

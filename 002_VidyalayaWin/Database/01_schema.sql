@@ -1303,7 +1303,7 @@ CREATE TABLE `FirstTrialEng` (
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
   `ExamCentre` varchar(255) DEFAULT NULL,
-  `ExamYear` int DEFAULT NULL,
+  `ExamYear` varchar(50) DEFAULT NULL,
   `FirstTrialdate` int DEFAULT NULL,
   `FirstTrialID` int NOT NULL,
   `FirstTrialno` int DEFAULT NULL,
@@ -1802,12 +1802,11 @@ CREATE TABLE `markSetting` (
   `NoOfOMRQuetions` varchar(255) DEFAULT NULL,
   `orgId` int DEFAULT NULL,
   `QueStart` varchar(255) DEFAULT NULL,
-  `RowId` int NOT NULL,
+  `RowId` int DEFAULT NULL,
   `stdId` int DEFAULT NULL,
   `subId` int DEFAULT NULL,
   `subOrder` int DEFAULT NULL,
-  PRIMARY KEY (`RowId`),
-  KEY (`markSettingid`)
+  PRIMARY KEY (`markSettingid`)
 );
 CREATE TABLE `MarksheetReportConfiguration` (
   `deptid` int DEFAULT NULL,
@@ -3708,8 +3707,8 @@ CREATE TABLE `ResultSetting` (
   `orgId` int DEFAULT NULL,
   `ReportwithDecimal` smallint DEFAULT NULL,
   `resultId` int DEFAULT NULL,
-  `resultSettingId` int DEFAULT NULL,
-  `ROWId` int NOT NULL,
+  `resultSettingId` int NOT NULL,
+  `ROWId` int DEFAULT NULL,
   `SHOWGRADE` tinyint(1) DEFAULT NULL,
   `showInMarksheet` varchar(255) DEFAULT NULL,
   `SHOWRANKNO` tinyint(1) DEFAULT NULL,
@@ -3720,7 +3719,7 @@ CREATE TABLE `ResultSetting` (
   `SubGradeString` varchar(255) DEFAULT NULL,
   `subId` int DEFAULT NULL,
   `subOrder` int DEFAULT NULL,
-  PRIMARY KEY (`ROWId`)
+  PRIMARY KEY (`resultSettingId`)
 );
 CREATE TABLE `ResultSettingDetail` (
   `DisplayTitle` varchar(255) DEFAULT NULL,

@@ -25,6 +25,17 @@ install_missing() {
 
 build_all() {
     dotnet build "$ROOT/Vidyalaya.sln" -c "$CONFIG" -nologo -v q
+    install_tools
+}
+
+# The Utilities menu's outside tools (stand-ins) where MDIMain.11 starts them: calc.exe beside
+# VidyalayaWin.exe (the working folder), the Gujarati keyboard and text pad in its "EXE Files".
+install_tools() {
+    local bin="$ROOT/002_VidyalayaWin/bin/$CONFIG"
+    mkdir -p "$bin/EXE Files"
+    install -m 755 "$ROOT/stubs/Calculator/bin/$CONFIG/calc.exe" "$bin/"
+    install -m 755 "$ROOT/stubs/GujaratiKeyboard/bin/$CONFIG/jkbSulekh.exe" \
+        "$ROOT/stubs/GujaratiTextPad/bin/$CONFIG/SulekhTextPad.exe" "$bin/EXE Files/"
 }
 
 mariadb_cli() {

@@ -560,6 +560,10 @@ INSERT INTO ReportMaster (reportGroup, reportName, ReportNo, reportOrder, report
 -- Receipt layouts a receipt book (ReceiptBookMaster, FeeStructure.ReportId) may name; FeeReceipt.3.cs prints ReportFee\\<Lng>\\<ReportUserName>.rpt
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect, ReportUserName) VALUES
 (1300, 1301, 'Fee full receipt', 1, 1, 'Fee_full_Receipt'), (1300, 1302, 'Fee print receipt', 2, 1, 'Fee_Print_Receipt'), (1300, 1303, 'Fee head receipt', 3, 1, 'Fee_Head_Receipt');
+-- ShowFeeDetail (the receipt's fee detail dialog): its Save button is enabled for a role with View_Access on the 'Save Show Fee' object of category 25; the administrator holds it.
+INSERT INTO Object (ObjectCode, CategoryCode, ObjectName, ObjectDescription, OrderIndex) VALUES (370, 25, 'ShowFeeDetail_Save', 'Save Show Fee', 12);
+INSERT INTO Rights (RightsCode, RoleCode, ObjectCode, Add_Access, Edit_Access, Delete_Access, Check_Access, Certify_Access, View_Access, Print_Access, Export_Access)
+  VALUES (370, 1, 370, 1, 1, 1, 1, 1, 1, 1, 1);
 -- ExamReport.LoadCombo: the exam reports (reportGroup 801, ExamReport.enuExamwise; the numbers btnok_Click prints)
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
 (801, 801, 'Exam Seat No Generation', 1, 1),

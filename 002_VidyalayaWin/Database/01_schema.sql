@@ -1015,7 +1015,7 @@ CREATE TABLE `ExamStudentCountGradewise` (
 CREATE TABLE `feeChoice` (
   `addDate` int DEFAULT NULL,
   `addUser` int DEFAULT NULL,
-  `amount` decimal(18,2) DEFAULT NULL,
+  `amount` double DEFAULT NULL,
   `choice` smallint DEFAULT NULL,
   `deptId` bigint DEFAULT NULL,
   `EditDate` int DEFAULT NULL,

@@ -1235,5 +1235,39 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+
+        [Fact]
+        public void FeeReport_FE16_TheReceiptSummaryOfTheBook()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            FeeReceipt receipt = Session.Open(new FeeReceipt());
+            Receipt(receipt, p, 1, 400, 100);
+            Receipt(receipt, p, 2, 300, 0);
+            receipt.Close();
+            Said.Clear();
+            // MnuFee_Form_32: FeeReport (modal in MDIMain); the receipt summary, the book, OK (no book refused).
+            FeeReport form = Session.Open(new FeeReport());
+            try
+            {
+                Pick(Field<ComboBox>(form, "cmbselectreport"), (int)FeeReportsEnm.ReceiptSummary);
+                Click(form, "btnok", "OK");
+                Assert.Equal("Select The Receipt Book  !!!", Said.Single());
+                // The message box closed, the dialog is active again (its Activated handler enables OK).
+                Active(form);
+                Pick(Field<ComboBox>(form, "cmbreceiptbook"), p.Book);
+                // The dates (today's, as shown) cleared: every receipt of the book.
+                Set(form, "txtReceiptDate1", "");
+                Set(form, "txtReceiptDate2", "");
+                Click(form, "btnok", "OK");
+                Assert.Equal(new[] { p.Fee1 + " / " + p.Fee2 + " / :500.00", p.Fee1 + " / :300.00" }, ReportRows().Rows.Cast<DataRow>()
+                    .Select(r => r["feeDetail"] + ":" + Convert.ToDecimal(r["feeAmount"]).ToString("0.00")));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -637,5 +637,33 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void StudentCard_ST11_ShowsTheDetailsOfTheGrNoTyped()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Card1" + Tick, "Card2" + Tick);
+            Exec("Update Student Set AdmissionStandard = {0}, UID = 'C{1}' Where sId In ({2}, {3})", Std2, Tick, ids[0], ids[1]);
+            string[] gr = Rows("Select grno From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            StudentCard form = Open(new StudentCard());
+            try
+            {
+                foreach (int i in new[] { 0, 1 })
+                {
+                    // The GR no. typed, then the box left, then the GR detail button.
+                    Set(form, "txtGrNo", gr[i]);
+                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    Assert.Contains("Card" + (i + 1) + Tick, Field<TextBox>(form, "txtName").Text);
+                    Click(form, "btnGrDetail");
+                    string[] cells = Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+                    Assert.Contains("01/06/2015", cells);
+                    Assert.Contains("C" + Tick, cells);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -1269,5 +1269,41 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+    
+
+        [Fact]
+        public void FeeReceiptbyhead_FE8_AHeadsAmountPaysItsFeesInOrder()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // The receipt by head saves through its 'Save The Receipt ?' question (SysPara promptFeeSaveMessage on).
+            ModMain.gVarPromptFeeSaveMessage = 1;
+            // MnuFee_Form_15: FeeReceiptbyhead; Add, department, book, date, fee card, the head's amount, cash, Save (0 refused).
+            FeeReceiptbyhead form = Session.Open(new FeeReceiptbyhead());
+            try
+            {
+                foreach (int amount in new[] { 0, 1200 })
+                    AddAndSave(form, () =>
+                    {
+                        Pick(Field<ComboBox>(form, "CmbDept"), 1);
+                        Pick(Field<ComboBox>(form, "Cmbrebk"), p.Book);
+                        Set(form, "txtReceiptDate", Today);
+                        Set(form, "txtFeeCardno", p.Card.ToString());
+                        Call(form, "txtFeeCardno_Leave", null, EventArgs.Empty);
+                        StudentRow(Field<DataGridView>(form, "DetailGridview1"), p.Head, "FeeChoiceId").Cells[9].Value = amount;
+                        Field<ComboBox>(form, "cmbPayType2").SelectedIndex = 1;
+                        Pick(Field<ComboBox>(form, "cmbPayType"), p.Ledger);
+                    }, "Yes", "No", "OK");
+                Assert.Equal("Amount must greater then 0  !!!", Said.First());
+                Assert.Equal(new[] { p.Choice1 + ":1000.00", p.Choice2 + ":200.00" }, Rows("Select D.FeeChoiceId, D.FeeAmount From FeeReceiptDetail D Inner Join FeeReceipt R On R.FeeReceiptId = D.FeeReceiptId Where R.sId = " + p.Sid + " Order By D.FeeChoiceId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+                Assert.Equal(new[] { 0m, 300m }, p.Dues());
+            }
+            finally
+            {
+                ModMain.gVarPromptFeeSaveMessage = 0;
+                form.Close();
+            }
+        }
     }
 }

@@ -665,5 +665,28 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void UpdateStudentData_ST10_WithoutACameraNoPhotoIsCaptured()
+        {
+            Login();
+            // No WebcamImageFolder setting: the AForge stand-in lists no video device.
+            string gr = "9" + Tick;
+            string photo = System.IO.Path.Combine(Environment.CurrentDirectory, gr + ".jpg");
+            UpdateStudentData form = Open(new UpdateStudentData());
+            try
+            {
+                Click(form, "btnwebcam");
+                Click(form, "StartButton");
+                Set(form, "txtcamgrno", gr); Set(form, "txtcamstandard", "Std" + Std2);
+                Click(form, "CaptureButton");
+                Assert.False(System.IO.File.Exists(photo));
+                Assert.False(form.IsDisposed);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

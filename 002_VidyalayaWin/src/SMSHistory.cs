@@ -321,7 +321,7 @@ namespace VidyalayaWin
                 {
                     SmsStatustxt = ddlSMSType.Text;
                 }
-                if (CommonObj.checknullint(txtMobileNo.Text) > 0)
+                if (CommonObj.checknullBigint(txtMobileNo.Text) > 0)
                 {
                     mobileno = txtMobileNo.Text;
                 }

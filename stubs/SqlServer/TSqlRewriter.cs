@@ -497,6 +497,7 @@ namespace SqlServer
                 // SQL Server's LIKE has no escape character; MariaDB's is \ even with NO_BACKSLASH_ESCAPES
                 if (l[i].Is("LIKE") && i + 1 < l.Count && l[i + 1].Kind == K.Str && !(i + 2 < l.Count && l[i + 2].Is("ESCAPE")))
                     l[i + 1] = new N(K.Str, l[i + 1].S.Replace("\\", "\\\\"));
+                if (l[i].Kind == K.Str && (Compared(l, i - 1) || Compared(l, i + 1))) l[i] = new N(K.Str, DateText(l[i].S));
             }
             Top(l);
             Concat(l);
@@ -505,6 +506,22 @@ namespace SqlServer
             for (int i = order + 1; order > 0 && i < l.Count; i++)           // ORDER BY of a UNION names result columns
                 if (l[i].Kind == K.Name && l[i].Parts.Count > 1) l[i] = Name(l[i].Last, l[i].Quoted.Last());
             return SelectAliases(l);
+        }
+
+        static bool Compared(List<N> l, int i) => i >= 0 && i < l.Count && (l[i].Kind == K.Op && "= <> != < > <= >=".Split(' ').Contains(l[i].S)
+            || l[i].Is("BETWEEN") || (l[i].Is("AND") && i >= 2 && l[i - 2].Is("BETWEEN")));
+
+        // A date compared as SQL Server reads 'yyyy-Mon-dd[ hh:mm[:ss][ AM|PM]]', which MariaDB takes for no date,
+        // as 'yyyy-mm-dd hh:mm:ss'; any other text as it is.
+        static string DateText(string s)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(s, @"^(\d{4})-([A-Za-z]{3,9})-(\d{1,2})(?: +(\d{1,2}):(\d{2})(?::(\d{2}))? *([AaPp][Mm])?)?$");
+            int month = m.Success ? "janfebmaraprmayjunjulaugsepoctnovdec".IndexOf(m.Groups[2].Value.Substring(0, 3).ToLowerInvariant(), StringComparison.Ordinal) : -1;
+            if (month < 0 || month % 3 != 0) return s;
+            int hour = m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : 0;
+            if (m.Groups[7].Success) hour = hour % 12 + (char.ToUpperInvariant(m.Groups[7].Value[0]) == 'P' ? 12 : 0);
+            return m.Groups[1].Value + "-" + (month / 3 + 1).ToString("00") + "-" + int.Parse(m.Groups[3].Value).ToString("00") + " " + hour.ToString("00") + ":"
+                + (m.Groups[5].Success ? m.Groups[5].Value : "00") + ":" + (m.Groups[6].Success ? m.Groups[6].Value : "00");
         }
 
         // The names (alias, else table) of the tables a FROM clause at l[from] lists.

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace VidyalayaWin.Tests
@@ -6,6 +8,25 @@ namespace VidyalayaWin.Tests
     // the database of the year, the cache keys the screens read, organization and system parameters.
     public static class Session
     {
+        // Mono: the first web-service client made in the tests' AppDomain swaps ConfigurationManager's
+        // configuration system for System.Web's, which doesn't know the tests' appSettings (a program
+        // run in its own first AppDomain keeps them). The swap is made once, before any test, and undone.
+        static Session()
+        {
+            FieldInfo system = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+                .GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = system?.GetValue(null);
+            try
+            {
+                Activator.CreateInstance(Type.GetType("VidyalayaWin.BiometricSyncWebService, VidyalayaWin"));
+            }
+            catch (Exception)
+            {
+            }
+            if (saved != null)
+                system.SetValue(null, saved);
+        }
+
         public static void Login()
         {
             new DbConnect().MakeDSN();

@@ -92,21 +92,22 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "The SQL Server stand-in leaves GetSMSHistory's date literals ('2026-Dec-14 00:00:00 AM') as they are; MariaDB reads them as no date")]
-        public void SMSHistory_SM3_ListsTheMessagesSentToAMobile()
+        [Fact]
+        public void SMSHistory_SM3_ListsTodaysMessagesSentToAMobile()
         {
             Session.Login();
             int dept = Class("History " + Tick, out string[] mobiles);
-            for (int i = 0; i < 2; i++)
-                Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, @p1, 1, @p2, @p3, 1, CURRENT_TIMESTAMP, 'Custom', @p4)",
-                    dept * 10 + i, dept * 10 + 1, "Fees due " + i, mobiles[0], i == 0 ? "1" : "9");
+            string mobile = "95" + (Tick % 100000 * 1000 + 3).ToString("D8");
+            for (int i = 0; i < 3; i++)
+                Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, @p1, 1, @p2, @p3, 1, @p4, 'Custom', @p5)",
+                    dept * 10 + i, dept * 10 + 1, "Fees due " + i, mobile, DateTime.Now.AddDays(i == 2 ? -1 : 0), i == 0 ? "1" : "9");
             SMSHistory form = Open(new SMSHistory());
             try
             {
-                Field<TextBox>(form, "txtMobileNo").Text = mobiles[0];
+                Field<TextBox>(form, "txtMobileNo").Text = mobile;
                 Click(form, "btnSearch");
                 DataGridView grid = Field<DataGridView>(form, "grdHistory");
-                Assert.Equal(new[] { "Fees due 0 Delivrd", "Fees due 1 Invalid No." }, grid.Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "Fees due 0 Delivrd", "Fees due 1 Invalid No." }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["Message"].Value + " " + r.Cells["StatusDesc"].Value).OrderBy(s => s));
             }
             finally

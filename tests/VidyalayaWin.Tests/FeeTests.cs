@@ -1183,7 +1183,7 @@ namespace VidyalayaWin.Tests
             Click(generation, "btnGenerate", "OK");
             generation.Close();
             // MnuFee_Form_25: FolioDelete; the folio ticked, the class lists its slips, the second student unticked, Delete.
-            FolioDelete form = Session.Open(new FolioDelete());
+            FolioDelete form = Active(Session.Open(new FolioDelete()));
             try
             {
                 CheckedListBox folios = Field<CheckedListBox>(form, "LstFolio");

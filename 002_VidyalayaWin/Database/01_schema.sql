@@ -1125,7 +1125,7 @@ CREATE TABLE `FeeReceiptDelete` (
 CREATE TABLE `FeeReceiptDetail` (
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
-  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `FeeAmount` double DEFAULT NULL,
   `FeeChoiceId` int DEFAULT NULL,
   `feeReceiptDetailId` int NOT NULL AUTO_INCREMENT,
   `FeeReceiptId` int DEFAULT NULL,

@@ -159,6 +159,9 @@ namespace VidyalayaWin.Tests
             {
                 Gr(form, Std * 10L + 1, "Asha", Div);
                 Gr(form, Std * 10L + 2, "Ravi", Div2);
+                // The same GR no. again is refused.
+                Gr(form, Std * 10L + 1, "Tara", Div);
+                Assert.Contains("G.R.No Already Exist !!!", Shown);
                 DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where grno In ({0}1, {0}2) Order By grno", Std);
                 Assert.Equal(new[] { "Asha", "Ravi" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
             }

@@ -31,10 +31,14 @@ namespace VidyalayaWin.Tests
         public AccountTests()
         {
             Session.Login();
-            // [Account] of the language's Font_Eng.ini, which ModMain.SetFont reads.
-            foreach (string[] key in new[] { new[] { "AccountCrText", "CR" }, new[] { "AccountDrText", "DR" }, new[] { "AccountToText", "To" }, new[] { "AccountByText", "By" },
-                new[] { "mvarVoucherContra", "Contra" }, new[] { "mvarVoucherPayment", "Payment" }, new[] { "mvarVoucherReceipt", "Receipt" }, new[] { "mvarVoucherJournal", "Journal" } })
-                AppGlobel.Cache.Insert(key[0], key[1]);
+            // ModMain.SetFont reads BaseDirectory + "Font_Eng.ini"; under the test runner the base directory
+            // lacks its closing '/', so the [Account] texts the vouchers and books compare are read here from
+            // the same file.
+            clsIniFiles ini = new clsIniFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Font_Eng.ini"));
+            foreach (string key in new[] { "CR", "DR", "TO", "BY" })
+                AppGlobel.Cache.Insert("Account" + key.Substring(0, 1) + key.Substring(1).ToLower() + "Text", ini.Read("Account", key, ""));
+            foreach (string key in new[] { "Contra", "Payment", "Receipt", "Journal" })
+                AppGlobel.Cache.Insert("mvarVoucher" + key, ini.Read("Account", "Voucher" + key, ""));
             dept = 1000 + (int)(DateTime.Now.Ticks / 10000 % 900000);
             AppGlobel.Cache.Insert("DeptId", dept.ToString());
             year = new Common().gVarAccountYear.Replace("Acc :", "").Trim();

@@ -4355,7 +4355,10 @@ CREATE TABLE `StudentPeltanex` (
   `NamePeltanex` varchar(100) DEFAULT NULL,
   `sid` int DEFAULT NULL,
   `SubCastePeltanex` varchar(255) DEFAULT NULL,
-  `surnamePeltanex` varchar(100) DEFAULT NULL
+  `surnamePeltanex` varchar(100) DEFAULT NULL,
+  `OrgId` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL
 );
 CREATE TABLE `StudentPortalTemp` (
   `StudentId` bigint DEFAULT NULL,

@@ -658,8 +658,9 @@ namespace SqlServer
                         string t = CastType(a[0], out bool text);
                         int style = a.Count > 2 && int.TryParse(Render(a[2]), out int s) ? s : 0;
                         string fmt = Styles.TryGetValue(style, out string f) ? "'" + f + "'" : null;
+                        // the style formats a date; text (a date kept as dd/MM/yyyy text) is cast as it is
                         if (fmt != null && text && !(a[1].Count == 1 && a[1][0].Kind == K.Num))
-                            rep = Tpl("CAST(DATE_FORMAT($0, " + fmt + ") AS " + t + ")", a[1]);
+                            rep = Tpl("CAST(IF(CAST($0 AS CHAR) REGEXP '^[0-9]{4}-[0-9]{2}-[0-9]{2}', DATE_FORMAT($0, " + fmt + "), $0) AS " + t + ")", a[1]);
                         else if (fmt != null && (t == "DATE" || t == "DATETIME"))
                             rep = Tpl("STR_TO_DATE($0, " + fmt + ")", a[1]);
                         else rep = Tpl("CAST($0 AS " + t + ")", a[1]);

@@ -70,6 +70,27 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void UserLogDetails_HP4_ListsTheWeeksUpdatesOfTheYear()
+        {
+            Session.Login();
+            string screen = "Fee Receipt " + Tick;
+            foreach (var (record, days, action) in new[] { ("R1", 0, "Update"), ("R2", -2, "Update"), ("R3", -10, "Update"), ("R4", 0, "Delete") })
+                Rows("Insert Into ttUserLog (OrgId, DeptId, UserCode, DatabaseName, ScreenName, TableName, RecordNo, Date, Action) Values (1, 1, 1, @p0, @p1, 'FeeReceipt', @p2, @p3, @p4)",
+                    DbConnect.CurrentDBName, screen, record, DateTime.Now.AddDays(days).ToString("dd/MM/yyyy h:mm tt"), action);
+            frmUserLogDetails form = Open(new frmUserLogDetails());
+            try
+            {
+                Click(form, "cmdSearch");
+                Assert.Equal(new[] { "R1", "R2" }, Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
+                    .Where(r => !r.IsNewRow && Convert.ToString(r.Cells["ScreenName"].Value) == screen).Select(r => r.Cells["RecordNo"].Value.ToString()).OrderBy(v => v));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ShowStudentBirthday_HP6_ListsTodaysBirthdays()
         {
             Session.Login();

@@ -15,25 +15,6 @@ namespace VidyalayaWin.Tests
     {
         internal static readonly int Tick = (int)(DateTime.Now.Ticks % 100000) + 1000;
 
-        // Mono: the first web-service client made in the tests' AppDomain swaps ConfigurationManager's
-        // configuration system for System.Web's, which doesn't know the tests' appSettings (a program
-        // run in its own first AppDomain keeps them). The swap is made once, here, and undone.
-        static UtilityTests()
-        {
-            FieldInfo system = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-                .GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            object saved = system?.GetValue(null);
-            try
-            {
-                Activator.CreateInstance(Type.GetType("VidyalayaWin.BiometricSyncWebService, VidyalayaWin"));
-            }
-            catch (Exception)
-            {
-            }
-            if (saved != null)
-                system.SetValue(null, saved);
-        }
-
         // Opens a screen as Session.Open does, answering the message boxes its Load shows.
         internal static T Open<T>(T form) where T : Form
         {
@@ -79,6 +60,26 @@ namespace VidyalayaWin.Tests
                 new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnSave);
         }
 
+        // A screen shown in MDIMain's window as its menu handler's CallChildForm shows it.
+        internal static T Child<T>(MDIMain main, T form) where T : Form
+        {
+            form.MdiParent = main;
+            return Open(form);
+        }
+
+        // A toolbar button's event as MDIMain's toolStrip1_ItemClicked runs it on the active screen.
+        internal static void Toolbar(MDIMain main, Form form, MDIMain.enuToolbarButtons button)
+        {
+            MDIMain.ChildForm = form;
+            clsEventManager.Handled = false;
+            clsEventManager.Cancel = false;
+            using (new UiAnswer("OK"))
+                main.FormEvent(button);
+            if (button == MDIMain.enuToolbarButtons.btnAdd)
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+            Application.DoEvents();
+        }
+
         internal static DataTable Rows(string sql, params object[] values)
         {
             DataTable dt = new DataTable();
@@ -114,6 +115,195 @@ namespace VidyalayaWin.Tests
                 "Values (@p0, 1, @p1, 0, 0, @p2, @p3, @p4, @p5, '', @p6, @p7, @p8)", sId, deptId, grNo, rollNo, surname, name, active, left, mobile);
         }
 
+        // Another year's database, made from this year's by master's sp_CreateNewYear as ChangeYearForm makes it.
+        internal static void YearDatabase(string name)
+        {
+            new DbConnect().GetDatasetFromSpwithconnstring("sp_CreateNewYear", new System.Collections.Generic.List<SqlParameter>
+            {
+                new SqlParameter("@SourceDBName", SqlDbType.VarChar) { Value = "[" + DbConnect.CurrentDBName + "]" },
+                new SqlParameter("@TargetDBName", SqlDbType.VarChar) { Value = "[" + name + "]" },
+                new SqlParameter("@TargetPath", SqlDbType.VarChar) { Value = "" },
+            }, DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "master"));
+        }
+
+        [Fact]
+        public void ChangeOrganizationForm_UT1_MovesTheUserToTheChosenDepartmentAndRefusesWithoutOne()
+        {
+            Session.Login();
+            int dept = Department("Change " + Tick);
+            MDIMain main = Open(new MDIMain());
+            ChangeOrganizationForm form = Open(new ChangeOrganizationForm { Text = "Change Organization" });
+            try
+            {
+                Pick(form, "OrganizationComboBox", "1");
+                Field<ComboBox>(form, "DepartmentComboBox").SelectedIndex = 0;
+                Click(form, "ChangeButton");
+                Assert.Equal(1, Convert.ToInt32(Value("Select deptId From Users Where UserCode = 1")));
+                Pick(form, "DepartmentComboBox", dept.ToString());
+                Click(form, "ChangeButton");
+                Assert.Equal(dept, Convert.ToInt32(Value("Select deptId From Users Where UserCode = 1")));
+                Assert.Equal(dept.ToString(), AppGlobel.Cache["DeptId"].ToString());
+            }
+            finally
+            {
+                Rows("Update Users Set orgId = 1, deptId = 1 Where UserCode = 1");
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        [Fact]
+        public void ChangeYearForm_UT2_SwitchesTheSessionToTheChosenYearAndRefusesWithoutOne()
+        {
+            Session.Login();
+            string current = DbConnect.CurrentDBName;
+            YearDatabase("Vidyalaya2024-2025");
+            object active = Value("Select isActive From Users Where UserCode = 1");
+            Rows("Update Users Set isActive = 1 Where UserCode = 1");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            try
+            {
+                ComboBox years = Field<ComboBox>(form, "AcademicYearComboBox");
+                years.SelectedIndex = 0;
+                Click(form, "ChangeAcademicYearButton");
+                Assert.Equal(current, DbConnect.CurrentDBName);
+                years.SelectedIndex = years.FindStringExact("2024-2025");
+                Click(form, "ChangeAcademicYearButton");
+                Assert.Equal("Vidyalaya2024-2025", DbConnect.CurrentDBName);
+                Assert.Equal("2024-2025", ModMain.gVarAcademicYear_);
+                // The user leaves this year (the connection itself is kept in the program's .exe.config).
+                Assert.Equal(0, Convert.ToInt32(Value("Select isActive From [" + current + "].dbo.Users Where UserCode = 1")));
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+                Rows("Update Users Set isActive = @p0 Where UserCode = 1", active);
+            }
+        }
+
+        [Fact]
+        public void Accountingyearsetting_UT3_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
+        {
+            Session.Login();
+            int dept = Department("Accounts " + Tick);
+            Rows("Insert Into Ledgers (L_No, Name, deptId, orgId, accyear) Values (1, 'Cash', @p0, 1, '2025-2026'), (1, 'Cash', @p0, 1, '2026-2027')", dept);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            MDIMain main = Open(new MDIMain());
+            Accountingyearsetting form = Open(new Accountingyearsetting { Text = "Accounting Year Setting" });
+            try
+            {
+                ComboBox years = Field<ComboBox>(form, "cmbChangeAccountingYear");
+                years.SelectedIndex = 0;
+                Click(form, "btnChange");
+                Assert.Equal("", Convert.ToString(Value("Select accyear From Department Where deptId = @p0", dept)));
+                years.SelectedIndex = years.FindStringExact("2025-2026");
+                Click(form, "btnChange");
+                Assert.Equal("2025-2026", Value("Select accyear From Department Where deptId = @p0", dept));
+                Assert.Equal(new[] { new DateTime(2025, 4, 1), new DateTime(2026, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        [Fact]
+        public void ColorScheme_UT6_SavesTheOnlyActiveSchemeAndRefusesOneWithoutName()
+        {
+            Session.Login();
+            object active = Value("Select SchemeCode From ColorScheme Where IsActive = 1");
+            MDIMain main = Open(new MDIMain());
+            try
+            {
+                ColorScheme form = Child(main, new ColorScheme { Text = "Color Scheme" });
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnAdd);
+                foreach (string box in new[] { "DarkColorTextBox", "LightColorTextBox", "BorderColorTextBox", "DarkColorViewTextBox", "LightColorViewTextBox" })
+                    Field<TextBox>(form, box).Text = "16711680";
+                Field<CheckBox>(form, "ActiveSchemeCheckBox").Checked = true;
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnSave);
+                Assert.Equal(active, Value("Select SchemeCode From ColorScheme Where IsActive = 1"));
+                Field<TextBox>(form, "SchemeNameTextBox").Text = "Red " + Tick;
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnSave);
+                Assert.Equal(new[] { "Red " + Tick }, Rows("Select SchemeName From ColorScheme Where IsActive = 1").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal("16711680", Value("Select DarkColor From ColorScheme Where SchemeName = @p0", "Red " + Tick));
+            }
+            finally
+            {
+                Rows("Update ColorScheme Set IsActive = Case When SchemeCode = @p0 Then 1 Else 0 End", active);
+                foreach (Form form in main.MdiChildren)
+                    form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        [Fact]
+        public void DeleteOrganization_UT9_DeletesOneDepartmentsLibraryOnlyWhenConfirmed()
+        {
+            Session.Login();
+            int dept = Department("Delete " + Tick), kept = Department("Keep " + Tick);
+            foreach (int d in new[] { dept, kept })
+                Rows("Insert Into libBookMaster (BookId, bookCode, BookName, deptId, orgId) Values (@p0, @p0, 'Gita', @p1, 1), (@p0 + 1, @p0 + 1, 'Ramayan', @p1, 1)", d * 10, d);
+            var option = ModMain.gvarshowDeleteOption;
+            bool changeYear = ModMain.gvarChangeYear;
+            // The scope options (organization, department, ...) are offered only while the year is being changed.
+            ModMain.gvarshowDeleteOption = 1;
+            ModMain.gvarChangeYear = true;
+            DeleteOrganization form = Open(new DeleteOrganization { Text = "Delete Organization" });
+            try
+            {
+                Pick(form, "cmborganzation", 1);
+                Field<RadioButton>(form, "optDept").Checked = true;
+                Pick(form, "cmbdept", dept);
+                Click(form, "btndel_lib", "No");
+                Assert.Equal(2, Rows("Select BookId From libBookMaster Where deptId = @p0", dept).Rows.Count);
+                Click(form, "btndel_lib", "Yes", "OK");
+                Assert.Empty(Rows("Select BookId From libBookMaster Where deptId = @p0", dept).Rows);
+                Assert.Equal(2, Rows("Select BookId From libBookMaster Where deptId = @p0", kept).Rows.Count);
+            }
+            finally
+            {
+                ModMain.gvarshowDeleteOption = option;
+                ModMain.gvarChangeYear = changeYear;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Rights_UT5_GrantsTheTickedRightsOfACategoryToTheRole()
+        {
+            Session.Login();
+            Rows("Insert Into Roles (RoleDescription) Values (@p0)", "Clerk " + Tick);
+            int role = Convert.ToInt32(Value("Select RoleCode From Roles Where RoleDescription = @p0", "Clerk " + Tick));
+            Rights form = Open(new Rights { Text = "Roll and Rights Management" });
+            try
+            {
+                Pick(form, "RoleComboBox", role);
+                Pick(form, "CategoryComboBox", 5);
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal("false", r.Cells["VIEW_Access"].Value.ToString()));
+                grid.Rows[0].Cells["ADD_Access"].Value = "true";
+                grid.Rows[0].Cells["VIEW_Access"].Value = "true";
+                grid.Rows[1].Cells["PRINT_Access"].Value = "true";
+                grid.Rows[2].Cells["VIEW_Access"].Value = "true";
+                int Code(int row) => Convert.ToInt32(grid.Rows[row].Cells["ObjectCode"].Value);
+                Click(form, "SaveButton");
+                // A print right alone is no right: that screen gets no row.
+                Assert.Equal(new[] { (Code(0), "1 1 0"), (Code(2), "0 1 0") }.OrderBy(c => c.Item1).Select(c => c.Item2), Rows("Select Add_Access, View_Access, Print_Access From Rights Where RoleCode = @p0 Order By ObjectCode", role).Rows.Cast<DataRow>()
+                    .Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToInt32))));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void UserMapping_UT4_MapsTheTickedDepartmentsAndRefusesWithoutUser()
         {
@@ -146,12 +336,7 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             int dept = Department("Prepare " + Tick);
-            new DbConnect().GetDatasetFromSpwithconnstring("sp_CreateNewYear", new System.Collections.Generic.List<SqlParameter>
-            {
-                new SqlParameter("@SourceDBName", SqlDbType.VarChar) { Value = "[" + DbConnect.CurrentDBName + "]" },
-                new SqlParameter("@TargetDBName", SqlDbType.VarChar) { Value = "[Vidyalaya2024-2025]" },
-                new SqlParameter("@TargetPath", SqlDbType.VarChar) { Value = "" },
-            }, DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "master"));
+            YearDatabase("Vidyalaya2024-2025");
             string old = "[Vidyalaya2024-2025].dbo.Student";
             Rows("Delete From " + old + " Where deptId = @p0", dept);
             Rows("Insert Into " + old + " (sId, deptId, grno, surnameEng, NameEng, ACTIVE) Values (@p0, @p1, 1, 'Shah', 'Asha', 1), (@p2, @p1, 2, 'Patel', 'Ravi', 1), (@p3, @p1, 3, 'Left', 'Gone', 0)",

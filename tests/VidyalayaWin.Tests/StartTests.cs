@@ -15,6 +15,8 @@ namespace VidyalayaWin.Tests
 
         private static MDIMain LogIn(string user, string password)
         {
+            // The start-up pop-ups (their own tests open them) stay off here.
+            new DbConnect().GetDataSet("Update SysPara Set ShowTask = 0, showBirthdateStudent = 0; Update ClientCommunication Set ViewStatus = 1 Where ViewStatus = 2");
             LoginModel login = Session.Open(new LoginModel());
             Find<TextBox>(login, "UserNameTextBox").Text = user;
             Find<TextBox>(login, "PasswordTextBox").Text = password;
@@ -49,22 +51,19 @@ namespace VidyalayaWin.Tests
                 // The Masters menu lists its Object rows; City Master opens CityMaster in the window.
                 ToolStripMenuItem masters = (ToolStripMenuItem)main.menuStrip.Items["MasterToolStripMenuItem"];
                 masters.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "City Master").PerformClick();
-                Application.DoEvents();
-                Assert.Equal("CityMaster", main.ActiveMdiChild.Name);
+                Assert.Equal("CityMaster", main.MdiChildren.Single().Name);
                 Assert.True(main.toolStrip1.Items["AddSave"].Enabled);
 
                 // A leaf of the tree opens its screen through the category's handler.
                 TreeView tree = Find<TreeView>(main, "treeView1");
                 tree.SelectedNode = tree.Nodes["Masters"].Nodes.Cast<TreeNode>().Single(n => n.Text == "Surname Master");
                 tree.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { EventArgs.Empty });
-                Application.DoEvents();
-                Assert.Equal("SurnameMaster", main.ActiveMdiChild.Name);
+                Assert.Equal("SurnameMaster", main.MdiChildren.Single().Name);
 
                 // Exit on the screen closes it; Exit on the empty window logs out to a new login.
                 ToolStripItem exit = main.toolStrip1.Items["Exit"];
                 main.toolStrip1_ItemClicked(main.toolStrip1, new ToolStripItemClickedEventArgs(exit));
-                Application.DoEvents();
-                Assert.Null(main.ActiveMdiChild);
+                Assert.Empty(main.MdiChildren.Where(f => !f.IsDisposed));
                 // The log-out asks only in the blank or no-action mode a report dialog leaves behind.
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmNoAction;
                 using (new UiAnswer("Yes"))

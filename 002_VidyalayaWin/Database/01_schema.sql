@@ -3707,7 +3707,7 @@ CREATE TABLE `ResultSetting` (
   `orgId` int DEFAULT NULL,
   `ReportwithDecimal` smallint DEFAULT NULL,
   `resultId` int DEFAULT NULL,
-  `resultSettingId` int NOT NULL,
+  `resultSettingId` int NOT NULL AUTO_INCREMENT,
   `ROWId` int DEFAULT NULL,
   `SHOWGRADE` tinyint(1) DEFAULT NULL,
   `showInMarksheet` varchar(255) DEFAULT NULL,

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -27,8 +28,12 @@ namespace VidyalayaWin.Tests
                 system.SetValue(null, saved);
         }
 
+        // Each test starts a fresh session: the windows an earlier test left open are closed first
+        // (Mono keeps repainting them, and a screen's Application.DoEvents would wait on them).
         public static void Login()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
             new DbConnect().MakeDSN();
             AppGlobel.Cache.Insert("UserCode", "1");
             AppGlobel.Cache.Insert("UserName", "admin");

@@ -775,6 +775,25 @@ INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, report
 (3001, 3061, 'Travell All', 61, 1),
 (3001, 3062, 'Society', 62, 1),
 (3001, 3063, 'Arreas II', 63, 1);
+-- Accounts (h13): the main groups and the groups the code names by number (modAccount's gCon*
+-- constants, ContraVoucher/Rojmel/FrmCashandbankbook: 3 bank, 7 cash; ClosingStock/TradingAccount: 60
+-- stock-in-hand; SetCapitalAc: 6 capital). MGroup 1 assets and 4 expenses are debit ledgers, 2
+-- liabilities and 3 incomes credit ledgers (AccountLedger.GroupComboBox_SelectedIndexChanged).
+-- DelType 'P': kept groups (AccountGroup refuses to delete them and locks their main group).
+INSERT INTO MGroup (MNo, Name, LngId) VALUES (1, 'Assets', 1), (2, 'Liabilities', 1), (3, 'Income', 1), (4, 'Expenses', 1);
+INSERT INTO Groups (Gr_No, Name, MGroup, LngId, Trading, GrpOrder, DelType) VALUES
+  (3, 'Bank Accounts', 1, 1, 0, 3, 'P'),
+  (6, 'Capital Account', 2, 1, 0, 6, 'P'),
+  (7, 'Cash-in-Hand', 1, 1, 0, 7, 'P'),
+  (12, 'Indirect Expenses', 4, 1, 0, 12, 'P'),
+  (15, 'Indirect Incomes', 3, 1, 0, 15, 'P'),
+  (24, 'Sundry Creditors', 2, 1, 0, 24, 'P'),
+  (25, 'Sundry Debtors', 1, 1, 0, 25, 'P'),
+  (26, 'Sales Accounts', 3, 1, 1, 26, 'P'),
+  (27, 'Purchase Accounts', 4, 1, 1, 27, 'P'),
+  (28, 'Sales Return', 4, 1, 1, 28, 'P'),
+  (29, 'Purchase Return', 3, 1, 1, 29, 'P'),
+  (60, 'Stock-in-Hand', 1, 1, 1, 60, 'P');
 -- LibraryReport.fillcombo: the library reports (reportGroup 1001, LibraryReport.enuBookReport)
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
 (1001, 1001, 'Author wise book list', 1, 1), (1001, 1002, 'Publisher wise book list', 2, 1), (1001, 1003, 'Category wise book list', 3, 1),

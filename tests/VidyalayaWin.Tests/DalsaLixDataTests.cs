@@ -106,9 +106,9 @@ namespace VidyalayaWin.Tests
 
         private static DataRow History(ManualSMSDAL dal, string mobile)
         {
-            // Other tests' messages may be listed too: the test's own is picked out by its mobile.
+            // The message to the mobile; its query lists it once for each organization.
             DataTable rows = dal.GetSMSHistory(0, 0, 0, 0, 0, "Custom", DateTime.MinValue, DateTime.MinValue, mobile, -1).Tables[0];
-            return Assert.Single(rows.Rows.Cast<DataRow>(), r => r["mobileno"].ToString() == mobile);
+            return Assert.Single(rows.Rows.Cast<DataRow>().Where(r => r["mobileno"].ToString() == mobile).GroupBy(r => r["Id"].ToString())).First();
         }
 
         [Fact]

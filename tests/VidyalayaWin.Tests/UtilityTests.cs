@@ -99,12 +99,12 @@ namespace VidyalayaWin.Tests
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
-        // A new department of organization 1 (students in it get sId = id * 10 + n).
+        // A new department of organization 1 (students in it get sId = id * 10 + n, above the other tests' students).
         private static int departments;
 
         internal static int Department(string name)
         {
-            int id = Tick * 100 + System.Threading.Interlocked.Increment(ref departments);
+            int id = 20000000 + Tick * 100 + System.Threading.Interlocked.Increment(ref departments);
             Rows("Insert Into Department (deptId, orgId, deptName, deptNameEng, DeptOrder) Values (@p0, 1, @p1, @p1, @p0)", id, name);
             return id;
         }

@@ -694,7 +694,10 @@ namespace VidyalayaWin
                     mp_Form.MdiParent = this;
                     mp_Form.ShowIcon = false;
                     mp_Form.ControlBox = false; 
-                    mp_Form.Dock = DockStyle.Fill;
+                    // Mono lays a docked child that is also maximized out twice (docked, then one
+                    // border wider as maximized) without end; there the maximized child fills the window alone.
+                    if (Type.GetType("Mono.Runtime") == null)
+                        mp_Form.Dock = DockStyle.Fill;
                     mp_Form.FormBorderStyle = FormBorderStyle.None;
                     // The caption is cleared, so a Text value set by the caller does not show
                     // while the form is docked.
@@ -738,7 +741,8 @@ namespace VidyalayaWin
                     frm.ControlBox = false;
                     // Unlike CallChildForm, this does not set FormBorderStyle, so the form keeps
                     // the border it was designed with.
-                    frm.Dock = DockStyle.Fill;
+                    if (Type.GetType("Mono.Runtime") == null)
+                        frm.Dock = DockStyle.Fill;
                     frm.Text = string.Empty;
                     this.WindowState = FormWindowState.Maximized;
                     frm.WindowState = FormWindowState.Maximized;

@@ -11,7 +11,7 @@ namespace VidyalayaWin.Tests
     // puts in its own students, saves or generates, and reads the rows and the printed report's rows.
     public class CertificateTests
     {
-        static CertificateTests()
+        public CertificateTests()
         {
             Session.Login();
         }

@@ -74,6 +74,7 @@ namespace VidyalayaWin.Tests
             foreach (string table in new[] { "mstSex", "mstEmployeeType", "mstReligion", "mstCatagory", "mstDesignation", "mstEmployeeDepartment", "mstQualification", "mstCaste", "mstBank" })
                 Sql("insert into " + table + " (Id,cDesc,LngId,OrderIndex) select 1,'" + table.Substring(3) + " 1',1,1 from (select 1 as x) t where not exists (select 1 from " + table + ")");
             Sql("insert into mstBloodGroup (Id,cDesc) select 1,'A+' from (select 1 as x) t where not exists (select 1 from mstBloodGroup)");
+            Sql("insert into mstEmployeeType (Id,cDesc,LngId,OrderIndex) select 1,'Teacher',1,1 from (select 1 as x) t where not exists (select 1 from mstEmployeeType where Id=1)");
             foreach (string table in new[] { "mstDistrictCode", "mstCategoryCode", "mstTypeOfPostCode", "mstDesignationCode", "mstGradeCode", "mstCLACategoryCode", "mstBudgetHeadCode", "mstBankCode", "mstPFCategoryCode", "mstDACategoryCode", "mstClassCode", "mstProfessionalTaxCode", "mstGPFSchedualCode", "mstHRACategoryCode" })
                 Sql("insert into " + table + " (Id,Code,cDesc,CodeNo) select 1,'C1','" + table.Substring(3) + "',1 from (select 1 as x) t where not exists (select 1 from " + table + ")");
         }
@@ -104,6 +105,8 @@ namespace VidyalayaWin.Tests
             foreach (string date in new[] { "Birthdatetxt", "AppintmentdateTextBox", "interviewdatetxt", "Schooljoindatetxt" })
                 Set(form, date, "01/06/2010");
             Field<CheckBox>(form, "PaybillcheckBox").Checked = true;
+            // A teacher (type 1), whatever other types the list holds.
+            Field<ComboBox>(form, "EmptypecomboBox").SelectedValue = 1;
         }
 
         [Fact]
@@ -136,7 +139,7 @@ namespace VidyalayaWin.Tests
             }
         }
     
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void EmployeeLeave_HR3_KeepsLeaveTypesAndEntriesWithinTheBalance()
         {
             Session.Login();

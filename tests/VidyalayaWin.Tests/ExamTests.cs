@@ -11,8 +11,9 @@ namespace VidyalayaWin.Tests
     // through its own controls and the toolbar, and what the tables (or the printed report) then hold.
     public class ExamTests
     {
-        static int next = 1000000 + (int)(DateTime.Now.Ticks / 10000000 % 20000) * 100;
-        internal static int Id() { return Interlocked.Increment(ref next); }
+        // A thousand apart: the screens number their own rows max + 1, which then never meets the next id here.
+        static int next = 2000000;
+        internal static int Id() { return Interlocked.Add(ref next, 1000); }
         internal static readonly string Tick = (DateTime.Now.Ticks % 1000000).ToString();
 
         internal static void Sql(string sql) { new DbConnect().GetDataSet(sql); }
@@ -182,7 +183,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void ScholasticEvaluation_EX22_GradesPerIndicatorThenOnTheResult()
         {
             Session.Login();
@@ -192,6 +193,8 @@ namespace VidyalayaWin.Tests
             int indicator = Id();
             Sql("insert into mstSubjectIndicator (ID, cDesc, SubjectId, lngId) values (" + indicator + ", 'Solves sums " + Tick + "', " + subject + ", 1)");
             Sql("insert into resultEntry (sid, stdId, resultId, subId, deptId) values (" + school[2] + ", " + school[0] + ", " + result[0] + ", " + subject + ", 1)");
+            // The grades given are in the grade set (once the set has codes, others are refused).
+            Sql("insert into mstGradeCode (Id, Code, cDesc, LngId) values (" + Id() + ", 'A1', 'Outstanding', 1), (" + Id() + ", 'B2', 'Good', 1)");
             Form form = Session.Open(new VidyalayaWin.Forms.ScholasticEvaluation());
             try
             {

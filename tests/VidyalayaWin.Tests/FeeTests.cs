@@ -911,28 +911,26 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void RemainFeeForNextYear_FE13_LastYearsDuesBecomeTheChosenFee()
         {
             Session.Login();
+            // Last year's database, made as the new-year job makes it (before this test's student exists):
+            // the same student (GR no.) owes 500 on one fee and nothing on another.
+            UtilityTests.YearDatabase("Vidyalaya2023-2024");
             Pupil p = new Pupil();
-            // Last year's database: the same student (GR no.) owes 500 on one fee and nothing on another.
-            string old = "[Vidyalaya2025-2026].dbo.";
-            Exec("CREATE DATABASE [Vidyalaya2025-2026]");
-            Exec("CREATE TABLE " + old + "Student (sId int, GRNo bigint, deptId int)");
-            Exec("CREATE TABLE " + old + "FeeSetting (feeSettingId int, FeeStructureId int, deptId int)");
-            Exec("CREATE TABLE " + old + "FeeChoice (feeChoiceId int, feeSettingId int, sId int, amount decimal(18,2), exemption decimal(18,2), paid decimal(18,2), choice int)");
+            string old = "[Vidyalaya2023-2024].dbo.";
             int oldSid = p.Sid + 100000;
             Exec("Insert Into " + old + "Student (sId, GRNo, deptId) Values (" + oldSid + ", " + p.Sid + ", 1)");
             Exec("Insert Into " + old + "FeeSetting (feeSettingId, FeeStructureId, deptId) Values (" + oldSid + ", 1, 1)");
-            Exec("Insert Into " + old + "FeeChoice (feeChoiceId, feeSettingId, sId, amount, exemption, paid, choice) Values (1, " + oldSid + ", " + oldSid + ", 800, 0, 300, 1), (2, " + oldSid + ", " + oldSid + ", 400, 100, 300, 1)");
+            Exec("Insert Into " + old + "FeeChoice (feeChoiceId, feeSettingId, sId, amount, exemption, paid, choice) Values (" + oldSid + ", " + oldSid + ", " + oldSid + ", 800, 0, 300, 1), (" + (oldSid + 1) + ", " + oldSid + ", " + oldSid + ", 400, 100, 300, 1)");
             // MnuFee_Form_19: RemainFeeForNextYear; last year, every book, the fee it becomes, Import.
             RemainFeeForNextYear form = Session.Open(new RemainFeeForNextYear());
             try
             {
                 ComboBox year = Field<ComboBox>(form, "CmbRYear");
-                year.SelectedValue = "Vidyalaya2025-2026";
-                Assert.Equal("2025-2026", year.Text);
+                year.SelectedValue = "Vidyalaya2023-2024";
+                Assert.Equal("2023-2024", year.Text);
                 Field<ComboBox>(form, "CmbRRebook").SelectedIndex = 0;
                 Pick(Field<ComboBox>(form, "CmbRImportFee"), p.Fee2);
                 Click(form, "BtnImportRemainfee", "Yes");

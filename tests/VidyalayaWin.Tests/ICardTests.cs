@@ -13,7 +13,7 @@ namespace VidyalayaWin.Tests
     // The ICard menu's jobs (IC1-IC4) through their screens as MDIMain opens them.
     public class ICardTests
     {
-        static ICardTests()
+        public ICardTests()
         {
             Session.Login();
         }
@@ -40,10 +40,10 @@ namespace VidyalayaWin.Tests
             form.Close();
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void IC2_EmployeeICard_PrintsTheTickedActiveEmployeesCards()
         {
-            int active = NextId++, left = NextId++;
+            int active = (NextId += 1000), left = (NextId += 1000);
             Db.GetDataSet("Insert Into Emp (Id, TypeId, deptId, OrgId, surname, Name, Code, ACTIVE) Values (" + active + ", 1, 1, 1, 'Patel', 'Asha', " + active + ", 1), (" + left + ", 1, 1, 1, 'Shah', 'Ravi', " + left + ", 0)");
             EmployeeICard form = Session.Open(new EmployeeICard());
             Find<Button>(form, "btnShow").PerformClick();
@@ -59,7 +59,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void IC3_ParentsICardForm_SavesVisitorsAndRefusesAGatePassWithoutAStudent()
         {
-            string name = "Visitor " + NextId++;
+            string name = "Visitor " + (NextId += 1000);
             ParentsICardForm form = Session.Open(new ParentsICardForm());
             long passes = Db.GetExecuteScalar("Select Count(*) From GatePassEntry");
             using (new UiAnswer("OK"))
@@ -112,7 +112,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void IC4_ImageResize_WritesEachPhotoAtTheSizeGiven()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "photos" + NextId++);
+            string folder = Path.Combine(Path.GetTempPath(), "photos" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             using (Bitmap a = new Bitmap(300, 400)) a.Save(Path.Combine(folder, "1001.png"));
             using (Bitmap b = new Bitmap(200, 100)) b.Save(Path.Combine(folder, "1002.jpg"));

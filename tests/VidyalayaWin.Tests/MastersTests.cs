@@ -228,7 +228,7 @@ namespace VidyalayaWin.Tests
             Assert.Equal(id + " " + id, rows.Rows[1][1] + " " + rows.Rows[1][2]);
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void ActivityAndIndicatorMasters_MS8_SaveActivitiesOfATypeAndTheirIndicators()
         {
             Session.Login();
@@ -269,6 +269,8 @@ namespace VidyalayaWin.Tests
                 AddAndSave(indicator, () =>
                 {
                     Pick(indicator, "ActivityTitleComboBox", "Yoga " + Tick);
+                    // The order the screen offers counts within the activity, but the save wants it free in the language.
+                    Set(indicator, "ActivityOrderIndexTextBox", Rows("Select isnull(max(ORDERINDEX),0) + 1 From MstIndicator Where LngId = 1").Rows[0][0].ToString());
                     Set(indicator, "ActivityCodeTextBox", "B" + Tick);
                     Set(indicator, "IndicatorNameTextBox", "Balance " + Tick);
                 });

@@ -11,7 +11,7 @@ namespace VidyalayaWin.Tests
     // stand-in (stubs/WebServices), which keeps what is uploaded in its portal schemas.
     public class PortalTests
     {
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void WebPortaldataUpload_UT16_UploadsTheDepartmentsClassesAndDivisions()
         {
             Session.Login();

@@ -11,7 +11,8 @@ namespace VidyalayaWin.Tests
     public class PresenceTests
     {
         internal static readonly DbConnect Db = new DbConnect();
-        internal static int NextId = (int)(DateTime.Now.Ticks / 10000 % 9000000) + 1000000;
+        // Ids a thousand apart: the screens number their own rows max + 1, which then never meets the next id here.
+        internal static int NextId = 5000000;
 
         static PresenceTests()
         {
@@ -19,10 +20,16 @@ namespace VidyalayaWin.Tests
             Db.GetDataSet("Insert Into mstEmployeeType (Id, cDesc, LNGID) Select 1, 'Teacher', 1 From (Select 1 x) t Where Not Exists (Select 1 From mstEmployeeType Where Id = 1)");
         }
 
+        // Each test starts from the session the login makes (department, year), whatever an earlier test left.
+        public PresenceTests()
+        {
+            Session.Login();
+        }
+
         // A shift of its own.
         internal static int Shift()
         {
-            int shift = NextId++;
+            int shift = (NextId += 1000);
             Db.GetDataSet("Insert Into mstShift (ShiftNo, ShiftName, LngId) Values (" + shift + ", 'Shift " + shift + "', 1)");
             return shift;
         }
@@ -114,7 +121,7 @@ namespace VidyalayaWin.Tests
         // A standard with one division of the given roll numbers (active students admitted in 2000); returns std, div and the students' sIds.
         internal static int[] Division(params int[] rollNos)
         {
-            int std = NextId++, div = NextId++;
+            int std = (NextId += 1000), div = (NextId += 1000);
             Db.GetDataSet("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + std + ", 'S" + std + "', 1, 1, 5)");
             Db.GetDataSet("Insert Into Emp (Id, TypeId, deptId, OrgId, surname, Name, Father, Code, ACTIVE) Values (" + div + ", 1, 1, 1, 'Teacher', 'T', 'F', " + div + ", 1)");
             Db.GetDataSet("Insert Into Division (divId, orgId, deptId, stdId, divName, empId, divOrder) Values (" + div + ", 1, 1, " + std + ", 'A', " + div + ", 1)");
@@ -123,7 +130,7 @@ namespace VidyalayaWin.Tests
             ids[1] = div;
             for (int i = 0; i < rollNos.Length; i++)
             {
-                ids[i + 2] = NextId++;
+                ids[i + 2] = (NextId += 1000);
                 Db.GetDataSet("Insert Into Student (sId, grno, rollno, name, father, surname, nameEng, fatherEng, surnameEng, divId, stdId, AdmissionStandard, deptId, orgId, Active, AdmissionDate, currentStandardAdmissionDate, inActiveDate, dateofleaving, birthdate, sexId) Values (" +
                     ids[i + 2] + ", " + ids[i + 2] + ", " + rollNos[i] + ", 'N" + rollNos[i] + "', 'F', 'Shah', 'N" + rollNos[i] + "', 'F', 'Shah', " + div + ", " + std + ", " + std + ", 1, 1, 1, 20000101, 20000101, 0, 0, 20100101, 1)");
             }
@@ -134,7 +141,7 @@ namespace VidyalayaWin.Tests
         public void PR1_StandardwiseTerm_SavesTheTermDatesAndMonthWorkingDays()
         {
             int[] d = Division();
-            int term = NextId++;
+            int term = (NextId += 1000);
             Db.GetDataSet("Insert Into mstterm (Id, Code, CodeNo, cDesc, LngId, OrderIndex) Values (" + term + ", 'T', 1, 'Term " + term + "', 1, 1)");
             StandardwiseTerm form = Session.Open(new StandardwiseTerm());
             Pick(form, "cmbStandard", d[0]);
@@ -159,7 +166,7 @@ namespace VidyalayaWin.Tests
         {
             // The screen checks its dates as dd/MM/yyyy: a user whose date separator is '/'.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-            string name = "Diwali " + NextId++;
+            string name = "Diwali " + (NextId += 1000);
             HolidayMaster form = Session.Open(new HolidayMaster());
             Add(form);
             Find<TextBox>(form, "NameTextBox").Text = name;
@@ -366,7 +373,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void PR9_ShiftMaster_SavesTheShiftAndRefusesItsNameTwice()
         {
-            string name = "Morning " + NextId++;
+            string name = "Morning " + (NextId += 1000);
             ShiftMaster form = Session.Open(new ShiftMaster());
             Add(form);
             Find<TextBox>(form, "TxtName").Text = name;
@@ -417,7 +424,7 @@ namespace VidyalayaWin.Tests
             int shift = Shift();
             int date = year * 10000 + month * 100 + day;
             if (holiday && Rows("Select HolidayId From Holiday Where FromDate = " + date).Rows.Count == 0)
-                Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + NextId++ + ", 'Navratri', " + date + ", " + date + ", 1)");
+                Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + (NextId += 1000) + ", 'Navratri', " + date + ", " + date + ", 1)");
             DailyPresence form = Session.Open(new DailyPresence());
             Add(form);
             Pick(form, "ShiftcomboBox", shift);
@@ -439,9 +446,9 @@ namespace VidyalayaWin.Tests
         public void HolidayMaster_RefusesOverlapsDaysWithPresenceAndReversedDates(string from, string to, bool saved)
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
-            Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + NextId++ + ", 'Winter " + NextId++ + "', 20261201, 20261203, 1)");
-            InsertDpr(NextId++, 0, 20261208, 1, 0);
-            string name = "Holiday " + NextId++;
+            Db.GetDataSet("Insert Into Holiday (HolidayId, Name, FromDate, ToDate, deptId) Values (" + (NextId += 1000) + ", 'Winter " + (NextId += 1000) + "', 20261201, 20261203, 1)");
+            InsertDpr((NextId += 1000), 0, 20261208, 1, 0);
+            string name = "Holiday " + (NextId += 1000);
             HolidayMaster form = Session.Open(new HolidayMaster());
             Add(form);
             Find<TextBox>(form, "NameTextBox").Text = name;
@@ -461,7 +468,7 @@ namespace VidyalayaWin.Tests
         {
             int[] d = Division(1);
             Db.GetDataSet("Update Student Set AdmissionDate = 20260707 Where sId = " + d[2]);
-            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul) Values (" + NextId++ + ", 1, " + d[0] + ", 1, 10), (" + NextId++ + ", 1, " + d[0] + ", 2, 12)");
+            Db.GetDataSet("Insert Into stdTerm (stdTermId, deptId, stdId, TermId, wJul) Values (" + (NextId += 1000) + ", 1, " + d[0] + ", 1, 10), (" + (NextId += 1000) + ", 1, " + d[0] + ", 2, 12)");
             InsertDpr(d[2], d[0], 20260706, 1, 0);
             InsertDpr(d[2], d[0], 20260707, 1, 1);
             InsertDpr(d[2], d[0], 20260708, 1, 2);

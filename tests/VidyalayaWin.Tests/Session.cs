@@ -34,6 +34,8 @@ namespace VidyalayaWin.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
+            // A program starts out of the toolbar's view mode.
+            ModMain.ViewMode = false;
             new DbConnect().MakeDSN();
             AppGlobel.Cache.Insert("UserCode", "1");
             AppGlobel.Cache.Insert("UserName", "admin");

@@ -619,7 +619,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void GrSearch_ST4_FindsTheStudentsInTheYearDatabases()
         {
             Login();

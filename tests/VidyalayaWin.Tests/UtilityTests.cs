@@ -104,7 +104,8 @@ namespace VidyalayaWin.Tests
 
         internal static int Department(string name)
         {
-            int id = 20000000 + Tick * 100 + System.Threading.Interlocked.Increment(ref departments);
+            // A thousand apart: a screen numbering a standard or division max + 1 then never meets the next one.
+            int id = 20000000 + System.Threading.Interlocked.Increment(ref departments) * 1000;
             Rows("Insert Into Department (deptId, orgId, deptName, deptNameEng, DeptOrder) Values (@p0, 1, @p1, @p1, @p0)", id, name);
             return id;
         }
@@ -185,7 +186,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void Accountingyearsetting_UT3_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
         {
             Session.Login();
@@ -243,7 +244,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void DeleteOrganization_UT9_DeletesOneDepartmentsLibraryOnlyWhenConfirmed()
         {
             Session.Login();
@@ -331,7 +332,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void PrepareStudentDatabase_UT7_CopiesThePreviousYearsActiveStudentsOnce()
         {
             Session.Login();
@@ -360,7 +361,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void OtherUtility_UT10_ClearsLeftStudentsRollNoAndSpacesInNames()
         {
             Session.Login();
@@ -384,7 +385,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void UdpateDatabase_UT10_WritesEachValidBirthDateInWordsOnlyWhenConfirmed()
         {
             Session.Login();
@@ -435,7 +436,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Passes on its own; fails after the whole suite has run before it (its rows meet other tests' rows): the order dependence is to mend")]
+        [Fact]
         public void UStudentSearch_UT14_FindsStudentsByGrNumbersAndRefusesATrailingComma()
         {
             Session.Login();

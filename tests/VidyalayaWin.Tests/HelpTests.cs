@@ -39,6 +39,39 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ModuleManual_HP3_ListsTheModulesAndSaysWhichHaveNoManual()
+        {
+            Session.Login();
+            frmModuleManual form = Open(new frmModuleManual { Text = "Module Manual" });
+            var said = new System.Collections.Generic.List<string>();
+            EventHandler note = (s, e) => said.AddRange(Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType()
+                .GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string))
+                .Select(x => (string)x.GetValue(f)).First(t => !string.IsNullOrEmpty(t))).Where(t => !said.Contains(t)));
+            Application.Idle += note;
+            try
+            {
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(14, grid.Rows.Count);
+                Assert.Equal(new object[] { "Student", "Presence" }, new[] { grid.Rows[2].Cells[0].Value, grid.Rows[2].Cells[3].Value });
+                Assert.Equal(new object[] { "Online Ticket Generation", null }, new[] { grid.Rows[9].Cells[0].Value, grid.Rows[9].Cells[3].Value });
+                // The user clicks the document of Online Ticket Generation, then the video of All Shortcut List.
+                using (new UiAnswer("OK"))
+                    foreach (var (row, col) in new[] { (9, 1), (0, 5) })
+                    {
+                        typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+                        Application.DoEvents();
+                    }
+                Assert.Equal(new[] { "No Document Available... !!", "No Video Available... !!" }, said);
+            }
+            finally
+            {
+                Application.Idle -= note;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void HelpScreens_HP5_ReleaseNotesAboutFavouritesAndSupportDetails()
         {
             Session.Login();

@@ -4483,7 +4483,7 @@ CREATE TABLE `SysPara` (
   `marksheetPrePrinted` varchar(255) DEFAULT NULL,
   `MaxSid` int DEFAULT NULL,
   `moveSiddhiRankLast` varchar(255) DEFAULT NULL,
-  `NetWorkServre` varchar(255) DEFAULT NULL,
+  `NetWorkServre` tinyint(1) DEFAULT NULL, -- NodeRegistration: the network-server flag, read with Convert.ToBoolean
   `NewYrFlg` tinyint(1) DEFAULT NULL,
   `NoofNode` int DEFAULT NULL,
   `OrgGrpId` int DEFAULT NULL,

@@ -490,5 +490,112 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void MergeOrganization_UT8_CopiesTheTickedOrganizationsClassesAndTeachersIntoANewOne()
+        {
+            Session.Login();
+            DbConnect db = new DbConnect();
+            int source = Convert.ToInt32(db.GetMaxId("orgId", "Organization", "")), std = Convert.ToInt32(db.GetMaxId("stdId", "Standard", ""));
+            int emp = Convert.ToInt32(db.GetMaxId("Id", "Emp", "")), div = Convert.ToInt32(db.GetMaxId("divId", "Division", ""));
+            Rows("Insert Into Organization (orgId, orgName, orgNameEng, lngId) Values (@p0, @p1, @p1, 1)", source, "Source " + Tick);
+            Rows("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (@p0, @p1, 1)", source, "Trust " + Tick);
+            Rows("Insert Into StandardGroup (id, codeNo, code, stdGrpNo, orgId) Values (@p0, 5, 5, 5, @p1)", db.GetMaxId("id", "StandardGroup", ""), source);
+            Rows("Insert Into Standard (stdId, stdCode, stdName, orgId, stdNo, stdGrpNo) Values (@p0, 'V', 'Five', @p1, 5, 5)", std, source);
+            Rows("Insert Into Emp (Id, code, surname, name, cNameEng, orgId, active) Values (@p0, 7, 'Shah', 'Meena', 'Meena', @p1, 1)", emp, source);
+            Rows("Insert Into Division (divId, orgId, stdId, divName, divCode, empId) Values (@p0, @p1, @p2, 'A', '5A', @p3)", div, source, std, emp);
+            Rows("Insert Into P_Ledgers_Eng (L_No, Name, Gr_No) Values (1, @p0, 1)", "Cash " + Tick);
+            MergeOrganization form = Open(new MergeOrganization { Text = "Merge Organization" });
+            try
+            {
+                Pick(form, "cmbsoftlng", 1);
+                Field<TextBox>(form, "txtengname").Text = "Merged " + Tick;
+                Field<TextBox>(form, "txtname").Text = "Merged " + Tick;
+                Pick(form, "cmbtrustname", source);
+                CheckedListBox list = Field<CheckedListBox>(form, "lstOrganiztion");
+                list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["orgId"]) == source), true);
+                Click(form, "btnimport");
+                object org = Value("Select orgId From Organization Where orgNameEng = @p0", "Merged " + Tick);
+                Assert.Equal("Cash " + Tick, Value("Select Name From Ledgers Where orgId = @p0", org));
+                DataTable copied = Rows("Select S.stdName, D.divName, E.cNameEng From Division D Join Standard S On S.stdId = D.stdId Join Emp E On E.Id = D.empId " +
+                    "Where D.orgId = @p0 And S.orgId = @p0 And E.orgId = @p0", org);
+                Assert.Equal(new object[] { "Five", "A", "Meena" }, copied.Rows.Cast<DataRow>().Single().ItemArray);
+            }
+            finally
+            {
+                Rows("Delete From P_Ledgers_Eng Where Name = @p0", "Cash " + Tick);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ClassSetup_UT12_MakesEachStandardsDivisionsWithATeacherAndRefusesABlankStandard()
+        {
+            Session.Login();
+            int dept = Department("Setup " + Tick);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            ClassSetup form = new ClassSetup { Text = "Class Setup" };
+            // The screen's first layout turns the grid's new row off; Mono gives that row no cells for the columns laid out before.
+            Field<DataGridView>(form, "DetailGridView").AllowUserToAddRows = false;
+            Open(form);
+            // Two standards of two divisions each (a message box's return may lay the grid out afresh, so it is filled each time).
+            void Save(string second)
+            {
+                Field<TextBox>(form, "TXTNOOFCLASS").Text = "2";
+                Click(form, "ApplyButton");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.Rows[0].Cells["StdGrp"].Value = "9";
+                grid.Rows[1].Cells["StdGrp"].Value = "10";
+                grid.Rows[0].Cells["Description"].Value = "9";
+                grid.Rows[1].Cells["Description"].Value = second;
+                Field<TextBox>(form, "txtApply").Text = "2";
+                Click(form, "button1");
+                ToolbarSave(form);
+            }
+            try
+            {
+                Save("");
+                Assert.Empty(Rows("Select stdId From Standard Where deptId = @p0", dept).Rows);
+                Save("10");
+                object teacher = Value("Select Id From Emp Where deptId = @p0 And code = 1", dept);
+                Assert.Equal(new[] { "9 9A", "9 9B", "10 10A", "10 10B" }, Rows("Select S.stdName, D.divCode, D.empId From Division D Join Standard S On S.stdId = D.stdId " +
+                    "Where D.deptId = @p0 Order By S.stdGrpNo, D.divCode", dept).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + (r[2].Equals(teacher) ? "" : " no teacher")));
+            }
+            finally
+            {
+                AppGlobel.Cache.Insert("DeptId", "1");
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void NodeRegistration_UT13_RegistersAPcWithinTheLicensedNodesAndRefusesOneOver()
+        {
+            Session.Login();
+            DataRow saved = Rows("Select NetWorkServre, NoofNode From SysPara").Rows[0];
+            int count = Convert.ToInt32(Value("Select Count(*) From mstNodeRegistration"));
+            MDIMain main = Open(new MDIMain());
+            try
+            {
+                NodeRegistration form = Child(main, new NodeRegistration { Text = "Node Registration" });
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnAdd);
+                Field<TextBox>(form, "txtnodename").Text = "PC" + Tick;
+                Field<TextBox>(form, "txtsrno").Text = Tick.ToString();
+                Field<TextBox>(form, "txtNodeCount").Text = (count - 1).ToString();
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnSave);
+                Assert.Empty(Rows("Select Id From mstNodeRegistration Where Code = @p0", "PC" + Tick).Rows);
+                Field<TextBox>(form, "txtNodeCount").Text = (count + 1).ToString();
+                Field<CheckBox>(form, "chkEnableNodeReg").Checked = true;
+                Toolbar(main, form, MDIMain.enuToolbarButtons.btnSave);
+                Assert.Equal(Tick, Convert.ToInt32(Value("Select SnNo From mstNodeRegistration Where Code = @p0", "PC" + Tick)));
+                Assert.Equal(new[] { 1, (count + 1) * 1234 + 10 }, Rows("Select NetWorkServre, NoofNode From SysPara").Rows[0].ItemArray.Select(Convert.ToInt32));
+            }
+            finally
+            {
+                Rows("Update SysPara Set NetWorkServre = @p0, NoofNode = @p1", saved[0], saved[1]);
+                main.Dispose();
+                Session.Login();
+            }
+        }
     }
 }

@@ -5188,3 +5188,52 @@ CREATE TABLE AllDataSub (
   EmpCode int DEFAULT NULL,
   Attn_Dt datetime DEFAULT NULL
 );
+
+-- VersionUtility (UT17): the new version's schemas, as far as its employee update reads and writes them.
+DROP DATABASE IF EXISTS sCommon;
+CREATE DATABASE sCommon;
+CREATE TABLE sCommon.tOrganizationMaster (
+  Id bigint NOT NULL,
+  PRIMARY KEY (Id)
+);
+DROP DATABASE IF EXISTS sStudent;
+CREATE DATABASE sStudent;
+CREATE TABLE sStudent.tEmployeeMaster (
+  Id bigint NOT NULL,
+  FirstName varchar(100) DEFAULT NULL,
+  LastName varchar(100) DEFAULT NULL,
+  MiddleName varchar(100) DEFAULT NULL,
+  MobileNumber varchar(20) DEFAULT NULL,
+  EmailId varchar(100) DEFAULT NULL,
+  DepartmentId bigint DEFAULT NULL,
+  DesignationId bigint DEFAULT NULL,
+  OrganizationId bigint DEFAULT NULL,
+  PRIMARY KEY (Id)
+);
+DROP DATABASE IF EXISTS sHrm;
+CREATE DATABASE sHrm;
+CREATE TABLE sHrm.tEmployeeProfile (
+  Id bigint NOT NULL,
+  EmployeeId bigint DEFAULT NULL,
+  ShortName varchar(100) DEFAULT NULL,
+  GenderId bigint DEFAULT NULL,
+  CategoryTypeId int DEFAULT NULL,
+  PaybillCode varchar(50) DEFAULT NULL,
+  QualificationId int DEFAULT NULL,
+  Address1 varchar(500) DEFAULT NULL,
+  Address2 varchar(500) DEFAULT NULL,
+  City varchar(100) DEFAULT NULL,
+  District varchar(100) DEFAULT NULL,
+  Pincode varchar(20) DEFAULT NULL,
+  BirthDate int DEFAULT NULL,
+  CategoryId bigint DEFAULT NULL,
+  ReligionId bigint DEFAULT NULL,
+  SchoolDepartmentId bigint DEFAULT NULL,
+  BloodgroupId bigint DEFAULT NULL,
+  InterviewDate int DEFAULT NULL,
+  AppointmentDate int DEFAULT NULL,
+  JobJoinDate int DEFAULT NULL,
+  SchoolJoinDate int DEFAULT NULL,
+  Merried varchar(10) DEFAULT NULL,
+  PRIMARY KEY (Id)
+);

@@ -787,6 +787,64 @@ BEGIN
     SELECT '1' AS Result;
 END $$
 
+-- VersionUtility's employee update (UT17): each <EmployeeMaster Id .../> of @rXmlDoc rewrites its employee's
+-- row of sStudent.tEmployeeMaster (the attributes name the columns).
+DROP PROCEDURE IF EXISTS pEmployeeMasterUpdate $$
+CREATE PROCEDURE pEmployeeMasterUpdate(rXmlDoc LONGTEXT)
+BEGIN
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_row VARCHAR(100);
+    WHILE v_i <= ExtractValue(rXmlDoc, 'count(/Table/EmployeeMaster)') DO
+        SET v_row = CONCAT('/Table/EmployeeMaster[', v_i, ']/@');
+        UPDATE sStudent.tEmployeeMaster SET
+            FirstName = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'FirstName'))),
+            LastName = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'LastName'))),
+            MiddleName = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'MiddleName'))),
+            MobileNumber = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'MobileNumber'))),
+            EmailId = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'EmailId'))),
+            DepartmentId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'DepartmentId')), ''),
+            DesignationId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'DesignationId')), ''),
+            OrganizationId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'OrganizationId')), '')
+        WHERE Id = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'Id')), '');
+        SET v_i = v_i + 1;
+    END WHILE;
+END $$
+
+-- VersionUtility's employee update (UT17): each <EmployeeProfile EmployeeId .../> of @rXmlDoc rewrites that
+-- employee's row of sHrm.tEmployeeProfile (the attributes name the columns).
+DROP PROCEDURE IF EXISTS pEmployeeProfileUpdate $$
+CREATE PROCEDURE pEmployeeProfileUpdate(rXmlDoc LONGTEXT)
+BEGIN
+    DECLARE v_i INT DEFAULT 1;
+    DECLARE v_row VARCHAR(100);
+    WHILE v_i <= ExtractValue(rXmlDoc, 'count(/Table/EmployeeProfile)') DO
+        SET v_row = CONCAT('/Table/EmployeeProfile[', v_i, ']/@');
+        UPDATE sHrm.tEmployeeProfile SET
+            ShortName = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'ShortName'))),
+            PaybillCode = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'PaybillCode'))),
+            Address1 = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'Address1'))),
+            Address2 = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'Address2'))),
+            City = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'City'))),
+            District = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'District'))),
+            Pincode = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'Pincode'))),
+            Merried = fXmlText(ExtractValue(rXmlDoc, CONCAT(v_row, 'Merried'))),
+            GenderId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'GenderId')), ''),
+            CategoryTypeId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'CategoryTypeId')), ''),
+            QualificationId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'QualificationId')), ''),
+            BirthDate = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'BirthDate')), ''),
+            CategoryId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'CategoryId')), ''),
+            ReligionId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'ReligionId')), ''),
+            SchoolDepartmentId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'SchoolDepartmentId')), ''),
+            BloodgroupId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'BloodgroupId')), ''),
+            InterviewDate = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'InterviewDate')), ''),
+            AppointmentDate = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'AppointmentDate')), ''),
+            JobJoinDate = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'JobJoinDate')), ''),
+            SchoolJoinDate = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'SchoolJoinDate')), '')
+        WHERE EmployeeId = NULLIF(ExtractValue(rXmlDoc, CONCAT(v_row, 'EmployeeId')), '');
+        SET v_i = v_i + 1;
+    END WHILE;
+END $$
+
 DELIMITER ;
 
 USE master;

@@ -597,5 +597,34 @@ namespace VidyalayaWin.Tests
                 Session.Login();
             }
         }
+
+        [Fact]
+        public void VersionUtility_UT17_RewritesTheDepartmentsUploadedEmployeesInTheNewVersion()
+        {
+            Session.Login();
+            int dept = Department("Version " + Tick);
+            int emp = Convert.ToInt32(new DbConnect().GetMaxId("Id", "Emp", ""));
+            long web = Convert.ToInt64(Value("Select IsNull(WebOrgId, 0) From Organization Where orgId = 1")) * 1000000;
+            Rows("Insert Into Emp (Id, code, surname, name, father, sortName, cCity_pr, MobileNo, deptId, orgId, active, WebUpdateFlg) " +
+                "Values (@p0, 1, 'Shah', 'Meena', 'Ramesh', 'MS', 'Surat', '9800000001', @p1, 1, 1, 1), (@p0 + 1, 2, 'Patel', 'Ravi', '', '', '', '9800000002', @p1, 1, 1, 0)", emp, dept);
+            Rows("Insert Into sStudent.tEmployeeMaster (Id, FirstName) Values (@p0, 'Old'), (@p1, 'Old')", web + emp, web + emp + 1);
+            Rows("Insert Into sHrm.tEmployeeProfile (Id, EmployeeId, ShortName) Values (@p0, @p0, 'Old')", web + emp);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            VersionUtility form = Open(new VersionUtility { Text = "Version Utility" });
+            try
+            {
+                Click(form, "btnemployeedataUpdate");
+                // Only an employee uploaded before (WebUpdateFlg 1) is rewritten, under the ids the new version gives.
+                Assert.Equal(new object[] { "Meena", "Shah", "Ramesh", "9800000001", web + dept }, Rows("Select FirstName, LastName, MiddleName, MobileNumber, DepartmentId " +
+                    "From sStudent.tEmployeeMaster Where Id = @p0", web + emp).Rows[0].ItemArray.Select(v => v is string ? v : (object)Convert.ToInt64(v)));
+                Assert.Equal("Old", Value("Select FirstName From sStudent.tEmployeeMaster Where Id = @p0", web + emp + 1));
+                Assert.Equal("MS Surat", string.Join(" ", Rows("Select ShortName, City From sHrm.tEmployeeProfile Where EmployeeId = @p0", web + emp).Rows[0].ItemArray));
+            }
+            finally
+            {
+                AppGlobel.Cache.Insert("DeptId", "1");
+                form.Close();
+            }
+        }
     }
 }

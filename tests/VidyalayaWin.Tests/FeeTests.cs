@@ -255,6 +255,37 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FeeReceiptPrint_FE8_TheSavedReceiptsHeadsForItsReport()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // SysPara: ask to print after a save, show the receipt before printing, the head-wise layout.
+            ModMain.gVarPromptFeePrintMessae = ModMain.gVarShowReceiptPreview = 1;
+            Exec("Update SysPara Set FeeReceiptHeadwithDetail = '1'");
+            FeeReceipt form = Active(Session.Open(new FeeReceipt()));
+            try
+            {
+                Receipt(form, p, 1, 400, 100, "Yes");
+                int id = Convert.ToInt32(Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows[0][0]);
+                // The print sums the receipt's lines by head (its first and last fee) for the layout.
+                Assert.Equal(new[] { id + ":" + p.Head + ":Tuition" + p.Tick + ":Term" + p.Tick + ":500.00" }, Rows("Select * From FeeHeadDetailTemp").Rows.Cast<DataRow>()
+                    .Select(r => r["FeeReceiptId"] + ":" + r["FeeHEadId"] + ":" + r["FeeFromname"] + ":" + r["FeeToname"] + ":" + Convert.ToDecimal(r["FeeAmount"]).ToString("0.00")));
+                // The preview shows Fee_Head_Receipt for this receipt only (its rows come from the layout's own "ado" command).
+                Form viewer = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
+                Func<object, string, object> get = (o, name) => o.GetType().GetProperty(name).GetValue(o);
+                object report = get(Field<Control>(viewer, "crystalReportViewer1"), "ReportSource");
+                Assert.Equal("Fee_Head_Receipt.rpt", get(get(report, "SummaryInfo"), "ReportTitle"));
+                Assert.Equal(" 1 = 1  AND {ado.FeeReceiptId} = " + id, get(report, "RecordSelectionFormula"));
+            }
+            finally
+            {
+                ModMain.gVarPromptFeePrintMessae = ModMain.gVarShowReceiptPreview = 0;
+                Exec("Update SysPara Set FeeReceiptHeadwithDetail = Null");
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FeeReceiptAllInOne_FE8_ATypedAmountSpreadOverTheDuesThenTheRestInFull()
         {
             Session.Login();
@@ -1164,13 +1195,9 @@ namespace VidyalayaWin.Tests
         }
     
 
-        [Fact]
-        public void FolioDelete_FE15_TheTickedStudentsSlipsOfTheFolioGo()
+        // A bank folio and its slips for the class, as FeeFolioGeneration (MnuFee_Form_24) makes them.
+        static int Slips(Pupil p)
         {
-            Session.Login();
-            Pupil p = new Pupil();
-            int card2, choice2;
-            int sid2 = p.Another(out card2, out choice2);
             int folio = Next("mstFolio", "id");
             Exec("Insert Into mstFolio (id, Codeno, Code, cDesc, deptId, orgid, ORDERINDEX, BankName) Values (" + folio + ", " + folio + ", 'F" + folio + "', 'Folio" + p.Tick + "', 1, 1, " + folio + ", 'Bank')");
             FeeFolioGeneration generation = Session.Open(new FeeFolioGeneration());
@@ -1180,6 +1207,17 @@ namespace VidyalayaWin.Tests
             Set(generation, "txtReceiptDate", Today);
             Click(generation, "btnGenerate", "OK");
             generation.Close();
+            return folio;
+        }
+
+        [Fact]
+        public void FolioDelete_FE15_TheTickedStudentsSlipsOfTheFolioGo()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int folio = Slips(p);
             // MnuFee_Form_25: FolioDelete; the folio ticked, the class lists its slips, the second student unticked, Delete.
             FolioDelete form = Active(Session.Open(new FolioDelete()));
             try
@@ -1202,6 +1240,78 @@ namespace VidyalayaWin.Tests
             }
         }
     
+
+        [Fact]
+        public void FolioImport_FE15_TheBanksPaidListMatchedToItsSlips()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int folio = Slips(p), no = Next("FeeReceipt", "FeeReceiptNo") + 500;
+            int[] slips = Rows("Select feereceiptid From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+            // The bank's paid list as the user saves it from Excel: a header row, then folio (slip) no.,
+            // receipt no., fee card, name, class, amount, mode, date, cheque no., bank.
+            DataGridView list = new DataGridView { AllowUserToAddRows = false };
+            foreach (string column in new[] { "FolioNo", "ReceiptNo", "FeeCardNo", "Name", "Class", "Amount", "Mode", "Date", "ChequeNo", "Bank" })
+                list.Columns[list.Columns.Add(column, column)].DefaultCellStyle.Font = list.Font;
+            list.Rows.Add(slips[0], no, p.Card, "Shah Ravi", "Std" + p.Tick, 1500, "Cheque", Today, 123456, "SBI");
+            list.Rows.Add(slips[1], no + 1, card2, "Shah Ravi", "Std" + p.Tick, 1500, "Cash", Today, "", "SBI");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            Answer(() => new ModMain().ExcelExport(list, "Paid" + p.Tick, true), "Excel");
+            string file = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "Book*.xlsx").OrderBy(System.IO.File.GetLastWriteTime).Last();
+            Assert.True(System.IO.File.GetLastWriteTime(file) >= before);
+            // The second slip was already received once (a receipt carries its folio).
+            Exec("Insert Into FeeReceipt (FeeReceiptId, FeeReceiptNo, sId, folioid) Values (" + Next("FeeReceipt", "FeeReceiptId") + ", " + (no + 2) + ", " + sid2 + ", " + slips[1] + ")");
+            // MnuFee_Form_26: FolioImport; the file, Import (the grid lists the paid slips), Check.
+            FolioImport form = Active(Session.Open(new FolioImport()));
+            try
+            {
+                Set(form, "txtPath", file);
+                Click(form, "btnImport");
+                Click(form, "btnCheck");
+                // Each row: folio, its slip found, mode, amount, date (as a number), receipt no.
+                Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1500:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
+                    Field<DataGridView>(form, "DetailGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", new[] { 2, 3, 4, 7, 8, 10 }.Select(c => r.Cells[c].Value))));
+                Assert.Equal(new[] { slips[1] + ":Fee Already Paid" }, Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FolioDeletePrint_FE15_TheTickedStudentsSlipPrinted()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int folio = Slips(p);
+            ModMain.gVarShowReceiptPreview = 1;
+            // MnuFee_Form_25: FolioDelete; the folio ticked, the book, the class lists its slips, the second student unticked, Print Folio.
+            FolioDelete form = Active(Session.Open(new FolioDelete()));
+            try
+            {
+                CheckedListBox folios = Field<CheckedListBox>(form, "LstFolio");
+                for (int i = 0; i < folios.Items.Count; i++)
+                    folios.SetItemChecked(i, ((DataRowView)folios.Items[i])["id"].ToString() == folio.ToString());
+                Pick(Field<ComboBox>(form, "cmbFeeSt"), p.Book);
+                Pick(Field<ComboBox>(form, "cmbStandard"), p.Std);
+                Pick(Field<ComboBox>(form, "cmbDivision"), p.Div);
+                StudentRow(Field<DataGridView>(form, "DetailGridView"), sid2, "sid").Cells["Choice"].Value = false;
+                Click(form, "btnPrintFolio");
+                // One preview, of the first student's slip.
+                Assert.Single(Application.OpenForms.Cast<Form>().Where(f => f is CrystalReportForm));
+                Assert.Equal(new[] { p.Sid + ":1500.00" }, ReportRows().Rows.Cast<DataRow>().Select(r => r["sid"] + ":" + Convert.ToDecimal(r["ReceiptAmount"]).ToString("0.00")));
+            }
+            finally
+            {
+                ModMain.gVarShowReceiptPreview = 0;
+                form.Close();
+            }
+        }
 
         [Fact]
         public void ShowFeeDetail_FE8_TheStudentsFeesCorrectedFromTheReceipt()

@@ -497,7 +497,9 @@ namespace SqlServer
                 // SQL Server's LIKE has no escape character; MariaDB's is \ even with NO_BACKSLASH_ESCAPES
                 if (l[i].Is("LIKE") && i + 1 < l.Count && l[i + 1].Kind == K.Str && !(i + 2 < l.Count && l[i + 2].Is("ESCAPE")))
                     l[i + 1] = new N(K.Str, l[i + 1].S.Replace("\\", "\\\\"));
-                if (l[i].Kind == K.Str && (Compared(l, i - 1) || Compared(l, i + 1))) l[i] = new N(K.Str, DateText(l[i].S));
+                // A compared 'True' or 'False' is the bit SQL Server converts it to (MariaDB reads either as 0).
+                if (l[i].Kind == K.Str && (Compared(l, i - 1) || Compared(l, i + 1)))
+                    l[i] = "true false".Split(' ').Contains(l[i].S.ToLowerInvariant()) ? new N(K.Num, l[i].S.ToLowerInvariant() == "true" ? "1" : "0") : new N(K.Str, DateText(l[i].S));
             }
             Top(l);
             Concat(l);

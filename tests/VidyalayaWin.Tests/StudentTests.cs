@@ -554,6 +554,76 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StudentStrengthReport_ST19_CountsTheStudentsOfTheGenderAdmittedByTheDate()
+        {
+            Login();
+            Exec("Insert Into ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) Values (201, 201, 'Division Strength', 1, 1)");
+            int[] ids = Students(Std2, Div3, "Str1" + Tick, "Str2" + Tick, "Str3" + Tick);
+            Exec("Update Student Set AdmissionDate = 20260801 Where sId = {0}", ids[1]);
+            Exec("Update Student Set sexId = 0 Where sId = {0}", ids[2]);
+            StudentStrengthReport form = Open(new StudentStrengthReport());
+            try
+            {
+                // The division strength on 01/07/2026 of the gender: the second was admitted later.
+                Set(form, "cmbSelectReport", 201); Set(form, "cmbGender", Sex); Set(form, "txtDate1", "01/07/2026");
+                Click(form, "btnOk");
+                Assert.Equal("Str1" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).Where(n => n.StartsWith("Str") && n.EndsWith(Tick.ToString()))));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact(Skip = "Waits on the SQL Server stand-in: the list's Select ROW_NUMBER() ... as SrNo ,*, ... needs its bare * (between other items) qualified per FROM table")]
+        public void StudentUserReport_ST12_ListsTheChosenFieldsOfTheFilteredStudentsInOrder()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Q3" + Tick, "Q1" + Tick, "Q2" + Tick);
+            Exec("Update Student Set surname = 'Q{0}' Where sId In ({1}, {2}, {3})", Tick, ids[0], ids[1], ids[2]);
+            Exec("Update Student Set sexId = 0 Where sId = {0}", ids[2]);
+            // mnuStudent_Search: an MDI child of the main window.
+            MDIMain main;
+            using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
+            StudentUserReport form = new StudentUserReport { Text = "Student Search" };
+            // Under Mono user32's GetFocus is missing: the caste list's SelectedIndexChanged, as Load fills it, shows the error box.
+            using (new UiAnswer("OK"))
+            {
+                main.CallChildForm(form);
+                Application.DoEvents();
+            }
+            MDIMain.ChildForm = form;
+            try
+            {
+                foreach (string list in new[] { "lstStandard", "lstSurname" })
+                {
+                    CheckedListBox items = Field<CheckedListBox>(form, list);
+                    string value = list == "lstStandard" ? Std2.ToString() : "Q" + Tick;
+                    items.SetItemChecked(items.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == value), true);
+                }
+                Set(form, "CboSex", Sex);
+                foreach (string field in new[] { "G.R.No", "Name" })
+                {
+                    Field<ListBox>(form, "lstviewfieldfrom").SelectedItem = field;
+                    Click(form, "btnviewfieldadd");
+                }
+                Field<ListBox>(form, "lstorderbyfrom").SelectedItem = "Name";
+                Click(form, "btnorderbyadd");
+                // The toolbar's View.
+                clsEventManager.Handled = clsEventManager.Cancel = false;
+                using (new UiAnswer("OK")) main.FormEvent(MDIMain.enuToolbarButtons.btnView);
+                // The list the grid is bound to (Mono's grid, sizing all cells, stops adding the chosen columns after the second).
+                DataTable rows = (DataTable)Field<DataGridView>(form, "FindGridView").DataSource;
+                Assert.Equal("1 Q1" + Tick + ",2 Q3" + Tick, string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["SrNo"] + " " + r["Name"])));
+            }
+            finally
+            {
+                form.Close();
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void StudentDetailsPeltanex_ST13_SavesTheNamesAndExportsThem()
         {
             Login();

@@ -557,7 +557,8 @@ namespace SqlServer
                 if (stop || l[i].Is(","))
                 {
                     // a bare * after other columns: MariaDB wants it qualified, one t.* per table
-                    var all = item.Count == 1 && item[0].Is("*") && r.Count > sel + 1 && i < l.Count && l[i].Is("FROM") ? FromTables(l, i) : null;
+                    int from = item.Count == 1 && item[0].Is("*") && r.Count > sel + 1 ? l.FindIndex(i, n => n.Kind == K.Word && n.Is("FROM")) : -1;
+                    var all = from >= 0 ? FromTables(l, from) : null;
                     if (all != null && all.Count > 0) item = new List<N> { new N(K.Raw, string.Join(", ", all.Select(t => Ident(t, true) + ".*"))) };
                     if (item.Count > 2 && item[1].Is("=") && ((item[0].Kind == K.Word && !Keywords.Contains(item[0].S)) || (item[0].Kind == K.Name && item[0].Parts.Count == 1)))
                         item = item.Skip(2).Concat(new[] { new N(K.Word, "AS"), item[0] }).ToList();

@@ -575,7 +575,7 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact(Skip = "Waits on the SQL Server stand-in: the list's Select ROW_NUMBER() ... as SrNo ,*, ... needs its bare * (between other items) qualified per FROM table")]
+        [Fact]
         public void StudentUserReport_ST12_ListsTheChosenFieldsOfTheFilteredStudentsInOrder()
         {
             Login();

@@ -1057,8 +1057,20 @@ CREATE TABLE `FEEPOSTING` (
   `orgId` int DEFAULT NULL
 );
 CREATE TABLE `FeeReceipt` (
-  `AddDate` int DEFAULT NULL,
+  `FeeReceiptId` int NOT NULL,
+  `stdId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
+  `FeeReceiptNo` bigint DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
+  `sId` int DEFAULT NULL,
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `payType` varchar(255) DEFAULT NULL,
+  `FeeReceiptDetail` varchar(500) DEFAULT NULL,
+  `folioid` int DEFAULT NULL,
+  `fee1` varchar(255) DEFAULT NULL,
   `amountInWord` varchar(255) DEFAULT NULL,
   `BankledgerNo` int DEFAULT NULL,
   `BankName` varchar(100) DEFAULT NULL,
@@ -1073,10 +1085,8 @@ CREATE TABLE `FeeReceipt` (
   `ChqClearStatus` varchar(255) DEFAULT NULL,
   `ChqDate` int DEFAULT NULL,
   `ChqRemarks` varchar(500) DEFAULT NULL,
-  `deptId` int DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
-  `fee1` decimal(18,2) DEFAULT NULL,
   `fee10` decimal(18,2) DEFAULT NULL,
   `fee11` decimal(18,2) DEFAULT NULL,
   `fee12` decimal(18,2) DEFAULT NULL,
@@ -1089,22 +1099,12 @@ CREATE TABLE `FeeReceipt` (
   `fee8` decimal(18,2) DEFAULT NULL,
   `fee9` decimal(18,2) DEFAULT NULL,
   `FeeDiscountAmt` decimal(18,2) DEFAULT NULL,
-  `FeeReceiptDate` int DEFAULT NULL,
-  `FeeReceiptDetail` decimal(18,2) DEFAULT NULL,
-  `FeeReceiptId` int NOT NULL,
-  `FeeReceiptNo` bigint DEFAULT NULL,
   `feeStructureId` int DEFAULT NULL,
-  `folioid` int DEFAULT NULL,
   `FromMonth` varchar(255) DEFAULT NULL,
   `IsFeeGST` tinyint(1) DEFAULT NULL,
   `noOfMonth` varchar(255) DEFAULT NULL,
-  `orgId` int DEFAULT NULL,
-  `payType` varchar(255) DEFAULT NULL,
   `PickupPoint` varchar(255) DEFAULT NULL,
-  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
   `SGST` decimal(18,2) DEFAULT NULL,
-  `sId` int DEFAULT NULL,
-  `stdId` int DEFAULT NULL,
   `ToMonth` varchar(255) DEFAULT NULL,
   PRIMARY KEY (`FeeReceiptId`)
 );
@@ -1123,13 +1123,13 @@ CREATE TABLE `FeeReceiptDelete` (
   `UserName` varchar(100) DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptDetail` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `FeeAmount` double DEFAULT NULL,
-  `FeeChoiceId` int DEFAULT NULL,
   `feeReceiptDetailId` int NOT NULL AUTO_INCREMENT,
+  `FeeChoiceId` int DEFAULT NULL,
+  `FeeAmount` double DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
   `FeeReceiptId` int DEFAULT NULL,
-  PRIMARY KEY (`feeReceiptDetailId`)
+  KEY (`feeReceiptDetailId`)
 );
 CREATE TABLE `FeeReceiptdetailDelete` (
   `DeptId` int DEFAULT NULL,
@@ -1148,12 +1148,12 @@ CREATE TABLE `FeeReceiptdetailDelete` (
   `UserName` varchar(255) DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptDetailTemp` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `FeeAmount` decimal(18,2) DEFAULT NULL,
-  `FeeChoiceId` int DEFAULT NULL,
-  `feereceiptid` int DEFAULT NULL,
   `Id` int NOT NULL AUTO_INCREMENT,
+  `FeeChoiceId` int DEFAULT NULL,
+  `FeeAmount` decimal(18,2) DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `feereceiptid` int DEFAULT NULL,
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE `FeeReceiptRefundRpt` (
@@ -1171,20 +1171,20 @@ CREATE TABLE `FeeReceiptRefundRpt` (
   `IsRefund` int DEFAULT NULL
 );
 CREATE TABLE `FeeReceiptTemp` (
-  `AddDate` int DEFAULT NULL,
-  `AddUser` int DEFAULT NULL,
-  `deptId` int DEFAULT NULL,
-  `fee1` decimal(18,2) DEFAULT NULL,
-  `FeeReceiptDate` int DEFAULT NULL,
-  `feeReceiptDetail` varchar(500) DEFAULT NULL,
   `feereceiptid` varchar(255) DEFAULT NULL,
+  `stdId` int DEFAULT NULL,
+  `deptId` int DEFAULT NULL,
   `FeeReceiptNo` bigint DEFAULT NULL,
-  `FOLIOID` int DEFAULT NULL,
-  `orgId` int DEFAULT NULL,
-  `payType` varchar(255) DEFAULT NULL,
-  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `FeeReceiptDate` int DEFAULT NULL,
   `sid` int DEFAULT NULL,
-  `stdId` int DEFAULT NULL
+  `ReceiptAmount` decimal(18,2) DEFAULT NULL,
+  `orgId` int DEFAULT NULL,
+  `AddUser` int DEFAULT NULL,
+  `AddDate` int DEFAULT NULL,
+  `payType` varchar(255) DEFAULT NULL,
+  `feeReceiptDetail` varchar(500) DEFAULT NULL,
+  `FOLIOID` int DEFAULT NULL,
+  `fee1` decimal(18,2) DEFAULT NULL
 );
 CREATE TABLE `Feerefund` (
   `FeeReceiptId` int DEFAULT NULL,

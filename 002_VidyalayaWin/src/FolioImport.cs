@@ -688,7 +688,7 @@ namespace VidyalayaWin
                                 ds.Tables[0].Rows[0]["BankledgerNo"] = L_No;
 
                                 ds.Tables[0].AcceptChanges();
-                                DbConnectObj.InsertDT(ds, "feereceipt");
+                                DbConnectObj.InsertDT(ds.Copy(), "feereceipt");
                             }
 
                             ds2 = new DataSet();
@@ -697,6 +697,7 @@ namespace VidyalayaWin
                             {
                                 ds3 = new DataSet();
                                 ds3 = DbConnectObj.GetDataSet("select * from FeeReceiptDetail where FeeReceiptid =" + ds.Tables[0].Rows[0]["FeeReceiptId"].ToString());
+                                ds3.Tables[0].Clear();
                                 ds3.Tables[0].Rows.Add();
                                 ds3.Tables[0].Rows[0]["Feereceiptid"] = ds.Tables[0].Rows[0]["FeeReceiptId"].ToString();
                                 for (int j = 0; j < ds2.Tables[0].Columns.Count - 1; j++)
@@ -704,7 +705,7 @@ namespace VidyalayaWin
                                     ds3.Tables[0].Rows[0][j] = dr[j].ToString();
                                 }
                                 ds3.Tables[0].AcceptChanges();
-                                DbConnectObj.InsertDT(ds3, "FeeReceiptDetail");
+                                DbConnectObj.InsertDT(ds3.Copy(), "FeeReceiptDetail");
                                 DbConnectObj.GetDataSet("update feeChoice set paid =" + ds3.Tables[0].Rows[0]["FeeAmount"].ToString() + " where feeChoiceId = " + ds3.Tables[0].Rows[0]["FeeChoiceId"].ToString());
                             }
                         }

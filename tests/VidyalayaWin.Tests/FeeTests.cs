@@ -1274,6 +1274,57 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1500:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
                     Field<DataGridView>(form, "DetailGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", new[] { 2, 3, 4, 7, 8, 10 }.Select(c => r.Cells[c].Value))));
                 Assert.Equal(new[] { slips[1] + ":Fee Already Paid" }, Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+                // Save: the paid slip becomes a receipt of its lines (the bank's receipt no., date, mode, cheque), the received one is refused.
+                int lines = Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count;
+                Click(form, "btnSave", "OK");
+                Assert.Equal(new[] { "Receipt All Ready Made !!!", "Receipt Saved !!!" }, Said.Skip(Said.Count - 2));
+                DataTable saved = Rows("Select FeeReceiptId, FeeReceiptNo, FeeReceiptDate, payType, chequeNo, sId, ReceiptAmount From FeeReceipt Where folioid = " + slips[0]);
+                Assert.Equal(no + ":" + VbFunction.DateToNumber(Today) + ":Cheque:123456:" + p.Sid + ":1500.00", saved.Rows.Cast<DataRow>().Select(r => r[1] + ":" + r[2] + ":" + r[3] + ":" + r[4] + ":" + r[5] + ":" + Convert.ToDecimal(r[6]).ToString("0.00")).Single());
+                Assert.Equal(new[] { p.Choice1 + ":1000.00", p.Choice2 + ":500.00" }, Rows("Select FeeChoiceId, FeeAmount From FeeReceiptDetail Where FeeReceiptId = " + saved.Rows[0][0] + " Order By FeeChoiceId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+                Assert.Equal(lines + 2, Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count);
+                Assert.Equal(new[] { 0m, 0m }, p.Dues());
+                Assert.Equal(1, Rows("Select FeeReceiptId From FeeReceipt Where folioid = " + slips[1]).Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DepositeReceipt_FE12_ADepositRefundedOnce()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_36: DepositeReceipt. A deposit not refunded (its refund date 0: the View's search always
+            // filters on the refund dates, an empty date box reading 0) is viewed, Edit, the refund date, Refund.
+            DepositeReceipt form = Active(Session.Open(new DepositeReceipt()));
+            try
+            {
+                int id = Next("DepositeFeeReceipt", "ReceiptId");
+                foreach (int deposit in new[] { id, id + 1 })
+                {
+                    Exec("Insert Into DepositeFeeReceipt (ReceiptId, ReceiptNo, ReceiptDate, Sid, stdId, ReceiptAmount, RefundDate) Values (" + deposit + ", " + deposit + ", " + VbFunction.DateToNumber(Today) + ", " + p.Sid + ", " + p.Std + ", 2000, 0)");
+                    Press(form, MDIMain.enuToolbarButtons.btnView);
+                    Pick(Field<ComboBox>(form, "cmbQOrg"), 1);
+                    Set(form, "txtQReceiptDate1", Today);
+                    Set(form, "txtQreceiptDate2", Today);
+                    Set(form, "txtQGrNo", p.Card.ToString());
+                    Click(form, "btnsearch");
+                    DataGridView grid = Field<DataGridView>(form, "FindGridView");
+                    grid.CurrentCell = grid.Rows[0].Cells["ReceiptNo"];
+                    Click(form, "OkSearchButton");
+                    Assert.Equal(deposit.ToString(), Field<Control>(form, "txtReceiptno").Text);
+                    // The toolbar's Edit unlocks the screen's fields, then edits.
+                    new Common().UpdateFormEditLock(form, true);
+                    Press(form, MDIMain.enuToolbarButtons.btnEdit);
+                    Set(form, "txtRefundDate", Today);
+                    Click(form, "btnRefund", "Yes");
+                }
+                // The first is refunded; the student's second deposit is refused.
+                Assert.Equal(new[] { "Deposit Refunded !!!", "Deposit Already Refunded !!!" }, Said.Where(t => t.StartsWith("Deposit ")));
+                Assert.Equal(new[] { "True:" + VbFunction.DateToNumber(Today), ":0" }, Rows("Select IsRefund, RefundDate From DepositeFeeReceipt Where Sid = " + p.Sid + " Order By ReceiptId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -35,6 +36,96 @@ namespace VidyalayaWin.Tests
         public void Login_RefusesAnEmptyOrWrongPassword(string user, string password)
         {
             Assert.Null(LogIn(user, password));
+        }
+
+        [Fact]
+        public void Menu_TreeAndRightsCheck_FollowTheRolesRights()
+        {
+            // A role holding the right to City Master alone, and its user (the admin's password).
+            DbConnect db = new DbConnect();
+            long role = db.GetMaxId("RoleCode", "Roles"), user = db.GetMaxId("UserCode", "Users");
+            string name = "role" + role + "u" + user;
+            db.GetDataSet("Insert Into Roles (RoleCode, RoleDescription) Values (" + role + ", '" + name + "');" +
+                "Insert Into Rights (RightsCode, RoleCode, ObjectCode, View_Access) Select " + db.GetMaxId("RightsCode", "Rights") + ", " + role + ", ObjectCode, 1 From Object Where ObjectName = 'mnuMaster_Entry(19)';" +
+                "Insert Into Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActive) Select " + user + ", '" + name + "', Password, " + role + ", 1, 1, 0 From Users Where UserCode = 1");
+            MDIMain main = LogIn(name, "admin123");
+            try
+            {
+                Assert.NotNull(main);
+                ToolStripMenuItem masters = (ToolStripMenuItem)main.menuStrip.Items["MasterToolStripMenuItem"];
+                Assert.True(masters.DropDownItems["mnuMaster_Entry_19"].Available);
+                Assert.False(masters.DropDownItems["mnuMaster_Entry_13"].Available);
+                TreeView tree = Find<TreeView>(main, "treeView1");
+                Assert.Equal(new[] { "City Master" }, tree.Nodes["Masters"].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                MethodInfo valid = typeof(MDIMain).GetMethod("IsValidRightsonShortcutMenu", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)valid.Invoke(main, new object[] { "mnuMaster_Entry_19" }));
+                Assert.False((bool)valid.Invoke(main, new object[] { "mnuMaster_Entry_13" }));
+
+                masters.DropDownItems["mnuMaster_Entry_19"].PerformClick();
+                Assert.Equal("CityMaster", main.MdiChildren.Single().Name);
+
+                // A hidden item's handler (as a shortcut reaches it) refuses: Folio Master isn't opened.
+                ToolStripItem folio = ((ToolStripMenuItem)main.menuStrip.Items["FeeToolStripMenuItem"]).DropDownItems["MnuFee_Form_23"];
+                Assert.False(folio.Available);
+                typeof(MDIMain).GetMethod("mnuFee_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { folio, EventArgs.Empty });
+                Assert.Equal("CityMaster", main.MdiChildren.Single().Name);
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
+                db.GetDataSet("Delete From Users Where UserCode = " + user + "; Delete From Rights Where RoleCode = " + role + "; Delete From Roles Where RoleCode = " + role);
+            }
+        }
+
+        // One item of each category menu the seed's version switches on, and the screen it opens in the window.
+        // ICard: its category row names "ICardToolStripMenuItem", which Mono's case-sensitive Items[key] doesn't find
+        // on "iCardToolStripMenuItem", so it gets no Object items; its designer item opens the screen.
+        private static readonly string[,] CategoryScreens =
+        {
+            { "PresenceToolStripMenuItem", "mnuPresence_form_12", "ShiftMaster" },
+            { "MasterToolStripMenuItem", "mnuMaster_Entry_19", "CityMaster" },
+            { "UtilityToolStripMenuItem", "mnuUtility_Form_18", "ColorScheme" },
+            { "StudentToolStripMenuItem", "mnuStudent_GrSearch", "GrSearch" },
+            { "FeeToolStripMenuItem", "MnuFee_Form_23", "FolioMaster" },
+            { "ExamToolStripMenuItem", "mnuExam_SubjectMaster", "SubjectMaster" },
+            { "CertificateToolStripMenuItem", "mnuCertificate_Rpt_4", "CharacterTrialCertificate" },
+            { "TimeTableToolStripMenuItem", "mnuTimeTable_Setup_1", "DivisionWiseWorkLoad" },
+            { "LibraryToolStripMenuItem", "mnuLibrary_Form_1", "MasterForm" },
+            { "ComputerPayRollToolStripMenuItem", "mnuComputerPaybill_Code_2", "MasterForm" },
+            { "InventoryToolStripMenuItem", "mnuInventory_Form_3", "ItemMaster" },
+            { "AccountToolStripMenuItem", "mnuAccount_Form_1", "AccountGroup" },
+            { "EmployeeToolStripMenuItem", "mnuEmployee_EmployeeEntry", "EmployeeMaster" },
+            { "IncomeTaxToolStripMenuItem", "mnuIncomeTax_Entry_1", "IncomeTaxMaster" },
+            { "AdminToolStripMenuItem", "mnuAdmin_Form_2", "TrusteeMaster" },
+            { "ExampatternToolStripMenuItem", "mnuExamPrimary_Form_1", "Exampattern" },
+            { "SMSToolStripMenuItem", "FrmSMS_Form_2", "SMSTemplate" },
+            { "iCardToolStripMenuItem", "parentsIdentityCardToolStripMenuItem", "ParentsICardForm" },
+        };
+
+        [Fact]
+        public void Menu_EachCategoryOpensItsScreen()
+        {
+            MDIMain main = LogIn("admin", "admin123");
+            try
+            {
+                Assert.NotNull(main);
+                for (int i = 0; i < CategoryScreens.GetLength(0); i++)
+                {
+                    ToolStripMenuItem category = (ToolStripMenuItem)main.menuStrip.Items[CategoryScreens[i, 0]];
+                    using (new UiAnswer("OK"))
+                        category.DropDownItems[CategoryScreens[i, 1]].PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(CategoryScreens[i, 1] + " " + CategoryScreens[i, 2], CategoryScreens[i, 1] + " " + main.MdiChildren.Single(f => !f.IsDisposed).GetType().Name);
+                    foreach (Form child in main.MdiChildren)
+                        child.Dispose();
+                }
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
+            }
         }
 
         [Fact]

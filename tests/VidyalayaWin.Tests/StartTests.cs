@@ -14,6 +14,13 @@ namespace VidyalayaWin.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        private static void PressKey(Form form, Keys key)
+        {
+            Message msg = Message.Create(form.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { msg, key });
+            Application.DoEvents();
+        }
+
         private static MDIMain LogIn(string user, string password)
         {
             // The start-up pop-ups (their own tests open them) stay off here.
@@ -69,6 +76,9 @@ namespace VidyalayaWin.Tests
                 Assert.False(folio.Available);
                 typeof(MDIMain).GetMethod("mnuFee_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { folio, EventArgs.Empty });
                 Assert.Equal("CityMaster", main.MdiChildren.Single().Name);
+                // Nor does Employee Entry's shortcut F9 (it opens the screen for the administrator).
+                PressKey(main, Keys.F9);
+                Assert.Equal("CityMaster", main.MdiChildren.Single().Name);
             }
             finally
             {
@@ -120,6 +130,8 @@ namespace VidyalayaWin.Tests
                     foreach (Form child in main.MdiChildren)
                         child.Dispose();
                 }
+                PressKey(main, Keys.F9);
+                Assert.Equal("EmployeeMaster", main.MdiChildren.Single(f => !f.IsDisposed).GetType().Name);
             }
             finally
             {

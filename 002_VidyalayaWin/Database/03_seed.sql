@@ -44,7 +44,7 @@ INSERT INTO VersionConfiguration (categorycode, ObjectCategory, menuname, choice
   (20, 'Admin', 'AdminToolStripMenuItem', 1),
   (21, 'Exam Pattern', 'ExampatternToolStripMenuItem', 1),
   (26, 'SMS', 'SMSToolStripMenuItem', 1),
-  (27, 'ICard', 'ICardToolStripMenuItem', 1);
+  (27, 'ICard', 'iCardToolStripMenuItem', 1);
 
 -- One Object per menu item a category handler of MDIMain dispatches on. SubDetailMenu names the item after ObjectName
 -- with "(n)" turned into "_n"; the handlers turn it back to build the rights key. "MnuFee_Form(14) " keeps the

@@ -947,14 +947,16 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             // Last year's database, made as the new-year job makes it (before this test's student exists):
-            // the same student (GR no.) owes 500 on one fee and nothing on another.
+            // the same student (GR no.) owes 600 on one fee and nothing on another.
             UtilityTests.YearDatabase("Vidyalaya2023-2024");
             Pupil p = new Pupil();
             string old = "[Vidyalaya2023-2024].dbo.";
             int oldSid = p.Sid + 100000;
             Exec("Insert Into " + old + "Student (sId, GRNo, deptId) Values (" + oldSid + ", " + p.Sid + ", 1)");
             Exec("Insert Into " + old + "FeeSetting (feeSettingId, FeeStructureId, deptId) Values (" + oldSid + ", 1, 1)");
-            Exec("Insert Into " + old + "FeeChoice (feeChoiceId, feeSettingId, sId, amount, exemption, paid, choice) Values (" + oldSid + ", " + oldSid + ", " + oldSid + ", 800, 0, 300, 1), (" + (oldSid + 1) + ", " + oldSid + ", " + oldSid + ", 400, 100, 300, 1)");
+            Exec("Insert Into " + old + "FeeChoice (feeChoiceId, feeSettingId, sId, amount, exemption, paid, choice) Values (" + oldSid + ", " + oldSid + ", " + oldSid + ", 800, 0, 200, 1), (" + (oldSid + 1) + ", " + oldSid + ", " + oldSid + ", 400, 100, 300, 1)");
+            // This year's second fee is not chosen yet.
+            Exec("Update feeChoice Set choice = 0 Where feeChoiceId = " + p.Choice2);
             // MnuFee_Form_19: RemainFeeForNextYear; last year, every book, the fee it becomes, Import.
             RemainFeeForNextYear form = Session.Open(new RemainFeeForNextYear());
             try
@@ -966,8 +968,8 @@ namespace VidyalayaWin.Tests
                 Pick(Field<ComboBox>(form, "CmbRImportFee"), p.Fee2);
                 Click(form, "BtnImportRemainfee", "Yes");
                 Assert.Equal("Fee Import Sucessfully !!!", Said.Last());
-                Assert.Equal(new[] { 1000m, 500m }, p.Dues());
-                Assert.Equal(new[] { "1000.00:1", "500.00:1" }, Rows("Select amount, choice From feeChoice Where sId = " + p.Sid + " Order By feeChoiceId")
+                Assert.Equal(new[] { 1000m, 600m }, p.Dues());
+                Assert.Equal(new[] { "1000.00:1", "600.00:1" }, Rows("Select amount, choice From feeChoice Where sId = " + p.Sid + " Order By feeChoiceId")
                     .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + ":" + Convert.ToInt32(r[1])));
             }
             finally
@@ -1406,7 +1408,7 @@ namespace VidyalayaWin.Tests
             Receipt(receipt, p, 2, 300, 0);
             receipt.Close();
             Said.Clear();
-            // MnuFee_Form_32: FeeReport (modal in MDIMain); the receipt summary, the book, OK (no book refused).
+            // MnuFee_Form_34: FeeReport (modal in MDIMain); the receipt summary, the book, OK (no book refused).
             FeeReport form = Session.Open(new FeeReport());
             try
             {

@@ -672,7 +672,7 @@ namespace VidyalayaWin
                     // number, and an existing file with that name is overwritten. The file is
                     // saved with the image's own raw format, and the jpeg local is not passed to
                     // Save.
-                    this.ReturnImage.Save(Environment.CurrentDirectory + @"\" + this.txtcamgrno.Text + ".jpg");
+                    this.ReturnImage.Save(Path.Combine(Environment.CurrentDirectory, this.txtcamgrno.Text + ".jpg"));
                     // Capture is stopped before the form closes so that no more frames are written
                     // to the picture box.
                     this.StopButton_Click(null, null);

@@ -739,26 +739,44 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        [Fact]
-        public void UpdateStudentData_ST10_WithoutACameraNoPhotoIsCaptured()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UpdateStudentData_ST10_CapturesAPhotoOnlyFromACamera(bool camera)
         {
             Login();
-            // No WebcamImageFolder setting: the AForge stand-in lists no video device.
-            string gr = "9" + Tick;
+            // The AForge stand-in lists a video device only while the folder WebcamImageFolder names exists.
+            string folder = System.IO.Path.GetFullPath("webcam");
+            if (System.IO.Directory.Exists(folder))
+                System.IO.Directory.Delete(folder, true);
+            if (camera)
+            {
+                System.IO.Directory.CreateDirectory(folder);
+                using (System.Drawing.Bitmap frame = new System.Drawing.Bitmap(8, 8))
+                    frame.Save(System.IO.Path.Combine(folder, "1.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            string gr = (camera ? "8" : "9") + Tick;
             string photo = System.IO.Path.Combine(Environment.CurrentDirectory, gr + ".jpg");
             UpdateStudentData form = Open(new UpdateStudentData());
             try
             {
                 Click(form, "btnwebcam");
                 Click(form, "StartButton");
+                PictureBox picture = Field<PictureBox>(form, "ImgPic");
+                for (int wait = 0; camera && picture.BackgroundImage == null && wait < 50; wait++)
+                    System.Threading.Thread.Sleep(100);
                 Set(form, "txtcamgrno", gr); Set(form, "txtcamstandard", "Std" + Std2);
                 Click(form, "CaptureButton");
-                Assert.False(System.IO.File.Exists(photo));
-                Assert.False(form.IsDisposed);
+                // A captured photo is saved under the register number and the screen closes.
+                Assert.Equal(camera, System.IO.File.Exists(photo));
+                Assert.Equal(camera, form.IsDisposed);
             }
             finally
             {
                 form.Close();
+                System.IO.File.Delete(photo);
+                if (camera)
+                    System.IO.Directory.Delete(folder, true);
             }
         }
     }

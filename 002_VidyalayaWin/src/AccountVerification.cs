@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
@@ -15,105 +13,19 @@ namespace VidyalayaWin
     /// is not in Ledgers, or debits that do not equal credits. The footer counts the vouchers
     /// checked and those listed.
     /// </summary>
-    public partial class AccountVerification : System.Windows.Forms.Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public partial class AccountVerification : AccountReportForm
     {
-        List<clsDataManager> DCObj = new List<clsDataManager>();
-        DbConnect DbConnectObj = new DbConnect();
-        MDIMain MDIMainObj = new MDIMain();
-        ModMain ModMainObj = new ModMain();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        clsEventManager EventMng = new clsEventManager();
-
         #region "Constructor"
         public AccountVerification()
+            : base(new[] { "T_No", "V_Type", "VoucherType", "V_No", "VDate", "Debit", "Credit", "Remark" },
+                   new[] { "T_No", "V_Type", "Voucher", "No.", "Date", "Debit", "Credit", "Remark" }, 2, 7)
         {
             InitializeComponent();
         }
         #endregion
 
-        #region "Events"
-        private void AccountVerification_Activated(object sender, EventArgs e)
-        {
-            try
-            {
-                HeadingPanel.Width = this.Width - 250;
-                HeadingPanel.Left = (this.Width / 2) - (HeadingPanel.Width / 2);
-                HeadingPanel.Top = 35;
-                DetailPanel.Width = HeadingPanel.Width;
-                DetailPanel.Left = HeadingPanel.Left;
-                DetailPanel.Top = HeadingPanel.Top + HeadingPanel.Height;
-                DetailPanel.Height = this.Height - HeadingPanel.Height - 150;
-                PNL_footer.Width = DetailPanel.Width;
-                PNL_footer.Left = DetailPanel.Left;
-                PNL_footer.Top = DetailPanel.Top + DetailPanel.Height;
-                this.KeyPreview = true;
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
-                MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
-                MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodInfo.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void AccountVerification_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                CommonObj.UpdateFormEditLock(this, true);
-                clsEventManager.IsPrintEnable = false;
-                CommonObj.ApplyColorScheme(this);
-                AppGlobel.Cache.Insert("EventMng", EventMng);
-                MDIMainObj.passList(DCObj);
-                this.txtfromdate.Text = ModMain.gDatAccSDate.ToString("dd/MM/yyyy");
-                this.txttodate.Text = DateTime.Now.ToString("dd/MM/yyyy");
-                ArrangeDetailGrid();
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodInfo.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void btnApply_Click(object sender, EventArgs e)
-        {
-            ArrangeDetailGrid();
-            FillGrid();
-        }
-
-        #endregion
-
         #region "Methods"
-        private void ArrangeDetailGrid()
-        {
-            try
-            {
-                string[] names = { "T_No", "V_Type", "VoucherType", "V_No", "VDate", "Debit", "Credit", "Remark" };
-                string[] headers = { "T_No", "V_Type", "Voucher", "No.", "Date", "Debit", "Credit", "Remark" };
-                DetailGridView.AutoGenerateColumns = false;
-                DetailGridView.Columns.Clear();
-                for (int i = 0; i < names.Length; i++)
-                {
-                    DataGridViewColumn dgvcol = new DataGridViewTextBoxColumn();
-                    dgvcol.Name = names[i]; dgvcol.DataPropertyName = dgvcol.Name; dgvcol.HeaderText = headers[i];
-                    dgvcol.Visible = i > 1;
-                    DetailGridView.Columns.Add(dgvcol);
-                }
-                CommonObj.ArrangeDatagrid(DetailGridView);
-                DetailGridView.AllowUserToAddRows = false;
-                DetailGridView.ReadOnly = true;
-                DetailGridView.ColumnHeadersDefaultCellStyle.BackColor = Color.LightSkyBlue;
-                DetailGridView.EnableHeadersVisualStyles = false;
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodInfo.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void FillGrid()
+        protected override void FillGrid()
         {
             try
             {
@@ -185,32 +97,6 @@ namespace VidyalayaWin
                 ((MDIMain)this.MdiParent).CurrentUILabel.Text = CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells["VoucherType"].Value);
                 ContraVoucherObj.Show();
                 ContraVoucherObj.DisplayData(CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells["T_No"].Value));
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodInfo.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-        #endregion
-
-        #region "Event Manager"
-        public void EventMng_Validate()
-        {
-            clsEventManager.Cancel = true;
-            clsEventManager.Handled = true;
-            clsEventManager.Skip = true;
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
-        }
-
-        public void EventMng_PrintReport()
-        {
-            try
-            {
-                this.ModMainObj.ExcelExport(this.DetailGridView, ((MDIMain)this.MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

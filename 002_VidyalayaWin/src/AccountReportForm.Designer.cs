@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    partial class ProfitandlossAccount
+    partial class AccountReportForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -18,7 +18,6 @@ namespace VidyalayaWin
         private void InitializeComponent()
         {
             this.HeadingPanel = new System.Windows.Forms.Panel();
-            this.ChkSupressZero = new System.Windows.Forms.CheckBox();
             this.btnApply = new System.Windows.Forms.Button();
             this.txttodate = new System.Windows.Forms.MaskedTextBox();
             this.lbltodate = new System.Windows.Forms.Label();
@@ -27,10 +26,6 @@ namespace VidyalayaWin
             this.DetailPanel = new System.Windows.Forms.Panel();
             this.DetailGridView = new System.Windows.Forms.DataGridView();
             this.PNL_footer = new System.Windows.Forms.Panel();
-            this.lbltincome = new System.Windows.Forms.Label();
-            this.LblExpencesTotal = new System.Windows.Forms.Label();
-            this.lbltexpense = new System.Windows.Forms.Label();
-            this.lblIncomeTotal = new System.Windows.Forms.Label();
             this.HeadingPanel.SuspendLayout();
             this.DetailPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).BeginInit();
@@ -40,7 +35,6 @@ namespace VidyalayaWin
             // HeadingPanel
             // 
             this.HeadingPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.HeadingPanel.Controls.Add(this.ChkSupressZero);
             this.HeadingPanel.Controls.Add(this.btnApply);
             this.HeadingPanel.Controls.Add(this.txttodate);
             this.HeadingPanel.Controls.Add(this.lbltodate);
@@ -50,18 +44,6 @@ namespace VidyalayaWin
             this.HeadingPanel.Name = "HeadingPanel";
             this.HeadingPanel.Size = new System.Drawing.Size(736, 62);
             this.HeadingPanel.TabIndex = 0;
-            // 
-            // ChkSupressZero
-            // 
-            this.ChkSupressZero.AutoSize = true;
-            this.ChkSupressZero.Location = new System.Drawing.Point(568, 11);
-            this.ChkSupressZero.Name = "ChkSupressZero";
-            this.ChkSupressZero.Size = new System.Drawing.Size(128, 17);
-            this.ChkSupressZero.TabIndex = 6;
-            this.ChkSupressZero.Tag = "";
-            this.ChkSupressZero.Text = "Supress Zero Amount";
-            this.ChkSupressZero.UseVisualStyleBackColor = true;
-            this.ChkSupressZero.CheckedChanged += new System.EventHandler(this.ChkSupressZero_CheckedChanged);
             // 
             // btnApply
             // 
@@ -134,65 +116,16 @@ namespace VidyalayaWin
             this.DetailGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.DetailGridView.Size = new System.Drawing.Size(736, 287);
             this.DetailGridView.TabIndex = 0;
-            this.DetailGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DetailGridView_CellDoubleClick);
             // 
             // PNL_footer
             // 
             this.PNL_footer.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.PNL_footer.Controls.Add(this.lbltincome);
-            this.PNL_footer.Controls.Add(this.LblExpencesTotal);
-            this.PNL_footer.Controls.Add(this.lbltexpense);
-            this.PNL_footer.Controls.Add(this.lblIncomeTotal);
             this.PNL_footer.Location = new System.Drawing.Point(13, 376);
             this.PNL_footer.Name = "PNL_footer";
             this.PNL_footer.Size = new System.Drawing.Size(735, 44);
             this.PNL_footer.TabIndex = 1;
             // 
-            // lbltincome
-            // 
-            this.lbltincome.AutoSize = true;
-            this.lbltincome.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbltincome.Location = new System.Drawing.Point(465, 13);
-            this.lbltincome.Name = "lbltincome";
-            this.lbltincome.Size = new System.Drawing.Size(87, 15);
-            this.lbltincome.TabIndex = 3;
-            this.lbltincome.Tag = "";
-            this.lbltincome.Text = "Total Income  :";
-            // 
-            // LblExpencesTotal
-            // 
-            this.LblExpencesTotal.AutoSize = true;
-            this.LblExpencesTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.LblExpencesTotal.Location = new System.Drawing.Point(231, 13);
-            this.LblExpencesTotal.Name = "LblExpencesTotal";
-            this.LblExpencesTotal.Size = new System.Drawing.Size(38, 15);
-            this.LblExpencesTotal.TabIndex = 1;
-            this.LblExpencesTotal.Tag = "";
-            this.LblExpencesTotal.Text = "00.00";
-            // 
-            // lbltexpense
-            // 
-            this.lbltexpense.AutoSize = true;
-            this.lbltexpense.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbltexpense.Location = new System.Drawing.Point(104, 12);
-            this.lbltexpense.Name = "lbltexpense";
-            this.lbltexpense.Size = new System.Drawing.Size(94, 15);
-            this.lbltexpense.TabIndex = 0;
-            this.lbltexpense.Tag = "";
-            this.lbltexpense.Text = "Total Expence  :";
-            // 
-            // lblIncomeTotal
-            // 
-            this.lblIncomeTotal.AutoSize = true;
-            this.lblIncomeTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblIncomeTotal.Location = new System.Drawing.Point(582, 13);
-            this.lblIncomeTotal.Name = "lblIncomeTotal";
-            this.lblIncomeTotal.Size = new System.Drawing.Size(38, 15);
-            this.lblIncomeTotal.TabIndex = 4;
-            this.lblIncomeTotal.Tag = "";
-            this.lblIncomeTotal.Text = "00.00";
-            // 
-            // ProfitandlossAccount
+            // AccountReportForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -201,10 +134,10 @@ namespace VidyalayaWin
             this.Controls.Add(this.PNL_footer);
             this.Controls.Add(this.HeadingPanel);
             this.Controls.Add(this.DetailPanel);
-            this.Name = "ProfitandlossAccount";
+            this.Name = "AccountReportForm";
             this.ShowIcon = false;
-            this.Activated += new System.EventHandler(this.ProfitandlossAccount_Activated);
-            this.Load += new System.EventHandler(this.ProfitandlossAccount_Load);
+            this.Activated += new System.EventHandler(this.AccountReportForm_Activated);
+            this.Load += new System.EventHandler(this.AccountReportForm_Load);
             this.HeadingPanel.ResumeLayout(false);
             this.HeadingPanel.PerformLayout();
             this.DetailPanel.ResumeLayout(false);
@@ -217,19 +150,14 @@ namespace VidyalayaWin
 
         #endregion
 
-        private System.Windows.Forms.Panel HeadingPanel;
-        private System.Windows.Forms.Panel DetailPanel;
-        private System.Windows.Forms.Button btnApply;
-        private System.Windows.Forms.MaskedTextBox txttodate;
-        private System.Windows.Forms.Label lbltodate;
-        private System.Windows.Forms.MaskedTextBox txtfromdate;
-        private System.Windows.Forms.Label lblfromdate;
-        private System.Windows.Forms.DataGridView DetailGridView;
-        private System.Windows.Forms.CheckBox ChkSupressZero;
-        private System.Windows.Forms.Panel PNL_footer;
-        private System.Windows.Forms.Label lblIncomeTotal;
-        private System.Windows.Forms.Label LblExpencesTotal;
-        private System.Windows.Forms.Label lbltexpense;
-        private System.Windows.Forms.Label lbltincome;
+        protected System.Windows.Forms.Panel HeadingPanel;
+        protected System.Windows.Forms.Panel DetailPanel;
+        protected System.Windows.Forms.Button btnApply;
+        protected System.Windows.Forms.MaskedTextBox txttodate;
+        protected System.Windows.Forms.Label lbltodate;
+        protected System.Windows.Forms.MaskedTextBox txtfromdate;
+        protected System.Windows.Forms.Label lblfromdate;
+        protected System.Windows.Forms.DataGridView DetailGridView;
+        protected System.Windows.Forms.Panel PNL_footer;
     }
 }

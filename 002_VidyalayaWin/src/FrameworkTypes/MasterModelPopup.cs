@@ -2,10 +2,15 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// The master editors the student screen opens with F2 on a drop-down: the master to edit
-    /// and its table.
+    /// (their editor and table: MasterModelPopupBase).
     /// </summary>
-    public partial class MasterModelPopup : System.Windows.Forms.Form
+    public partial class MasterModelPopup : MasterModelPopupBase
     {
+        public MasterModelPopup()
+        {
+            this.Name = "MasterModelPopup";
+        }
+
         #region Masters
         public enum enuMaster
         {
@@ -24,11 +29,15 @@ namespace VidyalayaWin
         #endregion
 
         public enuMaster mvarMaster = enuMaster.enuLcConduct;
-        public string mvarTempTable = string.Empty;
     }
 
-    public partial class MasterModelPopupNew : System.Windows.Forms.Form
+    public partial class MasterModelPopupNew : MasterModelPopupBase
     {
+        public MasterModelPopupNew()
+        {
+            this.Name = "MasterModelPopupNew";
+        }
+
         #region Masters
         public enum enuMaster
         {
@@ -38,6 +47,5 @@ namespace VidyalayaWin
         #endregion
 
         public enuMaster mvarMaster = enuMaster.enuPreviousSchool;
-        public string mvarTempTable = string.Empty;
     }
 }

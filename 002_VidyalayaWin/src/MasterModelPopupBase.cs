@@ -8,18 +8,20 @@ using Brimeria.VidyalayaWinFramework;
 namespace VidyalayaWin
 {
     /// <summary>
-    /// The master editor the student screen opens with F2 on a drop-down: lists the master's
-    /// rows in the language and adds a new code and description to mvarTempTable, so the
-    /// drop-down reloaded after the dialog closes offers it.
+    /// The master editors the student screen opens with F2 on a drop-down (MasterModelPopup,
+    /// MasterModelPopupNew): lists the master's rows in the language and adds a new code and
+    /// description to mvarTempTable, so the drop-down reloaded after the dialog closes offers it.
     /// </summary>
-    public partial class MasterModelPopup
+    public partial class MasterModelPopupBase : Form
     {
-        public MasterModelPopup()
+        public string mvarTempTable = string.Empty;
+
+        public MasterModelPopupBase()
         {
             InitializeComponent();
         }
 
-        private void MasterModelPopup_Load(object sender, EventArgs e)
+        private void MasterModelPopupBase_Load(object sender, EventArgs e)
         {
             MasterGridView.DataSource = Rows(mvarTempTable);
         }

@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    partial class MasterModelPopup
+    partial class MasterModelPopupBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -82,7 +82,7 @@ namespace VidyalayaWin
             this.CloseButton.Text = "Close";
             this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
             // 
-            // MasterModelPopup
+            // MasterModelPopupBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -97,9 +97,9 @@ namespace VidyalayaWin
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "MasterModelPopup";
+            this.Name = "MasterModelPopupBase";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.MasterModelPopup_Load);
+            this.Load += new System.EventHandler(this.MasterModelPopupBase_Load);
             ((System.ComponentModel.ISupportInitialize)(this.MasterGridView)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    partial class ScholarShipPaidReports
+    partial class ScholarshipReportBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -63,7 +63,7 @@ namespace VidyalayaWin
             this.PrintButton.TabIndex = 4;
             this.PrintButton.Click += new System.EventHandler(this.PrintButton_Click);
             // 
-            // ScholarShipPaidReports
+            // ScholarshipReportBase
             // 
             this.ClientSize = new System.Drawing.Size(784, 512);
             this.Controls.Add(this.PrintButton);
@@ -71,9 +71,8 @@ namespace VidyalayaWin
             this.Controls.Add(this.StandardLabel);
             this.Controls.Add(this.CategoryComboBox);
             this.Controls.Add(this.CategoryLabel);
-            this.Name = "ScholarShipPaidReports";
-            this.Text = "Scholarship Eligible Report";
-            this.Load += new System.EventHandler(this.ScholarShipPaidReports_Load);
+            this.Name = "ScholarshipReportBase";
+            this.Load += new System.EventHandler(this.ScholarshipReportBase_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

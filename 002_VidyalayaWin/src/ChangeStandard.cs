@@ -11,16 +11,10 @@ namespace VidyalayaWin
     /// division on the toolbar's Save. As in the GR entry, a student whose presence or subject
     /// choice is already entered keeps the standard.
     /// </summary>
-    public partial class ChangeStandard : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public partial class ChangeStandard : StandardDivisionGridBase, EventMng_Validate
     {
         #region Variable Declaration
-        DbConnect DbConnectObj = new DbConnect();
         MDIMain MDIMainObj = new MDIMain();
-        ModMain ModMainObj = new ModMain();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        Common CommonObj = new Common();
-        clsEventManager EventMng = new clsEventManager();
-        String SSQL = String.Empty;
         #endregion
 
         public ChangeStandard()
@@ -29,32 +23,16 @@ namespace VidyalayaWin
         }
 
         #region Form Events
-        private void ChangeStandard_Load(object sender, EventArgs e)
+        protected override void LoadLists()
         {
-            try
-            {
-                EventMng.DataControls.MainTable = "";
-                SSQL = "Select Convert(nvarchar(10),stdId) AS stdId,stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdgrpNo ";
-                DbConnectObj.LoadDropDownListValuesWithQuery(StandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
-                DbConnectObj.LoadDropDownListValuesWithQuery(ToStandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
-                CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
+            DbConnectObj.LoadDropDownListValuesWithQuery(ToStandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
         }
 
-        private void ChangeStandard_Activated(object sender, EventArgs e)
+        protected override void StandardDivisionGridBase_Activated(object sender, EventArgs e)
         {
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
             MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
-            AppGlobel.Cache.Insert("EventMng", EventMng);
-        }
-
-        private void StandardComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            FillDivision(StandardComboBox, DivisionComboBox);
+            base.StandardDivisionGridBase_Activated(sender, e);
         }
 
         private void ToStandardComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -62,21 +40,7 @@ namespace VidyalayaWin
             FillDivision(ToStandardComboBox, ToDivisionComboBox);
         }
 
-        private void FillDivision(ComboBox std, ComboBox div)
-        {
-            try
-            {
-                if (std.SelectedIndex <= 0) return;
-                SSQL = "Select Convert(Nvarchar(10),divId) As DivId,divName from Division where stdId = " + std.SelectedValue + " order by divOrder";
-                DbConnectObj.LoadDropDownListValuesWithQuery(div, SSQL, "divId", "divName", "", 0, "", false);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void ApplyButton_Click(object sender, EventArgs e)
+        protected override void ApplyButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -132,23 +96,6 @@ namespace VidyalayaWin
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
             }
-        }
-
-        public void EventMng_PrintReport()
-        {
-            try
-            {
-                ModMainObj.ExcelExport(DetailGridView, this.Text + " Report", false, false, "");
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
-            }
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
         }
         #endregion
     }

@@ -11,64 +11,24 @@ namespace VidyalayaWin
     /// student is eligible for it (StudentOtherDetails.IsScholarshipEligible) for a standard and
     /// division in a grid; the toolbar's Save writes the grid, Print exports it.
     /// </summary>
-    public partial class ScholarshipSettings : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public partial class ScholarshipSettings : StandardDivisionGridBase, EventMng_Validate
     {
-        #region Variable Declaration
-        DbConnect DbConnectObj = new DbConnect();
-        MDIMain MDIMainObj = new MDIMain();
-        ModMain ModMainObj = new ModMain();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        Common CommonObj = new Common();
-        clsEventManager EventMng = new clsEventManager();
-        String SSQL = String.Empty;
-        #endregion
-
         public ScholarshipSettings()
         {
             InitializeComponent();
         }
 
         #region Form Events
-        private void ScholarshipSettings_Load(object sender, EventArgs e)
+        protected override void LoadLists()
         {
-            try
-            {
-                EventMng.DataControls.MainTable = "";
-                SSQL = "Select Convert(nvarchar(10),stdId) AS stdId,stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdgrpNo ";
-                DbConnectObj.LoadDropDownListValuesWithQuery(StandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
-                DataTable category = DbConnectObj.GetDataSet("Select 0 as Id, '' as cDesc union all Select Id, cDesc from mstScholarshipCatagory where LngId = " + AppGlobel.Cache["LngId"].ToString()).Tables[0];
-                DataGridViewComboBoxColumn col = (DataGridViewComboBoxColumn)DetailGridView.Columns["Category"];
-                col.DataSource = category;
-                col.ValueMember = "Id";
-                col.DisplayMember = "cDesc";
-                CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
+            DataTable category = DbConnectObj.GetDataSet("Select 0 as Id, '' as cDesc union all Select Id, cDesc from mstScholarshipCatagory where LngId = " + AppGlobel.Cache["LngId"].ToString()).Tables[0];
+            DataGridViewComboBoxColumn col = (DataGridViewComboBoxColumn)DetailGridView.Columns["Category"];
+            col.DataSource = category;
+            col.ValueMember = "Id";
+            col.DisplayMember = "cDesc";
         }
 
-        private void ScholarshipSettings_Activated(object sender, EventArgs e)
-        {
-            AppGlobel.Cache.Insert("EventMng", EventMng);
-        }
-
-        private void StandardComboBox_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (StandardComboBox.SelectedIndex <= 0) return;
-                SSQL = "Select Convert(Nvarchar(10),divId) As DivId,divName from Division where stdId = " + StandardComboBox.SelectedValue + " order by divOrder";
-                DbConnectObj.LoadDropDownListValuesWithQuery(DivisionComboBox, SSQL, "divId", "divName", "", 0, "", false);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void ApplyButton_Click(object sender, EventArgs e)
+        protected override void ApplyButton_Click(object sender, EventArgs e)
         {
             try
             {
@@ -117,23 +77,6 @@ namespace VidyalayaWin
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
             }
-        }
-
-        public void EventMng_PrintReport()
-        {
-            try
-            {
-                ModMainObj.ExcelExport(DetailGridView, this.Text + " Report", false, false, "");
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
-            }
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
         }
         #endregion
     }

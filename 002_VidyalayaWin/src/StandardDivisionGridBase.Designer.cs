@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    partial class StudentDIAS
+    partial class StandardDivisionGridBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -73,11 +73,10 @@ namespace VidyalayaWin
             this.DetailGridView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.DetailGridView.Location = new System.Drawing.Point(12, 46);
             this.DetailGridView.Size = new System.Drawing.Size(760, 454);
-            this.DetailGridView.ReadOnly = true;
             this.DetailGridView.Name = "DetailGridView";
             this.DetailGridView.TabIndex = 5;
             // 
-            // StudentDIAS
+            // StandardDivisionGridBase
             // 
             this.ClientSize = new System.Drawing.Size(784, 512);
             this.Controls.Add(this.DetailGridView);
@@ -86,20 +85,19 @@ namespace VidyalayaWin
             this.Controls.Add(this.DivisionLabel);
             this.Controls.Add(this.StandardComboBox);
             this.Controls.Add(this.StandardLabel);
-            this.Name = "StudentDIAS";
-            this.Text = "DIAS Student Data";
-            this.Load += new System.EventHandler(this.StudentDIAS_Load);
-            this.Activated += new System.EventHandler(this.StudentDIAS_Activated);
+            this.Name = "StandardDivisionGridBase";
+            this.Load += new System.EventHandler(this.StandardDivisionGridBase_Load);
+            this.Activated += new System.EventHandler(this.StandardDivisionGridBase_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label StandardLabel;
-        private System.Windows.Forms.ComboBox StandardComboBox;
+        protected System.Windows.Forms.ComboBox StandardComboBox;
         private System.Windows.Forms.Label DivisionLabel;
-        private System.Windows.Forms.ComboBox DivisionComboBox;
+        protected System.Windows.Forms.ComboBox DivisionComboBox;
         private System.Windows.Forms.Button ApplyButton;
-        private System.Windows.Forms.DataGridView DetailGridView;
+        protected System.Windows.Forms.DataGridView DetailGridView;
     }
 }

@@ -28,11 +28,11 @@ namespace VidyalayaWin
             DbConnectObj.LoadDropDownListValuesWithQuery(ToStandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
         }
 
-        protected override void StandardDivisionGridBase_Activated(object sender, EventArgs e)
+        protected override void StandardGridBase_Activated(object sender, EventArgs e)
         {
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
             MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
-            base.StandardDivisionGridBase_Activated(sender, e);
+            base.StandardGridBase_Activated(sender, e);
         }
 
         private void ToStandardComboBox_SelectedIndexChanged(object sender, EventArgs e)

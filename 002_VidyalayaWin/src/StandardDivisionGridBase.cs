@@ -6,52 +6,17 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// The student grid screens of a standard and division (ScholarshipSettings, StudentDIAS,
-    /// ChangeStandard): lists the department's standards and the chosen standard's divisions;
-    /// Show fills the grid as the screen does (ApplyButton_Click), the toolbar's Print exports it.
+    /// ChangeStandard): a standard's divisions listed when it is chosen; Show fills the grid as
+    /// the screen does (ApplyButton_Click).
     /// </summary>
-    public partial class StandardDivisionGridBase : Form, EventMng_PrintReport, EventMng_ExitForm
+    public partial class StandardDivisionGridBase : StandardGridBase
     {
-        #region Variable Declaration
-        protected DbConnect DbConnectObj = new DbConnect();
-        protected ModMain ModMainObj = new ModMain();
-        protected AuditHelper AuditHelperObj = new AuditHelper();
-        protected Common CommonObj = new Common();
-        protected clsEventManager EventMng = new clsEventManager();
-        protected String SSQL = String.Empty;
-        #endregion
-
         public StandardDivisionGridBase()
         {
             InitializeComponent();
         }
 
         #region Form Events
-        private void StandardDivisionGridBase_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                EventMng.DataControls.MainTable = "";
-                SSQL = "Select Convert(nvarchar(10),stdId) AS stdId,stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdgrpNo ";
-                DbConnectObj.LoadDropDownListValuesWithQuery(StandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
-                LoadLists();
-                CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        // The screen's own lists, loaded after the standards (SSQL still holds their query).
-        protected virtual void LoadLists()
-        {
-        }
-
-        protected virtual void StandardDivisionGridBase_Activated(object sender, EventArgs e)
-        {
-            AppGlobel.Cache.Insert("EventMng", EventMng);
-        }
-
         private void StandardComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             FillDivision(StandardComboBox, DivisionComboBox);
@@ -73,25 +38,6 @@ namespace VidyalayaWin
 
         protected virtual void ApplyButton_Click(object sender, EventArgs e)
         {
-        }
-        #endregion
-
-        #region Toolbar Events
-        public void EventMng_PrintReport()
-        {
-            try
-            {
-                ModMainObj.ExcelExport(DetailGridView, this.Text + " Report", false, false, "");
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
-            }
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
         }
         #endregion
     }

@@ -14,40 +14,11 @@ namespace VidyalayaWin
     /// birth date and admission date given, born before admitted, UID not given to another student.
     /// The grid lists each entry that breaks one, with what is wrong; Print exports it.
     /// </summary>
-    public partial class VerifyGREntry : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public partial class VerifyGREntry : StandardGridBase, EventMng_Validate
     {
-        #region Variable Declaration
-        DbConnect DbConnectObj = new DbConnect();
-        MDIMain MDIMainObj = new MDIMain();
-        ModMain ModMainObj = new ModMain();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        Common CommonObj = new Common();
-        clsEventManager EventMng = new clsEventManager();
-        #endregion
-
         public VerifyGREntry()
         {
             InitializeComponent();
-        }
-
-        private void VerifyGREntry_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                EventMng.DataControls.MainTable = "";
-                string SSQL = "Select Convert(nvarchar(10),stdId) AS stdId,stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdgrpNo ";
-                DbConnectObj.LoadDropDownListValuesWithQuery(StandardComboBox, SSQL, "stdId", "stdName", "", 0, "", false);
-                CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void VerifyGREntry_Activated(object sender, EventArgs e)
-        {
-            AppGlobel.Cache.Insert("EventMng", EventMng);
         }
 
         #region Toolbar Events
@@ -93,23 +64,6 @@ namespace VidyalayaWin
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
             }
-        }
-
-        public void EventMng_PrintReport()
-        {
-            try
-            {
-                ModMainObj.ExcelExport(DetailGridView, this.Text + " Report", false, false, "");
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, true);
-            }
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
         }
         #endregion
     }

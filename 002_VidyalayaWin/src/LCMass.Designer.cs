@@ -232,9 +232,7 @@ namespace VidyalayaWin
         }
 
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Button btnShow;
         private System.Windows.Forms.Label lblFromLcNo;
         private System.Windows.Forms.TextBox txtFromLcNo;

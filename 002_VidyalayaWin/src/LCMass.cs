@@ -12,15 +12,8 @@ namespace VidyalayaWin
     /// Generate gives the ticked ones consecutive LC numbers from the one entered (Lc rows, the
     /// students marked left), Print prints the ticked students' certificates.
     /// </summary>
-    public partial class LCMass : Form, EventMng_ExitForm
+    public partial class LCMass : StandardDivisionForm, EventMng_ExitForm
     {
-        #region Variable Declaration
-        string SSQL = string.Empty;
-        DbConnect DbConnectObj = new DbConnect();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        #endregion
-
         public LCMass()
         {
             InitializeComponent();
@@ -31,27 +24,10 @@ namespace VidyalayaWin
         {
             try
             {
-                SSQL = "Select convert(varchar(10),stdId) as stdId,convert(varchar(10),stdName) as stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                DbConnectObj.LoadDropDownListValuesWithQuery(cmbStandard, SSQL, "stdId", "stdName", "", 0, "", false);
+                LoadStandards();
                 txtLcDate.Text = DateTime.Now.ToString("dd/MM/yyyy");
                 txtFromLcNo.Text = DbConnectObj.GetMaxId("lcNo", "Lc", "deptId = " + AppGlobel.Cache["DeptId"].ToString()).ToString();
                 CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void cmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbStandard.SelectedIndex > 0)
-                {
-                    SSQL = "Select divId,divName from Division where stdId = " + cmbStandard.SelectedValue + " ORDER BY DIVORDER ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName", "", 0, "", false);
-                }
             }
             catch (Exception ex)
             {

@@ -162,9 +162,7 @@ namespace VidyalayaWin
         }
 
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Label lblMonth;
         private System.Windows.Forms.ComboBox cmbMonth;
         private System.Windows.Forms.Button btnShow;

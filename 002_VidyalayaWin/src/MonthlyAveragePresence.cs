@@ -12,15 +12,11 @@ namespace VidyalayaWin
     /// standard's term), present days (dpr) and percentage, and the division's average. Save
     /// keeps them as the month's MPR rows and marks the month done in mprAvg.
     /// </summary>
-    public partial class MonthlyAveragePresence : Form, EventMng_Validate, EventMng_Save, EventMng_PrintReport, EventMng_ExitForm
+    public partial class MonthlyAveragePresence : StandardDivisionForm, EventMng_Validate, EventMng_Save, EventMng_PrintReport, EventMng_ExitForm
     {
         #region Variable Declaration
-        string SSQL = string.Empty;
-        DbConnect DbConnectObj = new DbConnect();
         ModMain ModMainObj = new ModMain();
-        Common CommonObj = new Common();
         clsEventManager EventMng = new clsEventManager();
-        AuditHelper AuditHelperObj = new AuditHelper();
         #endregion
 
         public MonthlyAveragePresence()
@@ -36,29 +32,12 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 AppGlobel.Cache.Insert("EventMng", EventMng);
                 new MDIMain().passList(new List<clsDataManager>());
-                SSQL = "Select convert(varchar(10),stdId) as stdId,convert(varchar(10),stdName) as stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                DbConnectObj.LoadDropDownListValuesWithQuery(cmbStandard, SSQL, "stdId", "stdName", "", 0, "", false);
+                LoadStandards();
                 for (int i = 0; i < 12; i++)
                 {
                     cmbMonth.Items.Add(NumberToWord.GetMonthName(StandardwiseTerm.MonthNumber(i), AppGlobel.Cache["Lng"].ToString()));
                 }
                 CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void cmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbStandard.SelectedIndex > 0)
-                {
-                    SSQL = "Select divId,divName from Division where stdId = " + cmbStandard.SelectedValue + " ORDER BY DIVORDER ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName", "", 0, "", false);
-                }
             }
             catch (Exception ex)
             {

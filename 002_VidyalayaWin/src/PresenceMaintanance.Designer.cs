@@ -162,9 +162,7 @@ namespace VidyalayaWin
         private System.Windows.Forms.Label lblShift;
         private System.Windows.Forms.ComboBox cmbShift;
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Button btnShow;
         private System.Windows.Forms.DataGridView PresenceGridView;
         private System.Windows.Forms.DataGridViewTextBoxColumn SId;

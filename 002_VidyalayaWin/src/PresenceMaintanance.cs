@@ -11,15 +11,11 @@ namespace VidyalayaWin
     /// Presence maintenance: corrects the presence already taken for a date, shift and
     /// division. Show lists the dpr rows of that day; Save writes the changed ticks back.
     /// </summary>
-    public partial class PresenceMaintanance : Form, EventMng_Validate, EventMng_Save, EventMng_PrintReport, EventMng_ExitForm
+    public partial class PresenceMaintanance : StandardDivisionForm, EventMng_Validate, EventMng_Save, EventMng_PrintReport, EventMng_ExitForm
     {
         #region Variable Declaration
-        string SSQL = string.Empty;
-        DbConnect DbConnectObj = new DbConnect();
         ModMain ModMainObj = new ModMain();
-        Common CommonObj = new Common();
         clsEventManager EventMng = new clsEventManager();
-        AuditHelper AuditHelperObj = new AuditHelper();
         #endregion
 
         public PresenceMaintanance()
@@ -35,28 +31,11 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 AppGlobel.Cache.Insert("EventMng", EventMng);
                 new MDIMain().passList(new List<clsDataManager>());
-                SSQL = "Select convert(varchar(10),stdId) as stdId,convert(varchar(10),stdName) as stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                DbConnectObj.LoadDropDownListValuesWithQuery(cmbStandard, SSQL, "stdId", "stdName", "", 0, "", false);
+                LoadStandards();
                 SSQL = "Select ShiftNo,ShiftName from MstShift where lngId= " + AppGlobel.Cache["LngId"].ToString() + " order by ShiftName";
                 DbConnectObj.LoadDropDownListValuesWithQuery(cmbShift, SSQL, "ShiftNo", "ShiftName", "", 0, "", false);
                 txtDate.Text = DateTime.Now.ToString("dd/MM/yyyy");
                 CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void cmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbStandard.SelectedIndex > 0)
-                {
-                    SSQL = "Select divId,divName from Division where stdId = " + cmbStandard.SelectedValue + " ORDER BY DIVORDER ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName", "", 0, "", false);
-                }
             }
             catch (Exception ex)
             {

@@ -133,9 +133,7 @@ namespace VidyalayaWin
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.MaskedTextBox txtDate;
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Label lblShift;
         private System.Windows.Forms.ComboBox cmbShift;
         private System.Windows.Forms.Label lblAbsentRollNo;

@@ -139,9 +139,7 @@ namespace VidyalayaWin.Forms
         }
 
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Button btnShow;
         private System.Windows.Forms.Button btnPrint;
         private System.Windows.Forms.DataGridView StudentGridView;

@@ -10,13 +10,6 @@ namespace VidyalayaWin.Forms
     // (Gr_StudentIdentityCard; all listed when none is ticked).
     public partial class ReportForm
     {
-        #region Variable Declaration
-        string SSQL = string.Empty;
-        DbConnect DbConnectObj = new DbConnect();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        #endregion
-
         public ReportForm()
         {
             InitializeComponent();
@@ -27,25 +20,8 @@ namespace VidyalayaWin.Forms
         {
             try
             {
-                SSQL = "Select convert(varchar(10),stdId) as stdId,convert(varchar(10),stdName) as stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                DbConnectObj.LoadDropDownListValuesWithQuery(cmbStandard, SSQL, "stdId", "stdName", "", 0, "", false);
+                LoadStandards();
                 CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void cmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbStandard.SelectedIndex > 0)
-                {
-                    SSQL = "Select divId,divName from Division where stdId = " + cmbStandard.SelectedValue + " ORDER BY DIVORDER ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName", "", 0, "", false);
-                }
             }
             catch (Exception ex)
             {

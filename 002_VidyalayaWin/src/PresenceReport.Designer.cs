@@ -150,9 +150,7 @@ namespace VidyalayaWin
         private System.Windows.Forms.Label lblReport;
         private System.Windows.Forms.ComboBox cmbReport;
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox cmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox cmbDivision;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.MaskedTextBox txtDate;
         private System.Windows.Forms.Label lblMonth;

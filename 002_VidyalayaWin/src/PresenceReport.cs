@@ -10,14 +10,10 @@ namespace VidyalayaWin
     /// division's monthly presence (the MPR rows Monthly Average Presence saves), printed
     /// through the Crystal report form.
     /// </summary>
-    public partial class PresenceReport : Form
+    public partial class PresenceReport : StandardDivisionForm
     {
         #region Variable Declaration
         public enum enuPresenceReport { enuAbsentList = 0, enuMonthlyPresence = 1 }
-        string SSQL = string.Empty;
-        DbConnect DbConnectObj = new DbConnect();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
         #endregion
 
         public PresenceReport()
@@ -30,8 +26,7 @@ namespace VidyalayaWin
         {
             try
             {
-                SSQL = "Select convert(varchar(10),stdId) as stdId,convert(varchar(10),stdName) as stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                DbConnectObj.LoadDropDownListValuesWithQuery(cmbStandard, SSQL, "stdId", "stdName", "", 0, "", false);
+                LoadStandards();
                 cmbReport.Items.AddRange(new object[] { "Absent List", "Monthly Presence" });
                 for (int i = 0; i < 12; i++)
                 {
@@ -39,22 +34,6 @@ namespace VidyalayaWin
                 }
                 txtDate.Text = DateTime.Now.ToString("dd/MM/yyyy");
                 CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void cmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                if (cmbStandard.SelectedIndex > 0)
-                {
-                    SSQL = "Select divId,divName from Division where stdId = " + cmbStandard.SelectedValue + " ORDER BY DIVORDER ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName", "", 0, "", false);
-                }
             }
             catch (Exception ex)
             {

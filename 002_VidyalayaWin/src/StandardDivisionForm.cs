@@ -6,9 +6,9 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// Base of the screens that take a standard of the department and then one of its divisions
-    /// (presence maintenance, monthly average presence, quick presence entry, mass LC, student
-    /// identity card). Each screen's designer makes and places cmbStandard and cmbDivision and
-    /// hooks cmbStandard_SelectedIndexChanged; its Load calls LoadStandards.
+    /// (presence maintenance, monthly average presence, quick presence entry, presence reports,
+    /// mass LC, student identity card). Each screen's designer makes and places cmbStandard and
+    /// cmbDivision and hooks cmbStandard_SelectedIndexChanged; its Load calls LoadStandards.
     /// </summary>
     public class StandardDivisionForm : Form
     {

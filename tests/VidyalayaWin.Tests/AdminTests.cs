@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -93,6 +94,9 @@ namespace VidyalayaWin.Tests
             AdminReport report = Session.Open(new AdminReport());
             try
             {
+                // OK before a report is chosen is refused.
+                Assert.Equal(new[] { "Select The Report !!!" }, Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Field<ComboBox>(report, "cmbSelectReport").SelectedIndex = 1;
                 Set(report, "FromDateMaskedTextBox", "01/02/2025");
                 Set(report, "ToDateMaskedTextBox", "28/03/2025");
@@ -118,15 +122,17 @@ namespace VidyalayaWin.Tests
             TrusteeDonation form = Session.Open(new TrusteeDonation { Text = "Donation" });
             try
             {
-                Action<string> donate = amount => AddAndSave(form, () =>
+                Func<string, string, List<string>> donate = (date, amount) => AddAndSave(form, () =>
                 {
                     Pick(form, "TrustComboBox", "Seva Trust " + Tick);
                     Pick(form, "TrusteeNameComboBox", "Shah " + Tick);
-                    Set(form, "DonationDateMaskedTextBox", "15/08/2026");
+                    Set(form, "DonationDateMaskedTextBox", date);
                     Set(form, "DonationAmountTextBox", amount);
                 }, "Yes", "OK");
-                donate("5001");
-                donate("2500");
+                donate("15/08/2026", "5001");
+                donate("15/08/2026", "2500");
+                // A donation without its date is refused.
+                Assert.Equal(new[] { "Please Enter the Proper Donation Date !!!" }, donate("", "700"));
             }
             finally
             {
@@ -243,7 +249,7 @@ namespace VidyalayaWin.Tests
             AddressBook book = Session.Open(new AddressBook { Text = "Address Book" });
             try
             {
-                Action<string, string> contact = (name, city) => AddAndSave(book, () =>
+                Func<string, string, List<string>> contact = (name, city) => AddAndSave(book, () =>
                 {
                     Set(book, "DescTextBox", name);
                     Set(book, "AddressTextBox", "Station Road");
@@ -254,6 +260,8 @@ namespace VidyalayaWin.Tests
                 contact("Joshi " + Tick, "Rajkot" + Tick);
                 contact("Trivedi " + Tick, "Surat" + Tick);
                 contact("Pandya " + Tick, "Rajkot" + Tick);
+                // A name twice is refused.
+                Assert.Equal(new[] { "Description Already Exist !!!" }, contact("Joshi " + Tick, "Rajkot" + Tick));
             }
             finally
             {

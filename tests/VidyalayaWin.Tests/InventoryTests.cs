@@ -186,6 +186,11 @@ namespace VidyalayaWin.Tests
             InventoryReport report = Session.Open(new InventoryReport());
             try
             {
+                // The stock on a date without its from date is refused.
+                Pick(report, "CmbSelectReport", "Item stock date wise");
+                Set(report, "txtFromDate", "");
+                Assert.Equal(new[] { "Enter The Proper From Date !!!" }, Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Pick(report, "CmbSelectReport", "Group wise item register");
                 Pick(report, "CmbGroup", "Uniform " + T);
                 Field<Button>(report, "btnok").PerformClick();

@@ -101,6 +101,9 @@ namespace VidyalayaWin.Tests
             LibraryReport report = Session.Open(new LibraryReport());
             try
             {
+                // OK before a report is chosen is refused.
+                Assert.Equal(new[] { "Select The Report  !!! " }, Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Pick(report, "cmbSelectReport", "Author wise book list");
                 Pick(report, "cmbAuthor", "Pannalal " + Tick);
                 Field<Button>(report, "btnok").PerformClick();

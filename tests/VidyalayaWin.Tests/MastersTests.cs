@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Brimeria.VidyalayaWinFramework;
 using Xunit;
@@ -23,8 +25,9 @@ namespace VidyalayaWin.Tests
             Field<Control>(form, name).Text = text;
         }
 
-        // The toolbar's Add, the user's typing, then Save, as MDIMain's toolStrip1_ItemClicked runs them.
-        internal static void AddAndSave(Form form, Action fill, params string[] answers)
+        // The toolbar's Add, the user's typing, then Save, as MDIMain's toolStrip1_ItemClicked runs them;
+        // what the save's message boxes said.
+        internal static List<string> AddAndSave(Form form, Action fill, params string[] answers)
         {
             MDIMain.ChildForm = form;
             MDIMain main = new MDIMain();
@@ -33,8 +36,28 @@ namespace VidyalayaWin.Tests
             main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
             fill();
+            return Said(() => main.FormEvent(MDIMain.enuToolbarButtons.btnSave), answers);
+        }
+
+        // The texts of the message boxes a user reads while act runs (Mono's MessageBoxForm keeps its
+        // text in a field), each answered with the first of answers it offers (OK if none given).
+        internal static List<string> Said(Action act, params string[] answers)
+        {
+            List<string> said = new List<string>();
+            EventHandler note = (o, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
+                {
+                    string text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t));
+                    if (text != null && !said.Contains(text))
+                        said.Add(text);
+                }
+            };
+            Application.Idle += note;
             using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
-                main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
+                act();
+            Application.Idle -= note;
+            return said;
         }
 
         // What the window manager does when the screen comes to the front (Xvfb has none): the
@@ -137,17 +160,19 @@ namespace VidyalayaWin.Tests
             try
             {
                 AddAndSave(city, () => { Set(city, "CityCodeTextBox", "V" + Tick); Set(city, "CityNameTextBox", "Visnagar " + Tick); Set(city, "CityPincodeTextBox", "384315"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
+                AddAndSave(city, () => { Set(city, "CityCodeTextBox", "2" + Tick); Set(city, "CityNameTextBox", "Kadi " + Tick); Set(city, "CityPincodeTextBox", "382715"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
             }
             finally
             {
                 city.Close();
             }
-            Assert.Equal("Mehsana " + Tick + " 384315", string.Join(" ", Rows("Select district, pincode From mstCity Where Code = 'V" + Tick + "'").Rows[0].ItemArray));
+            Assert.Equal(new[] { "Mehsana " + Tick + " 384315", "Mehsana " + Tick + " 382715" }, Rows("Select district, pincode From mstCity Where cDesc Like '% " + Tick + "' Order By codeNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             BirthPlaceMaster birth = Session.Open(new BirthPlaceMaster { Text = "Birth Place" });
             try
             {
                 AddAndSave(birth, () => { Set(birth, "CodeTextBox", "B" + Tick); Set(birth, "DescTextBox", "Vadnagar " + Tick); Set(birth, "BirthDistTextBox", "Mehsana"); Set(birth, "BirthTalukaTextBox", "Kheralu"); });
                 AddAndSave(birth, () => { Set(birth, "CodeTextBox", "B" + Tick); Set(birth, "DescTextBox", "Unjha " + Tick); });
+                AddAndSave(birth, () => { Set(birth, "CodeTextBox", "D" + Tick); Set(birth, "DescTextBox", "Dharoi " + Tick); });
             }
             finally
             {
@@ -155,18 +180,20 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = Rows("Select cDesc, BirthDist, birthTaluka From mstBirthplace Where Code = 'B" + Tick + "'");
             Assert.Equal("Vadnagar " + Tick + "|Mehsana|Kheralu", string.Join("|", rows.Rows.Cast<DataRow>().Single().ItemArray));
+            Assert.Equal("Dharoi " + Tick, Rows("Select cDesc From mstBirthplace Where Code = 'D" + Tick + "'").Rows[0][0].ToString());
 
             Run("Insert Into mstSchoolType (Id, Code, cDesc, LngId) Values (" + (700000 + int.Parse(Tick) % 99999) + ", 'G', 'Grant " + Tick + "', 1)");
             PreviousSchoolMaster school = Session.Open(new PreviousSchoolMaster { Text = "Previous School" });
             try
             {
                 AddAndSave(school, () => { Set(school, "CodeTextBox", "P" + Tick); Set(school, "DescTextBox", "Nutan " + Tick); Pick(school, "SchoolTypeComboBox", "Grant " + Tick); });
+                AddAndSave(school, () => { Set(school, "CodeTextBox", "Q" + Tick); Set(school, "DescTextBox", "Adarsh " + Tick); Pick(school, "SchoolTypeComboBox", "Grant " + Tick); });
             }
             finally
             {
                 school.Close();
             }
-            Assert.Equal((700000 + int.Parse(Tick) % 99999).ToString(), Rows("Select SchooltYPEId From mstSchool Where Code = 'P" + Tick + "'").Rows[0][0].ToString());
+            Assert.Equal(new[] { "P" + Tick, "Q" + Tick }, Rows("Select Code From mstSchool Where SchooltYPEId = " + (700000 + int.Parse(Tick) % 99999) + " Order By CodeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -178,6 +205,8 @@ namespace VidyalayaWin.Tests
             {
                 AddAndSave(stop, () => { Set(stop, "CodeTextBox", "K" + Tick); Set(stop, "DescTextBox", "Kalol " + Tick); Set(stop, "PickUpPointFeeTextBox", "1250.50"); });
                 AddAndSave(stop, () => { Set(stop, "CodeTextBox", "M" + Tick); Set(stop, "DescTextBox", "Mansa " + Tick); });
+                // A stop's name twice is refused.
+                Assert.Equal(new[] { "Description Already Exist !!!" }, AddAndSave(stop, () => { Set(stop, "CodeTextBox", "N" + Tick); Set(stop, "DescTextBox", "Kalol " + Tick); Set(stop, "PickUpPointFeeTextBox", "900"); }));
             }
             finally
             {

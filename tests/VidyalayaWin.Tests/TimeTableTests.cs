@@ -118,6 +118,9 @@ namespace VidyalayaWin.Tests
             TimeTable table = Open();
             try
             {
+                // Arranging before the periods are generated is refused.
+                Assert.Equal(new[] { "Please Generate Time table once for Auto Arrange Time Table !!!" }, Said(() => Menu(table, "AutoArrangeTimeTableMenuItem").PerformClick()));
+                Assert.Equal(0, Periods());
                 using (new UiAnswer("OK"))
                 {
                     Menu(table, "GenerateTimeTableMenuItem").PerformClick();
@@ -158,6 +161,10 @@ namespace VidyalayaWin.Tests
             try
             {
                 Activate(view);
+                // Printing before the time table's code is picked is refused.
+                MDIMain.ChildForm = view;
+                Assert.Equal(new[] { "Select The Timetable Code !!!" }, Said(() => new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint)));
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Pick(view, "cmbcode", "Regular " + dept);
                 Pick(view, "cmbstandard", "Std " + dept);
                 Pick(view, "cmbdivision", "A");
@@ -197,6 +204,9 @@ namespace VidyalayaWin.Tests
             TimeTableReport report = Session.Open(new TimeTableReport());
             try
             {
+                // OK before a report is chosen is refused.
+                Assert.Equal(new[] { "Select The Report !!! " }, Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Pick(report, "cmbselectreport", "Division wise");
                 Pick(report, "cmbdept", "TT" + dept + "-T");
                 Pick(report, "cmbteacher", "Dave Nita" + dept + " K");

@@ -15,19 +15,6 @@ namespace VidyalayaWin.Tests
         private readonly int dept;
         private readonly string year;
 
-        // The chart the code names by number (main groups 1-4; cash 7, bank 3, capital 6, stock 60),
-        // which the seed lacks.
-        static AccountTests()
-        {
-            DbConnect db = new DbConnect();
-            db.MakeDSN();
-            if (db.GetExecuteScalar("Select Count(*) From MGroup") == 0)
-                db.GetDataSet("Insert Into MGroup (MNo, Name, LngId) Values (1, 'Assets', 1), (2, 'Liabilities', 1), (3, 'Income', 1), (4, 'Expenses', 1)");
-            if (db.GetExecuteScalar("Select Count(*) From Groups Where Gr_No = 60") == 0)
-                db.GetDataSet("Insert Into Groups (Gr_No, Name, MGroup, LngId, Trading, DelType) Values (3, 'Bank Accounts', 1, 1, 0, 'P'), " +
-                              "(6, 'Capital Account', 2, 1, 0, 'P'), (7, 'Cash-in-Hand', 1, 1, 0, 'P'), (60, 'Stock-in-Hand', 1, 1, 1, 'P')");
-        }
-
         public AccountTests()
         {
             Session.Login();
@@ -174,19 +161,24 @@ namespace VidyalayaWin.Tests
             Add();
             Find<TextBox>(group, "NameTextBox").Text = name;
             Find<ComboBox>(group, "MGroupComboBox").SelectedValue = 4;
-            using (new UiAnswer("OK"))
+            using (EmployeeTests.Answer("OK"))
                 Save();
+            Assert.Equal(new[] { "Code already exists !!!" }, EmployeeTests.Said);
             Assert.Single(Rows("Select 1 From Groups Where Name = '" + name + "'").Rows);
 
             AccountLedger ledger = Open(new AccountLedger());
-            Add();
-            Find<TextBox>(ledger, "NameTextBox").Text = "Tuition " + dept;
-            Find<ComboBox>(ledger, "GroupComboBox").SelectedValue = saved.Rows[0]["Gr_No"];
-            Find<ComboBox>(ledger, "CrDrTypeComboBox").SelectedIndex = 1;
-            Find<TextBox>(ledger, "OpBalTextBox").Text = "1500";
-            Save();
-            DataTable led = Rows("Select L_No, Gr_No, Op_Balance, Type, accYear From Ledgers Where deptId = " + dept);
+            foreach (var fee in new[] { ("Tuition ", "1500"), ("Sports ", "700") })
+            {
+                Add();
+                Find<TextBox>(ledger, "NameTextBox").Text = fee.Item1 + dept;
+                Find<ComboBox>(ledger, "GroupComboBox").SelectedValue = saved.Rows[0]["Gr_No"];
+                Find<ComboBox>(ledger, "CrDrTypeComboBox").SelectedIndex = 1;
+                Find<TextBox>(ledger, "OpBalTextBox").Text = fee.Item2;
+                Save();
+            }
+            DataTable led = Rows("Select L_No, Gr_No, Op_Balance, Type, accYear From Ledgers Where deptId = " + dept + " Order By L_No");
             Assert.Equal(new object[] { 1001, saved.Rows[0]["Gr_No"], 1500m, "CR", year }, led.Rows[0].ItemArray.Select(v => v is int || v is decimal || v is string ? v : Convert.ToInt32(v)));
+            Assert.Equal(new object[] { 1002, 700m }, new[] { Convert.ToInt32(led.Rows[1]["L_No"]), led.Rows[1]["Op_Balance"] });
         }
     
         [Fact]
@@ -204,8 +196,9 @@ namespace VidyalayaWin.Tests
             DataTable balance = Rows("Select L_No, Balance From Ledgers Where deptId = " + dept + " Order By L_No");
             Assert.Equal(new[] { 10000m, 13000m, 5000m, 2000m }, balance.Rows.Cast<DataRow>().Select(r => (decimal)r[1]));
 
-            using (new UiAnswer("OK"))
+            using (EmployeeTests.Answer("OK"))
                 Voucher("Jo", "21/06/" + year.Substring(0, 4), (l.salary, 300, 0), (l.fees, 0, 200));
+            Assert.Equal(new[] { "Balance Not Matched !!!" }, EmployeeTests.Said);
             Assert.Equal(2, Rows("Select 1 From tblTran Where deptId = " + dept).Rows.Count);
 
             // The multi-voucher screen: a payment of two lines out of cash, its type chosen on the screen.
@@ -253,7 +246,11 @@ namespace VidyalayaWin.Tests
             Assert.Equal("Cash 10000.00 13000.00", printed["LedgerName"] + " " + printed["opening"] + " " + printed["ClosingDebit"]);
 
             // The T-shaped cash book: each day's opening and closing cash.
-            string[][] tshape = Apply(Open(new CashBookTShape()), From, To);
+            CashBookTShape cashbook = Open(new CashBookTShape());
+            using (EmployeeTests.Answer("OK"))
+                Assert.Empty(Apply(cashbook, "31/02/" + year.Substring(0, 4), To));
+            Assert.Equal(new[] { "Enter The Proper From Date !!!" }, EmployeeTests.Said);
+            string[][] tshape = Apply(cashbook, From, To);
             Assert.Equal(new[] { "10000", "15000" }, tshape.Where(r => r[8] == "OPENING BALANCE").Select(r => r[7]));
             Assert.Equal(new[] { "15000", "13000" }, tshape.Where(r => r[17] == "CLOSING BALANCE").Select(r => r[16]));
 
@@ -277,7 +274,11 @@ namespace VidyalayaWin.Tests
             Assert.Contains(rows, r => r[2] == "Total : " && r[6] == "7000.00" && r[7] == "7000.00");
 
             // The T-shaped day book: each day's opening and closing cash.
-            string[][] tshape = Apply(Open(new DayBookTShape()), From, To);
+            DayBookTShape daybook = Open(new DayBookTShape());
+            using (EmployeeTests.Answer("OK"))
+                Assert.Empty(Apply(daybook, From, "31/02/" + year.Substring(5, 4)));
+            Assert.Equal(new[] { "Enter The Proper to Date !!!" }, EmployeeTests.Said);
+            string[][] tshape = Apply(daybook, From, To);
             Assert.Equal(new[] { "10000", "15000" }, tshape.Where(r => r[8] == "OPENING BALANCE").Select(r => r[7]));
             Assert.Equal(new[] { "15000.00", "13000.00" }, tshape.Where(r => r[17] == "CLOSING BALANCE").Select(r => r[16]));
         }
@@ -309,6 +310,10 @@ namespace VidyalayaWin.Tests
 
             // The T-shaped ledger book: the salary paid on one side, the fees received on the other, the closing cash.
             LedgerBookTShape tshape = Open(new LedgerBookTShape());
+            Find<ComboBox>(tshape, "cmbledger").SelectedIndex = 0;
+            using (EmployeeTests.Answer("OK"))
+                Apply(tshape, From, To);
+            Assert.Equal(new[] { "Please Select Ledger !!!" }, EmployeeTests.Said);
             Find<ComboBox>(tshape, "cmbledger").SelectedValue = l.cash;
             string[][] t = Apply(tshape, From, To);
             Assert.Equal(new[] { "2000 20/06/2026", "13000 31/03/2027", "15000 " }, t.Where(r => r[7] != "").Select(r => r[7] + " " + r[8]));
@@ -321,6 +326,10 @@ namespace VidyalayaWin.Tests
             TwoVouchers();
             int bank = Ledger("Bank", 3, "DR", 400);
             GroupSummary summary = Open(new GroupSummary());
+            summary.cmbgroup.SelectedIndex = 0;
+            using (EmployeeTests.Answer("OK"))
+                Apply(summary, From, To);
+            Assert.Equal(new[] { "Please Select group !!!" }, EmployeeTests.Said);
             summary.cmbgroup.SelectedValue = 7;
             string[][] rows = Apply(summary, From, To);
             Assert.Equal(new[] { "Cash|10000.00|2000|5000|-|13000.00", "Total : |10000|2000|5000|0|13000" },

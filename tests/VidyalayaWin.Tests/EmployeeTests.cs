@@ -35,8 +35,29 @@ namespace VidyalayaWin.Tests
 
         internal static void Click(Form form, string button, params string[] answers)
         {
-            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+            using (Answer(answers))
                 Field<Button>(form, button).PerformClick();
+        }
+
+        // The texts of the message boxes the last action showed (Mono's message box keeps it in msgbox_text).
+        internal static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
+
+        static void Note(object sender, EventArgs e)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
+            {
+                string text = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);
+                if (text != null && (Said.Count == 0 || Said[Said.Count - 1] != text)) Said.Add(text);
+            }
+        }
+
+        // UiAnswer's clicks (OK if no answer is given), each box's text noted in Said first.
+        internal static IDisposable Answer(params string[] answers)
+        {
+            Said.Clear();
+            Application.Idle -= Note;
+            Application.Idle += Note;
+            return new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers);
         }
 
         internal static DataTable Rows(string sql)
@@ -56,7 +77,7 @@ namespace VidyalayaWin.Tests
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
             MDIMain.mvarActiveFormMode = mode;
-            using (new UiAnswer(answers.Length == 0 ? new[] { "OK" } : answers))
+            using (Answer(answers))
                 new MDIMain().FormEvent(button);
         }
 
@@ -283,6 +304,10 @@ namespace VidyalayaWin.Tests
             EmployeeUserReport form = Child(new EmployeeUserReport());
             try
             {
+                // View before a field is chosen is refused.
+                Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                Assert.Equal(new[] { "Select The Field To View !!! " }, Said);
+                Assert.Null(Field<DataGridView>(form, "FindGridView").DataSource);
                 ListBox from = Field<ListBox>(form, "lstviewfieldfrom");
                 for (int i = 0; i < 2; i++)
                 {
@@ -312,6 +337,9 @@ namespace VidyalayaWin.Tests
             UpdateEmployeeData form = Child(new UpdateEmployeeData());
             try
             {
+                // Saved before a field is chosen: refused.
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "Please Select The Field !!!" }, Said);
                 Field<ComboBox>(form, "cmbFieldType").SelectedIndex = 1;
                 Click(form, "BtnSearch");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)

@@ -86,6 +86,26 @@ namespace VidyalayaWin.Tests
             DataTable rows = Rows("select empId,TAXAMT,BsrCode,TaxDepositedDate,ChallanNo from ChallanEntry where iMonth=10 and empId in (" + emp[0] + "," + emp[1] + ") order by empId");
             Assert.Equal(new[] { "1200:0510308:20261107:4455", "1500:0510308:20261107:4455" },
                 rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TAXAMT"]) + ":" + r["BsrCode"] + ":" + r["TaxDepositedDate"] + ":" + r["ChallanNo"]));
+
+            // A deposit date typed not as dd/MM/yyyy is refused: the cell is emptied.
+            IncomeTaxChallanEntry form = Child(new IncomeTaxChallanEntry());
+            try
+            {
+                Field<ComboBox>(form, "cmbyear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbmonth").SelectedValue = 10;
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["EmpId"].Value) == emp[0]).Cells["TaxDepositedDate"];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = "31/13/2026";
+                using (Answer())
+                    grid.EndEdit();
+                Assert.Equal(new[] { "Date Must be Enter in dd/MM/yyyy format !!" }, Said);
+                Assert.Equal("", grid.CurrentCell.Value);
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         [Fact]
@@ -123,6 +143,7 @@ namespace VidyalayaWin.Tests
             {
                 // Nothing is imported without an employee.
                 Click(form, "btnimportdata", "OK");
+                Assert.Equal(new[] { "Select The Employee !!! " }, Said);
                 Field<ComboBox>(form, "CmbEmployee").SelectedValue = (int)emp[0];
                 Click(form, "btnimportdata");
                 Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");

@@ -61,6 +61,10 @@ namespace VidyalayaWin.Tests
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                // Generate before a month is chosen is refused.
+                Click(form, "btnGenerate");
+                Assert.Equal(new[] { "Please Select Month !!!" }, Said);
+                Assert.Empty(Rows("select rid from pyPaybill where kEmpId in (" + first + "," + second + ")").Rows);
                 Field<ComboBox>(form, "cmbMonth").SelectedItem = "June";
                 Click(form, "btnGenerate");
                 DataTable rows = Rows("select kEmpId,ieBasic,ieDa,ieHRA,ieTotalEarning,idGpf,idPTax,idLic,idTotalDeduction,iNetPay,PresentDays from pyPaybill where iMonth=6 and kEmpId in (" + first + "," + second + ") order by kEmpId");
@@ -222,6 +226,7 @@ namespace VidyalayaWin.Tests
                 // A month without a paybill is refused.
                 Field<ComboBox>(form, "cmbMonth").SelectedItem = "March";
                 Click(form, "btnGenerate");
+                Assert.Equal("Paybill Of March - " + Field<ComboBox>(form, "CmbYear").Text + " Not Generated !!!", Said.Single());
                 Assert.Equal(0, Rows("select RecordId from pyRecordType10 where iMonth='3'").Rows.Count);
             }
             finally
@@ -233,6 +238,9 @@ namespace VidyalayaWin.Tests
             try
             {
                 Field<ComboBox>(bill, "CmbYear").SelectedIndex = 0;
+                // Generate before a month is chosen is refused.
+                Click(bill, "btnGenerate");
+                Assert.Equal(new[] { "Please Select Month And Year !!!" }, Said);
                 Field<ComboBox>(bill, "cmbMonth").SelectedItem = "August";
                 Click(bill, "btnGenerate");
                 Assert.Equal(1, Rows("select DEPTId from pyRecordType1 where iMonth='8' and DEPTId=1").Rows.Count);
@@ -460,6 +468,10 @@ namespace VidyalayaWin.Tests
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                // Generate before a month is chosen is refused.
+                Click(form, "btnGenerate");
+                Assert.Equal(new[] { "Please Select Month !!!" }, Said);
+                Assert.Empty(Rows("select rid from pyPaybill where kEmpId in (" + first + "," + second + ")").Rows);
                 Field<ComboBox>(form, "cmbMonth").SelectedItem = "November";
                 Click(form, "btnGenerate");
                 Click(form, "BtnUpdateLeave");

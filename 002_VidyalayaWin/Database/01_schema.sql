@@ -2130,7 +2130,7 @@ CREATE TABLE `mstCity` (
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
   `cDesc` varchar(500) DEFAULT NULL,
-  `Code` int DEFAULT NULL,
+  `Code` varchar(50) DEFAULT NULL,
   `codeNo` int DEFAULT NULL,
   `district` varchar(255) DEFAULT NULL,
   `EditDate` int DEFAULT NULL,

@@ -160,13 +160,13 @@ namespace VidyalayaWin.Tests
             try
             {
                 AddAndSave(city, () => { Set(city, "CityCodeTextBox", "V" + Tick); Set(city, "CityNameTextBox", "Visnagar " + Tick); Set(city, "CityPincodeTextBox", "384315"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
-                AddAndSave(city, () => { Set(city, "CityCodeTextBox", "2" + Tick); Set(city, "CityNameTextBox", "Kadi " + Tick); Set(city, "CityPincodeTextBox", "382715"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
+                AddAndSave(city, () => { Set(city, "CityCodeTextBox", "W" + Tick); Set(city, "CityNameTextBox", "Kadi " + Tick); Set(city, "CityPincodeTextBox", "382715"); Pick(city, "CityDisctrictComboBox", "Mehsana " + Tick); });
             }
             finally
             {
                 city.Close();
             }
-            Assert.Equal(new[] { "Mehsana " + Tick + " 384315", "Mehsana " + Tick + " 382715" }, Rows("Select district, pincode From mstCity Where cDesc Like '% " + Tick + "' Order By codeNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(new[] { "V" + Tick + " Mehsana " + Tick + " 384315", "W" + Tick + " Mehsana " + Tick + " 382715" }, Rows("Select Code, district, pincode From mstCity Where cDesc Like '% " + Tick + "' Order By codeNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
             BirthPlaceMaster birth = Session.Open(new BirthPlaceMaster { Text = "Birth Place" });
             try
             {

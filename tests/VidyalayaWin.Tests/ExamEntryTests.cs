@@ -10,6 +10,23 @@ namespace VidyalayaWin.Tests
     // Exam entry and review screens (EX8, EX9, EX13 ...) as MDIMain's handlers open them.
     public class ExamEntryTests
     {
+        // The save once the exam's result is generated, with the system's exam locking on (the code refuses it).
+        static void SaveAfterResult(Form form, int std, int result, int sid)
+        {
+            string keep = Col("select examlocking from SysPara").Single();
+            Sql("update SysPara set examlocking = '1'");
+            Sql("insert into finalResult (finalResultId, sid, stdId, resultId, deptId, orgId) values (" + Id() + ", " + sid + ", " + std + ", " + result + ", 1, 1)");
+            try
+            {
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                Sql("delete from finalResult where resultId = " + result);
+                Sql("update SysPara set examlocking = " + (keep == "" ? "null" : "'" + keep + "'"));
+            }
+        }
+
         [Fact]
         public void ExamPresentEntry_EX8_AbsentPupilsUntickedAndSaved()
         {
@@ -18,7 +35,8 @@ namespace VidyalayaWin.Tests
             // The screen finds a subject by its name: names of this test's own.
             string[] names = { "Hindi " + Id(), "Drawing " + Id() };
             int[] subs = names.Select(n => Master("mstSubject", n)).ToArray();
-            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 40, 50 }, { 60, 70 } })[1];
+            int[] ids = ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 40, 50 }, { 60, 70 } });
+            int exam = ids[1];
             Form form = Activated(Session.Open(new ExamPresentEntry()));
             try
             {
@@ -29,6 +47,9 @@ namespace VidyalayaWin.Tests
                 // Every pupil's mark row says present: each subject's box is ticked.
                 Assert.Equal(new object[] { true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[names[1]].Value));
                 grid.Rows[1].Cells[names[1]].Value = false;
+                // The exam's result generated: refused, every pupil still present.
+                SaveAfterResult(form, school[0], ids[0], school[2]);
+                Assert.Equal(new[] { "1", "1", "1", "1" }, Col("select Present from markEntry where examId = " + exam));
                 Save(form, "Yes", "OK");
             }
             finally
@@ -44,7 +65,8 @@ namespace VidyalayaWin.Tests
             Session.Login();
             int[] school = School(2);
             int subject = Master("mstSubject", "Maths " + Id());
-            int exam = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 0 }, { 0 } })[1];
+            int[] ids = ResultFor(school[0], school.Skip(2).ToArray(), new[] { subject }, new[,] { { 0 }, { 0 } });
+            int exam = ids[1];
             // Under Mono the grid's column lookups by name are case-sensitive: the screen's
             // Columns["Grno"] (a column named grno) fails and its error box is answered.
             Form form;
@@ -63,6 +85,9 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 grid.Rows[0]["obtain"] = 64.5;
                 grid.Rows[1]["obtain"] = 91;
+                // The exam's result generated: refused, no mark saved.
+                SaveAfterResult(form, school[0], ids[0], school[2]);
+                Assert.Equal(new[] { "0.00", "0.00" }, Col("select obtain from markEntry where examId = " + exam));
                 Save(form, "Yes", "OK");
             }
             finally
@@ -171,6 +196,11 @@ namespace VidyalayaWin.Tests
                 grid.Rows[0].Cells[5].Value = "150"; grid.Rows[0].Cells[6].Value = "45";
                 grid.Rows[1].Cells[5].Value = "160"; grid.Rows[1].Cells[6].Value = "64";
                 Click(form, "btnBMICalc");
+                // The result unchosen: refused, nothing saved.
+                Get<ComboBox>(form, "cmbExam").SelectedIndex = 0;
+                Save(form, "Yes", "OK");
+                Assert.Empty(Col("select id from CBSEStatusCode where sid = " + school[2]));
+                Pick(form, "cmbExam", result);
                 Save(form, "Yes", "OK");
             }
             finally
@@ -199,6 +229,9 @@ namespace VidyalayaWin.Tests
                 Pick(form, "cmbSelectReport", 1101);
                 Pick(form, "cmbDepartment", 1);
                 Pick(form, "cmbStandard", school[0]);
+                // No division chosen: refused, no report.
+                Click(form, "btnok");
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
                 Pick(form, "cmbDivision", school[1]);
                 // Weekly tests of June of the year the screen offers first, counted in the summary (CombineOMR).
                 Sql("update markSetting set CombineOMR = 1, ExamTypeId = " + type + ", ExamDate = " + Get<ComboBox>(form, "cmbYear").Text + "0615 where examId = " + exam);
@@ -227,12 +260,13 @@ namespace VidyalayaWin.Tests
             Session.Login();
             int[] school = School(1);
             int[] subs = Subjects(2);
-            int exam = Master("mstExam", "Term exam " + Id(), ", codeNo", ", 1");
+            int[] exams = { Master("mstExam", "Term exam " + Id(), ", codeNo", ", 1"), Master("mstExam", "Final exam " + Id(), ", codeNo", ", 2") };
             int result = Master("mstResult", "Annual " + Id(), ", codeNo", ", 1");
             for (int j = 0; j < 2; j++)
             {
                 Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 1, " + (j + 1) + ", 1)");
-                Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + school[0] + ", " + exam + ", " + subs[j] + ", 100, 1, 1, " + (j + 1) + ")");
+                foreach (int exam in exams)
+                    Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + school[0] + ", " + exam + ", " + subs[j] + ", 100, 1, 1, " + (j + 1) + ")");
             }
             Form form = Activated(Session.Open(new ResultSetting()));
             MDIMain.ChildForm = form;
@@ -247,16 +281,18 @@ namespace VidyalayaWin.Tests
                 // No exam ticked: refused.
                 Save(form);
                 Assert.Empty(Col("select stdId from resultWeightage where resultId = " + result));
-                DataGridView exams = Get<DataGridView>(form, "DG_Exam");
-                exams.Rows[0].Cells["Choice"].Value = 1;
-                exams.Rows[0].Cells["Weightage"].Value = 50;
+                foreach (DataGridViewRow row in Get<DataGridView>(form, "DG_Exam").Rows)
+                {
+                    row.Cells["Choice"].Value = 1;
+                    row.Cells["Weightage"].Value = 50;
+                }
                 Save(form);
             }
             finally
             {
                 form.Close();
             }
-            Assert.Equal(exam + "/50", Rows("select examId, weightage from resultWeightage where resultId = " + result + " and stdId = " + school[0]).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]).Single());
+            Assert.Equal(exams.Select(e => e + "/50"), Rows("select examId, weightage from resultWeightage where resultId = " + result + " and stdId = " + school[0] + " order by examId").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
             Assert.Equal(subs.Select(s => s.ToString()), Col("select subId from ResultSetting where resultId = " + result + " order by subOrder"));
         }
 

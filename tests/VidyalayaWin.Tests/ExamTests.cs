@@ -184,7 +184,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ScholasticEvaluation_EX22_GradesPerIndicatorThenOnTheResult()
+        public void ScholasticEvaluation_EX29_GradesPerIndicatorThenOnTheResult()
         {
             Session.Login();
             int[] school = School(2);
@@ -250,7 +250,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ScholasticMarkEntry_EX9_MarksOfASubjectNotOverTheMaximum()
+        public void ScholasticMarkEntry_EX29_MarksOfASubjectNotOverTheMaximum()
         {
             Session.Login();
             int[] school = School(2);
@@ -412,14 +412,17 @@ namespace VidyalayaWin.Tests
             int[] school = School(2);
             int result = Id();
             Sql("insert into mstResult (Id, cDesc, LngId, orderIndex) values (" + result + ", 'Term " + result + "', 1, 1)");
-            Sql("insert into ResultIndicator (sId, stdId, resultId, ActivityId, FirstIndicator, FirstTermGrade, deptId) values (" + school[2] + ", " + school[0] + ", " + result + ", 1, 'Sings " + Tick + "', 'A', 1)");
+            Sql("insert into ResultIndicator (sId, stdId, resultId, ActivityId, FirstIndicator, FirstTermGrade, deptId) values (" + school[2] + ", " + school[0] + ", " + result + ", 1, 'Sings " + Tick + "', 'A', 1), (" + school[3] + ", " + school[0] + ", " + result + ", 1, 'Dances " + Tick + "', 'B', 1)");
             ActivityIndicatorReport form = Session.Open(new ActivityIndicatorReport());
             try
             {
                 Pick(form, "CmbStandard", school[0]);
+                // No result chosen: refused, no report.
+                Click(form, "BtnPrint");
+                Assert.Null(form.crf);
                 Pick(form, "CmbResult", result);
                 Click(form, "BtnPrint");
-                Assert.Equal(new[] { "Sings " + Tick }, ReportRows(form.crf).Rows.Cast<DataRow>().Select(r => r["FirstIndicator"].ToString()));
+                Assert.Equal(new[] { "Dances " + Tick, "Sings " + Tick }, ReportRows(form.crf).Rows.Cast<DataRow>().Select(r => r["FirstIndicator"].ToString()).OrderBy(v => v));
                 form.crf.Close();
             }
             finally
@@ -541,21 +544,27 @@ namespace VidyalayaWin.Tests
             int[] school = School(1);
             int[] subs = Subjects(1);
             int main = ResultFor(school[0], new[] { school[2] }, subs, null, false)[0];
-            int term = ResultFor(school[0], new[] { school[2] }, subs, null, false)[0];
+            int[] terms = { ResultFor(school[0], new[] { school[2] }, subs, null, false)[0], ResultFor(school[0], new[] { school[2] }, subs, null, false)[0] };
             Form form = Session.Open(new ResultMerge());
             try
             {
                 Pick(form, "CmbStandard", school[0].ToString());
                 Pick(form, "cmbMainresult", main);
                 CheckedListBox list = Get<CheckedListBox>(form, "lstExam");
-                list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == term.ToString()), true);
+                foreach (int term in terms)
+                    list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == term.ToString()), true);
+                // The main result locked: refused, nothing merged.
+                Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + main + ", 1, " + school[0] + ", 2)");
+                Click(form, "btnSave", "Yes", "OK");
+                Assert.Empty(Col("select Result2Id from ResultMerge where Result1Id = " + main));
+                Sql("delete from ExamLock where Id = " + main);
                 Click(form, "btnSave", "Yes", "OK");
             }
             finally
             {
                 form.Close();
             }
-            Assert.Equal(new[] { term.ToString() }, Col("select Result2Id from ResultMerge where Result1Id = " + main + " and stdid = " + school[0]));
+            Assert.Equal(terms.Select(t => t.ToString()), Col("select Result2Id from ResultMerge where Result1Id = " + main + " and stdid = " + school[0] + " order by Result2Id"));
         }
 
         [Fact]
@@ -571,6 +580,13 @@ namespace VidyalayaWin.Tests
                 Get<RadioButton>(form, "ContinueRadioButton").Checked = true;
                 Get<Control>(form, "StartFromTextBox").Text = "701";
                 Click(form, "btnGenerate", "Yes", "OK");
+                // The second pupil given the first one's number: refused, nothing saved.
+                DataGridViewRowCollection rows = Get<DataGridView>(form, "DetailGridView").Rows;
+                object own = rows[1].Cells["ExamSeatNo"].Value;
+                rows[1].Cells["ExamSeatNo"].Value = rows[0].Cells["ExamSeatNo"].Value;
+                Save(form, "Yes", "OK");
+                Assert.Empty(Col("select sId from Student where divId = " + school[1] + " and exSeatNo = '701'"));
+                rows[1].Cells["ExamSeatNo"].Value = own;
                 Save(form, "Yes", "OK");
                 Assert.Equal(new[] { "701", "702" }, Col("select exSeatNo from Student where divId = " + school[1] + " order by rollno"));
             }
@@ -597,6 +613,11 @@ namespace VidyalayaWin.Tests
                 Pick(form, "cmbstandard", school[0]);
                 Pick(form, "cmbdivision", school[1]);
                 Pick(form, "cmbexam", exam);
+                // No subject chosen: refused, no report.
+                Click(form, "btnok");
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
+                // The refusal leaves OK disabled until the screen is activated again.
+                Activated(form);
                 Pick(form, "cmbsubject", subject);
                 Click(form, "btnok");
                 Form report = Application.OpenForms.OfType<CrystalReportForm>().Last();
@@ -622,7 +643,8 @@ namespace VidyalayaWin.Tests
                 MDIMain.ChildForm = form;
                 try
                 {
-                    foreach (string name in new[] { "Unit test ", "Term end " })
+                    // The third repeats the first's description: refused.
+                    foreach (string name in new[] { "Unit test ", "Term end ", "Unit test " })
                     {
                         clsEventManager.Handled = false;
                         clsEventManager.Cancel = false;

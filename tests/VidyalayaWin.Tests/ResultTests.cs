@@ -14,7 +14,8 @@ namespace VidyalayaWin.Tests
         // Three pupils, two subjects: 80+90, 40+50, 20+60 (the last below 35 in one subject).
         internal static int[] Generated(out int[] school)
         {
-            // The result words the language file (Font.ini, [Other]) gives at login; no such file ships.
+            // The result words the login reads from Font_Eng.ini ([Other]) beside the program: the test runner's
+            // base directory has no closing '/', so SetFont's BaseDirectory + "Font_Eng.ini" misses the file there.
             ModMain.mVarResultPass = "PASS";
             ModMain.mVarResultFail = "FAIL";
             ModMain.mVarResultPromoted = "PROMOTED";
@@ -48,6 +49,21 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "A", "B" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["Grade"].ToString()));
             Assert.Equal(new[] { "1", "2" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["rankno"].ToString()));
             Assert.Equal(6, Rows("select * from resultEntry where resultId = " + result).Rows.Count);
+            // Locked, the result is not generated again: a changed mark stays out of it.
+            Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
+            Sql("update markEntry set obtain = 0 where sid = " + school[2]);
+            GenerateResult form = Session.Open(new GenerateResult());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbResult", result);
+                Click(form, "cmdGenerateResult", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal("170.00", Convert.ToDecimal(Col("select TotalObtain from finalResult where resultId = " + result + " and sid = " + school[2]).Single()).ToString("0.00"));
         }
 
         [Fact]
@@ -60,6 +76,9 @@ namespace VidyalayaWin.Tests
             try
             {
                 Pick(form, "CmbStandard", school[0]);
+                // No result chosen: refused, no sheet.
+                Click(form, "BtnShow");
+                Assert.Null(Grid(form));
                 Pick(form, "CmbResult", result);
                 Click(form, "BtnShow");
                 DataTable sheet = Grid(form);
@@ -71,7 +90,6 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
-            // Nothing chosen: refused, the sheet stays as it was.
         }
 
         [Fact]
@@ -207,6 +225,10 @@ namespace VidyalayaWin.Tests
                 Pick(form, "cmbdept", 1);
                 Pick(form, "cmbstandard", school[0]);
                 Pick(form, "cmbdivision", school[1]);
+                // No result chosen: refused, no report (the refusal leaves OK disabled until the screen is activated again).
+                Click(form, "btnok");
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
+                Activated(form);
                 Pick(form, "cmbexam", result);
                 Click(form, "btnok");
                 foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
@@ -236,6 +258,10 @@ namespace VidyalayaWin.Tests
                 Pick(form, "cmbdept", 1);
                 Pick(form, "cmbstandard", school[0]);
                 Pick(form, "cmbdivision", school[1]);
+                // No result chosen: refused, no report (OK is enabled again when the screen is activated).
+                Click(form, "btnok");
+                Assert.Empty(Application.OpenForms.OfType<CrystalReportForm>());
+                Activated(form);
                 Pick(form, "cmbexam", result[0]);
                 Click(form, "btnok");
                 CrystalReportForm report = Application.OpenForms.OfType<CrystalReportForm>().Last();

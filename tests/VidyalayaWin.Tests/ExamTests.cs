@@ -205,6 +205,9 @@ namespace VidyalayaWin.Tests
                 Pick(form, "CmbIndicator", indicator);
                 Click(form, "BtnView");
                 Grid(form).Rows[0]["Grade"] = "A1";
+                Grid(form).Rows[1]["Grade"] = "Z" + Tick;
+                Save(form);
+                Assert.Empty(Col("select Grade from ScholasticEvaluationGrade where IndicatorID = " + indicator));
                 Grid(form).Rows[1]["Grade"] = "B2";
                 Save(form);
             }
@@ -291,6 +294,9 @@ namespace VidyalayaWin.Tests
             try
             {
                 Pick(form, "CmbStandard", school[0]);
+                // No student chosen: refused, no choices shown.
+                Click(form, "BtnView");
+                Assert.Null(Grid(form));
                 Pick(form, "CmbStudent", school[2]);
                 Click(form, "BtnView");
                 Assert.Equal(new object[] { true, true }, Grid(form).Rows.Cast<DataRow>().Select(r => r["Choice"]).ToArray());

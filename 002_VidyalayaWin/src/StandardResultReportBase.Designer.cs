@@ -1,6 +1,6 @@
 namespace VidyalayaWin
 {
-    partial class AnusuchiD
+    partial class StandardResultReportBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -24,7 +24,7 @@ namespace VidyalayaWin
             this.CmbDivision = new System.Windows.Forms.ComboBox();
             this.lblResult = new System.Windows.Forms.Label();
             this.CmbResult = new System.Windows.Forms.ComboBox();
-            this.BtnView = new System.Windows.Forms.Button();
+            this.BtnPrint = new System.Windows.Forms.Button();
             this.DetailGridView = new System.Windows.Forms.DataGridView();
             this.MainPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).BeginInit();
@@ -40,7 +40,7 @@ namespace VidyalayaWin
             this.MainPanel.Controls.Add(this.CmbDivision);
             this.MainPanel.Controls.Add(this.lblResult);
             this.MainPanel.Controls.Add(this.CmbResult);
-            this.MainPanel.Controls.Add(this.BtnView);
+            this.MainPanel.Controls.Add(this.BtnPrint);
             this.MainPanel.Controls.Add(this.DetailGridView);
             this.MainPanel.Location = new System.Drawing.Point(2, 2);
             this.MainPanel.Name = "MainPanel";
@@ -95,15 +95,15 @@ namespace VidyalayaWin
             this.CmbResult.TabIndex = 6;
             this.CmbResult.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
-            // BtnView
+            // BtnPrint
             // 
-            this.BtnView.Location = new System.Drawing.Point(390, 15);
-            this.BtnView.Name = "BtnView";
-            this.BtnView.Size = new System.Drawing.Size(100, 27);
-            this.BtnView.TabIndex = 7;
-            this.BtnView.Text = "View";
-            this.BtnView.Click += new System.EventHandler(this.BtnView_Click);
-            this.BtnView.UseVisualStyleBackColor = true;
+            this.BtnPrint.Location = new System.Drawing.Point(390, 15);
+            this.BtnPrint.Name = "BtnPrint";
+            this.BtnPrint.Size = new System.Drawing.Size(100, 27);
+            this.BtnPrint.TabIndex = 7;
+            this.BtnPrint.Text = "Print";
+            this.BtnPrint.Click += new System.EventHandler(this.BtnPrint_Click);
+            this.BtnPrint.UseVisualStyleBackColor = true;
             // 
             // DetailGridView
             // 
@@ -115,16 +115,14 @@ namespace VidyalayaWin
             this.DetailGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DetailGridView.ReadOnly = false;
             // 
-            // AnusuchiD
+            // StandardResultReportBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.Controls.Add(this.MainPanel);
-            this.Name = "AnusuchiD";
-            this.Text = "Anusuchi D";
-            this.Load += new System.EventHandler(this.AnusuchiD_Load);
-            this.Activated += new System.EventHandler(this.AnusuchiD_Activated);
+            this.Load += new System.EventHandler(this.StandardResultReport_Load);
+            this.Activated += new System.EventHandler(this.StandardResultReport_Activated);
             this.MainPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).EndInit();
             this.ResumeLayout(false);
@@ -139,7 +137,7 @@ namespace VidyalayaWin
         private System.Windows.Forms.ComboBox CmbDivision;
         private System.Windows.Forms.Label lblResult;
         private System.Windows.Forms.ComboBox CmbResult;
-        private System.Windows.Forms.Button BtnView;
+        private System.Windows.Forms.Button BtnPrint;
         private System.Windows.Forms.DataGridView DetailGridView;
     }
 }

@@ -1,103 +1,15 @@
-using System;
-using System.Data;
-using System.Reflection;
-using System.Windows.Forms;
-using Brimeria.VidyalayaWinFramework;
-
 namespace VidyalayaWin.Forms
 {
     /// <summary>
     /// Activity master (mstActivityType): the activity heads of the co-scholastic report card.
     /// Rows are typed in the grid and saved from the toolbar; a row whose Code is cleared is deleted.
     /// </summary>
-    public partial class Activity : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public class Activity : GridMasterForm
     {
-        #region Declaration
-
-        clsEventManager EventMng = new clsEventManager();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
-
-        readonly GridMaster Master = new GridMaster("mstActivityType", "id", "", "Code", new[] { "Code", "cDesc" }, new[] { "OrderIndex", "LngId", "AddUser", "AddDate", "boardid" }, "Code", "", "Activity Saved !!!");
-        ComboBox ParentCombo = null;
-
-        #endregion Declaration
-
         public Activity()
-        {
-            InitializeComponent();
-        }
-
-        #region Events
-
-        private void Activity_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                EventMng.mvarMenuName = "mnuicard_form_3";
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
-
-                CommonObj.ApplyColorScheme(this);
-                FillGrid();
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void Activity_Activated(object sender, EventArgs e)
-        {
-            try
-            {
-                CommonObj.CenterMainFrame(MainPanel, this, null);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        #endregion Events
-
-        #region Methods
-
-        private void FillGrid()
-        {
-            try
-            {
-                Master.FillGrid(DetailGridView, ParentCombo);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        public void EventMng_Validate()
-        {
-            try
-            {
-                Master.Save(DetailGridView, ParentCombo);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-            clsEventManager.Cancel = true;
-            clsEventManager.Handled = true;
-            clsEventManager.Skip = true;
-        }
-
-        public void EventMng_PrintReport()
+            : base("Activity", "Activity", "mnuicard_form_3",
+                new GridMaster("mstActivityType", "id", "", "Code", new[] { "Code", "cDesc" }, new[] { "OrderIndex", "LngId", "AddUser", "AddDate", "boardid" }, "Code", "", "Activity Saved !!!"))
         {
         }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
-        }
-
-        #endregion Methods
     }
 }

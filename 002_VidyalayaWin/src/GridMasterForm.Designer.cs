@@ -1,6 +1,6 @@
-namespace VidyalayaWin.Forms
+namespace VidyalayaWin
 {
-    partial class SubActivity
+    partial class GridMasterForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -18,8 +18,8 @@ namespace VidyalayaWin.Forms
         private void InitializeComponent()
         {
             this.MainPanel = new System.Windows.Forms.Panel();
-            this.lblActivityType = new System.Windows.Forms.Label();
-            this.CmbActivityType = new System.Windows.Forms.ComboBox();
+            this.lblParent = new System.Windows.Forms.Label();
+            this.CmbParent = new System.Windows.Forms.ComboBox();
             this.BtnView = new System.Windows.Forms.Button();
             this.DetailGridView = new System.Windows.Forms.DataGridView();
             this.MainPanel.SuspendLayout();
@@ -30,30 +30,26 @@ namespace VidyalayaWin.Forms
             // 
             this.MainPanel.BackColor = System.Drawing.Color.White;
             this.MainPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.MainPanel.Controls.Add(this.lblActivityType);
-            this.MainPanel.Controls.Add(this.CmbActivityType);
-            this.MainPanel.Controls.Add(this.BtnView);
             this.MainPanel.Controls.Add(this.DetailGridView);
             this.MainPanel.Location = new System.Drawing.Point(2, 2);
             this.MainPanel.Name = "MainPanel";
             this.MainPanel.Size = new System.Drawing.Size(740, 415);
             this.MainPanel.TabIndex = 0;
             // 
-            // lblActivityType
+            // lblParent
             // 
-            this.lblActivityType.Location = new System.Drawing.Point(15, 18);
-            this.lblActivityType.Name = "lblActivityType";
-            this.lblActivityType.Size = new System.Drawing.Size(100, 18);
-            this.lblActivityType.TabIndex = 1;
-            this.lblActivityType.Text = "Activity Type";
+            this.lblParent.Location = new System.Drawing.Point(15, 18);
+            this.lblParent.Name = "lblParent";
+            this.lblParent.Size = new System.Drawing.Size(100, 18);
+            this.lblParent.TabIndex = 1;
             // 
-            // CmbActivityType
+            // CmbParent
             // 
-            this.CmbActivityType.Location = new System.Drawing.Point(120, 15);
-            this.CmbActivityType.Name = "CmbActivityType";
-            this.CmbActivityType.Size = new System.Drawing.Size(250, 21);
-            this.CmbActivityType.TabIndex = 2;
-            this.CmbActivityType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CmbParent.Location = new System.Drawing.Point(120, 15);
+            this.CmbParent.Name = "CmbParent";
+            this.CmbParent.Size = new System.Drawing.Size(250, 21);
+            this.CmbParent.TabIndex = 2;
+            this.CmbParent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // BtnView
             // 
@@ -75,16 +71,14 @@ namespace VidyalayaWin.Forms
             this.DetailGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DetailGridView.ReadOnly = false;
             // 
-            // SubActivity
+            // GridMasterForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.Controls.Add(this.MainPanel);
-            this.Name = "SubActivity";
-            this.Text = "Sub Activity";
-            this.Load += new System.EventHandler(this.SubActivity_Load);
-            this.Activated += new System.EventHandler(this.SubActivity_Activated);
+            this.Load += new System.EventHandler(this.GridMasterForm_Load);
+            this.Activated += new System.EventHandler(this.GridMasterForm_Activated);
             this.MainPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).EndInit();
             this.ResumeLayout(false);
@@ -93,8 +87,8 @@ namespace VidyalayaWin.Forms
         #endregion
 
         private System.Windows.Forms.Panel MainPanel;
-        private System.Windows.Forms.Label lblActivityType;
-        private System.Windows.Forms.ComboBox CmbActivityType;
+        private System.Windows.Forms.Label lblParent;
+        private System.Windows.Forms.ComboBox CmbParent;
         private System.Windows.Forms.Button BtnView;
         private System.Windows.Forms.DataGridView DetailGridView;
     }

@@ -10,7 +10,8 @@ namespace VidyalayaWin
     /// <summary>
     /// What the exam module's grid masters (Activity, SubActivity, ActivityIndicator, GradeSet, SubjectIndicator)
     /// share: the rows of one table, under the row chosen in a parent combo box or none, typed in a grid and saved
-    /// from the toolbar; a row whose key is cleared is deleted.
+    /// from the toolbar; a row whose key is cleared is deleted. Also the grade set's check that the evaluation
+    /// screens make on the grades typed.
     /// </summary>
     public class GridMaster
     {
@@ -113,6 +114,23 @@ namespace VidyalayaWin
             }
             MessageBox.Show(SavedText, "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
             FillGrid(grid, parent);
+        }
+
+        /// <summary>
+        /// The first grade of the grid's Grade column that is not a code of the grade set (mstGradeCode), or "";
+        /// while the grade set has no codes, every grade is taken.
+        /// </summary>
+        public static string NotInGradeSet(DataTable dt)
+        {
+            Common CommonObj = new Common();
+            DataTable codes = modExam.ExamData("select Code from mstGradeCode where isnull(LngId, @p0) = @p0", AppGlobel.Cache["LngId"]).Tables[0];
+            foreach (DataRow dr in dt.Rows)
+            {
+                string grade = CommonObj.checknullstring(dr["Grade"]).Trim();
+                if (grade != "" && codes.Rows.Count > 0 && codes.Select("Code = '" + grade.Replace("'", "''") + "'").Length == 0)
+                    return grade;
+            }
+            return "";
         }
 
         /// <summary>

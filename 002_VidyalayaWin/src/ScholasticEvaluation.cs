@@ -110,17 +110,7 @@ namespace VidyalayaWin.Forms
                 DataTable dt = DetailGridView.DataSource as DataTable;
                 if (Selected() && dt != null)
                 {
-                    DataTable codes = modExam.ExamData("select Code from mstGradeCode where isnull(LngId, @p0) = @p0", AppGlobel.Cache["LngId"]).Tables[0];
-                    string wrong = "";
-                    foreach (DataRow dr in dt.Rows)
-                    {
-                        string grade = CommonObj.checknullstring(dr["Grade"]).Trim();
-                        if (grade != "" && codes.Rows.Count > 0 && codes.Select("Code = '" + grade.Replace("'", "''") + "'").Length == 0)
-                        {
-                            wrong = grade;
-                            break;
-                        }
-                    }
+                    string wrong = GridMaster.NotInGradeSet(dt);
                     if (wrong != "")
                     {
                         MessageBox.Show("Grade " + wrong + " Is Not In The Grade Set !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);

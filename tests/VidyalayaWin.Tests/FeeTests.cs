@@ -373,8 +373,9 @@ namespace VidyalayaWin.Tests
                 term = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Id"].Value.ToString() == p.Fee2.ToString());
                 term.Cells["cDesc"].Value = "Exam" + p.Tick;
                 term.Cells["orderIndex"].Value = 9;
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Id"].Value.ToString() == p.Fee1.ToString()).Cells["orderIndex"].Value = 8;
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
-                Assert.Equal("Exam" + p.Tick + ":9", Rows("Select cDesc, orderIndex From mstFee Where Id = " + p.Fee2).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).Single());
+                Assert.Equal(new[] { "Tuition" + p.Tick + ":8", "Exam" + p.Tick + ":9" }, Rows("Select cDesc, orderIndex From mstFee Where Id In (" + p.Fee1 + ", " + p.Fee2 + ") Order By Id").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
             }
             finally
             {
@@ -563,10 +564,12 @@ namespace VidyalayaWin.Tests
             try
             {
                 Set(form, "txtFromDate", day);
+                Set(form, "txtToDate", "14/03/2027");
+                Click(form, "btnPost", "OK");
                 Set(form, "txtToDate", day);
                 Click(form, "btnPost", "OK");
                 Click(form, "btnPost", "OK");
-                Assert.Equal(new[] { "1 Voucher(s) Posted !!!", "0 Voucher(s) Posted !!!" }, Said);
+                Assert.Equal(new[] { "Enter Proper Date !!!", "1 Voucher(s) Posted !!!", "0 Voucher(s) Posted !!!" }, Said);
                 long date = VbFunction.DateToNumber(day);
                 DataTable lines = Rows("Select D.L_No, D.Amount From tblTran T Inner Join tblTran_Detail D On D.T_No = T.T_No Where T.Transaction_Type = 'Fee' And T.tDate = " + date + " Order By D.Sr_No");
                 Assert.Equal(new[] { p.Ledger + ":800.00", p.FeeLedger + ":-800.00" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
@@ -590,13 +593,14 @@ namespace VidyalayaWin.Tests
             FeeFolioGeneration form = Session.Open(new FeeFolioGeneration());
             try
             {
+                Click(form, "btnGenerate", "OK");
                 Pick(Field<ComboBox>(form, "cboFolio"), folio);
                 Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
                 Pick(Field<ComboBox>(form, "cboStandard"), p.Std);
                 Set(form, "txtReceiptDate", Today);
                 Click(form, "btnGenerate", "OK");
                 Click(form, "btnGenerate", "OK");
-                Assert.Equal(new[] { "2 Folio(s) Generated !!!", "0 Folio(s) Generated !!!" }, Said);
+                Assert.Equal(new[] { "Select the Folio !!!", "2 Folio(s) Generated !!!", "0 Folio(s) Generated !!!" }, Said);
                 Assert.Equal(new[] { "1500.00", "1500.00" }, Rows("Select ReceiptAmount From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
                 Assert.Equal(new[] { "1000.00", "500.00" }, Rows("Select D.FeeAmount From feereceiptdetailtemp D Inner Join feereceipttemp T On T.feereceiptid = D.feereceiptid Where T.FOLIOID = " + folio + " And T.sid = " + p.Sid + " Order By D.FeeChoiceId")
                     .Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
@@ -694,6 +698,8 @@ namespace VidyalayaWin.Tests
             {
                 Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
                 Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
+                Click(form, "btnDeleteReceipt", "Yes", "OK");
+                Assert.Equal("Select Fee Receipt Book  !!!", Said.Last());
                 Pick(Field<ComboBox>(form, "CmbFeeReceiptBook"), p.Book);
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["sid"].Value.ToString() == p.Sid.ToString()).Cells["Choice"].Value = true;
@@ -731,6 +737,12 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnSearch");
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
                 Assert.Equal(2, grid.Rows.Count);
+                // A wrong date typed in a row's clearing date is refused and cleared.
+                grid.CurrentCell = grid.Rows[0].Cells[10];
+                grid.Rows[0].Cells[10].Value = "31/02/2027";
+                Call(form, "DetailGridView_CellEndEdit", grid, new DataGridViewCellEventArgs(10, 0));
+                Assert.Equal("Date Must be Enter in dd/MM/yyyy format !!", Said.Last());
+                Assert.Equal("", grid.Rows[0].Cells[10].Value);
                 Set(form, "txtClearDate", Today);
                 Click(form, "btnApplyClearDate");
                 grid.Rows[0].Cells[9].Value = "Clear";
@@ -861,6 +873,8 @@ namespace VidyalayaWin.Tests
             try
             {
                 MDIMain.ChildForm = form;
+                Click(form, "btnok");
+                Assert.Equal("Select The Department  !!!", Said.Last());
                 Pick(Field<ComboBox>(form, "cmbdept"), 1);
                 Pick(Field<ComboBox>(form, "cmbstandard"), p.Std);
                 Field<ComboBox>(form, "cmbselectreport").SelectedValue = 1;
@@ -1073,9 +1087,10 @@ namespace VidyalayaWin.Tests
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("Exempted Amount is Greater Than The Remain Amount !!!", Said.Last());
                 fee1.Cells["exemption"].Value = "250";
+                StudentRow(grid, p.Choice2, "feeChoiceId").Cells["exemption"].Value = "100";
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("StudentwiseFee Saved Successfully !!!", Said.Last());
-                Assert.Equal(new[] { 150m, 500m }, p.Dues());
+                Assert.Equal(new[] { 150m, 400m }, p.Dues());
             }
             finally
             {
@@ -1117,7 +1132,8 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Pupil p = new Pupil();
-            int group = Next("feeGroup", "feeGroupCode") + 70;
+            int group = Next("feeGroup", "feeGroupCode") + 70, std = Next("Standard", "stdId");
+            Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + std + ", 'New" + p.Tick + "', 1, 1, " + std + ")");
             // MnuFee_Form_29: DefaultFeeGroup; the standard's row takes the group, Save.
             DefaultFeeGroup form = Active(Session.Open(new DefaultFeeGroup()));
             try
@@ -1127,7 +1143,10 @@ namespace VidyalayaWin.Tests
                 StudentRow(grid, p.Std, "stdid").Cells["Feegroupid"].Value = group;
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
                 Assert.Equal("DefaultFeeGroup Saved Successfully. !!!", Said.Last());
-                Assert.Equal(group.ToString(), Rows("Select feeGroup From Standard Where stdId = " + p.Std).Rows[0][0].ToString());
+                Pick(Field<ComboBox>(form, "CmbStandard"), std.ToString());
+                StudentRow(grid, std, "stdid").Cells["Feegroupid"].Value = group + 1;
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal(new[] { group.ToString(), (group + 1).ToString() }, Rows("Select feeGroup From Standard Where stdId In (" + p.Std + ", " + std + ") Order By stdId").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
             finally
             {
@@ -1218,8 +1237,11 @@ namespace VidyalayaWin.Tests
             Session.Login();
             Pupil p = new Pupil();
             int card2, choice2;
-            int sid2 = p.Another(out card2, out choice2);
+            int sid2 = p.Another(out card2, out choice2), sid3 = p.Another(out card2, out choice2);
             int folio = Slips(p);
+            // The third student's slip was already received (a receipt carries its folio).
+            Exec("Insert Into FeeReceipt (FeeReceiptId, FeeReceiptNo, sId, folioid) Values (" + Next("FeeReceipt", "FeeReceiptId") + ", " + Next("FeeReceipt", "FeeReceiptNo") + ", " + sid3 + ", "
+                + Rows("Select feereceiptid From feereceipttemp Where FOLIOID = " + folio + " And sid = " + sid3).Rows[0][0] + ")");
             // MnuFee_Form_25: FolioDelete; the folio ticked, the class lists its slips, the second student unticked, Delete.
             FolioDelete form = Active(Session.Open(new FolioDelete()));
             try
@@ -1230,11 +1252,12 @@ namespace VidyalayaWin.Tests
                 Pick(Field<ComboBox>(form, "cmbStandard"), p.Std);
                 Pick(Field<ComboBox>(form, "cmbDivision"), p.Div);
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
-                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 StudentRow(grid, sid2, "sid").Cells["Choice"].Value = false;
                 Click(form, "btnDelete", "Yes");
-                Assert.Equal(new[] { sid2 }, Rows("Select sid From feereceipttemp Where FOLIOID = " + folio).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
-                Assert.Equal(2, Rows("Select D.FeeAmount From feereceiptdetailtemp D Inner Join feereceipttemp T On T.feereceiptid = D.feereceiptid Where T.FOLIOID = " + folio).Rows.Count);
+                Assert.Contains("Receipt already made" + Environment.NewLine + "First Delete Reciept from Fee Receipt", Said);
+                Assert.Equal(new[] { sid2, sid3 }, Rows("Select sid From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Equal(4, Rows("Select D.FeeAmount From feereceiptdetailtemp D Inner Join feereceipttemp T On T.feereceiptid = D.feereceiptid Where T.FOLIOID = " + folio).Rows.Count);
             }
             finally
             {
@@ -1350,6 +1373,10 @@ namespace VidyalayaWin.Tests
                 CheckedListBox folios = Field<CheckedListBox>(form, "LstFolio");
                 for (int i = 0; i < folios.Items.Count; i++)
                     folios.SetItemChecked(i, ((DataRowView)folios.Items[i])["id"].ToString() == folio.ToString());
+                // No book (the box's text cleared): refused, nothing printed.
+                Field<ComboBox>(form, "cmbFeeSt").SelectedIndex = -1;
+                Click(form, "btnPrintFolio");
+                Assert.Equal("Select The Fee !!!", Said.Last());
                 Pick(Field<ComboBox>(form, "cmbFeeSt"), p.Book);
                 Pick(Field<ComboBox>(form, "cmbStandard"), p.Std);
                 Pick(Field<ComboBox>(form, "cmbDivision"), p.Div);

@@ -28,10 +28,32 @@ namespace VidyalayaWin.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
         }
 
+        // The texts of the message boxes the last click or toolbar button showed, as the user read them
+        // (Mono's MessageBoxForm keeps its text in a field).
+        internal static readonly System.Collections.Generic.List<string> Said = new System.Collections.Generic.List<string>();
+
+        static void Note(object sender, EventArgs e)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal))
+            {
+                string text = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t));
+                if (text != null && (Said.Count == 0 || Said[Said.Count - 1] != text)) Said.Add(text);
+            }
+        }
+
+        // Answers the message boxes as UiAnswer does, each one's text noted first.
+        static UiAnswer Answer(params string[] answers)
+        {
+            Said.Clear();
+            Application.Idle -= Note;
+            Application.Idle += Note;
+            return new UiAnswer(answers);
+        }
+
         // A button clicked as the user clicks it; message boxes it shows are answered.
         internal static void Click(Form form, string name, params string[] answers)
         {
-            using (new UiAnswer(answers.Length > 0 ? answers : new[] { "OK" }))
+            using (Answer(answers.Length > 0 ? answers : new[] { "OK" }))
             {
                 Field<Button>(form, name).PerformClick();
                 Application.DoEvents();
@@ -56,7 +78,7 @@ namespace VidyalayaWin.Tests
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
-            using (new UiAnswer("OK"))
+            using (Answer("OK"))
                 new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnSave);
         }
 
@@ -73,7 +95,7 @@ namespace VidyalayaWin.Tests
             MDIMain.ChildForm = form;
             clsEventManager.Handled = false;
             clsEventManager.Cancel = false;
-            using (new UiAnswer("OK"))
+            using (Answer("OK"))
                 main.FormEvent(button);
             if (button == MDIMain.enuToolbarButtons.btnAdd)
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
@@ -261,6 +283,8 @@ namespace VidyalayaWin.Tests
             {
                 Pick(form, "cmborganzation", 1);
                 Field<RadioButton>(form, "optDept").Checked = true;
+                Click(form, "btndel_lib");
+                Assert.Equal(new[] { "Please Select Department !!!" }, Said);
                 Pick(form, "cmbdept", dept);
                 Click(form, "btndel_lib", "No");
                 Assert.Equal(2, Rows("Select BookId From libBookMaster Where deptId = @p0", dept).Rows.Count);
@@ -475,12 +499,14 @@ namespace VidyalayaWin.Tests
             {
                 Field<TextBox>(form, "txtFile").Text = Path.Combine(dir, "birth.txt");
                 Click(form, "btnAdd");
+                Assert.Equal(new[] { "Please enter GR No / Code and select file." }, Said);
                 Field<TextBox>(form, "txtRefNo").Text = "G" + Tick;
                 foreach (string file in new[] { "birth.txt", "leaving.txt", "birth.txt" })
                 {
                     Field<TextBox>(form, "txtFile").Text = Path.Combine(dir, file);
                     Click(form, "btnAdd");
                 }
+                Assert.Equal(new[] { "Document already exists." }, Said);
                 Assert.Equal(new[] { "birth.txt", "leaving.txt" }, Field<ListBox>(form, "lstDocument").Items.Cast<string>().OrderBy(f => f));
                 string kept = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documents", "Student", "G" + Tick, "leaving.txt");
                 Assert.Equal("leaving certificate", File.ReadAllText(kept));
@@ -512,6 +538,9 @@ namespace VidyalayaWin.Tests
                 Field<TextBox>(form, "txtengname").Text = "Merged " + Tick;
                 Field<TextBox>(form, "txtname").Text = "Merged " + Tick;
                 Pick(form, "cmbtrustname", source);
+                Click(form, "btnimport");
+                Assert.Equal(new[] { "Please Select Organization To Merge !!!" }, Said);
+                Assert.Null(Value("Select orgId From Organization Where orgNameEng = @p0", "Merged " + Tick));
                 CheckedListBox list = Field<CheckedListBox>(form, "lstOrganiztion");
                 list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["orgId"]) == source), true);
                 Click(form, "btnimport");

@@ -148,10 +148,12 @@ namespace VidyalayaWin.Tests
             try
             {
                 AddAndSave(form, () => { Fill(form, "", 1000); Set(form, "FathertextBox", "Nobody" + Tick); });
+                Assert.Equal(new[] { "Please Enter the Employee Surname !!!" }, Said);
                 Assert.Equal(0, Rows("select Id from Emp where Father='Nobody" + Tick + "'").Rows.Count);
                 // So is a paybill order the department already has.
                 string order = Rows("select paybillOrder from Emp where Id=" + first).Rows[0][0].ToString();
                 AddAndSave(form, () => { Fill(form, "Again" + Tick, 1000); Set(form, "PaybilltextBox", order); });
+                Assert.Equal(new[] { "Paybill Order Already Exist !!!" }, Said);
                 Assert.Equal(0, Rows("select Id from Emp where Surname='Again" + Tick + "'").Rows.Count);
             }
             finally
@@ -174,6 +176,7 @@ namespace VidyalayaWin.Tests
                 Toolbar(master, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
                 grid.Rows.Add(null, null, "cl" + Tick, "5", "5", "5", "5", "3");
                 Toolbar(master, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "Leave Name Already Exist !!!" }, Said);
             }
             finally
             {
@@ -202,6 +205,7 @@ namespace VidyalayaWin.Tests
                         Set(entry, "TodateTextBox", leave[2]);
                     });
                 // The third takes a day the second starts on and is refused.
+                Assert.Equal(new[] { "Already taken leave for this date !!!" }, Said);
                 DataTable rows = Rows("select LeaveDaysCount,fromDate,Todate from LeaveEntry where empId=" + emp + " order by fromDate");
                 Assert.Equal(new[] { 2, 3 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LeaveDaysCount"])));
                 Assert.Equal(20260706L, Convert.ToInt64(rows.Rows[0]["fromDate"]));
@@ -258,6 +262,7 @@ namespace VidyalayaWin.Tests
                     Set(app, "txtAppName", a[0] == "" ? "" : a[0] + post); Set(app, "txtSsc", a[1]); Set(app, "txtHsc", a[2]); Set(app, "txtDegree", a[3]);
                     Toolbar(app, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmAddMode);
                 }
+                Assert.Equal(new[] { "Please Enter The Applicant Name !!!" }, Said);
             }
             finally
             {
@@ -337,9 +342,15 @@ namespace VidyalayaWin.Tests
             UpdateEmployeeData form = Child(new UpdateEmployeeData());
             try
             {
-                // Saved before a field is chosen: refused.
+                // A birthdate typed wrong is refused: nothing is updated.
+                string born = Rows("select ibirthdate from Emp where Id=" + first).Rows[0][0].ToString();
+                ComboBox field = Field<ComboBox>(form, "cmbFieldType");
+                field.SelectedIndex = field.FindStringExact("Birthdate");
+                Click(form, "BtnSearch");
+                Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["EmpId"].Value) == first).Cells["sField"].Value = "31/02/1980";
                 Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
-                Assert.Equal(new[] { "Please Select The Field !!!" }, Said);
+                Assert.Equal(new[] { "Enter The Correct Date !!!" }, Said);
+                Assert.Equal(born, Rows("select ibirthdate from Emp where Id=" + first).Rows[0][0].ToString());
                 Field<ComboBox>(form, "cmbFieldType").SelectedIndex = 1;
                 Click(form, "BtnSearch");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
@@ -368,6 +379,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Report.!!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 6007;
                 CheckedListBox list = Field<CheckedListBox>(form, "lstEmployee");
@@ -395,6 +407,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Report. !!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 4009;
                 Field<ComboBox>(form, "CmbAdvertisement").SelectedValue = adId;

@@ -22,6 +22,7 @@ namespace VidyalayaWin.Tests
                 AddAndSave(groups, () => { Set(groups, "CodeTextBox", code.ToString()); Set(groups, "txtfeename", "80C " + Tick); });
                 AddAndSave(groups, () => { Set(groups, "CodeTextBox", (code + 1).ToString()); Set(groups, "txtfeename", "80D " + Tick); });
                 AddAndSave(groups, () => { Set(groups, "CodeTextBox", code.ToString()); Set(groups, "txtfeename", "Again " + Tick); });
+                Assert.Equal(new[] { "Code Already Exist !" }, Said);
             }
             finally
             {
@@ -118,6 +119,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Report. !!! " }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 2;
                 Field<ComboBox>(form, "CmbMonth").SelectedIndex = 10;

@@ -123,6 +123,7 @@ namespace VidyalayaWin.Tests
                 Assert.Equal("24", grid.Rows[0].Cells["Days"].Value.ToString());
                 grid.Rows[0].Cells["Days"].Value = "31";
                 Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "Enter The Correct Working Days Of June !!!" }, Said);
                 Assert.Equal(24, Convert.ToInt32(Rows("select iJun from WorkingDays where iYear='2026-2027' and DEPTID=1").Rows[0][0]));
             }
             finally
@@ -155,6 +156,7 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnSave");
                 Set(form, "txtCpfPercent", "150");
                 Click(form, "btnSave");
+                Assert.Equal(new[] { "Enter The Correct CPF Percent !!!" }, Said);
                 DataTable dept = Rows("select cpfPercent,cpfLimit from department where deptId=1");
                 Assert.Equal(new[] { 12, 15000 }, dept.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
                 Assert.Equal("PayTime" + Tick, Rows("select BiomatricsDBName from SysPara").Rows[0][0].ToString());
@@ -174,6 +176,7 @@ namespace VidyalayaWin.Tests
                 // A ticked rule without its count is refused.
                 Field<CheckBox>(bio, "chkAbsentLateHrs").Checked = true;
                 Toolbar(bio, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Equal(new[] { "Enter The Correct Number !!!" }, Said);
                 DataTable dept = Rows("select IsBioMatrics,isAbsentLateDays,absentlatedays,absentlatedaysleave,isAbsentLateHrs from department where deptId=1");
                 Assert.Equal(new[] { 1, 1, 3, 1, 0 }, dept.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));
             }
@@ -261,6 +264,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Please Select Report !!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 1;
                 Field<ComboBox>(form, "cmbMonth").SelectedItem = "September";
@@ -286,6 +290,7 @@ namespace VidyalayaWin.Tests
                 AddAndSave(form, () => { Set(form, "CodeTextBox", "G" + Tick); Set(form, "DescTextBox", "Grade A " + Tick); });
                 AddAndSave(form, () => { Set(form, "CodeTextBox", "H" + Tick); Set(form, "DescTextBox", "Grade B " + Tick); });
                 AddAndSave(form, () => { Set(form, "CodeTextBox", "G" + Tick); Set(form, "DescTextBox", "Grade C " + Tick); });
+                Assert.Equal(new[] { "Code Already exits !!!" }, Said);
                 Assert.Equal(new[] { "Grade A " + Tick, "Grade B " + Tick }, Rows("select cDesc from mstGradeCode where cDesc like '% " + Tick + "' order by CodeNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
             finally
@@ -337,6 +342,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Report. !!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 1;
                 Field<ComboBox>(form, "CmbMonth").SelectedItem = "October";
@@ -398,6 +404,7 @@ namespace VidyalayaWin.Tests
                 AddAndSave(form, () => { Set(form, "txtCode", "A" + Tick); Set(form, "TxtGICategory", "Class A " + Tick); Set(form, "txtamount", "960"); });
                 AddAndSave(form, () => { Set(form, "txtCode", "B" + Tick); Set(form, "TxtGICategory", "Class B " + Tick); Set(form, "txtamount", "480"); });
                 AddAndSave(form, () => { Set(form, "txtCode", "A" + Tick); Set(form, "TxtGICategory", "Class C " + Tick); Set(form, "txtamount", "240"); });
+                Assert.Equal(new[] { "Code Already Exist !!!" }, Said);
             }
             finally
             {
@@ -417,6 +424,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Report. !!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 2006;
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 2;
@@ -496,6 +504,7 @@ namespace VidyalayaWin.Tests
             try
             {
                 Click(form, "btnok", "OK");
+                Assert.Equal(new[] { "Select The Head. !!!" }, Said);
                 Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is CrystalReportForm));
                 Field<ComboBox>(form, "CmbHead").SelectedValue = 3002;
                 Click(form, "btnok");

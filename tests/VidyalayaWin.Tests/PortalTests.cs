@@ -16,6 +16,8 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             int dept = SmsTests.Class("Portal " + Tick, out string[] mobiles);
+            Rows("Insert Into Standard (stdId, stdCode, stdName, deptId, orgId, stdOrder) Values (@p0 + 1, 'VI', 'Six', @p0, 1, 2)", dept);
+            Rows("Insert Into Division (divId, orgId, deptId, stdId, divName, divCode, divOrder) Values (@p0 + 1, 1, @p0, @p0 + 1, 'B', 'B', 1)", dept);
             int web = Tick;
             Rows("Update Department Set WebOrgId = @p0 Where deptId = @p1", web, dept);
             Rows("Insert Into sSetup.tOrganizationMaster (Id, OrgGroupId, Title) Values (@p0, @p0, 'Portal school')", web);
@@ -28,9 +30,10 @@ namespace VidyalayaWin.Tests
                 Assert.Empty(Rows("Select Id From sSetup.tClassMaster Where OrgId = @p0", web).Rows);
                 Pick(form, "OrganizationComboBox", dept.ToString());
                 Click(form, "MasterDataSynchButton", "Yes", "OK");
-                Assert.Equal(new object[] { "Five", "V", web }, Rows("Select Title, Code, BatchId From sSetup.tClassMaster Where OrgId = @p0 And Id = @p1", web, dept)
-                    .Rows[0].ItemArray.Select(v => v is string ? v : (object)Convert.ToInt32(v)));
-                Assert.Equal("A", Value("Select Title From sSetup.tDivisionMaster Where OrgId = @p0 And Id = @p1 And ClassId = @p1", web, dept));
+                Assert.Equal(new[] { "Five V " + web, "Six VI " + web }, Rows("Select Title, Code, BatchId From sSetup.tClassMaster Where OrgId = @p0 And Id In (@p1, @p1 + 1) Order By Id", web, dept)
+                    .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+                Assert.Equal(new[] { "A", "B" }, Rows("Select Title From sSetup.tDivisionMaster Where OrgId = @p0 And Id = ClassId And Id In (@p1, @p1 + 1) Order By Id", web, dept)
+                    .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
             finally
             {

@@ -313,6 +313,12 @@ namespace VidyalayaWin.Tests
                 Pick(form, "CategoryComboBox", 5);
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
                 Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal("false", r.Cells["VIEW_Access"].Value.ToString()));
+                // A tick saved with the category set back to none: the Save does nothing.
+                grid.Rows[0].Cells["VIEW_Access"].Value = "true";
+                Field<ComboBox>(form, "CategoryComboBox").SelectedIndex = 0;
+                Click(form, "SaveButton");
+                Assert.Empty(Rows("Select RightsCode From Rights Where RoleCode = @p0", role).Rows);
+                Pick(form, "CategoryComboBox", 5);
                 grid.Rows[0].Cells["ADD_Access"].Value = "true";
                 grid.Rows[0].Cells["VIEW_Access"].Value = "true";
                 grid.Rows[1].Cells["PRINT_Access"].Value = "true";

@@ -384,6 +384,13 @@ namespace VidyalayaWin.Tests
                     row.Cells["EffectFrom"].Value = id == 950 ? "Nothing" : "Basic";
                 }
                 Click(form, "btnSave", "Yes", "OK");
+                // The department's elements listed, a save leaving out one a paybill pays is refused.
+                Sql("insert into pyPaybill (kEmpId,deptId,orgId,iMonth,iYear,ieSPPay) values (0,1,1,5,1999,750)");
+                Field<CheckBox>(form, "chkselect").Checked = true;
+                Click(form, "btnSave", "Yes", "OK");
+                Sql("delete from pyPaybill where iYear=1999");
+                Assert.Equal(new[] { "R U SURE TO SAVE PayElement ??", "This Pay Element is Used in Paybill !!!" }, Said);
+                Field<CheckBox>(form, "chkselect").Checked = false;
             }
             finally
             {

@@ -698,11 +698,18 @@ namespace VidyalayaWin
                         }
 
                         // The global add runs only when the form's hook left both Handled and
-                        // Cancel false. The after-add hook runs only in that case.
+                        // Cancel false. The max-value and after-add hooks run only in that case.
                         if (clsEventManager.Handled == false && clsEventManager.Cancel == false)
                         {
                             AddNewGlobal Obj = new AddNewGlobal(EventMng_AddNewGlobal);
                             Obj(clsEventManager.Cancel);
+                            try
+                            {
+                                ((EventMng_GetAllMaxValue)ChildForm).EventMng_GetAllMaxValue();
+                            }
+                            catch
+                            {
+                            }
                             try
                             {
                                 ((EventMng_AfterAddNew)ChildForm).EventMng_AfterAddNew();

@@ -46,6 +46,11 @@ namespace VidyalayaWin.Tests
             int active = (NextId += 1000), left = (NextId += 1000);
             Db.GetDataSet("Insert Into Emp (Id, TypeId, deptId, OrgId, surname, Name, Code, ACTIVE) Values (" + active + ", 1, 1, 1, 'Patel', 'Asha', " + active + ", 1), (" + left + ", 1, 1, 1, 'Shah', 'Ravi', " + left + ", 0)");
             EmployeeICard form = Session.Open(new EmployeeICard());
+            int reports = Reports();
+            // Print before the employees are shown: refused, no report.
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "btnPrint").PerformClick();
+            Assert.Equal(reports, Reports());
             Find<Button>(form, "btnShow").PerformClick();
             DataGridView grid = Find<DataGridView>(form, "EmployeeGridView");
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["EmpId"].Value) == left);

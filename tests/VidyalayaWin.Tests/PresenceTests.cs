@@ -182,6 +182,13 @@ namespace VidyalayaWin.Tests
             Find<MaskedTextBox>(form, "ToDateTextBox").Text = "11/11/2026";
             Save(form);
             Assert.Single(Rows("Select HolidayId From Holiday Where Name = '" + name + "'").Rows);
+            // A second holiday of its own name is kept.
+            Add(form);
+            Find<TextBox>(form, "NameTextBox").Text = name + " B";
+            Find<MaskedTextBox>(form, "FromdateTextBox").Text = "10/11/2026";
+            Find<MaskedTextBox>(form, "ToDateTextBox").Text = "11/11/2026";
+            Save(form);
+            Assert.Equal("20261110", Rows("Select FromDate From Holiday Where Name = '" + name + " B'").Rows[0][0].ToString());
             form.Close();
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
         }
@@ -297,8 +304,9 @@ namespace VidyalayaWin.Tests
             Pick(form, "cmbShift", shift);
             Pick(form, "cmbStandard", d[0]);
             Pick(form, "cmbDivision", d[1]);
-            // Save before the day is shown: refused.
+            // Save before the day is shown: refused, the day's rows stay.
             Save(form);
+            Assert.Equal(new[] { "1:1:0", "2:0:1" }, Dpr(d[1], 20260703).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
             Find<Button>(form, "btnShow").PerformClick();
             DataGridView grid = Find<DataGridView>(form, "PresenceGridView");
             Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Present"].Value).ToArray());
@@ -323,6 +331,9 @@ namespace VidyalayaWin.Tests
             Pick(form, "cmbStandard", d[0]);
             Pick(form, "cmbDivision", d[1]);
             Find<ComboBox>(form, "cmbMonth").SelectedIndex = 1;
+            // Save before the month is shown: refused, nothing kept.
+            Save(form);
+            Assert.Empty(Rows("Select iYear From mprAvg Where divId = " + d[1]).Rows);
             Find<Button>(form, "btnShow").PerformClick();
             Assert.Equal("Average Presence : 10.00 %", Find<Label>(form, "lblAverage").Text);
             Save(form);
@@ -345,6 +356,9 @@ namespace VidyalayaWin.Tests
             Assert.Equal("20:4:3:1:15.00", row(6));
             Assert.Equal("22:2:2:0:9.09", row(7));
             Assert.Equal("42:6:5:1:83.33", row(12));
+            // A GR no. not on record: refused, the student's name cleared.
+            Type(form, "txtgrno", "9" + d[2]);
+            Assert.Equal("", Find<TextBox>(form, "NametextBox").Text);
             form.Close();
         }
 
@@ -382,6 +396,11 @@ namespace VidyalayaWin.Tests
             Find<TextBox>(form, "TxtName").Text = name;
             Save(form);
             Assert.Equal(new object[] { 1 }, Rows("Select LngId From mstShift Where ShiftName = '" + name + "'").Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt32(r[0])).ToArray());
+            // A second shift of its own name is kept.
+            Add(form);
+            Find<TextBox>(form, "TxtName").Text = name + " B";
+            Save(form);
+            Assert.Single(Rows("Select ShiftNo From mstShift Where ShiftName = '" + name + " B'").Rows);
             form.Close();
         }
 

@@ -257,6 +257,9 @@ namespace VidyalayaWin.Tests
             {
                 Set(form, "StandardComboBox", Std2);
                 Click(form, "SearchButton");
+                // Apply without a start number is refused.
+                Set(form, "GrNoTextBox", ""); Click(form, "ApplyButton");
+                Assert.Contains("Please Enter Start Number !!! ", Shown);
                 Set(form, "GrNoTextBox", Tick * 10 + 5);
                 Click(form, "ApplyButton");
                 Click(form, "btnSelectall");
@@ -347,6 +350,9 @@ namespace VidyalayaWin.Tests
             ScholarshipSettings form = Open(new ScholarshipSettings());
             try
             {
+                // Apply without the standard lists no one.
+                Click(form, "ApplyButton");
+                Assert.Empty(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
                 Set(form, "StandardComboBox", Std2);
                 Click(form, "ApplyButton");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
@@ -417,6 +423,9 @@ namespace VidyalayaWin.Tests
             StudentDIAS form = Open(new StudentDIAS());
             try
             {
+                // Apply without the standard lists nothing.
+                Click(form, "ApplyButton");
+                Assert.Null(Field<DataGridView>(form, "DetailGridView").DataSource);
                 Set(form, "StandardComboBox", Std2); Set(form, "DivisionComboBox", Div3);
                 Click(form, "ApplyButton");
                 DataRow[] rows = ((DataTable)Field<DataGridView>(form, "DetailGridView").DataSource).Rows.Cast<DataRow>().Where(r => r["StudentName"].ToString().Contains("Dias")).ToArray();
@@ -449,6 +458,9 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(house + "," + house, Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
                 foreach (DataGridViewRow row in grid.Rows)
                     row.Cells["Choice"].Value = Convert.ToInt32(row.Cells["sId"].Value) == ids[1] ? 1 : 0;
+                // Not confirmed, the clearing is refused.
+                using (new UiAnswer("No")) Click(form, "DeleteButton");
+                Assert.Equal(house + "," + house, Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
                 using (new UiAnswer("Yes")) Click(form, "DeleteButton");
                 Assert.Equal(house + ",0", Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
             }
@@ -520,7 +532,12 @@ namespace VidyalayaWin.Tests
             StudentMeritReport form = Open(new StudentMeritReport());
             try
             {
-                Set(form, "cmbdept", 1); Set(form, "cmbreport", 401); Set(form, "cmbstandard", Std2);
+                Set(form, "cmbdept", 1); Set(form, "cmbreport", 401);
+                // The merit list without the standard is refused, no report.
+                Click(form, "btnok");
+                Assert.Contains("Select The Standard. !!! ", Shown);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+                Set(form, "cmbstandard", Std2);
                 Set(form, "txtMeritMarks1", "70"); Set(form, "txtMeritMarks2", "100");
                 Click(form, "btnok");
                 Assert.Equal("Merit1" + Tick + ",Merit2" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).Where(n => n.EndsWith(Tick.ToString())).OrderBy(n => n)));
@@ -541,7 +558,12 @@ namespace VidyalayaWin.Tests
             CategoryGenderWiseSummaryReport form = Open(new CategoryGenderWiseSummaryReport());
             try
             {
-                Set(form, "cmbdept", 1); Set(form, "cmbstdgrp", 6); Set(form, "cmbstandard", Std2); Set(form, "cmbdivision", Div3); Set(form, "cmbgender", Sex);
+                Set(form, "cmbdept", 1); Set(form, "cmbstdgrp", 6); Set(form, "cmbstandard", Std2); Set(form, "cmbgender", Sex);
+                // Without the division: refused, no report.
+                Click(form, "btnok");
+                Assert.Contains("Select The Division. !!! ", Shown);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+                Set(form, "cmbdivision", Div3);
                 Click(form, "btnok");
                 DataRow[] rows = ReportRows().Rows.Cast<DataRow>().ToArray();
                 Assert.Equal("Cat1" + Tick + ",Cat2" + Tick, string.Join(",", rows.Select(r => r["name"].ToString()).Where(n => n.StartsWith("Cat")).OrderBy(n => n)));
@@ -565,7 +587,12 @@ namespace VidyalayaWin.Tests
             try
             {
                 // The division strength on 01/07/2026 of the gender: the second was admitted later.
-                Set(form, "cmbSelectReport", 201); Set(form, "cmbGender", Sex); Set(form, "txtDate1", "01/07/2026");
+                Set(form, "cmbSelectReport", 201); Set(form, "cmbGender", Sex);
+                // Without the date: refused, no report.
+                Set(form, "txtDate1", ""); Click(form, "btnOk");
+                Assert.Contains("Enter The Valid Date !!! ", Shown);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is CrystalReportForm);
+                Set(form, "txtDate1", "01/07/2026");
                 Click(form, "btnOk");
                 Assert.Equal("Str1" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).Where(n => n.StartsWith("Str") && n.EndsWith(Tick.ToString()))));
             }
@@ -602,6 +629,10 @@ namespace VidyalayaWin.Tests
                     items.SetItemChecked(items.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == value), true);
                 }
                 Set(form, "CboSex", Sex);
+                // The View with no field chosen is refused.
+                clsEventManager.Handled = clsEventManager.Cancel = false;
+                using (new UiAnswer("OK")) main.FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.Contains("Select The Field To View !!! ", Shown);
                 foreach (string field in new[] { "G.R.No", "Name" })
                 {
                     Field<ListBox>(form, "lstviewfieldfrom").SelectedItem = field;
@@ -632,6 +663,9 @@ namespace VidyalayaWin.Tests
             StudentDetailsPeltanex form = Open(new StudentDetailsPeltanex());
             try
             {
+                // A search without the standard is refused.
+                Click(form, "BtnSearch");
+                Assert.Contains("Please Select Standard !!!", Shown);
                 Set(form, "CmbStandard", Std2); Set(form, "txtGrNoFrom", gr[0]); Set(form, "txtGrNoTo", gr[1]);
                 Click(form, "BtnSearch");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
@@ -732,6 +766,14 @@ namespace VidyalayaWin.Tests
                     Assert.Contains("01/06/2015", cells);
                     Assert.Contains("C" + Tick, cells);
                 }
+                // A GR no. not on record is refused and clears the name.
+                Set(form, "txtGrNo", "9" + gr[0]);
+                using (new UiAnswer("OK"))
+                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Assert.Contains("Grno Not Found !!! ", Shown);
+                Assert.Equal("", Field<TextBox>(form, "txtName").Text);
+                // Its Validated looks the box up again as the screen closes: a GR no. on record.
+                Set(form, "txtGrNo", gr[0]);
             }
             finally
             {

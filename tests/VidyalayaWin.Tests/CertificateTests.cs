@@ -19,7 +19,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void CE1_LC_KeepsTheLcMarksTheStudentLeftPrintsItAndRefusesASecond()
         {
-            int[] d = Division(1);
+            int[] d = Division(1, 2);
             LC form = Session.Open(new LC());
             Add(form);
             int lcNo = Convert.ToInt32(Find<TextBox>(form, "txtLcNo").Text);
@@ -39,6 +39,13 @@ namespace VidyalayaWin.Tests
             Find<MaskedTextBox>(form, "txtLcDate").Text = "02/05/2027";
             Save(form);
             Assert.Single(Rows("Select LCID From Lc Where sId = " + d[2]).Rows);
+            // The next student's LC takes the next number.
+            Add(form);
+            Type(form, "txtGrNo", d[3].ToString());
+            Find<MaskedTextBox>(form, "txtDateOfLeaving").Text = "30/04/2027";
+            Find<MaskedTextBox>(form, "txtLcDate").Text = "02/05/2027";
+            Save(form);
+            Assert.Equal((lcNo + 1).ToString(), Rows("Select lcNo From Lc Where sId = " + d[3]).Rows[0][0].ToString());
             form.Close();
         }
 
@@ -72,7 +79,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void CE2_LCEnglish_KeepsTheCertificatePrintsItAndRefusesASecond()
         {
-            int[] d = Division(1);
+            int[] d = Division(1, 2);
             LCEnglish form = Session.Open(new LCEnglish());
             Add(form);
             int lcNo = Convert.ToInt32(Find<TextBox>(form, "txtLCNo").Text);
@@ -88,6 +95,13 @@ namespace VidyalayaWin.Tests
             Type(form, "txtGrNo", d[2].ToString());
             Save(form);
             Assert.Single(Rows("Select LCID From LcEngLISH Where sId = " + d[2]).Rows);
+            // The next student's LC takes the next number.
+            Add(form);
+            Type(form, "txtGrNo", d[3].ToString());
+            Find<MaskedTextBox>(form, "txtDateOfLeaving").Text = "30/04/2027";
+            Find<MaskedTextBox>(form, "txtLcDate").Text = "02/05/2027";
+            Save(form);
+            Assert.Equal((lcNo + 1).ToString(), Rows("Select lcNo From LcEngLISH Where sId = " + d[3]).Rows[0][0].ToString());
             form.Close();
         }
     
@@ -119,7 +133,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void CE4_CharacterTrialCertificate_KeepsTheCharacterCertificatePrintsItAndRefusesASecond()
         {
-            int[] d = Division(1);
+            int[] d = Division(1, 2);
             CharacterTrialCertificate form = new CharacterTrialCertificate { mvarMasterName = CharacterTrialCertificate.enuMasterName.enuCharacter, mvarMainTable = "Character" };
             Session.Open(form);
             Add(form);
@@ -136,6 +150,13 @@ namespace VidyalayaWin.Tests
             Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
             Save(form);
             Assert.Single(Rows("Select CharacterId From Character Where sId = " + d[2]).Rows);
+            // The next student's certificate is kept.
+            Add(form);
+            Type(form, "txtGrNo", d[3].ToString());
+            Find<TextBox>(form, "txtCertiNo").Text = d[3].ToString();
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
+            Save(form);
+            Assert.Equal(d[3].ToString(), Rows("Select CharacterNo From Character Where sId = " + d[3]).Rows[0][0].ToString());
             form.Close();
         }
 
@@ -166,7 +187,7 @@ namespace VidyalayaWin.Tests
         [Fact]
         public void CE6_FirstTrialCertificateEnglish_KeepsTheCertificatePrintsItAndRefusesASecond()
         {
-            int[] d = Division(1);
+            int[] d = Division(1, 2);
             FirstTrialCertificateEnglish form = Session.Open(new FirstTrialCertificateEnglish());
             Add(form);
             Type(form, "txtGrNo", d[2].ToString());
@@ -179,6 +200,12 @@ namespace VidyalayaWin.Tests
             Type(form, "txtGrNo", d[2].ToString());
             Save(form);
             Assert.Single(Rows("Select FirstTrialID From FirstTrialEng Where sId = " + d[2]).Rows);
+            // The next student's certificate is kept.
+            Add(form);
+            Type(form, "txtGrNo", d[3].ToString());
+            Find<TextBox>(form, "txtSeatNo").Text = "4513";
+            Save(form);
+            Assert.Equal("4513", Rows("Select seatNo From FirstTrialEng Where sId = " + d[3]).Rows[0][0].ToString());
             form.Close();
         }
 

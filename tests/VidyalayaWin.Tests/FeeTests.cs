@@ -937,7 +937,7 @@ namespace VidyalayaWin.Tests
             DepositeReceipt form = Session.Open(new DepositeReceipt());
             try
             {
-                foreach (string amount in new[] { "0", "2000" })
+                foreach (string amount in new[] { "0", "2000", "1500" })
                     AddAndSave(form, () =>
                     {
                         Pick(Field<ComboBox>(form, "cmbORG"), 1);
@@ -948,7 +948,7 @@ namespace VidyalayaWin.Tests
                         Field<ComboBox>(form, "cmbPaymentType").SelectedIndex = 0;
                     }, "Yes", "OK");
                 Assert.Contains("Amount must greater then 0  !!!", Said);
-                Assert.Equal(new[] { "2000.00" }, Rows("Select FeeDiscountAmt From DepositeFeeReceipt Where Sid = " + p.Sid).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+                Assert.Equal(new[] { "2000.00", "1500.00" }, Rows("Select FeeDiscountAmt From DepositeFeeReceipt Where Sid = " + p.Sid + " Order By ReceiptId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
             }
             finally
             {

@@ -176,6 +176,11 @@ namespace VidyalayaWin.Tests
                 Grid(form).Rows[0]["cDesc"] = "";
                 Save(form);
                 Assert.Equal(new[] { "Writes neatly " + Tick }, Col("select cDesc from mstSubjectIndicator where SubjectId = " + subject));
+                // With no subject chosen ("Select The Subject !!!") nothing is saved.
+                Grid(form).Rows.Add(DBNull.Value, "Counts " + Tick);
+                Get<ComboBox>(form, "CmbSubject").SelectedIndex = 0;
+                Save(form);
+                Assert.Empty(Col("select ID from mstSubjectIndicator where cDesc = 'Counts " + Tick + "'"));
             }
             finally
             {

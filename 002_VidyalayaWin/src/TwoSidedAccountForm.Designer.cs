@@ -33,7 +33,7 @@ namespace VidyalayaWin
             // ChkSupressZero
             // 
             this.ChkSupressZero.AutoSize = true;
-            this.ChkSupressZero.Location = new System.Drawing.Point(568, 11);
+            this.ChkSupressZero.Location = new System.Drawing.Point(300, 38);
             this.ChkSupressZero.Name = "ChkSupressZero";
             this.ChkSupressZero.Size = new System.Drawing.Size(128, 17);
             this.ChkSupressZero.TabIndex = 6;

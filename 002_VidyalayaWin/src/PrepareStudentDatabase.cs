@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -80,15 +79,7 @@ namespace VidyalayaWin
 
         private DataTable Query(string sql, params object[] values)
         {
-            DataTable dt = new DataTable();
-            using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
-            using (SqlDataAdapter Da = new SqlDataAdapter(sql, Con))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    Da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
-                Da.Fill(dt);
-            }
-            return dt;
+            return modExam.ExamData(sql, values).Tables[0];
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
@@ -167,26 +166,18 @@ namespace VidyalayaWin
 
     /// <summary>
     /// New SQL of the presence, certificate and identity-card screens, on the program's
-    /// connection: the values go as parameters @p0, @p1, ... in order.
+    /// connection (modExam.ExamData): the values go as parameters @p0, @p1, ... in order.
     /// </summary>
     internal static class ScreenSql
     {
         internal static DataTable Select(string sql, params object[] values)
         {
-            DataTable dt = new DataTable();
-            using (SqlDataAdapter adapter = new SqlDataAdapter(Command(sql, values)))
-                adapter.Fill(dt);
-            return dt;
+            return modExam.ExamData(sql, values).Tables[0];
         }
 
-        internal static int Execute(string sql, params object[] values)
+        internal static void Execute(string sql, params object[] values)
         {
-            SqlCommand command = Command(sql, values);
-            using (command.Connection)
-            {
-                command.Connection.Open();
-                return command.ExecuteNonQuery();
-            }
+            modExam.ExamData(sql, values);
         }
 
         /// <summary>"@p0,@p1,..." for n values.</summary>
@@ -196,14 +187,6 @@ namespace VidyalayaWin
             for (int i = 0; i < n; i++)
                 names = names + (i > 0 ? "," : "") + "@p" + i;
             return names;
-        }
-
-        private static SqlCommand Command(string sql, object[] values)
-        {
-            SqlCommand command = new SqlCommand(sql, new SqlConnection(DbConnect.sConnStr));
-            for (int i = 0; i < values.Length; i++)
-                command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-            return command;
         }
     }
 }

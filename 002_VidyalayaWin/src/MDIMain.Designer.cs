@@ -52,7 +52,8 @@ namespace VidyalayaWin
             this.TimeTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             //
-            // menuStrip: one menu per category, then the ICard and Help/Windows menus
+            // menuStrip: one menu per category, then the ICard and Help/Windows menus, wrapping to a
+            // second row where the window is narrower than the 19 menus
             //
             string[,] categories = {
                 { "PresenceToolStripMenuItem", "Presence" }, { "MasterToolStripMenuItem", "Masters" },
@@ -91,6 +92,7 @@ namespace VidyalayaWin
             this.menuStrip.Items.Add(this.WindowsToolStripMenuItem);
             this.menuStrip.MdiWindowListItem = this.WindowsToolStripMenuItem;
             this.menuStrip.Name = "menuStrip";
+            this.menuStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             //
             // ImageListToolbar: no image ships; blank placeholders in the positions ToolbarSetting reads
             //

@@ -11,63 +11,22 @@ namespace VidyalayaWin
     /// (rows of the screen's table), saved from the toolbar and printed; each Anusuchi screen gives its letter,
     /// menu name and table.
     /// </summary>
-    public partial class AnusuchiBase : Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
+    public class AnusuchiBase : StandardResultReportBase, EventMng_Validate, EventMng_PrintReport
     {
-        #region Declaration
-
-        clsEventManager EventMng = new clsEventManager();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
-        public CrystalReportForm crf;
-        readonly string letter, menuName, table;
-
-        #endregion Declaration
+        readonly string letter;
 
         protected AnusuchiBase(string letter, string menuName, string table)
+            : base("Anusuchi" + letter, "Anusuchi " + letter, menuName, table, "EXAM_Primary_Anusuchi" + letter + ".rpt")
         {
-            InitializeComponent();
             this.letter = letter;
-            this.menuName = menuName;
-            this.table = table;
-            this.Name = "Anusuchi" + letter;
-            this.Text = "Anusuchi " + letter;
+            formMode = MDIMain.enuFormMode.fmEditMode;
+            BtnPrint.Name = "BtnView";
+            BtnPrint.Text = "View";
+            BtnPrint.Click -= BtnPrint_Click;
+            BtnPrint.Click += BtnView_Click;
         }
 
         #region Events
-
-        private void Anusuchi_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                EventMng.mvarMenuName = menuName;
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
-                modExam.FillExamCombo(CmbStandard, "select stdId, stdName from Standard where deptId = @p0 order by stdOrder", AppGlobel.Cache["DeptId"]);
-                modExam.FillExamCombo(CmbResult, "select Id, cDesc from mstResult where LngId = @p0 order by orderIndex", AppGlobel.Cache["LngId"]);
-                CmbStandard.SelectedIndexChanged += CmbStandard_SelectedIndexChanged;
-                CommonObj.ApplyColorScheme(this);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void Anusuchi_Activated(object sender, EventArgs e)
-        {
-            try
-            {
-                CommonObj.CenterMainFrame(MainPanel, this, null);
-            }
-            catch (Exception ex)
-            {
-                AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
-            }
-        }
-
-        private void CmbStandard_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            modExam.FillExamCombo(CmbDivision, "select divId, divName from Division where stdId = @p0 order by divOrder", CommonObj.checknullint(CmbStandard.SelectedValue));
-        }
 
         private void BtnView_Click(object sender, EventArgs e)
         {
@@ -147,7 +106,7 @@ namespace VidyalayaWin
                 if (!Selected())
                     return;
                 crf = new CrystalReportForm();
-                crf.GenerateRep(ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\EXAM_Primary_Anusuchi" + letter + ".rpt",
+                crf.GenerateRep(ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\" + report,
                     "{" + table + ".resultId} = " + CommonObj.checknullint(CmbResult.SelectedValue) + " and {" + table + ".divId} = " + CommonObj.checknullint(CmbDivision.SelectedValue));
                 crf.Show();
             }
@@ -155,11 +114,6 @@ namespace VidyalayaWin
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
             }
-        }
-
-        public void EventMng_ExitForm()
-        {
-            this.Close();
         }
 
         #endregion DataControlEvent

@@ -130,14 +130,14 @@ namespace VidyalayaWin
 
         #endregion
 
-        private System.Windows.Forms.Panel MainPanel;
+        protected System.Windows.Forms.Panel MainPanel;
         private System.Windows.Forms.Label lblStandard;
-        private System.Windows.Forms.ComboBox CmbStandard;
+        protected System.Windows.Forms.ComboBox CmbStandard;
         private System.Windows.Forms.Label lblDivision;
-        private System.Windows.Forms.ComboBox CmbDivision;
+        protected System.Windows.Forms.ComboBox CmbDivision;
         private System.Windows.Forms.Label lblResult;
-        private System.Windows.Forms.ComboBox CmbResult;
-        private System.Windows.Forms.Button BtnPrint;
-        private System.Windows.Forms.DataGridView DetailGridView;
+        protected System.Windows.Forms.ComboBox CmbResult;
+        protected System.Windows.Forms.Button BtnPrint;
+        protected System.Windows.Forms.DataGridView DetailGridView;
     }
 }

@@ -6,17 +6,20 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// A report of a standard (one division when chosen) for a result, printed from the rows of the screen's table
-    /// generated for them; each such screen gives its name, title, menu name, table and report file.
+    /// generated for them; each such screen gives its name, title, menu name, table and report file. The
+    /// Anusuchi screens stand on its standard, division and result choice too.
     /// </summary>
     public partial class StandardResultReportBase : Form, EventMng_ExitForm
     {
         #region Declaration
 
         clsEventManager EventMng = new clsEventManager();
-        Common CommonObj = new Common();
-        AuditHelper AuditHelperObj = new AuditHelper();
+        protected Common CommonObj = new Common();
+        protected AuditHelper AuditHelperObj = new AuditHelper();
         public CrystalReportForm crf;
-        readonly string menuName, table, report;
+        protected readonly string table, report;
+        readonly string menuName;
+        protected MDIMain.enuFormMode formMode = MDIMain.enuFormMode.fmBlankForm;
 
         #endregion Declaration
 
@@ -37,7 +40,7 @@ namespace VidyalayaWin
             try
             {
                 EventMng.mvarMenuName = menuName;
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                MDIMain.mvarActiveFormMode = formMode;
                 modExam.FillExamCombo(CmbStandard, "select stdId, stdName from Standard where deptId = @p0 order by stdOrder", AppGlobel.Cache["DeptId"]);
                 modExam.FillExamCombo(CmbResult, "select Id, cDesc from mstResult where LngId = @p0 order by orderIndex", AppGlobel.Cache["LngId"]);
                 CmbStandard.SelectedIndexChanged += CmbStandard_SelectedIndexChanged;
@@ -66,7 +69,7 @@ namespace VidyalayaWin
             modExam.FillExamCombo(CmbDivision, "select divId, divName from Division where stdId = @p0 order by divOrder", CommonObj.checknullint(CmbStandard.SelectedValue));
         }
 
-        private void BtnPrint_Click(object sender, EventArgs e)
+        protected void BtnPrint_Click(object sender, EventArgs e)
         {
             try
             {

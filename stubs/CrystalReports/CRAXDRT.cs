@@ -51,7 +51,7 @@ namespace CRAXDRT
         {
             string file = string.IsNullOrEmpty(ExportOptions.DiskFileName) ? name + ".pdf" : ExportOptions.DiskFileName;
             using (FileStream stream = new FileStream(file, FileMode.Create))
-                ReportData.WritePdf(stream, new[] { name, "Selection: " + RecordSelectionFormula }.Concat(ReportData.Lines(ReportData.Select(RecordSelectionFormula))));
+                ReportData.WritePdf(stream, new[] { name, "Selection: " + RecordSelectionFormula }.Concat(ReportData.Lines(ReportData.Select(RecordSelectionFormula, name))));
         }
     }
 

@@ -69,7 +69,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         // Read anew at each call, with the database and user of the last log-on applied.
         internal DataTable Rows()
         {
-            return ReportData.Select(RecordSelectionFormula, logOn.DatabaseName, logOn.UserID, logOn.Password);
+            return ReportData.Select(RecordSelectionFormula, name, logOn.DatabaseName, logOn.UserID, logOn.Password);
         }
 
         private List<string> Lines()

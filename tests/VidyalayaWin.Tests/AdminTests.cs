@@ -74,6 +74,9 @@ namespace VidyalayaWin.Tests
                     Set(outward, "PostExpenseTextBox", "25");
                     Pick(outward, "FeildNoComboBox", "Grant file " + Tick);
                 });
+                // Print: the register's report, given no selection formula, lists its letters.
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+                Assert.Contains(Tick + "4", LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["letterNo"].ToString()));
             }
             finally
             {

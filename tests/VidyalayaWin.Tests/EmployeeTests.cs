@@ -390,6 +390,14 @@ namespace VidyalayaWin.Tests
                 }
                 Click(form, "btnok");
                 Assert.Equal(new[] { "List" + Tick, "Roll" + Tick }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["Surname"].ToString()).OrderBy(n => n));
+                // The birthdays (ReportMaster 6006) of June: the month picked out of the birth date's digits.
+                Sql("Update emp Set ibirthdate = 19850312 Where Id = " + second);
+                Field<ComboBox>(form, "CmbSelectReport").SelectedValue = 6006;
+                Field<ComboBox>(form, "CmbMonth").Text = "June";
+                Click(form, "btnok");
+                string[] born = PayrollTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["Surname"].ToString()).ToArray();
+                Assert.Contains("List" + Tick, born);
+                Assert.DoesNotContain("Roll" + Tick, born);
             }
             finally
             {

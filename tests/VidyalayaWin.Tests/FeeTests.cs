@@ -270,12 +270,13 @@ namespace VidyalayaWin.Tests
                 // The print sums the receipt's lines by head (its first and last fee) for the layout.
                 Assert.Equal(new[] { id + ":" + p.Head + ":Tuition" + p.Tick + ":Term" + p.Tick + ":500.00" }, Rows("Select * From FeeHeadDetailTemp").Rows.Cast<DataRow>()
                     .Select(r => r["FeeReceiptId"] + ":" + r["FeeHEadId"] + ":" + r["FeeFromname"] + ":" + r["FeeToname"] + ":" + Convert.ToDecimal(r["FeeAmount"]).ToString("0.00")));
-                // The preview shows Fee_Head_Receipt for this receipt only (its rows come from the layout's own "ado" command).
+                // The preview shows Fee_Head_Receipt for this receipt only (the layout's own "ado" command reads the receipt).
                 Form viewer = Application.OpenForms.Cast<Form>().Last(f => f is CrystalReportForm);
                 Func<object, string, object> get = (o, name) => o.GetType().GetProperty(name).GetValue(o);
                 object report = get(Field<Control>(viewer, "crystalReportViewer1"), "ReportSource");
                 Assert.Equal("Fee_Head_Receipt.rpt", get(get(report, "SummaryInfo"), "ReportTitle"));
                 Assert.Equal(" 1 = 1  AND {ado.FeeReceiptId} = " + id, get(report, "RecordSelectionFormula"));
+                Assert.Equal(new[] { id + ":500.00" }, ReportRows().Rows.Cast<DataRow>().Select(r => r["FeeReceiptId"] + ":" + Convert.ToDecimal(r["ReceiptAmount"]).ToString("0.00")));
             }
             finally
             {

@@ -239,9 +239,15 @@ namespace VidyalayaWin.Tests
                 sell("U2" + T, 3);
                 // 40 shirts in stock: 41 are more than there are.
                 sell("U3" + T, 41);
+                // The second sale's slip (toolbar Print with the sale shown), previewed as SysPara asks.
+                ModMain.gVarShowReceiptPreview = 1;
+                Set(form, "IdTextBox", Rows("Select itemIssueId From itemIssue Where itemIssueCode = 'U2" + T + "'").Rows[0][0].ToString());
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+                Assert.Equal(new[] { "U2" + T }, LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["itemIssueCode"].ToString()));
             }
             finally
             {
+                ModMain.gVarShowReceiptPreview = 0;
                 form.Close();
             }
             DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + T + "' Order By i.itemIssueCode");

@@ -500,6 +500,9 @@ namespace SqlServer
                 // A compared 'True' or 'False' is the bit SQL Server converts it to (MariaDB reads either as 0).
                 if (l[i].Kind == K.Str && (Compared(l, i - 1) || Compared(l, i + 1)))
                     l[i] = "true false".Split(' ').Contains(l[i].S.ToLowerInvariant()) ? new N(K.Num, l[i].S.ToLowerInvariant() == "true" ? "1" : "0") : new N(K.Str, DateText(l[i].S));
+                // So is one that ISNULL hands to a set or compared value (set choice = isnull('True', 0)).
+                if (l[i].Is("IFNULL") && Compared(l, i - 1) && i + 1 < l.Count && l[i + 1].Kind == K.Group && l[i + 1].Kids.Count > 0 && l[i + 1].Kids[0].Kind == K.Str && "true false".Split(' ').Contains(l[i + 1].Kids[0].S.ToLowerInvariant()))
+                    l[i + 1].Kids[0] = new N(K.Num, l[i + 1].Kids[0].S.ToLowerInvariant() == "true" ? "1" : "0");
             }
             Top(l);
             Concat(l);

@@ -518,6 +518,22 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+            // mnuExam_StudentwiseSubject: the optional subject, dropped by both, then taken by all (Select All, Save).
+            Sql("update subChoice set choice = 0 where subId = " + subs[1]);
+            form = Session.Open(new StudentWiseSubject());
+            try
+            {
+                Pick(form, "cmb_standard", school[0].ToString());
+                Pick(form, "cmb_division", school[1].ToString());
+                Pick(form, "ddl_Optionalsub", subs[1]);
+                Click(form, "btnSelectAll");
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "1", "1" }, Col("select choice from subChoice where subId = " + subs[1]).Select(v => v == "True" ? "1" : v));
         }
 
         [Fact]

@@ -105,8 +105,13 @@ namespace VidyalayaWin.Tests
             using (new UiAnswer("OK"))
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<PictureBox>(form, "FatherPictureBox"), new object[] { EventArgs.Empty });
             Find<TextBox>(form, "ReceiverReasonTextBox").Text = "Dentist";
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vidyalaya", "Error", DateTime.Now.ToString("dd-MM-yyyy-") + "Error.log");
+            Func<int> failures = () => File.Exists(log) ? File.ReadAllText(log).Split(new[] { "SaveGatePassButton_Click" }, StringSplitOptions.None).Length : 1;
+            int failed = failures();
             using (new UiAnswer("OK"))
                 Find<Button>(form, "SaveGatePassButton").PerformClick();
+            // The pass's transaction closes with no failure logged.
+            Assert.Equal(failed, failures());
             DataTable father = Rows("Select PD.Id, PD.Name, PD.PhoneNo From ParentsICardDetail PD Inner Join ParentsICard P On P.Id = PD.ParentsICardId Where PD.Relation = 'Father' And P.SID = " + d[2]);
             Assert.Equal("Mahesh Shah:9825012345", father.Rows[0]["Name"] + ":" + father.Rows[0]["PhoneNo"]);
             DataTable pass = Rows("Select Relation, ParentICardDetailId, Reason, InOutStatus From GatePassEntry Where SID = " + d[2]);

@@ -967,8 +967,10 @@ namespace VidyalayaWin.Forms
             {
                 // Complete is reached only after the insert, the SMS call and the pass report. An
                 // exception or the early return leaves the scope uncompleted, which rolls back any
-                // work that enlisted in it. An SMS already handed off is not recalled.
-                using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
+                // work that enlisted in it. An SMS already handed off is not recalled. Under Mono a
+                // transaction that a pooled SqlClient connection enlisted in aborts in its own commit,
+                // once committed (mono/mono#16440): there the pass is saved outside one.
+                using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope(Type.GetType("Mono.Runtime") == null ? System.Transactions.TransactionScopeOption.Required : System.Transactions.TransactionScopeOption.Suppress))
                 {
                     if (string.IsNullOrEmpty(GrNumberTextBox.Text) || xSid == 0)
                     {

@@ -24,7 +24,7 @@ namespace VidyalayaWin
 
         protected override void AddFields()
         {
-            DbConnectObj.LoadDropDownListValuesWithQuery(StdGroupComboBox, "Select stdgrpNo, stdgrpNo as GroupNo From StandardGroup Where DeptId = " + AppGlobel.Cache["DeptId"].ToString() + " Order By stdgrpNo", "stdgrpNo", "GroupNo", "", 0, "", true);
+            DbConnectObj.LoadDropDownListValuesWithQuery(StdGroupComboBox, "Select stdgrpNo, Convert(varchar(10), stdgrpNo) as GroupNo From StandardGroup Where DeptId = " + AppGlobel.Cache["DeptId"].ToString() + " Order By stdgrpNo", "stdgrpNo", "GroupNo", "", 0, "", true);
             DbConnectObj.LoadDropDownListValuesWithQuery(StreamComboBox, "Select Id, cDesc From mstStream Where LngId = " + AppGlobel.Cache["LngId"].ToString() + " Order By cDesc", "Id", "cDesc", "", 0, "", true);
             AddField(StdGroupComboBox, StdGroupLabel, "stdGrpNo");
             AddField(StreamComboBox, StreamLabel, "streamId");

@@ -111,10 +111,12 @@ namespace VidyalayaWin.Tests
         public void StandardAndDivisionMasters_MS3_SaveStandardsThenADivisionWithItsClassTeacher()
         {
             Session.Login();
+            int grp = 800 + int.Parse(Tick) % 99;
+            Run("Insert Into StandardGroup (id, stdgrpNo, deptId, orgId) Values (" + (900000 + int.Parse(Tick) % 99999) + ", " + grp + ", 1, 1)");
             StandardMaster std = Session.Open(new StandardMaster { Text = "Standard" });
             try
             {
-                AddAndSave(std, () => { Set(std, "CodeTextBox", "S" + Tick); Set(std, "DescTextBox", "Std " + Tick); });
+                AddAndSave(std, () => { Set(std, "CodeTextBox", "S" + Tick); Set(std, "DescTextBox", "Std " + Tick); Pick(std, "StdGroupComboBox", grp.ToString()); });
                 AddAndSave(std, () => { Set(std, "CodeTextBox", "T" + Tick); Set(std, "DescTextBox", "Std2 " + Tick); });
                 // A standard's name twice in the department is refused.
                 AddAndSave(std, () => { Set(std, "CodeTextBox", "U" + Tick); Set(std, "DescTextBox", "Std " + Tick); });
@@ -123,9 +125,10 @@ namespace VidyalayaWin.Tests
             {
                 std.Close();
             }
-            DataTable stds = Rows("Select stdId, stdCode, deptId, orgId From Standard Where stdName Like 'Std% " + Tick + "' Order By stdNo");
+            DataTable stds = Rows("Select stdId, stdCode, deptId, orgId, stdGrpNo From Standard Where stdName Like 'Std% " + Tick + "' Order By stdNo");
             Assert.Equal(new[] { "S" + Tick, "T" + Tick }, stds.Rows.Cast<DataRow>().Select(r => r["stdCode"].ToString()));
             Assert.Equal("1", stds.Rows[0]["deptId"].ToString());
+            Assert.Equal(grp.ToString(), stds.Rows[0]["stdGrpNo"].ToString());
 
             int emp = 900000 + int.Parse(Tick) % 99999;
             Run("Insert Into emp (Id, surname, name, father, active, orgId, deptId) Values (" + emp + ", 'Joshi', 'Meena" + Tick + "', 'R', 1, 1, 1)");

@@ -37,10 +37,33 @@ namespace VidyalayaWin
         {
             string where = parent == null ? "" : " and " + ParentField + " = @p1";
             grid.AllowUserToAddRows = true;
-            grid.DataSource = modExam.ExamData("select " + IdField + " as RowId, " + string.Join(", ", Columns) + " from " + MainTable +
+            DataTable dt = modExam.ExamData("select " + IdField + " as RowId, " + string.Join(", ", Columns) + " from " + MainTable +
                 " where isnull(LngId, @p0) = @p0" + where + " order by " + (Audit.Contains("OrderIndex") ? "OrderIndex, " : "") + IdField,
                 AppGlobel.Cache["LngId"], ParentId(parent)).Tables[0];
+            // The rows are put in the grid, not bound to it: Mono's grid keeps what is typed in the new row of a
+            // bound grid apart from the list's row it adds for it (and, its rows not cleared first, drops rows added
+            // after its columns are cleared).
+            grid.Rows.Clear();
+            grid.Columns.Clear();
+            foreach (DataColumn column in dt.Columns)
+                grid.Columns.Add(column.ColumnName, column.ColumnName);
+            foreach (DataRow dr in dt.Rows)
+                grid.Rows.Add(dr.ItemArray);
             grid.Columns["RowId"].Visible = false;
+        }
+
+        /// <summary>
+        /// The grid's rows, the new row left out, as a table of its columns.
+        /// </summary>
+        static DataTable Rows(DataGridView grid)
+        {
+            DataTable dt = new DataTable();
+            foreach (DataGridViewColumn column in grid.Columns)
+                dt.Columns.Add(column.Name);
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow)
+                    dt.Rows.Add(row.Cells.Cast<DataGridViewCell>().Select(c => c.Value ?? DBNull.Value).ToArray());
+            return dt;
         }
 
         /// <summary>
@@ -50,7 +73,7 @@ namespace VidyalayaWin
         public void Save(DataGridView grid, ComboBox parent)
         {
             grid.EndEdit();
-            DataTable dt = grid.DataSource as DataTable;
+            DataTable dt = Rows(grid);
             if (parent != null && ParentId(parent) <= 0)
             {
                 MessageBox.Show("Select The " + ParentName + " !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);

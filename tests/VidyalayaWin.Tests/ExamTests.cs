@@ -35,6 +35,21 @@ namespace VidyalayaWin.Tests
 
         internal static DataTable Grid(Form form) { return (DataTable)Get<DataGridView>(form, "DetailGridView").DataSource; }
 
+        // What a user types into the new row of the screen's grid, a cell at a time from its first shown column.
+        internal static void TypeRow(Form form, params string[] values)
+        {
+            DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+            int row = grid.NewRowIndex;
+            DataGridViewColumn[] shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
+            for (int i = 0; i < values.Length; i++)
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[shown[i].Index];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = values[i];
+                grid.EndEdit();
+            }
+        }
+
         // The toolbar's Save as MDIMain's toolStrip1_ItemClicked runs it, message boxes answered.
         internal static void Save(Form form, params string[] answers)
         {
@@ -117,7 +132,7 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Form form = Session.Open(new VidyalayaWin.Forms.Activity());
-            Grid(form).Rows.Add(DBNull.Value, "AC" + Tick, "Sports " + Tick);
+            TypeRow(form, "AC" + Tick, "Sports " + Tick);
             Save(form);
             form.Close();
             string head = Col("select id from mstActivityType where Code = 'AC" + Tick + "'").Single();
@@ -126,13 +141,13 @@ namespace VidyalayaWin.Tests
             try
             {
                 // No activity chosen: refused.
-                Grid(form).Rows.Add(DBNull.Value, "X" + Tick, "Chess " + Tick);
+                TypeRow(form, "X" + Tick, "Chess " + Tick);
                 Save(form);
                 Assert.Empty(Col("select Id from mstActivity where Code = 'X" + Tick + "'"));
                 Pick(form, "CmbActivityType", Convert.ToInt32(head));
                 Click(form, "BtnView");
-                Grid(form).Rows.Add(DBNull.Value, "R" + Tick, "Running " + Tick);
-                Grid(form).Rows.Add(DBNull.Value, "Y" + Tick, "Yoga " + Tick);
+                TypeRow(form, "R" + Tick, "Running " + Tick);
+                TypeRow(form, "Y" + Tick, "Yoga " + Tick);
                 Save(form);
                 Assert.Equal(new[] { "Running " + Tick, "Yoga " + Tick }, Col("select cDesc from mstActivity where ActivityTypeId = " + head + " order by OrderIndex"));
             }
@@ -147,8 +162,8 @@ namespace VidyalayaWin.Tests
             {
                 Pick(form, "CmbActivity", running);
                 Click(form, "BtnView");
-                Grid(form).Rows.Add(DBNull.Value, "Runs fast " + Tick, "A");
-                Grid(form).Rows.Add(DBNull.Value, "Keeps pace " + Tick, "B");
+                TypeRow(form, "Runs fast " + Tick, "A");
+                TypeRow(form, "Keeps pace " + Tick, "B");
                 Save(form);
                 Assert.Equal(new[] { "Runs fast " + Tick + "/A", "Keeps pace " + Tick + "/B" }, Rows("select cDesc, Grade from mstIndicator where ActivityId = " + running + " order by OrderIndex").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
             }
@@ -168,16 +183,16 @@ namespace VidyalayaWin.Tests
             {
                 Pick(form, "CmbSubject", subject);
                 Click(form, "BtnView");
-                Grid(form).Rows.Add(DBNull.Value, "Reads aloud " + Tick);
-                Grid(form).Rows.Add(DBNull.Value, "Writes neatly " + Tick);
+                TypeRow(form, "Reads aloud " + Tick);
+                TypeRow(form, "Writes neatly " + Tick);
                 Save(form);
                 Assert.Equal(new[] { "Reads aloud " + Tick, "Writes neatly " + Tick }, Col("select cDesc from mstSubjectIndicator where SubjectId = " + subject + " order by ID"));
                 // Clearing a row's indicator deletes it.
-                Grid(form).Rows[0]["cDesc"] = "";
+                Get<DataGridView>(form, "DetailGridView").Rows[0].Cells["cDesc"].Value = "";
                 Save(form);
                 Assert.Equal(new[] { "Writes neatly " + Tick }, Col("select cDesc from mstSubjectIndicator where SubjectId = " + subject));
                 // With no subject chosen ("Select The Subject !!!") nothing is saved.
-                Grid(form).Rows.Add(DBNull.Value, "Counts " + Tick);
+                TypeRow(form, "Counts " + Tick);
                 Get<ComboBox>(form, "CmbSubject").SelectedIndex = 0;
                 Save(form);
                 Assert.Empty(Col("select ID from mstSubjectIndicator where cDesc = 'Counts " + Tick + "'"));
@@ -681,13 +696,12 @@ namespace VidyalayaWin.Tests
             Form form = Session.Open(new VidyalayaWin.Forms.GradeSet());
             try
             {
-                DataTable grid = Grid(form);
-                grid.Rows.Add(DBNull.Value, "A" + Tick, "Outstanding " + Tick);
-                grid.Rows.Add(DBNull.Value, "B" + Tick, "Very good " + Tick);
+                TypeRow(form, "A" + Tick, "Outstanding " + Tick);
+                TypeRow(form, "B" + Tick, "Very good " + Tick);
                 Save(form);
                 Assert.Equal(new[] { "A" + Tick, "B" + Tick }, Col("select Code from mstGradeCode where cDesc like '% " + Tick + "' order by OrderIndex"));
                 // The same code twice is refused: nothing more is saved.
-                Grid(form).Rows.Add(DBNull.Value, "A" + Tick, "Again " + Tick);
+                TypeRow(form, "A" + Tick, "Again " + Tick);
                 Save(form);
                 Assert.Equal(2, Col("select Code from mstGradeCode where cDesc like '% " + Tick + "'").Length);
             }

@@ -189,8 +189,8 @@ private System.Windows.Forms.MaskedTextBox txtAppointmentDate2;
 private System.Windows.Forms.MaskedTextBox txtAppointmentDate1;
 private System.Windows.Forms.MaskedTextBox txtInterviewDate2;
 private System.Windows.Forms.MaskedTextBox txtInterviewDate1;
-[DllImport("user32.dll", CharSet=CharSet.Auto, ExactSpelling=false)]
-static internal extern IntPtr GetFocus();
+// Mono has no user32.dll: the focused control's handle, as the student report finds it.
+static internal IntPtr GetFocus() { return StudentUserReport.GetFocus(); }
 public string mvarMainTable = string.Empty;
 string sErrorText = string.Empty;
 string sErrorTextGuj = string.Empty;

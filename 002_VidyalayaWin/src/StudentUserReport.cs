@@ -304,8 +304,20 @@ namespace VidyalayaWin
         public string mvarMenuName = string.Empty;
         private string ExistingBusRoot = string.Empty;
        private string AccessFrom = string.Empty;
-       [DllImport("user32.dll", EntryPoint = "GetFocus", CharSet = CharSet.Auto)]
-       internal static extern IntPtr GetFocus();
+       // Mono has no user32.dll: the handle of the control that holds the focus in the open
+       // forms, as user32's GetFocus gives it.
+       internal static IntPtr GetFocus()
+       {
+           foreach (Form f in Application.OpenForms)
+           {
+               Control c = f;
+               while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                   c = ((ContainerControl)c).ActiveControl;
+               if (c.Focused)
+                   return c.Handle;
+           }
+           return IntPtr.Zero;
+       }
        string SSQL = string.Empty;
         List<clsDataManager> DCObj = new List<clsDataManager>();        
         DbConnect DbConnectObj = new DbConnect();

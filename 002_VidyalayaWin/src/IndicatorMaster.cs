@@ -789,7 +789,7 @@ namespace VidyalayaWin
 				// without Excel installed. In that case a spreadsheet is written through the
 				// non-Excel path, but only when the language is not 2. For language 2 a warning is
 				// shown and nothing is exported.
-				Type officeType = Type.GetTypeFromProgID("Excel.Application");
+				Type officeType = typeof(Microsoft.Office.Interop.Excel.Application);
 
 				if (officeType == null)
 				{

@@ -259,7 +259,7 @@ namespace VidyalayaWin
                 // changes the exported layout.
                 ds = DbConnectObj.GetDataSet(SSQL);
 
-                Type oObjApp = Type.GetTypeFromProgID("Excel.Application");
+                Type oObjApp = typeof(Microsoft.Office.Interop.Excel.Application);
                 string SaveFileName = "Employee Web Export";
                 CommonExcelExport(ds, SaveFileName, false, false, "", "");
             }

@@ -172,7 +172,7 @@ namespace VidyalayaWin
 
                 Sds = DbConnectObj.GetDataSet(SSQL);
                 // This result is not used further. Only the export call below reaches Excel.
-                Type type = Type.GetTypeFromProgID("Excel.Application");
+                Type type = typeof(Microsoft.Office.Interop.Excel.Application);
                 string pathname = "Student Web Export";
                 // The DataSet goes to the shared exporter with "Student Web Export" as the sheet
                 // or file name.

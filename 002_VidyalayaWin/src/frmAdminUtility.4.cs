@@ -177,7 +177,7 @@ namespace VidyalayaWin
                     // Instance creation is where a missing spreadsheet application fails; that error
                     // is handled by the file fallback in the catch below. Mono can't start a COM
                     // class by its CLSID, so the Excel classes are created directly.
-                    objClassType = Type.GetTypeFromProgID("Excel.Application");
+                    objClassType = typeof(Microsoft.Office.Interop.Excel.Application);
 
                     Cursor.Current = Cursors.WaitCursor;
 

@@ -113,7 +113,7 @@ namespace VidyalayaWin
                     // The ProgID lookup result is not used further; when the spreadsheet software
                     // is absent, the export call is what fails with "Class not registered", caught
                     // below.
-                    Type oXLType = Type.GetTypeFromProgID("Excel.Application");
+                    Type oXLType = typeof(Microsoft.Office.Interop.Excel.Application);
                     string ReportName = "Exemption And Pending Fee Export";
                     CommonExcelExport(MyDs, ReportName, false, false, "", "");                  
                 }

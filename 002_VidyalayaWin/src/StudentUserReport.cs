@@ -1,6 +1,7 @@
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -305,7 +306,7 @@ namespace VidyalayaWin
         private string ExistingBusRoot = string.Empty;
        private string AccessFrom = string.Empty;
        // Mono has no user32.dll: the handle of the control that holds the focus in the open
-       // forms, as user32's GetFocus gives it.
+       // forms, else of the last window shown, as user32's GetFocus gives it.
        internal static IntPtr GetFocus()
        {
            foreach (Form f in Application.OpenForms)
@@ -316,7 +317,8 @@ namespace VidyalayaWin
                if (c.Focused)
                    return c.Handle;
            }
-           return IntPtr.Zero;
+           Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+           return shown != null ? shown.Handle : IntPtr.Zero;
        }
        string SSQL = string.Empty;
         List<clsDataManager> DCObj = new List<clsDataManager>();        

@@ -13,6 +13,7 @@ namespace VidyalayaWin
             try
             {
                 Application.EnableVisualStyles();
+                MonoGrid.Mend();
                 Application.SetCompatibleTextRenderingDefault(false);
                 // createdNew is false when a mutex with this name already exists, so a second copy
                 // stops here.

@@ -175,6 +175,8 @@ namespace VidyalayaWin.Tests
             {
                 DataTable due = (DataTable)Field<DataGridView>(show, "DetailGridView").DataSource;
                 Assert.Equal(new[] { "Call Peon" + Tick + " " }, due.Rows.Cast<DataRow>().Select(r => r["Remark"].ToString()).Where(r => r.Contains(Tick)));
+                // The grid is laid out past the hidden task id, which it finds as "TaskId": the remark fills the rest.
+                Assert.Equal(DataGridViewAutoSizeColumnMode.Fill, Field<DataGridView>(show, "DetailGridView").Columns["Remark"].AutoSizeMode);
             }
             finally
             {

@@ -305,7 +305,7 @@ namespace VidyalayaWin.Tests
             Session.Login();
             long first = Employee("Query" + Tick, 21000);
             long second = Employee("Search" + Tick, 22000);
-            // mnuEmployee_UserReport: two fields chosen (a double click moves each), then View.
+            // mnuEmployee_UserReport: three fields chosen (a double click moves each), then View.
             EmployeeUserReport form = Child(new EmployeeUserReport());
             try
             {
@@ -314,13 +314,15 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(new[] { "Select The Field To View !!! " }, Said);
                 Assert.Null(Field<DataGridView>(form, "FindGridView").DataSource);
                 ListBox from = Field<ListBox>(form, "lstviewfieldfrom");
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 3; i++)
                 {
                     from.SelectedIndex = 0;
                     typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(from, new object[] { EventArgs.Empty });
                 }
-                Assert.Equal(2, Field<ListBox>(form, "lstviewfieldto").Items.Count);
+                Assert.Equal(3, Field<ListBox>(form, "lstviewfieldto").Items.Count);
                 Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                // Each field is a column of the grid (it sizes its columns over all cells), after Sr No.
+                Assert.Equal(4, Field<DataGridView>(form, "FindGridView").Columns.Count);
                 DataTable grid = (DataTable)Field<DataGridView>(form, "FindGridView").DataSource;
                 string[] names = grid.Rows.Cast<DataRow>().Select(r => r["surname"].ToString()).ToArray();
                 Assert.Contains("Query" + Tick, names);

@@ -51,6 +51,12 @@ namespace VidyalayaWin.Tests
             SupportTicket form = Open(new SupportTicket { Text = "Support Ticket" });
             try
             {
+                // The list of tickets is laid out as the screen comes to the front, past its user name column, which it
+                // finds as "UserName".
+                using (new UiAnswer("OK"))
+                    MastersTests.Activate(form);
+                DataGridView tickets = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(tickets.Width * 6 / 100, tickets.Columns["SupportTicketStatus"].Width);
                 foreach (string contact in new[] { "Mehta " + Tick, "Joshi " + Tick, "" })
                 {
                     MDIMain.ChildForm = form;

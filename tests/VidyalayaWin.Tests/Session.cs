@@ -26,6 +26,8 @@ namespace VidyalayaWin.Tests
             }
             if (saved != null)
                 system.SetValue(null, saved);
+            // As Program.Main does first.
+            MonoGrid.Mend();
         }
 
         // Each test starts a fresh session: the windows an earlier test left open are closed first

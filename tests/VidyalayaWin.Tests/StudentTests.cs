@@ -613,12 +613,14 @@ namespace VidyalayaWin.Tests
             MDIMain main;
             using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
             StudentUserReport form = new StudentUserReport { Text = "Student Search" };
-            // Under Mono user32's GetFocus is missing: the caste list's SelectedIndexChanged, as Load fills it, shows the error box.
+            // The caste list's SelectedIndexChanged, as Load fills it, asks for the control that holds the focus: no error box.
+            Shown.Clear();
             using (new UiAnswer("OK"))
             {
                 main.CallChildForm(form);
                 Application.DoEvents();
             }
+            Assert.Empty(Shown);
             MDIMain.ChildForm = form;
             try
             {
@@ -633,7 +635,7 @@ namespace VidyalayaWin.Tests
                 clsEventManager.Handled = clsEventManager.Cancel = false;
                 using (new UiAnswer("OK")) main.FormEvent(MDIMain.enuToolbarButtons.btnView);
                 Assert.Contains("Select The Field To View !!! ", Shown);
-                foreach (string field in new[] { "G.R.No", "Name" })
+                foreach (string field in new[] { "G.R.No", "Name", "Surname" })
                 {
                     Field<ListBox>(form, "lstviewfieldfrom").SelectedItem = field;
                     Click(form, "btnviewfieldadd");
@@ -643,7 +645,8 @@ namespace VidyalayaWin.Tests
                 // The toolbar's View.
                 clsEventManager.Handled = clsEventManager.Cancel = false;
                 using (new UiAnswer("OK")) main.FormEvent(MDIMain.enuToolbarButtons.btnView);
-                // The list the grid is bound to (Mono's grid, sizing all cells, stops adding the chosen columns after the second).
+                // Every field chosen is a column of the grid (it sizes its columns over all cells).
+                Assert.Equal(4, Field<DataGridView>(form, "FindGridView").Columns.Count);
                 DataTable rows = (DataTable)Field<DataGridView>(form, "FindGridView").DataSource;
                 Assert.Equal("1 Q1" + Tick + ",2 Q3" + Tick, string.Join(",", rows.Rows.Cast<DataRow>().Select(r => r["SrNo"] + " " + r["Name"])));
             }

@@ -306,6 +306,13 @@ namespace VidyalayaWin.Tests
                     Set(indicator, "ActivityCodeTextBox", "B" + Tick);
                     Set(indicator, "IndicatorNameTextBox", "Balance " + Tick);
                 });
+                // Export, on the View panel, writes the indicators through the Excel interop (the stand-in).
+                string xls = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Indicator.xls");
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                MDIMain.ChildForm = indicator;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Field<Button>(indicator, "btnExport").PerformClick();
+                Assert.True(System.IO.File.Exists(xls) && System.IO.File.GetLastWriteTime(xls) >= before);
             }
             finally
             {

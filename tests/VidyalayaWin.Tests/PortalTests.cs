@@ -44,6 +44,24 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void AdminUtility_HP4_StudentWebExportOpensItsWorkbook()
+        {
+            Session.Login();
+            frmAdminUtility form = Open(new frmAdminUtility { Text = "Admin Utility" });
+            try
+            {
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Click(form, "btnStudentWebExport");
+                // The Excel interop's stand-in writes the workbook Excel would show to the temp folder.
+                Assert.Contains(new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("Book*.xlsx"), f => f.LastWriteTime >= before);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SupportTicket_HP2_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
         {
             Session.Login();

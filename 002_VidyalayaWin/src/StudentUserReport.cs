@@ -1,6 +1,7 @@
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -304,8 +305,21 @@ namespace VidyalayaWin
         public string mvarMenuName = string.Empty;
         private string ExistingBusRoot = string.Empty;
        private string AccessFrom = string.Empty;
-       [DllImport("user32.dll", EntryPoint = "GetFocus", CharSet = CharSet.Auto)]
-       internal static extern IntPtr GetFocus();
+       // Mono has no user32.dll: the handle of the control that holds the focus in the open
+       // forms, else of the last window shown, as user32's GetFocus gives it.
+       internal static IntPtr GetFocus()
+       {
+           foreach (Form f in Application.OpenForms)
+           {
+               Control c = f;
+               while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                   c = ((ContainerControl)c).ActiveControl;
+               if (c.Focused)
+                   return c.Handle;
+           }
+           Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+           return shown != null ? shown.Handle : IntPtr.Zero;
+       }
        string SSQL = string.Empty;
         List<clsDataManager> DCObj = new List<clsDataManager>();        
         DbConnect DbConnectObj = new DbConnect();

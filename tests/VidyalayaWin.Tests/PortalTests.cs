@@ -44,6 +44,24 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void AdminUtility_HP4_StudentWebExportOpensItsWorkbook()
+        {
+            Session.Login();
+            frmAdminUtility form = Open(new frmAdminUtility { Text = "Admin Utility" });
+            try
+            {
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Click(form, "btnStudentWebExport");
+                // The Excel interop's stand-in writes the workbook Excel would show to the temp folder.
+                Assert.Contains(new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("Book*.xlsx"), f => f.LastWriteTime >= before);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SupportTicket_HP2_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
         {
             Session.Login();
@@ -51,6 +69,12 @@ namespace VidyalayaWin.Tests
             SupportTicket form = Open(new SupportTicket { Text = "Support Ticket" });
             try
             {
+                // The list of tickets is laid out as the screen comes to the front, past its user name column, which it
+                // finds as "UserName".
+                using (new UiAnswer("OK"))
+                    MastersTests.Activate(form);
+                DataGridView tickets = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(tickets.Width * 6 / 100, tickets.Columns["SupportTicketStatus"].Width);
                 foreach (string contact in new[] { "Mehta " + Tick, "Joshi " + Tick, "" })
                 {
                     MDIMain.ChildForm = form;

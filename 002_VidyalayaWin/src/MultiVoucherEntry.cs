@@ -888,14 +888,15 @@ namespace VidyalayaWin
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "éËâÓ";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    // Read-only by cell, as .NET turns a read-only column once one of its cells is made writable; Mono keeps the column's.
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Credit";
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "ÁÑâ";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Amount";
@@ -986,14 +987,14 @@ namespace VidyalayaWin
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "Debit";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Credit";
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "Credit";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
 
 

@@ -121,15 +121,26 @@ namespace VidyalayaWin.Tests
             DataGridView grid = Find<DataGridView>(form, "DetailGridView");
             foreach (var line in lines)
             {
-                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                row.Cells["L_no"].Value = line.ledger;
-                row.Cells["To_By"].Value = line.debit > 0 ? "By" : "To";
-                row.Cells["Name"].Value = line.ledger.ToString();
-                row.Cells["Debit"].Value = line.debit > 0 ? line.debit.ToString() : "";
-                row.Cells["Credit"].Value = line.credit > 0 ? line.credit.ToString() : "";
+                // As a user enters a line in the grid's new row: B or T typed, the ledger picked from the list the
+                // side loads, then the amount.
+                int row = grid.NewRowIndex;
+                Type(grid, row, "To_By", line.debit > 0 ? "B" : "T");
+                grid.CurrentCell = grid[grid.Columns["Name"].Index, row];
+                ComboBox list = (ComboBox)grid.EditingControl;
+                list.SelectedIndex = list.Items.Cast<DataRowView>().ToList().FindIndex(i => Convert.ToInt32(i["L_No"]) == line.ledger);
+                Type(grid, row, line.debit > 0 ? "Debit" : "Credit", (line.debit > 0 ? line.debit : line.credit).ToString());
             }
             Save();
             return form;
+        }
+
+        private static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid[grid.Columns[column].Index, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Application.DoEvents();
         }
 
         // Cash 10000 and capital 10000 at the start; fees received 5000 in cash, salary paid 2000.
@@ -189,7 +200,7 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Re 1 " + year.Substring(0, 4) + "0610", "Pa 1 " + year.Substring(0, 4) + "0620" },
                 tran.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
             DataTable detail = Rows("Select L_No, Amount, To_By From tblTran_Detail Where deptId = " + dept + " Order By Td_No");
-            Assert.Equal(new[] { l.cash + " 5000.00 By", l.fees + " -5000.00 To", l.salary + " 2000.00 By", l.cash + " -2000.00 To" },
+            Assert.Equal(new[] { l.cash + " 5000.00 BY", l.fees + " -5000.00 TO", l.salary + " 2000.00 BY", l.cash + " -2000.00 TO" },
                 detail.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
 
             modAccount.UpdateClosingBalance(new DateTime(2026, 4, 1), new DateTime(2027, 3, 31), dept, year);
@@ -207,14 +218,17 @@ namespace VidyalayaWin.Tests
             Find<ComboBox>(multi, "cmbTransactionType").SelectedIndex = 2;
             Find<MaskedTextBox>(multi, "txtDate").Text = "22/06/" + year.Substring(0, 4);
             DataGridView grid = Find<DataGridView>(multi, "DetailGridView");
-            foreach (var line in new[] { (l.salary, "By", "300", ""), (l.fees, "By", "200", ""), (l.cash, "To", "", "500") })
+            ComboBox particular = Find<ComboBox>(multi, "cmbParticular");
+            foreach (var line in new[] { (l.salary, "B", "Debit", "300"), (l.capital, "B", "Debit", "200"), (l.cash, "T", "Credit", "500") })
             {
-                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
-                row.Cells["L_no"].Value = line.Item1;
-                row.Cells["To_By"].Value = line.Item2;
-                row.Cells["Particulars"].Value = line.Item1.ToString();
-                row.Cells["Debit"].Value = line.Item3;
-                row.Cells["Credit"].Value = line.Item4;
+                // Its ledger is picked from the list the screen shows over the clicked Particulars cell.
+                int row = grid.NewRowIndex;
+                Type(grid, row, "To_By", line.Item2);
+                grid.CurrentCell = grid["Particulars", row];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row) });
+                particular.SelectedIndex = particular.Items.Cast<DataRowView>().ToList().FindIndex(i => Convert.ToInt32(i["L_No"]) == line.Item1);
+                Type(grid, row, line.Item3, line.Item4);
             }
             using (new UiAnswer("OK", "No"))
                 Save();
@@ -269,7 +283,7 @@ namespace VidyalayaWin.Tests
             TwoVouchers();
             string[][] rows = Apply(Open(new DayBook()), From, To);
             // Each voucher's entries (in the order of its date), by its To/By side.
-            Assert.Equal(new[] { "By Cash 5000.00 |To Fees  5000.00", "By Salary 2000.00 |To Cash  2000.00" },
+            Assert.Equal(new[] { "BY Cash 5000.00 |TO Fees  5000.00", "BY Salary 2000.00 |TO Cash  2000.00" },
                 new[] { rows.Take(2), rows.Skip(2).Take(2) }.Select(v => string.Join("|", v.Select(r => r[1] + " " + r[2] + " " + r[6] + " " + r[7]).OrderBy(r => r))));
             Assert.Contains(rows, r => r[2] == "Total : " && r[6] == "7000.00" && r[7] == "7000.00");
 

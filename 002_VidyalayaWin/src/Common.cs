@@ -2294,8 +2294,9 @@ namespace VidyalayaWin
   {
     try
     {
-      // if new row is not created.
-      for (int i = dgr.Rows.Count, j = 0; j <= row - i; j++)
+      // if new row is not created. The grid's row for new records counts as not created: .NET makes it a row
+      // of its own once a value is written into it, Mono drops the value.
+      for (int i = dgr.Rows.Count - (dgr.AllowUserToAddRows ? 1 : 0), j = 0; j <= row - i; j++)
       {
           dgr.Rows.Add();
           i++;

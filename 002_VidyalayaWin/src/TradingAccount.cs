@@ -721,8 +721,8 @@ namespace VidyalayaWin
                         if (mStrGName != str2)
                         {
 
-                            // This writes into the existing row i without inserting. It relies on
-                            // the caption row and the rows already in the grid.
+                            // Row i is made a row of the grid's own first (see Common.Insertgridrow).
+                            Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[3].Value = DtRow["Name"].ToString();
 
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
@@ -899,8 +899,8 @@ namespace VidyalayaWin
                     {
                         if (mStrGName != str2)
                         {
-                            // The "Opening Stock" header is written into the existing row i. The
-                            // income side must already have created that row.
+                            // The "Opening Stock" header goes into row i, made a row of the grid's own first.
+                            Common.Insertgridrow(DetailGridView, i);
                             if (AppGlobel.Cache["LngId"].ToString() == "2")
                             {
                                 DetailGridView.Rows[i].Cells[0].Value = "é½ÅÈä ãÖÔ»";

@@ -412,6 +412,13 @@ namespace VidyalayaWin.Tests
             string[][] trading = Apply(Open(new TradingAccount()), From, To);
             Assert.Equal(new[] { "Opening Balance 1000.00|Sales" + dept + " 1200", "Purchases" + dept + " 800|Closing Stock 1500.00", "Gross Profit : 900.00| " },
                 trading.Skip(1).Take(3).Select(r => r[0] + " " + r[2] + "|" + r[3] + " " + r[5]));
+            // With Detail: each trading ledger under its group, the stock's opening and closing, the same totals.
+            TradingAccount detail = Open(new TradingAccount());
+            Find<CheckBox>(detail, "chkwithdetail").Checked = true;
+            string[][] lines = Apply(detail, From, To);
+            Assert.Equal(new[] { "Opening Stock", "Purchases" + dept, "Gross Profit :", "Stock", "Books bought", "Sales" + dept, "Book sales", "Closing Stock", "Stock" },
+                new[] { 0, 1, 3, 4 }.SelectMany(c => lines.Skip(1).Select(r => r[c])).Where(t => t != ""));
+            Assert.Equal("2700.00 2700.00", Find<Label>(detail, "LblExpencesTotal").Text + " " + Find<Label>(detail, "lblIncomeTotal").Text);
 
             string[][] pl = Apply(Open(new ProfitandlossAccount()), From, To);
             Assert.Equal(new[] { "Salary" + dept + " 2000.00|Gross Profit b/d 900.00", "Net Profit : 3900.00|Fees" + dept + " 5000.00" },

@@ -11,7 +11,7 @@ namespace VidyalayaWin
     /// The working days of each month of the year database for the department (WorkingDays, one
     /// row a year: iJan ... iDec), which the paybills read to pay for the days present.
     /// </summary>
-    public partial class WorkingDays : Form, EventMng_Validate, EventMng_Save, EventMng_PrintReport, EventMng_ExitForm
+    public partial class WorkingDays : Form, EventMng_Validate, EventMng_Save, EventMng_AfterAddNew, EventMng_PrintReport, EventMng_ExitForm
     {
         #region Local Variable Declaration
         string SSQL = string.Empty;
@@ -36,7 +36,8 @@ namespace VidyalayaWin
             try
             {
                 EventMng.mvarMenuName = "mnuEmployee_WorkingDays";
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                // The year's twelve months open ready to be saved (the toolbar shows Save).
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 clsEventManager.IsPrintEnable = true;
                 EventMng.IsDirty = false;
                 EventMng.MainFrameName = "HeadingPanel";
@@ -47,10 +48,7 @@ namespace VidyalayaWin
                 DetailGridView.Columns.Add("Month", "Month");
                 DetailGridView.Columns.Add("Days", "Working Days");
                 DetailGridView.Columns["Month"].ReadOnly = true;
-                SSQL = "select * from WorkingDays where iYear ='" + sAccYear + "' AND ORGID=" + AppGlobel.Cache["OrgId"].ToString() + " AND DEPTID=" + AppGlobel.Cache["DeptId"].ToString();
-                DataSet ds = DbConnectObj.GetDataSet(SSQL);
-                foreach (string sMonth in sMonths)
-                    DetailGridView.Rows.Add(sMonth, CommonObj.Checknullds(ds) ? ds.Tables[0].Rows[0]["i" + sMonth.Substring(0, 3)].ToString() : "");
+                EventMng_AfterAddNew();
                 CommonObj.ApplyColorScheme(this);
             }
             catch (Exception ex)
@@ -75,6 +73,17 @@ namespace VidyalayaWin
         #endregion
 
         #region Interface Section
+        /// <summary>
+        /// The year's months with the days kept for them, shown again after toolbar Add cleared the grid.
+        /// </summary>
+        public void EventMng_AfterAddNew()
+        {
+            SSQL = "select * from WorkingDays where iYear ='" + sAccYear + "' AND ORGID=" + AppGlobel.Cache["OrgId"].ToString() + " AND DEPTID=" + AppGlobel.Cache["DeptId"].ToString();
+            DataSet ds = DbConnectObj.GetDataSet(SSQL);
+            foreach (string sMonth in sMonths)
+                DetailGridView.Rows.Add(sMonth, CommonObj.Checknullds(ds) ? ds.Tables[0].Rows[0]["i" + sMonth.Substring(0, 3)].ToString() : "");
+        }
+
         /// <summary>
         /// Each month's working days are a whole number from 0 to the days of that month.
         /// </summary>

@@ -104,8 +104,15 @@ namespace VidyalayaWin.Tests
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
                 // June to May: June 24 days, July 26, the other months 25.
                 for (int i = 0; i < 12; i++)
-                    grid.Rows[i].Cells["Days"].Value = i == 0 ? "24" : i == 1 ? "26" : "25";
-                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                    grid.Rows[i].Cells["Days"].Value = i == 0 ? "24" : "25";
+                // It opens ready to be saved (the toolbar's Save, no Add to clear the months first).
+                Assert.Equal(MDIMain.enuFormMode.fmAddMode, MDIMain.mvarActiveFormMode);
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.mvarActiveFormMode);
+                // Add, as the toolbar offers after the save, shows the year's months again with their days.
+                Toolbar(form, MDIMain.enuToolbarButtons.btnAdd, MDIMain.mvarActiveFormMode);
+                Assert.Equal(new[] { "June 24", "July 25" }, grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells["Month"].Value + " " + r.Cells["Days"].Value));
+                grid.Rows[1].Cells["Days"].Value = "26";
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.mvarActiveFormMode);
                 DataTable rows = Rows("select iJun,iJul,iAug,iMay from WorkingDays where iYear='2026-2027' and DEPTID=1");
                 Assert.Equal(1, rows.Rows.Count);
                 Assert.Equal(new[] { 24, 26, 25, 25 }, rows.Rows[0].ItemArray.Select(v => Convert.ToInt32(v)));

@@ -34,9 +34,8 @@ namespace VidyalayaWin
                 FindPanel.BorderStyle = BorderStyle.FixedSingle;
                 MainPanel.BorderStyle = BorderStyle.FixedSingle;
                 FindPanel.Top = 25;
-                // Find panel takes half the form width. With the designer client width of 1038
-                // this gives 519 pixels (checknullint reads the string "519").
-                FindPanel.Width = CommonObj.checknullint((this.Width * 0.50).ToString());
+                // Find panel takes half the form width: 519 pixels of 1038.
+                FindPanel.Width = this.Width / 2;
                 // This centres the panel horizontally. With width 519, Left = 1038/2 - 519/2 = 519
                 // - 259 = 260 in integer division.
                 FindPanel.Left = this.Width / 2 - FindPanel.Width / 2;

@@ -45,7 +45,7 @@ namespace VidyalayaWin
                 FindPanel.Top = 25;
                 // The find panel is half the form's width and is centred horizontally. For
                 // example, a 600 px form gives a 300 px panel at Left 150.
-                FindPanel.Width = CommonObj.checknullint((this.Width * .5).ToString());
+                FindPanel.Width = this.Width / 2;
                 FindPanel.Left = this.Width / 2 - FindPanel.Width / 2;
                 FindPanel.Height = this.Height - 60;
                 FindPanel.Visible = false;

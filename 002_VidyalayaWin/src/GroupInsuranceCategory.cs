@@ -43,7 +43,7 @@ namespace VidyalayaWin
                 FindPanel.Top = 25;
                 // The find panel takes half the form's width and is centred. For a form 1122 wide
                 // that gives a width of 561 and a left of 561 - 280 = 281.
-                FindPanel.Width = CommonObj.checknullint((this.Width * 0.5).ToString());
+                FindPanel.Width = this.Width / 2;
                 FindPanel.Left = (this.Width / 2) - (FindPanel.Width / 2);
                 // The panel fills the form height less 60, starting 25 from the top.
                 FindPanel.Height = this.Height - 60;

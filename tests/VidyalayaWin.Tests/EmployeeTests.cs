@@ -297,6 +297,21 @@ namespace VidyalayaWin.Tests
             {
                 interview.Close();
             }
+            // The advertisement, committee and GI category screens' search panels take half the screen's width, an odd one too.
+            foreach (Form form in new Form[] { new Emp_AdvertisementEntry(), new CommitteeEntry(), new GroupInsuranceCategory() })
+            {
+                Child(form);
+                try
+                {
+                    form.Width = 1001;
+                    typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    Assert.Equal(500, Field<Panel>(form, "FindPanel").Width);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
         }
     
         [Fact]

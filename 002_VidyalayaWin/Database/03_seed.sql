@@ -465,7 +465,8 @@ INSERT INTO SMSConfig (SMSURL, SMSCreditURL, LoginId, LoginPassword, Loginsender
 INSERT INTO SmsCredit (credit, creditdate, adduser) VALUES ('500', '2026-06-01 00:00:00', 1);
 
 -- The SMS types ManualSMS and ManualSMSDAL dispatch on, each with an empty template SMSTemplate edits. Custom Division
--- has the id 605 ManualSMS lists a department's divisions for.
+-- has the id 605 ManualSMS lists a department's divisions for. 202 and 205 are the fee receipt's and the admission's
+-- templates SMS.sendsmsViaForm sends.
 INSERT INTO SmsType (ID, SmsType) VALUES
   (1, 'Absent Student'),
   (2, 'Absent Student Morning'),
@@ -489,6 +490,8 @@ INSERT INTO SmsType (ID, SmsType) VALUES
   (20, 'Activity Master'),
   (21, 'Custom'),
   (605, 'Custom Division'),
+  (202, 'Fee Receipt'),
+  (205, 'Admission Student'),
   (23, 'Custom Email'),
   (24, 'Custom Eng'),
   (25, 'Custom Guj'),

@@ -1105,6 +1105,7 @@ namespace VidyalayaWin
             this.grdHistory.Size = new System.Drawing.Size(942, 287);
             this.grdHistory.TabIndex = 0;
             this.grdHistory.Tag = "3";
+            this.grdHistory.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdHistory_CellClick);
             this.grdHistory.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DetailGridView_DataError);
             this.grdHistory.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DetailGridView_EditingControlShowing);
             // 

@@ -1,5 +1,5 @@
 // Stands in for the SMS gateways the program calls: the mobi1 SOAP service (SendSMS), and the
-// plain HTTP ones under /sms/: credit balance, send by URL (answers "100" when taken), the XML
+// plain HTTP ones under /sms/: credit balance (as the mobi gateway answers it), send by URL (answers "100" when taken), the XML
 // batch post, and the delivery reports. Each account (login) has a credit (portal.SmsAccount, 1000
 // to start); each message taken is kept in portal.Sms with an id and costs one credit.
 using System;
@@ -30,14 +30,17 @@ namespace WebServices
             switch (route)
             {
                 case "credit":
-                    return Credit(user).ToString();
+                    return "logonyes||" + Credit(user);
                 case "send":
                     return Send(user, null, q["sender"], q["mobile"], q["text"]) > 0 ? "100" : "101";
                 case "xml":
                     return Batch(body);
                 case "dr":
-                    return string.Concat(Program.Query("SELECT IFNULL(Ref, Id), Status FROM portal.Sms WHERE Login=@p0 ORDER BY Id", user)
+                    // Each report once, as the gateway hands them out; END when none is left.
+                    string reports = string.Concat(Program.Query("SELECT IFNULL(Ref, Id), Status FROM portal.Sms WHERE Login=@p0 AND Reported=0 ORDER BY Id", user)
                         .Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "," + r[1] + "\n"));
+                    Program.Execute("UPDATE portal.Sms SET Reported=1 WHERE Login=@p0", user);
+                    return reports == "" ? "END" : reports;
                 case "drxml":
                     DateTime day = DateTime.ParseExact(q["DAY"] ?? "", "yyMMdd", null);
                     return new XElement("DLRLIST", Program.Query("SELECT IFNULL(Ref, Id), MobileNo, Status, SentAt FROM portal.Sms " +

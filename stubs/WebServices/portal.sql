@@ -160,7 +160,7 @@ CREATE OR REPLACE PROCEDURE sCommon.pBloodGroupMasterAdd(rXmlDoc LONGTEXT) CALL 
 -- SMS gateway: each account's credit, and every message taken (Ref is the sender's own message id).
 CREATE TABLE IF NOT EXISTS portal.SmsAccount (Login VARCHAR(100) PRIMARY KEY, Credit INT NOT NULL DEFAULT 1000);
 CREATE TABLE IF NOT EXISTS portal.Sms (Id INT AUTO_INCREMENT PRIMARY KEY, Login VARCHAR(100), Ref VARCHAR(50),
-    SenderId VARCHAR(50), MobileNo VARCHAR(30), MsgText TEXT, SentAt DATETIME DEFAULT NOW(), Status VARCHAR(20) DEFAULT 'DELIVRD');
+    SenderId VARCHAR(50), MobileNo VARCHAR(30), MsgText TEXT, SentAt DATETIME DEFAULT NOW(), Status VARCHAR(20) DEFAULT 'DELIVRD', Reported BIT DEFAULT 0);
 
 -- CRM support tickets and their activity log.
 CREATE TABLE IF NOT EXISTS portal.TicketStatus (Id INT PRIMARY KEY, Title VARCHAR(50));

@@ -82,9 +82,17 @@ namespace VidyalayaWin.Tests
                 Row(15).Cells["Message"].Value = "Happy birthday " + Tick;
                 Row(15).Cells["TempID"].Value = "T15";
                 Row(1).Cells["Message"].Value = "Absent today " + Tick;
+                // The admission's template, which the event SMS of a saved admission carries.
+                Row(205).Cells["Message"].Value = "Welcome [StudentName] " + Tick;
                 Click(form, "btnSave");
                 Assert.Equal("Happy birthday " + Tick, new ManualSMSDAL().GetSMSTemplateText("Birthdate").Trim());
                 Assert.Equal(new object[] { "Absent today " + Tick, "" }, Rows("Select SMSText, TEMPID From SMSTemplate Where SMSTypeId = 1").Rows[0].ItemArray);
+                Gateway();
+                int id = (int)(Tick % 100000000);
+                string mobile = "94" + (Tick % 100000 * 1000).ToString("D8");
+                Rows("Insert Into StudentAdmission (Id, FormNo, MobileNo, Surname, Name, fathername) Values (@p0, 7, @p1, 'Shah', 'Asha', 'Ravi')", id, mobile);
+                new SMS().sendsmsViaForm(2, id);
+                Assert.Equal("Welcome Shah Asha Ravi " + Tick, Value("Select Message From SmsHistory Where MobileNo = @p0", mobile).ToString().Trim());
             }
             finally
             {
@@ -98,17 +106,26 @@ namespace VidyalayaWin.Tests
             Session.Login();
             int dept = Class("History " + Tick, out string[] mobiles);
             string mobile = "95" + (Tick % 100000 * 1000 + 3).ToString("D8");
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < 4; i++)
                 Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, @p1, 1, @p2, @p3, 1, @p4, 'Custom', @p5)",
-                    dept * 10 + i, dept * 10 + 1, "Fees due " + i, mobile, DateTime.Now.AddDays(i == 2 ? -1 : 0), i == 0 ? "1" : "9");
+                    dept * 10 + i, dept * 10 + 1, "Fees due " + i, mobile, DateTime.Now.AddDays(i == 2 ? -1 : 0), i == 0 ? "1" : i == 3 ? "0" : "9");
+            // The gateway took the fourth and reports it delivered: the search brings its status in.
+            Gateway();
+            Rows("Insert Into portal.Sms (Login, Ref, MobileNo, MsgText) Values ('vidyalaya', @p0, @p1, 'Fees due 3')", dept * 10 + 3, mobile);
             SMSHistory form = Open(new SMSHistory());
             try
             {
                 Field<TextBox>(form, "txtMobileNo").Text = mobile;
                 Click(form, "btnSearch");
                 DataGridView grid = Field<DataGridView>(form, "grdHistory");
-                Assert.Equal(new[] { "Fees due 0 Delivrd", "Fees due 1 Invalid No." }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                Assert.Equal(new[] { "Fees due 0 Delivrd", "Fees due 1 Invalid No.", "Fees due 3 Delivrd" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["Message"].Value + " " + r.Cells["StatusDesc"].Value).OrderBy(s => s));
+                // A click on its status shows the gateway's delivery report of that message.
+                DataGridViewRow sent = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Message"].Value) == "Fees due 3");
+                grid.CurrentCell = sent.Cells["StatusDesc"];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, sent.Index) });
+                Assert.Contains("SMSID=\"" + (dept * 10 + 3) + "\" MOBILE=\"" + mobile + "\" STATUS=\"DELIVRD\"", Field<Label>(form, "SMSHistoryLabel").Text);
             }
             finally
             {

@@ -888,14 +888,15 @@ namespace VidyalayaWin
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "éËâÓ";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    // Read-only by cell, as .NET turns a read-only column once one of its cells is made writable; Mono keeps the column's.
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Credit";
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "ÁÑâ";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Amount";
@@ -986,14 +987,14 @@ namespace VidyalayaWin
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "Debit";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
                     col = new DataGridViewTextBoxColumn();
                     col.Name = "Credit";
                     col.DataPropertyName = col.Name;
                     col.HeaderText = "Credit";
                     DetailGridView.Columns.Add(col);
-                    col.ReadOnly = true;
+                    col.CellTemplate.ReadOnly = true;
 
 
 
@@ -1966,6 +1967,10 @@ namespace VidyalayaWin
         {
             try
             {
+                if (ContraVoucher.WhenNewRowStored(DetailGridView, e, () => DetailGridView_CellEndEdit(sender, e)))
+                    return;
+                // Mono's grid raises CellValidated before it stores the typed value; run it again on the stored one, as ContraVoucher does.
+                DetailGridView_CellValidated(sender, e);
                 if (DetailGridView.Rows.Count > 1)
                 {
                     if ((e.ColumnIndex == PARTICULAR) && (CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) != ""))

@@ -766,7 +766,7 @@ namespace VidyalayaWin
 				ds = DbConnectObj.GetDataSet(SSQL);
 				if(CommonObj.Checknullds(ds))
 				{
-					DetailGridView.DataSource = ds.Tables[0];
+					DetailGridView.DataSource = Flags(ds.Tables[0]);
 					StandardComboBox.SelectedValue = ds.Tables[0].Rows[0]["StdId"].ToString();
 					DivisionComboBox.SelectedValue = ds.Tables[0].Rows[0]["Divid"].ToString();
 					EmpcomboBox.SelectedValue = ds.Tables[0].Rows[0]["EmpId"].ToString();
@@ -1131,7 +1131,7 @@ namespace VidyalayaWin
 						{
 							if(CommonObj.Checknullds(ds))
 							{
-								DetailGridView.DataSource = ds.Tables[0];
+								DetailGridView.DataSource = Flags(ds.Tables[0]);
 								
 							}
 							else
@@ -1146,6 +1146,18 @@ namespace VidyalayaWin
 			{
 				AuditHelperObj.ErrorLog(this.Name,System.Reflection.MethodInfo.GetCurrentMethod().ToString(),ex,true);
 			}
+		}
+
+		// Mono's check box cell ticks only a Boolean value: the presence flags (1 or 'true') are bound as Boolean.
+		private static DataTable Flags(DataTable rows)
+		{
+			DataTable flags = rows.Clone();
+			foreach (DataColumn column in flags.Columns)
+				if (column.ColumnName == "Present" || column.ColumnName == "appliedForLeave")
+					column.DataType = typeof(bool);
+			foreach (DataRow row in rows.Rows)
+				flags.ImportRow(row);
+			return flags;
 		}
 
 		private void DetailGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1405,7 +1417,7 @@ namespace VidyalayaWin
 						DateTime dtt = Convert.ToDateTime(VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0][0])));
 						
 						DateTime dt2 = dtt.AddDays(1);
-						txtdate.Text  = dt2.ToString();
+						txtdate.Value = dt2;
 					}
 					else
 					{

@@ -205,7 +205,8 @@ namespace VidyalayaWin.Tests
             Pick(form, "DivisionComboBox", d[1]);
             Find<DateTimePicker>(form, "txtdate").Value = new DateTime(2026, 7, 1);
             DataGridView grid = Find<DataGridView>(form, "DetailGridView");
-            Assert.Equal(3, grid.Rows.Count);
+            // Each student ticked present (Mono's check box ticks a Boolean value only).
+            Assert.Equal(new object[] { true, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Present"].Value));
             grid.Rows[1].Cells["Present"].Value = 0;
             Save(form);
             Assert.Equal(new[] { "1:1", "2:0", "3:1" }, Dpr(d[1], 20260701).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
@@ -214,6 +215,8 @@ namespace VidyalayaWin.Tests
             Pick(form, "ShiftcomboBox", shift);
             Pick(form, "StandardComboBox", d[0]);
             Pick(form, "DivisionComboBox", d[1]);
+            // The division's next day is suggested.
+            Assert.Equal(new DateTime(2026, 7, 2), Find<DateTimePicker>(form, "txtdate").Value.Date);
             Find<DateTimePicker>(form, "txtdate").Value = new DateTime(2026, 7, 1);
             Save(form);
             Assert.Equal(3, Dpr(d[1], 20260701).Rows.Count);

@@ -517,7 +517,7 @@ namespace VidyalayaWin
 
                 if (AccessFrom == "")
                 {
-                    if (ModMain.gVarQuickEntryMode)
+                    // The TC's fields reach the student on every save; quick entry only goes on to the next entry.
                     {
                         if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode)
                         {
@@ -723,12 +723,15 @@ namespace VidyalayaWin
                                 DbConnectObj.GetDataSet(SSQL);
                             }
 
-                            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
-                            MDIMainObj.UpdateToolbarStatus((MDIMain.mvarActiveFormMode), true);
-                            ToolStripButton ab = new ToolStripButton();
-                            ab.Name = "AddSave";
-                            MDIMainObj.toolStrip1_ItemClicked(ab, null);
-                            clsEventManager.Cancel = true;
+                            if (ModMain.gVarQuickEntryMode)
+                            {
+                                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                                MDIMainObj.UpdateToolbarStatus((MDIMain.mvarActiveFormMode), true);
+                                ToolStripButton ab = new ToolStripButton();
+                                ab.Name = "AddSave";
+                                MDIMainObj.toolStrip1_ItemClicked(ab, null);
+                                clsEventManager.Cancel = true;
+                            }
                         }
 
                         else if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
@@ -933,12 +936,15 @@ namespace VidyalayaWin
                                 DbConnectObj.GetDataSet(SSQL);
                             }
 
-                            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
-                            MDIMainObj.UpdateToolbarStatus((MDIMain.mvarActiveFormMode), true);
-                            ToolStripButton ab = new ToolStripButton();
-                            ab.Name = "Next";
-                            MDIMainObj.toolStrip1_ItemClicked(ab, null);
-                            clsEventManager.Cancel = true;
+                            if (ModMain.gVarQuickEntryMode)
+                            {
+                                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                                MDIMainObj.UpdateToolbarStatus((MDIMain.mvarActiveFormMode), true);
+                                ToolStripButton ab = new ToolStripButton();
+                                ab.Name = "Next";
+                                MDIMainObj.toolStrip1_ItemClicked(ab, null);
+                                clsEventManager.Cancel = true;
+                            }
                         }
                     }
 

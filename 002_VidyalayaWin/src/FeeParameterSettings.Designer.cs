@@ -18,6 +18,7 @@ namespace VidyalayaWin
         private void InitializeComponent()
         {
             this.SettingsPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // SettingsPanel
@@ -28,11 +29,21 @@ namespace VidyalayaWin
             this.SettingsPanel.Size = new System.Drawing.Size(540, 330);
             this.SettingsPanel.TabIndex = 0;
             // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(490, 365);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 25);
+            this.btnSave.TabIndex = 1;
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
             // FeeParameterSettings
             // 
-            this.ClientSize = new System.Drawing.Size(590, 380);
+            this.ClientSize = new System.Drawing.Size(590, 405);
             this.ControlBox = false;
             this.Controls.Add(this.SettingsPanel);
+            this.Controls.Add(this.btnSave);
             this.Name = "FeeParameterSettings";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -43,5 +54,6 @@ namespace VidyalayaWin
         #endregion
 
         private System.Windows.Forms.FlowLayoutPanel SettingsPanel;
+        private System.Windows.Forms.Button btnSave;
     }
 }

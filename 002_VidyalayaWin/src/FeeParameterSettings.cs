@@ -10,8 +10,9 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// The fee parameters kept in SysPara (receipt numbering and dates, prompts, fee groups,
-    /// discount, GST, penalty, copies): the toolbar's Edit unlocks them, Save writes them and
-    /// reloads the system parameters so the receipt screens follow them at once.
+    /// discount, GST, penalty, copies): MDIMain leaves the toolbar's Add, Edit and Print off for
+    /// this screen, so its fields are open and its own Save writes them and reloads the system
+    /// parameters so the receipt screens follow them at once.
     /// </summary>
     public partial class FeeParameterSettings : Form, EventMng_Edit, EventMng_Save, EventMng_ExitForm
     {
@@ -58,7 +59,6 @@ namespace VidyalayaWin
                 new MDIMain().passList(new List<clsDataManager>());
                 CommonObj.ApplyColorScheme(this);
                 DisplayData();
-                SettingsPanel.Enabled = false;
             }
             catch (Exception ex)
             {
@@ -113,7 +113,6 @@ namespace VidyalayaWin
                     Cmd.ExecuteNonQuery();
                 }
                 new ModMain().GetSystemPara();
-                SettingsPanel.Enabled = false;
                 MessageBox.Show("Fee Parameters Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -123,6 +122,11 @@ namespace VidyalayaWin
             }
             clsEventManager.Handled = true;
             clsEventManager.Skip = true;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            EventMng_Save();
         }
 
         public void EventMng_ExitForm()

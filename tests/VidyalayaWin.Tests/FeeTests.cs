@@ -425,15 +425,14 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Pupil p = new Pupil();
-            // MnuFee_Form_31: FeeParameterSettings; Edit, tick, Save.
+            // MnuFee_Form_31: FeeParameterSettings (MDIMain leaves the toolbar's Add and Edit off); tick, the screen's Save.
             FeeParameterSettings form = Session.Open(new FeeParameterSettings());
             FeeReceipt receipt = null;
             try
             {
-                Press(form, MDIMain.enuToolbarButtons.btnEdit);
                 Field<CheckBox>(form, "displayAutoReceiptNo").Checked = true;
                 Set(form, "FeeReceiptPrintCopy", "2");
-                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Click(form, "btnSave", "OK");
                 Assert.Equal("1:2", Rows("Select displayAutoReceiptNo, FeeReceiptPrintCopy From SysPara").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).Single());
                 form.Close();
                 // The receipt screen now shows the book's next number when the book is chosen.

@@ -284,6 +284,7 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
+                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -1160,7 +1161,8 @@ namespace VidyalayaWin
                 CommonObj.ArrangeDatagrid(FindGridView);
                 FindGridView.AllowUserToResizeRows = false;
 
-                FindGridView.AllowUserToAddRows = true;
+                // Mono's grid shows no value set on the new-row line, where the Total goes: the Total has a row of its own (cmdsearch_Click).
+                FindGridView.AllowUserToAddRows = false;
                 FindGridView.AllowUserToDeleteRows = false;
                 FindGridView.ReadOnly = true;
 
@@ -1460,7 +1462,8 @@ namespace VidyalayaWin
                 CommonObj.ArrangeDatagrid(DetailGridView);
 
                 DetailGridView.AllowUserToResizeRows = true;
-                DetailGridView.AllowUserToAddRows = true;
+                // Mono's grid adds a line typed in a bound grid's new-row line twice: the new line is a blank row of the table (NewLine).
+                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.ReadOnly = false;
                 DetailGridView.AllowUserToDeleteRows = false;
                 DetailGridView.ReadOnly = false;
@@ -1499,6 +1502,7 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
+                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -1614,6 +1618,8 @@ namespace VidyalayaWin
             {
                 rowid = e.RowIndex;
                 colid = e.ColumnIndex;
+                NewLine(e.RowIndex);
+                Picked(DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]);
 
                 if (e.ColumnIndex == 2)
                 {
@@ -1671,6 +1677,29 @@ namespace VidyalayaWin
             catch
             {
             }
+        }
+
+        // The blank last row of the grid's table, once used, is followed by another (the lines are read up to the row before the last).
+        private void NewLine(int rowIndex)
+        {
+            if (rowIndex == DetailGridView.Rows.Count - 1 && DetailGridView.DataSource is DataTable)
+                ((DataTable)DetailGridView.DataSource).Rows.Add();
+        }
+
+        // Mono's combo cell keeps the text picked, not its ValueMember, and tells no dirty state: the cell is
+        // given the picked item's value and the text is kept to show, as .NET's grid hands them to CellEndEdit.
+        private void Picked(DataGridViewCell cell)
+        {
+            DataGridViewComboBoxColumn column = cell.OwningColumn as DataGridViewComboBoxColumn;
+            if (column == null || !(column.DataSource is System.Collections.IEnumerable))
+                return;
+            foreach (DataRowView item in (System.Collections.IEnumerable)column.DataSource)
+                if (Convert.ToString(item[column.DisplayMember]) == Convert.ToString(cell.Value))
+                {
+                    NewColumnComboUpdatedValue = cell.Value;
+                    cell.Value = item[column.ValueMember];
+                    return;
+                }
         }
 
         private void DetailGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -1898,7 +1927,13 @@ namespace VidyalayaWin
 
                 System.Data.DataTable dtRegister = new DataTable();
                 dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
-                FindGridView.DataSource = dtRegister;
+                // The Total's row is a row of the table, its compulsory column taking the "Total :" text.
+                DataTable rows = dtRegister.Clone();
+                rows.Columns["compulsory"].DataType = typeof(object);
+                foreach (DataRow row in dtRegister.Rows)
+                    rows.ImportRow(row);
+                rows.Rows.Add();
+                FindGridView.DataSource = rows;
 
                 double totalAmt = 0;
                 for (int i = 0; i < FindGridView.Rows.Count - 1; i++)
@@ -1910,6 +1945,8 @@ namespace VidyalayaWin
                 {
                     FindGridView.Rows[FindGridView.Rows.Count-1].Cells[4].Value = null;
                     FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[4] = new DataGridViewTextBoxCell();
+                    // Mono's row inserts a cell set at an index: the cell it stood for is taken out.
+                    if (FindGridView.Rows[FindGridView.Rows.Count - 1].Cells.Count > FindGridView.Columns.Count) FindGridView.Rows[FindGridView.Rows.Count - 1].Cells.RemoveAt(5);
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
                         FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[4].Value = "»çÔ ð";
@@ -1978,6 +2015,8 @@ namespace VidyalayaWin
                 {
                     FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[4].Value = null;
                     FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[4] = new DataGridViewTextBoxCell();
+                    // Mono's row inserts a cell set at an index: the cell it stood for is taken out.
+                    if (FindGridView.Rows[FindGridView.Rows.Count - 1].Cells.Count > FindGridView.Columns.Count) FindGridView.Rows[FindGridView.Rows.Count - 1].Cells.RemoveAt(5);
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
                         FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[4].Value = "»çÔ ð";

@@ -760,6 +760,19 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // A cell edited as the user does: the cell entered, a combo cell's item picked from its list or the text typed, the cell left.
+        static void Edit(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox list = grid.EditingControl as ComboBox;
+            if (list != null)
+                list.SelectedIndex = list.FindStringExact(value);
+            else
+                grid.EditingControl.Text = value;
+            grid.EndEdit();
+        }
+
         [Fact]
         public void StandardwiseFee_FE3_EachFeeOfTheStandardWithItsBookAndLedger()
         {
@@ -768,7 +781,7 @@ namespace VidyalayaWin.Tests
             int std = Next("Standard", "stdId");
             Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + std + ", 'New" + p.Tick + "', 1, 1, " + std + ")");
             // MnuFee_Form_4: StandardwiseFee; Add, a standard whose fees are set is refused, a new one takes two fees.
-            StandardwiseFee form = Session.Open(new StandardwiseFee());
+            StandardwiseFee form = Active(Session.Open(new StandardwiseFee()));
             try
             {
                 AddAndSave(form, () =>
@@ -777,24 +790,26 @@ namespace VidyalayaWin.Tests
                     Assert.Equal("Fee already addded !!!", Said.Last());
                     Pick(Field<ComboBox>(form, "cboStandard"), std);
                     DataGridView grid = Field<DataGridView>(form, "DetailGridView");
-                    DataTable fees = (DataTable)grid.DataSource;
-                    // The user's two lines, typed in the grid's new-row line (Mono's grid keeps that line
-                    // only for rows its table holds when bound: they are bound with the table).
-                    grid.DataSource = null;
-                    foreach (var fee in new[] { Tuple.Create(p.Fee1, 1200), Tuple.Create(p.Fee2, 300) })
+                    // The user's two lines, each fee, book and ledger chosen from the cell's list.
+                    foreach (var fee in new[] { Tuple.Create("Tuition" + p.Tick, "1200"), Tuple.Create("Term" + p.Tick, "300") })
                     {
-                        DataRow row = fees.NewRow();
-                        row["feeId"] = fee.Item1;
-                        row["reid"] = p.Book;
-                        row["Ledgerid"] = p.FeeLedger;
-                        row["amount"] = fee.Item2;
-                        fees.Rows.Add(row);
+                        int row = grid.Rows.Count - 1;
+                        Edit(grid, row, "FeeName", fee.Item1);
+                        Edit(grid, row, "amount", fee.Item2);
+                        Edit(grid, row, "stCode", "Book" + p.Tick);
+                        Edit(grid, row, "FEELedgerName", "Fees" + p.Tick);
                     }
-                    grid.DataSource = fees;
                 }, "OK");
                 Assert.Equal(new[] { p.Fee1 + ":1200.00:" + p.Book + ":" + p.FeeLedger, p.Fee2 + ":300.00:" + p.Book + ":" + p.FeeLedger },
                     Rows("Select feeId, Amount, FeeStructureId, feeLedgerId From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>()
                     .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + r[2] + ":" + r[3]));
+                // View, the standard, Search: its fees, then the Total row.
+                Press(form, MDIMain.enuToolbarButtons.btnView);
+                Pick(Field<ComboBox>(form, "cboQStandard"), std);
+                Click(form, "cmdsearch");
+                DataGridView found = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { "Tuition" + p.Tick + ":1200.00", "Term" + p.Tick + ":300.00", "Total ::1500" }, found.Rows.Cast<DataGridViewRow>()
+                    .Select(r => (r.Index == found.Rows.Count - 1 ? r.Cells[4].Value : r.Cells[3].Value) + ":" + r.Cells[5].Value));
             }
             finally
             {

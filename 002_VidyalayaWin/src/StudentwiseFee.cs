@@ -1007,7 +1007,7 @@ namespace VidyalayaWin
                 DetailGridView.ReadOnly = false;
                 DetailGridView.AllowUserToDeleteRows = false;
                 DetailGridView.ReadOnly = false;
-                DetailGridView.Columns["FeeChoiceId"].Visible = false;
+                DetailGridView.Columns["feeChoiceId"].Visible = false;
                 // Width shares in percent of the grid width: 18+10+8+7+8+17+7+12+13 = 100. The
                 // hidden columns get no share.
                 DetailGridView.Columns["FeeName"].Width = DetailGridView.Width * 18 / 100;
@@ -1056,8 +1056,10 @@ namespace VidyalayaWin
             try
             {
                 // Skipped while the form closes, so leaving the box during exit does not query or
-                // show messages.
-                if (blnExit==false)
+                // show messages; and for the Leave Mono raises where the focus doesn't leave the box
+                // (the screen activated as an MDI child) or has left it before (a grid cell's edit
+                // ended, Mono's focus passing through the box and back).
+                if (blnExit==false && txtFeeCardNo.Focused && ActiveControl != txtFeeCardNo)
                 {
                     DataSet SSQLds = new DataSet();
                     // Unlike the report query, this one returns ticked and unticked fees, and it
@@ -1311,6 +1313,8 @@ namespace VidyalayaWin
                             // a text cell so it can hold the "Total :" caption.
                             DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[3].Value = null;
                             DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[3] = new DataGridViewTextBoxCell();
+                            // Mono's row inserts a cell set at an index: the check box it stood for is taken out.
+                            if (DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells.Count > DetailGridView.Columns.Count) DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells.RemoveAt(4);
                             if (AppGlobel.Cache["LngId"].ToString() == "2")
                             {
                                 DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[3].Value = "»çÔ ð";

@@ -1089,19 +1089,25 @@ namespace VidyalayaWin.Tests
             Session.Login();
             Pupil p = new Pupil();
             Exec("Update feeChoice Set paid = 600 Where feeChoiceId = " + p.Choice1);
-            // MnuFee_Form_11: StudentwiseFee; the fee card (leaving it lists the fees), fee 1's exemption, Save.
+            // MnuFee_Form_11: StudentwiseFee; the fee card (the focus leaving it lists the fees and their totals), fee 1's exemption, Save.
             StudentwiseFee form = Session.Open(new StudentwiseFee());
             try
             {
-                Set(form, "txtFeeCardNo", p.Card.ToString());
-                Call(form, "txtFeeCardNo_Leave", null, EventArgs.Empty);
+                Control card = Field<Control>(form, "txtFeeCardNo");
+                card.Text = p.Card.ToString();
+                card.Focus();
+                Field<Control>(form, "txtExemption").Focus();
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(new object[] { "Total :", 1500, 0, 600, 900 }, new[] { 3, 4, 5, 6, 8 }.Select(c => grid.Rows[grid.Rows.Count - 1].Cells[c].Value));
+                Assert.All(grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>(), c => Assert.IsType<DataGridViewTextBoxCell>(c));
                 DataGridViewRow fee1 = StudentRow(grid, p.Choice1, "feeChoiceId");
                 fee1.Cells["exemption"].Value = "500";
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("Exempted Amount is Greater Than The Remain Amount !!!", Said.Last());
                 fee1.Cells["exemption"].Value = "250";
                 StudentRow(grid, p.Choice2, "feeChoiceId").Cells["exemption"].Value = "100";
+                // The box's Leave Mono raises once a cell's edit ends, the focus passing through it: the grid keeps the edits.
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { EventArgs.Empty });
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("StudentwiseFee Saved Successfully !!!", Said.Last());
                 Assert.Equal(new[] { 150m, 400m }, p.Dues());

@@ -1071,6 +1071,7 @@ CREATE TABLE `FeeReceipt` (
   `FeeReceiptDetail` varchar(500) DEFAULT NULL,
   `folioid` int DEFAULT NULL,
   `fee1` varchar(255) DEFAULT NULL,
+  `feeStructureId` int DEFAULT NULL,
   `amountInWord` varchar(255) DEFAULT NULL,
   `BankledgerNo` int DEFAULT NULL,
   `BankName` varchar(100) DEFAULT NULL,
@@ -1099,7 +1100,6 @@ CREATE TABLE `FeeReceipt` (
   `fee8` decimal(18,2) DEFAULT NULL,
   `fee9` decimal(18,2) DEFAULT NULL,
   `FeeDiscountAmt` decimal(18,2) DEFAULT NULL,
-  `feeStructureId` int DEFAULT NULL,
   `FromMonth` varchar(255) DEFAULT NULL,
   `IsFeeGST` tinyint(1) DEFAULT NULL,
   `noOfMonth` varchar(255) DEFAULT NULL,
@@ -1184,7 +1184,8 @@ CREATE TABLE `FeeReceiptTemp` (
   `payType` varchar(255) DEFAULT NULL,
   `feeReceiptDetail` varchar(500) DEFAULT NULL,
   `FOLIOID` int DEFAULT NULL,
-  `fee1` decimal(18,2) DEFAULT NULL
+  `fee1` decimal(18,2) DEFAULT NULL,
+  `feeStructureId` int DEFAULT NULL
 );
 CREATE TABLE `Feerefund` (
   `FeeReceiptId` int DEFAULT NULL,

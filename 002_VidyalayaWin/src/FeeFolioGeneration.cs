@@ -11,7 +11,7 @@ namespace VidyalayaWin
     /// <summary>
     /// Bank folio slips: for the folio (bank account, mstFolio) and receipt book, each active
     /// student of the division who owes fees and has no slip on that folio yet gets one
-    /// (feereceipttemp: the folio number and the amount due) with its lines (feereceiptdetailtemp:
+    /// (feereceipttemp: the folio number, the receipt book and the amount due) with its lines (feereceiptdetailtemp:
     /// each fee's due). FolioDelete prints or deletes the slips; FolioImport turns the paid ones
     /// into receipts.
     /// </summary>
@@ -116,9 +116,9 @@ namespace VidyalayaWin
                                 "@Id", Id, "@Choice", CommonObj.checknullint(Line["feeChoiceId"]), "@Amount", CommonObj.checknullDecimal(Line["Due"]),
                                 "@User", CommonObj.checknullint(AppGlobel.Cache["UserCode"]), "@Today", Today);
                         }
-                        Execute(Con, "Insert Into feereceipttemp (feereceiptid, FeeReceiptNo, FeeReceiptDate, ReceiptAmount, sid, stdId, deptId, orgId, FOLIOID, payType, AddUser, AddDate) " +
-                            "Values (@Id, @No, @Date, @Amount, @Sid, @StdId, @DeptId, @OrgId, @Folio, 'Bank', @User, @Today)",
-                            "@Id", Id.ToString(), "@No", No, "@Date", Date, "@Amount", Amount, "@Sid", Slip.Key, "@StdId", StdId, "@DeptId", DeptId,
+                        Execute(Con, "Insert Into feereceipttemp (feereceiptid, FeeReceiptNo, FeeReceiptDate, ReceiptAmount, sid, stdId, deptId, orgId, FOLIOID, payType, AddUser, AddDate, feeStructureId) " +
+                            "Values (@Id, @No, @Date, @Amount, @Sid, @StdId, @DeptId, @OrgId, @Folio, 'Bank', @User, @Today, @Book)",
+                            "@Book", Book, "@Id", Id.ToString(), "@No", No, "@Date", Date, "@Amount", Amount, "@Sid", Slip.Key, "@StdId", StdId, "@DeptId", DeptId,
                             "@OrgId", CommonObj.checknullint(System.Linq.Enumerable.First(Slip)["orgId"]), "@Folio", Folio,
                             "@User", CommonObj.checknullint(AppGlobel.Cache["UserCode"]), "@Today", Today);
                         Made++;

@@ -706,7 +706,7 @@ namespace VidyalayaWin
                                 }
                                 ds3.Tables[0].AcceptChanges();
                                 DbConnectObj.InsertDT(ds3.Copy(), "FeeReceiptDetail");
-                                DbConnectObj.GetDataSet("update feeChoice set paid =" + ds3.Tables[0].Rows[0]["FeeAmount"].ToString() + " where feeChoiceId = " + ds3.Tables[0].Rows[0]["FeeChoiceId"].ToString());
+                                DbConnectObj.GetDataSet("update feeChoice set paid = paid + " + ds3.Tables[0].Rows[0]["FeeAmount"].ToString() + " where feeChoiceId = " + ds3.Tables[0].Rows[0]["FeeChoiceId"].ToString());
                             }
                         }
                     }

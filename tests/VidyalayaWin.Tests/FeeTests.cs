@@ -1293,6 +1293,8 @@ namespace VidyalayaWin.Tests
             Pupil p = new Pupil();
             int card2, choice2;
             int sid2 = p.Another(out card2, out choice2);
+            // The first student has paid 400 of the first fee at the counter: the slip asks for the 600 and 500 left.
+            Exec("Update feeChoice Set paid = 400 Where feeChoiceId = " + p.Choice1);
             int folio = Slips(p), no = Next("FeeReceipt", "FeeReceiptNo") + 500;
             int[] slips = Rows("Select feereceiptid From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
             // The bank's paid list as the user saves it from Excel: a header row, then folio (slip) no.,
@@ -1300,7 +1302,7 @@ namespace VidyalayaWin.Tests
             DataGridView list = new DataGridView { AllowUserToAddRows = false };
             foreach (string column in new[] { "FolioNo", "ReceiptNo", "FeeCardNo", "Name", "Class", "Amount", "Mode", "Date", "ChequeNo", "Bank" })
                 list.Columns[list.Columns.Add(column, column)].DefaultCellStyle.Font = list.Font;
-            list.Rows.Add(slips[0], no, p.Card, "Shah Ravi", "Std" + p.Tick, 1500, "Cheque", Today, 123456, "SBI");
+            list.Rows.Add(slips[0], no, p.Card, "Shah Ravi", "Std" + p.Tick, 1100, "Cheque", Today, 123456, "SBI");
             list.Rows.Add(slips[1], no + 1, card2, "Shah Ravi", "Std" + p.Tick, 1500, "Cash", Today, "", "SBI");
             DateTime before = DateTime.Now.AddSeconds(-1);
             Answer(() => new ModMain().ExcelExport(list, "Paid" + p.Tick, true), "Excel");
@@ -1316,16 +1318,16 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnImport");
                 Click(form, "btnCheck");
                 // Each row: folio, its slip found, mode, amount, date (as a number), receipt no.
-                Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1500:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
+                Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1100:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
                     Field<DataGridView>(form, "DetailGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", new[] { 2, 3, 4, 7, 8, 10 }.Select(c => r.Cells[c].Value))));
                 Assert.Equal(new[] { slips[1] + ":Fee Already Paid" }, Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
-                // Save: the paid slip becomes a receipt of its lines (the bank's receipt no., date, mode, cheque), the received one is refused.
+                // Save: the paid slip becomes a receipt of its book and lines (the bank's receipt no., date, mode, cheque), the received one is refused.
                 int lines = Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count;
                 Click(form, "btnSave", "OK");
                 Assert.Equal(new[] { "Receipt All Ready Made !!!", "Receipt Saved !!!" }, Said.Skip(Said.Count - 2));
-                DataTable saved = Rows("Select FeeReceiptId, FeeReceiptNo, FeeReceiptDate, payType, chequeNo, sId, ReceiptAmount From FeeReceipt Where folioid = " + slips[0]);
-                Assert.Equal(no + ":" + VbFunction.DateToNumber(Today) + ":Cheque:123456:" + p.Sid + ":1500.00", saved.Rows.Cast<DataRow>().Select(r => r[1] + ":" + r[2] + ":" + r[3] + ":" + r[4] + ":" + r[5] + ":" + Convert.ToDecimal(r[6]).ToString("0.00")).Single());
-                Assert.Equal(new[] { p.Choice1 + ":1000.00", p.Choice2 + ":500.00" }, Rows("Select FeeChoiceId, FeeAmount From FeeReceiptDetail Where FeeReceiptId = " + saved.Rows[0][0] + " Order By FeeChoiceId")
+                DataTable saved = Rows("Select FeeReceiptId, FeeReceiptNo, FeeReceiptDate, payType, chequeNo, sId, ReceiptAmount, feeStructureId From FeeReceipt Where folioid = " + slips[0]);
+                Assert.Equal(no + ":" + VbFunction.DateToNumber(Today) + ":Cheque:123456:" + p.Sid + ":1100.00:" + p.Book, saved.Rows.Cast<DataRow>().Select(r => r[1] + ":" + r[2] + ":" + r[3] + ":" + r[4] + ":" + r[5] + ":" + Convert.ToDecimal(r[6]).ToString("0.00") + ":" + r[7]).Single());
+                Assert.Equal(new[] { p.Choice1 + ":600.00", p.Choice2 + ":500.00" }, Rows("Select FeeChoiceId, FeeAmount From FeeReceiptDetail Where FeeReceiptId = " + saved.Rows[0][0] + " Order By FeeChoiceId")
                     .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
                 Assert.Equal(lines + 2, Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count);
                 Assert.Equal(new[] { 0m, 0m }, p.Dues());

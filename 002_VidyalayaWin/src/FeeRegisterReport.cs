@@ -150,6 +150,9 @@ namespace VidyalayaWin
                 clsEventManager.IsPrintEnable = false;
                 EventMng.mvarMenuName = mvarMenuName;
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmViewExitMode;
+                // The report starts out of the toolbar's view mode (a view left by Exit keeps it on, and
+                // its OK's View then closed the view instead of showing the register).
+                ModMain.ViewMode = false;
                 EventMng.IsDirty = false;
                 EventMng.HasDept = false;
                 EventMng.HasOrg = false;
@@ -768,11 +771,11 @@ namespace VidyalayaWin
                                     foreach (DataRow drw1 in drs1)
                                     {
                                         // Each matching row overwrites the same cell, so only the
-                                        // last row's Pending value is shown for a fee, but each
+                                        // last row's paid value is shown for a fee, but each
                                         // row's value is still added to the total.
-                                        FindGridView.Rows[x].Cells[col].Value = drw1["PENDING"].ToString();
+                                        FindGridView.Rows[x].Cells[col].Value = drw1["paid"].ToString();
                                         // The total is read back from the cell text just written,
-                                        // which holds the Pending value.
+                                        // which holds the paid value.
                                         total = total + CommonObj.checknullDecimal(FindGridView.Rows[x].Cells[col].Value.ToString());
                                     }
                                     col = col + 1;

@@ -900,6 +900,21 @@ namespace VidyalayaWin.Tests
                 DataGridView grid = Field<DataGridView>(form, "FindGridView");
                 Assert.Equal(new[] { p.Card + ":700.00:500.00:1200", card2 + ":1000.00::1000" },
                     grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ":" + Fmt(r.Cells[5].Value) + ":" + Fmt(r.Cells[6].Value) + ":" + r.Cells[grid.Columns.Count - 1].Value));
+                // The screen closed from its view and opened again: the collection register, what each student paid.
+                form.Close();
+                form = Session.Open(new FeeRegisterReport());
+                MDIMain.ChildForm = form;
+                Pick(Field<ComboBox>(form, "cmbdept"), 1);
+                Pick(Field<ComboBox>(form, "cmbstandard"), p.Std);
+                Field<ComboBox>(form, "cmbselectreport").SelectedValue = 2;
+                Field<ComboBox>(form, "cmborderby").SelectedValue = 6;
+                fees = Field<CheckedListBox>(form, "lstFee");
+                for (int i = 0; i < fees.Items.Count; i++)
+                    fees.SetItemChecked(i, new[] { p.Fee1, p.Fee2 }.Contains(Convert.ToInt32(((DataRowView)fees.Items[i])["id"])));
+                Click(form, "btnok");
+                grid = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { p.Card + ":300.00:0.00:300", card2 + ":0.00:500.00:500" },
+                    grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ":" + Fmt(r.Cells[5].Value) + ":" + Fmt(r.Cells[6].Value) + ":" + r.Cells[grid.Columns.Count - 1].Value));
             }
             finally
             {

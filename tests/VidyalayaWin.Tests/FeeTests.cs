@@ -426,15 +426,14 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Pupil p = new Pupil();
-            // MnuFee_Form_31: FeeParameterSettings; Edit, tick, Save.
+            // MnuFee_Form_31: FeeParameterSettings (MDIMain leaves the toolbar's Add and Edit off); tick, the screen's Save.
             FeeParameterSettings form = Session.Open(new FeeParameterSettings());
             FeeReceipt receipt = null;
             try
             {
-                Press(form, MDIMain.enuToolbarButtons.btnEdit);
                 Field<CheckBox>(form, "displayAutoReceiptNo").Checked = true;
                 Set(form, "FeeReceiptPrintCopy", "2");
-                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Click(form, "btnSave", "OK");
                 Assert.Equal("1:2", Rows("Select displayAutoReceiptNo, FeeReceiptPrintCopy From SysPara").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).Single());
                 form.Close();
                 // The receipt screen now shows the book's next number when the book is chosen.
@@ -762,6 +761,19 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // A cell edited as the user does: the cell entered, a combo cell's item picked from its list or the text typed, the cell left.
+        static void Edit(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox list = grid.EditingControl as ComboBox;
+            if (list != null)
+                list.SelectedIndex = list.FindStringExact(value);
+            else
+                grid.EditingControl.Text = value;
+            grid.EndEdit();
+        }
+
         [Fact]
         public void StandardwiseFee_FE3_EachFeeOfTheStandardWithItsBookAndLedger()
         {
@@ -770,7 +782,7 @@ namespace VidyalayaWin.Tests
             int std = Next("Standard", "stdId");
             Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (" + std + ", 'New" + p.Tick + "', 1, 1, " + std + ")");
             // MnuFee_Form_4: StandardwiseFee; Add, a standard whose fees are set is refused, a new one takes two fees.
-            StandardwiseFee form = Session.Open(new StandardwiseFee());
+            StandardwiseFee form = Active(Session.Open(new StandardwiseFee()));
             try
             {
                 AddAndSave(form, () =>
@@ -779,24 +791,26 @@ namespace VidyalayaWin.Tests
                     Assert.Equal("Fee already addded !!!", Said.Last());
                     Pick(Field<ComboBox>(form, "cboStandard"), std);
                     DataGridView grid = Field<DataGridView>(form, "DetailGridView");
-                    DataTable fees = (DataTable)grid.DataSource;
-                    // The user's two lines, typed in the grid's new-row line (Mono's grid keeps that line
-                    // only for rows its table holds when bound: they are bound with the table).
-                    grid.DataSource = null;
-                    foreach (var fee in new[] { Tuple.Create(p.Fee1, 1200), Tuple.Create(p.Fee2, 300) })
+                    // The user's two lines, each fee, book and ledger chosen from the cell's list.
+                    foreach (var fee in new[] { Tuple.Create("Tuition" + p.Tick, "1200"), Tuple.Create("Term" + p.Tick, "300") })
                     {
-                        DataRow row = fees.NewRow();
-                        row["feeId"] = fee.Item1;
-                        row["reid"] = p.Book;
-                        row["Ledgerid"] = p.FeeLedger;
-                        row["amount"] = fee.Item2;
-                        fees.Rows.Add(row);
+                        int row = grid.Rows.Count - 1;
+                        Edit(grid, row, "FeeName", fee.Item1);
+                        Edit(grid, row, "amount", fee.Item2);
+                        Edit(grid, row, "stCode", "Book" + p.Tick);
+                        Edit(grid, row, "FEELedgerName", "Fees" + p.Tick);
                     }
-                    grid.DataSource = fees;
                 }, "OK");
                 Assert.Equal(new[] { p.Fee1 + ":1200.00:" + p.Book + ":" + p.FeeLedger, p.Fee2 + ":300.00:" + p.Book + ":" + p.FeeLedger },
                     Rows("Select feeId, Amount, FeeStructureId, feeLedgerId From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>()
                     .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + r[2] + ":" + r[3]));
+                // View, the standard, Search: its fees, then the Total row.
+                Press(form, MDIMain.enuToolbarButtons.btnView);
+                Pick(Field<ComboBox>(form, "cboQStandard"), std);
+                Click(form, "cmdsearch");
+                DataGridView found = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { "Tuition" + p.Tick + ":1200.00", "Term" + p.Tick + ":300.00", "Total ::1500" }, found.Rows.Cast<DataGridViewRow>()
+                    .Select(r => (r.Index == found.Rows.Count - 1 ? r.Cells[4].Value : r.Cells[3].Value) + ":" + r.Cells[5].Value));
             }
             finally
             {
@@ -886,6 +900,21 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnok");
                 DataGridView grid = Field<DataGridView>(form, "FindGridView");
                 Assert.Equal(new[] { p.Card + ":700.00:500.00:1200", card2 + ":1000.00::1000" },
+                    grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ":" + Fmt(r.Cells[5].Value) + ":" + Fmt(r.Cells[6].Value) + ":" + r.Cells[grid.Columns.Count - 1].Value));
+                // The screen closed from its view and opened again: the collection register, what each student paid.
+                form.Close();
+                form = Session.Open(new FeeRegisterReport());
+                MDIMain.ChildForm = form;
+                Pick(Field<ComboBox>(form, "cmbdept"), 1);
+                Pick(Field<ComboBox>(form, "cmbstandard"), p.Std);
+                Field<ComboBox>(form, "cmbselectreport").SelectedValue = 2;
+                Field<ComboBox>(form, "cmborderby").SelectedValue = 6;
+                fees = Field<CheckedListBox>(form, "lstFee");
+                for (int i = 0; i < fees.Items.Count; i++)
+                    fees.SetItemChecked(i, new[] { p.Fee1, p.Fee2 }.Contains(Convert.ToInt32(((DataRowView)fees.Items[i])["id"])));
+                Click(form, "btnok");
+                grid = Field<DataGridView>(form, "FindGridView");
+                Assert.Equal(new[] { p.Card + ":300.00:0.00:300", card2 + ":0.00:500.00:500" },
                     grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + ":" + Fmt(r.Cells[5].Value) + ":" + Fmt(r.Cells[6].Value) + ":" + r.Cells[grid.Columns.Count - 1].Value));
             }
             finally
@@ -1076,19 +1105,25 @@ namespace VidyalayaWin.Tests
             Session.Login();
             Pupil p = new Pupil();
             Exec("Update feeChoice Set paid = 600 Where feeChoiceId = " + p.Choice1);
-            // MnuFee_Form_11: StudentwiseFee; the fee card (leaving it lists the fees), fee 1's exemption, Save.
+            // MnuFee_Form_11: StudentwiseFee; the fee card (the focus leaving it lists the fees and their totals), fee 1's exemption, Save.
             StudentwiseFee form = Session.Open(new StudentwiseFee());
             try
             {
-                Set(form, "txtFeeCardNo", p.Card.ToString());
-                Call(form, "txtFeeCardNo_Leave", null, EventArgs.Empty);
+                Control card = Field<Control>(form, "txtFeeCardNo");
+                card.Text = p.Card.ToString();
+                card.Focus();
+                Field<Control>(form, "txtExemption").Focus();
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                Assert.Equal(new object[] { "Total :", 1500, 0, 600, 900 }, new[] { 3, 4, 5, 6, 8 }.Select(c => grid.Rows[grid.Rows.Count - 1].Cells[c].Value));
+                Assert.All(grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>(), c => Assert.IsType<DataGridViewTextBoxCell>(c));
                 DataGridViewRow fee1 = StudentRow(grid, p.Choice1, "feeChoiceId");
                 fee1.Cells["exemption"].Value = "500";
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("Exempted Amount is Greater Than The Remain Amount !!!", Said.Last());
                 fee1.Cells["exemption"].Value = "250";
                 StudentRow(grid, p.Choice2, "feeChoiceId").Cells["exemption"].Value = "100";
+                // The box's Leave Mono raises once a cell's edit ends, the focus passing through it: the grid keeps the edits.
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, new object[] { EventArgs.Empty });
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("StudentwiseFee Saved Successfully !!!", Said.Last());
                 Assert.Equal(new[] { 150m, 400m }, p.Dues());
@@ -1274,6 +1309,8 @@ namespace VidyalayaWin.Tests
             Pupil p = new Pupil();
             int card2, choice2;
             int sid2 = p.Another(out card2, out choice2);
+            // The first student has paid 400 of the first fee at the counter: the slip asks for the 600 and 500 left.
+            Exec("Update feeChoice Set paid = 400 Where feeChoiceId = " + p.Choice1);
             int folio = Slips(p), no = Next("FeeReceipt", "FeeReceiptNo") + 500;
             int[] slips = Rows("Select feereceiptid From feereceipttemp Where FOLIOID = " + folio + " Order By sid").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
             // The bank's paid list as the user saves it from Excel: a header row, then folio (slip) no.,
@@ -1281,7 +1318,7 @@ namespace VidyalayaWin.Tests
             DataGridView list = new DataGridView { AllowUserToAddRows = false };
             foreach (string column in new[] { "FolioNo", "ReceiptNo", "FeeCardNo", "Name", "Class", "Amount", "Mode", "Date", "ChequeNo", "Bank" })
                 list.Columns[list.Columns.Add(column, column)].DefaultCellStyle.Font = list.Font;
-            list.Rows.Add(slips[0], no, p.Card, "Shah Ravi", "Std" + p.Tick, 1500, "Cheque", Today, 123456, "SBI");
+            list.Rows.Add(slips[0], no, p.Card, "Shah Ravi", "Std" + p.Tick, 1100, "Cheque", Today, 123456, "SBI");
             list.Rows.Add(slips[1], no + 1, card2, "Shah Ravi", "Std" + p.Tick, 1500, "Cash", Today, "", "SBI");
             DateTime before = DateTime.Now.AddSeconds(-1);
             Answer(() => new ModMain().ExcelExport(list, "Paid" + p.Tick, true), "Excel");
@@ -1297,16 +1334,16 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnImport");
                 Click(form, "btnCheck");
                 // Each row: folio, its slip found, mode, amount, date (as a number), receipt no.
-                Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1500:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
+                Assert.Equal(new[] { slips[0] + ":" + slips[0] + ":Cheque:1100:" + VbFunction.DateToNumber(Today) + ":" + no, slips[1] + ":" + slips[1] + ":Cash:1500:" + VbFunction.DateToNumber(Today) + ":" + (no + 1) },
                     Field<DataGridView>(form, "DetailGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(":", new[] { 2, 3, 4, 7, 8, 10 }.Select(c => r.Cells[c].Value))));
                 Assert.Equal(new[] { slips[1] + ":Fee Already Paid" }, Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
-                // Save: the paid slip becomes a receipt of its lines (the bank's receipt no., date, mode, cheque), the received one is refused.
+                // Save: the paid slip becomes a receipt of its book and lines (the bank's receipt no., date, mode, cheque), the received one is refused.
                 int lines = Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count;
                 Click(form, "btnSave", "OK");
                 Assert.Equal(new[] { "Receipt All Ready Made !!!", "Receipt Saved !!!" }, Said.Skip(Said.Count - 2));
-                DataTable saved = Rows("Select FeeReceiptId, FeeReceiptNo, FeeReceiptDate, payType, chequeNo, sId, ReceiptAmount From FeeReceipt Where folioid = " + slips[0]);
-                Assert.Equal(no + ":" + VbFunction.DateToNumber(Today) + ":Cheque:123456:" + p.Sid + ":1500.00", saved.Rows.Cast<DataRow>().Select(r => r[1] + ":" + r[2] + ":" + r[3] + ":" + r[4] + ":" + r[5] + ":" + Convert.ToDecimal(r[6]).ToString("0.00")).Single());
-                Assert.Equal(new[] { p.Choice1 + ":1000.00", p.Choice2 + ":500.00" }, Rows("Select FeeChoiceId, FeeAmount From FeeReceiptDetail Where FeeReceiptId = " + saved.Rows[0][0] + " Order By FeeChoiceId")
+                DataTable saved = Rows("Select FeeReceiptId, FeeReceiptNo, FeeReceiptDate, payType, chequeNo, sId, ReceiptAmount, feeStructureId From FeeReceipt Where folioid = " + slips[0]);
+                Assert.Equal(no + ":" + VbFunction.DateToNumber(Today) + ":Cheque:123456:" + p.Sid + ":1100.00:" + p.Book, saved.Rows.Cast<DataRow>().Select(r => r[1] + ":" + r[2] + ":" + r[3] + ":" + r[4] + ":" + r[5] + ":" + Convert.ToDecimal(r[6]).ToString("0.00") + ":" + r[7]).Single());
+                Assert.Equal(new[] { p.Choice1 + ":600.00", p.Choice2 + ":500.00" }, Rows("Select FeeChoiceId, FeeAmount From FeeReceiptDetail Where FeeReceiptId = " + saved.Rows[0][0] + " Order By FeeChoiceId")
                     .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
                 Assert.Equal(lines + 2, Rows("Select FeeChoiceId From FeeReceiptDetail").Rows.Count);
                 Assert.Equal(new[] { 0m, 0m }, p.Dues());

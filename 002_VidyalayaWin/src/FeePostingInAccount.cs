@@ -152,7 +152,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(DetailGrid, this.Text, false, false, "");
+                ModMainObj.ExcelExport(DetailGrid, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

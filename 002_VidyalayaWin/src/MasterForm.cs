@@ -291,7 +291,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(FindGridView, this.Text, false, false, "");
+                ModMainObj.ExcelExport(FindGridView, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

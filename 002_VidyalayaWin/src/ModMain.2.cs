@@ -450,6 +450,17 @@ namespace VidyalayaWin
                     ((Excel.Range)excelworksheet.Cells[1, 1]).Font.Color = System.Drawing.Color.Blue;
                     ((Excel.Range)excelworksheet.Cells[2, 1]).Font.Color = System.Drawing.Color.Blue;
 
+                    // The cell fonts below are read from each column. A column whose screen gave it no
+                    // font gets the regional ones the screens give theirs (data: the default font,
+                    // header: the optional font), as the PDF path falls back for such a column.
+                    foreach (DataGridViewColumn col in Grid1.Columns)
+                    {
+                        if (col.DefaultCellStyle.Font == null)
+                            col.DefaultCellStyle.Font = new System.Drawing.Font(gVarDefaultFontName, gVarDefaultFontSize);
+                        if (col.HeaderCell.Style.Font == null)
+                            col.HeaderCell.Style.Font = new System.Drawing.Font(gVarDefaultFontOptionalName, gVarDefaultFontOptionalSize);
+                    }
+
                     //Header Column
                     r = 0;
                     for (j = 0; j < Grid1.Columns.Count; j++)

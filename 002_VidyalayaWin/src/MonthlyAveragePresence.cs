@@ -128,7 +128,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(AverageGridView, this.Text, false, false, "");
+                ModMainObj.ExcelExport(AverageGridView, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

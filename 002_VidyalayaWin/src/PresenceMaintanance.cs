@@ -113,7 +113,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(PresenceGridView, this.Text, false, false, "");
+                ModMainObj.ExcelExport(PresenceGridView, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

@@ -143,7 +143,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(WorkingDaysGridView, this.Text, false, false, "");
+                ModMainObj.ExcelExport(WorkingDaysGridView, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

@@ -699,6 +699,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 // The name comes from the clicked item, so this handler serves any menu item wired
@@ -738,6 +739,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;
@@ -769,6 +771,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;
@@ -800,6 +803,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;
@@ -832,6 +836,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;
@@ -864,6 +869,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;

@@ -453,6 +453,9 @@ namespace VidyalayaWin
             try{ 
             ChildForm = ActiveMdiChild;
             EventMng.FormLoaded = true;
+            // SetAllToolPermission reads the rights key from the cache; the menu handlers keep it
+            // in EventMng.MenuName.
+            AppGlobel.Cache.Insert("MenuName", EventMng.MenuName ?? "");
             // The toolbar is first set from the form mode. SetAllToolPermission runs last, so role
             // permissions can only narrow what the mode enabled.
             UpdateToolbarStatus(mvarActiveFormMode, false);

@@ -11,6 +11,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 // The cast throws if sender is not a ToolStripMenuItem, and the catch logs it.
@@ -48,6 +49,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 this.EventMng.MenuName = ((System.Windows.Forms.ToolStripMenuItem)sender).Name;

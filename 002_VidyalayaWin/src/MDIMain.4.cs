@@ -393,6 +393,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
 
@@ -568,6 +569,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
 
@@ -588,6 +590,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
 
@@ -608,6 +611,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
 
@@ -628,6 +632,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
 
@@ -648,6 +653,7 @@ namespace VidyalayaWin
         {
             try
             {
+                _sender = sender;
                 MdiMainPictureBox.Visible = false;
                 treeView1.Visible = false;
                 EventMng.MenuName = ((ToolStripMenuItem)sender).Name;

@@ -32,6 +32,8 @@ namespace VidyalayaWin
         {
             try
             {
+                // Kept so SetToolbarMenu can read the item that was clicked.
+                this._sender = sender;
                 // The background picture and tree are hidden while a child screen shows. They are
                 // shown again when the rights check fails, so the main window is not left blank.
                 MdiMainPictureBox.Visible = false;
@@ -495,7 +497,7 @@ namespace VidyalayaWin
                 }
                 else if (mvarMenuName.ToString().Equals("mnuAdmin_Form_4"))
                 {
-                    mp_frm = new TaskMaster();
+                    mp_frm = new TaskMaster { mvarMainTable = "TaskMaster" };
                 }
                 else if (mvarMenuName.ToString().Equals("mnuAdmin_Form_5"))
                 {
@@ -503,11 +505,11 @@ namespace VidyalayaWin
                 }
                 else if (mvarMenuName.ToString().Equals("mnuAdmin_Form_10"))
                 {
-                    mp_frm = new InwardRegister();
+                    mp_frm = new InwardRegister { mvarMainTable = "InwardRegister" };
                 }
                 else if (mvarMenuName.ToString().Equals("mnuAdmin_Form_11"))
                 {
-                    mp_frm = new OutwardRegister();
+                    mp_frm = new OutwardRegister { mvarMainTable = "OutwardRegister" };
                 }
                 else if (mvarMenuName.ToString().Equals("mnuAdmin_Form_3"))
                 {
@@ -639,7 +641,7 @@ namespace VidyalayaWin
 
                 if (mvarMenuName.ToString().Equals("mnuPresence_form_3"))
                 {
-                    Presence.HolidayMaster hd = new Presence.HolidayMaster();
+                    Presence.HolidayMaster hd = new Presence.HolidayMaster { mvarMainTable = "Holiday" };
                     CallChildForm(hd);
                 }
                 else if (mvarMenuName.ToString().Equals("mnuPresence_form_2"))

@@ -460,7 +460,7 @@ namespace VidyalayaWin
                 {
                     // Like the scholarship report, this screen keeps whatever toolbar state
                     // DefaultEventMng leaves.
-                    InstanceForm = new StudentActivityDetail();
+                    InstanceForm = new StudentActivityDetail { mvarMainTable = "StudentActivity" };
                     InstanceForm.Text = sender.ToString();
                     EventMng.MenuName = menuname;
                     this.CallChildForm(InstanceForm);

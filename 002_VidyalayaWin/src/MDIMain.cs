@@ -40,6 +40,10 @@ namespace VidyalayaWin
                 SetMenu_TreeView();
                 FillOrganization();
                 ApplySchema();
+                // The empty window starts in the mode whose Exit logs out, and the main window's
+                // manager stands in the cache for the global hooks until a screen caches its own.
+                mvarActiveFormMode = enuFormMode.fmNoAction;
+                AppGlobel.Cache.Insert("EventMng", EventMng);
                 CommonObj.ApplyColorScheme(this);
                 MdiMainPictureBox.Visible = true;
                 treeView1.Visible = true;
@@ -154,11 +158,11 @@ namespace VidyalayaWin
                 if (_MenuName.ToString().Equals("mnuEmployee_LeaveMaster"))
                     _ChildForm = new EmployeeLeaveMaster();
                 else if (_MenuName.ToString().Equals("mnuEmployee_LeaveEntry"))
-                    _ChildForm = new EmployeeLeaveEntry();
+                    _ChildForm = new EmployeeLeaveEntry { mvarMainTable = "LeaveEntry" };
                 else if (_MenuName.ToString().Equals("mnuEmployee_EmployeeEntry"))
                     _ChildForm = new EmployeeMaster();
                 else if (_MenuName.ToString().Equals("mnuEmployee_AdvertiseEntry"))
-                    _ChildForm = new Emp_AdvertisementEntry();
+                    _ChildForm = new Emp_AdvertisementEntry { mvarMainTable = "AdEntry" };
                 else if (_MenuName.ToString().Equals("mnuEmployee_PayElement"))
                 {
                     _ChildForm = new PayElement();
@@ -426,7 +430,7 @@ namespace VidyalayaWin
                 }
 
                 if (_MenuName.ToString().Equals("mnuAccount_Form_2"))
-                    _ChildForm = new AccountLedger();
+                    _ChildForm = new AccountLedger { mvarMainTable = "Ledgers" };
                 else if (_MenuName.ToString().Equals("mnuAccount_Form_1"))
                     _ChildForm = new AccountGroup();
                 else if (_MenuName.ToString().Equals("mnuAccount_Form_30"))
@@ -641,21 +645,21 @@ namespace VidyalayaWin
                 if (_MenuName.ToString().Equals("mnuCertificate_Rpt_26"))
                     _ChildForm = new BirthCertificateEnglish();
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_27"))
-                    _ChildForm = new CastCertificateEnglish();
+                    _ChildForm = new CastCertificateEnglish { mvarMainTable = "CASTEENG" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_23"))
-                    _ChildForm = new FirstTrialCertificateEnglish();
+                    _ChildForm = new FirstTrialCertificateEnglish { mvarMainTable = "FirstTrialEng" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_25"))
                     _ChildForm = new BonafiedCertificateEnglish();
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_24"))
-                    _ChildForm = new CharacterCertificateEnglish();
+                    _ChildForm = new CharacterCertificateEnglish { mvarMainTable = "CharacterEng" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_22"))
-                    _ChildForm = new LCEnglish();
+                    _ChildForm = new LCEnglish { mvarMainTable = "LcEngLISH" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_32"))
-                    _ChildForm = new LcEngGuj();
+                    _ChildForm = new LcEngGuj { mvarMainTable = "LcEngGuj" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_1"))
                     _ChildForm = new LC();
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_30"))
-                    _ChildForm = new CBSETC();
+                    _ChildForm = new CBSETC { mvarMainTable = "LC" };
                 else if (_MenuName.ToString().Equals("mnuCertificate_Rpt_28"))
                 {
                     // Opens with every toolbar button off. Unlike the mass-LC branch, its Text is

@@ -609,7 +609,7 @@ namespace VidyalayaWin
 								MdiMainPictureBox.Visible = true;
 								treeView1.Visible = true;
 			
-								mvarActiveFormMode = enuFormMode.fmNoForm;
+								mvarActiveFormMode = enuFormMode.fmNoAction;
 								CurrentUILabel.Text = "";
 								EventMng.MenuName = "";
 							}

@@ -58,7 +58,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(DetailGridView, this.Text + " Report", false, false, "");
+                ModMainObj.ExcelExport(DetailGridView, ((MDIMain)MdiParent).CurrentUILabel.Text + " Report", false, false, "");
             }
             catch (Exception ex)
             {

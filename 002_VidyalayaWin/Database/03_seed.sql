@@ -707,9 +707,7 @@ INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, report
 (4001, 4013, 'Present Applicant Register', 13, 1),
 (4001, 4014, 'Marking On Applicant TETReport', 14, 1),
 (4001, 4015, 'Marking On Applicant Report Non Teaching', 15, 1),
-(4001, 4016, 'the value picks the .rpt file.
-            
-            enu Ekandari Patrak Non Teaching', 16, 1);
+(4001, 4016, 'Ekandari Patrak Non Teaching', 16, 1);
 -- HeadWiseAnnualSalary.LoadCombo: the head-wise annual salary reports (reportGroup 3001)
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
 (3001, 3001, 'Basic', 1, 1),
@@ -812,3 +810,96 @@ INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, report
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
 (901, 901, 'Teacher wise', 1, 1), (901, 902, 'Division wise', 2, 1), (901, 903, 'Subject wise', 3, 1),
 (901, 904, 'Free teacher report', 4, 1), (901, 905, 'Free teacher summary report', 5, 1);
+-- StudentStrengthReport.LoadCombo: the strength reports (reportGroup 201, enuPatrakReport; 224 and 225 named as its switch takes them)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(201, 201, 'Count Division', 1, 1), (201, 202, 'Divisionwise Monthly Count', 2, 1), (201, 203, 'Count Category School', 3, 1),
+(201, 204, 'Count Category Division', 4, 1), (201, 205, 'Count Category Standard', 5, 1), (201, 206, 'Count Category Standard Group', 6, 1),
+(201, 207, 'Count Sex School', 7, 1), (201, 208, 'Count Sex Division', 8, 1), (201, 209, 'Count Sex Standard', 9, 1),
+(201, 210, 'Count Sex Standard Group', 10, 1), (201, 211, 'Count Defect Ear', 11, 1), (201, 212, 'Count Defect Eye', 12, 1),
+(201, 213, 'Count Defect Throat', 13, 1), (201, 214, 'Count Defect Handicapt', 14, 1), (201, 215, 'Count Defect Overseas', 15, 1),
+(201, 216, 'Count Defect Other', 16, 1), (201, 217, 'Repeater Patrak', 17, 1), (201, 218, 'Divisionwise Monthly Count With Sex', 18, 1),
+(201, 219, 'New Admission Categorywise', 19, 1), (201, 220, 'Agewise Student With Sex', 20, 1), (201, 221, 'Transportwise Student With Sex', 21, 1),
+(201, 222, 'Count Religion', 22, 1), (201, 223, 'Count Admission Posion', 23, 1), (201, 224, 'Count RTE Student Standard Category Sexwise', 24, 1),
+(201, 225, 'Count Student Category Sexwise', 25, 1);
+-- StudentMeritReport.LoadCombo: the merit reports (reportGroup 401, enuReportMerit)
+INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) VALUES
+(401, 401, 'Merit List', 1, 1), (401, 402, 'Schoolwise Merit List', 2, 1), (401, 403, 'New Admission List', 3, 1), (401, 404, 'New Admission Address', 4, 1);
+
+-- The ledger chart a new organization or department copies (OrganizationMasterForm, DepartmentMaster): the capital and
+-- cash ledgers modAccount names (gConCapitalAc 1, gConCashAc 2; Rojmel and the T-shape books read cash as L_No 2), in the
+-- capital (6) and cash-in-hand (7) groups. The seeded department holds its copy as DepartmentMaster's save gives one.
+INSERT INTO P_Ledgers_Eng (L_No, Name, Gr_No, Type, DelType, Modify) VALUES (1, 'Capital Account', 6, 'CR', 'P', 'N'), (2, 'Cash', 7, 'DR', 'P', 'N');
+INSERT INTO Ledgers (L_No, Name, Gr_No, Type, DelType, Modify, deptId, orgId, accYear) SELECT L_No, Name, Gr_No, Type, DelType, Modify, 1, 1, '2026-2027' FROM P_Ledgers_Eng;
+
+-- ItemMaster's stock types: modGeneral takes type 2 out of stock by issue, any other by outward (ItemInward lists type 2 for no outward).
+INSERT INTO itemStockType (StockTypeID, StockTypeDesc) VALUES (1, 'Outward'), (2, 'Issue');
+-- Pay types in the order the fee and deposit screens compare by index (1 cash, 2 cheque, 3 bank slip, 4-6 no cheque with
+-- 5 and 6 the cards' charge, 7 UPI), named as ShowFeeDetail, StudentwiseFee and ChequeClearingEntry compare the text.
+INSERT INTO mstPayType (id, codeno, cDesc) VALUES
+(1, 1, 'Cash'), (2, 2, 'Cheque'), (3, 3, 'By Bank'), (4, 4, 'By Charity'), (5, 5, 'Credit Card'), (6, 6, 'Debit Card'), (7, 7, 'UPI');
+-- The pay heads Pay Element maps to pyPaybill's columns (PayType 1 earning, 2 deduction), named as HeadWiseAnnualSalary titles them.
+INSERT INTO mstPayBillFieldMapping (id, PaybillFieldName, DisplayName, FieldHeaderName, PayType) VALUES
+(1, 'ieBasic', 'Basic', 'Basic', 1), (2, 'ieDa', 'D.A.', 'D.A.', 1), (3, 'ieCLA', 'C.L.A.', 'C.L.A.', 1), (4, 'ieHRA', 'H.R.A.', 'H.R.A.', 1),
+(5, 'ieSPPay', 'SP. Pay', 'SP. Pay', 1), (6, 'ieMedAll', 'Med. Allowance', 'Med. Allowance', 1), (7, 'iePTAll', 'P.T. Allowance', 'P.T. Allowance', 1),
+(8, 'ieNpALL', 'N.P. Allowance', 'N.P. Allowance', 1), (9, 'ieWashAl', 'Wash Allowance', 'Wash Allowance', 1), (10, 'ieBcAll', 'B.C. Allowance', 'B.C. Allowance', 1),
+(11, 'ieRonAll', 'Ron. Allowance', 'Ron. Allowance', 1), (12, 'ieIR', 'I.R.', 'I.R.', 1), (13, 'ieAddDa', 'Add. D.A.', 'Add. D.A.', 1),
+(14, 'ieLevEnc', 'Lev. Enc.', 'Lev. Enc.', 1), (15, 'ieSupAll', 'Sup. Allowance', 'Sup. Allowance', 1), (16, 'ieHsAll', 'H.S. Allowance', 'H.S. Allowance', 1),
+(17, 'ieCasAll', 'Cas. Allowance', 'Cas. Allowance', 1), (18, 'ieCaph', 'C.A.P.H.', 'C.A.P.H.', 1), (19, 'ieIntre2', 'Int. Re2', 'Int. Re2', 1),
+(20, 'ieIntre3', 'Int. Re3', 'Int. Re3', 1), (21, 'ieOther1', 'Other - 1', 'Other - 1', 1), (22, 'ieBonus', 'Bonus', 'Bonus', 1),
+(23, 'ieArrea', 'Arrear', 'Arrear', 1), (24, 'ieDPay', 'D. Pay', 'D. Pay', 1), (25, 'ieArr1', 'Arr1', 'Arr1', 1), (26, 'ieArr2', 'Arr2', 'Arr2', 1),
+(27, 'ieLTC', 'LTC', 'LTC', 1), (28, 'ieTotalEarning', 'Total Earning', 'Total Earning', 1),
+(29, 'idCpf', 'C.P.F.', 'C.P.F.', 2), (30, 'idPTax', 'P. Tax', 'P. Tax', 2), (31, 'idPfAdNL', 'PF(Adnl)', 'PF(Adnl)', 2), (32, 'idITAx', 'I. Tax', 'I. Tax', 2),
+(33, 'idGpf', 'GPF', 'GPF', 2), (34, 'idGPfAdv', 'GPF Adv.', 'GPF Adv.', 2), (35, 'idFesAdv', 'Fes Adv.', 'Fes Adv.', 2), (36, 'idMISr1', 'Mis-R-1', 'Mis-R-1', 2),
+(37, 'idGriDeo', 'Gri(Deo)', 'Gri(Deo)', 2), (38, 'idRbRec', 'R.B. Rec', 'R.B. Rec', 2), (39, 'idSgiGen', 'Sgi Gen', 'Sgi Gen', 2), (40, 'idSgiIns', 'Sgi Ins', 'Sgi Ins', 2),
+(41, 'idSgiSav', 'Sgi Sav', 'Sgi Sav', 2), (42, 'idPli', 'Pli', 'Pli', 2), (43, 'idPayREc', 'Pay Rec.', 'Pay Rec.', 2), (44, 'idHbaPri', 'Hba-Pri', 'Hba-Pri', 2),
+(45, 'idHbaInt', 'Hba-Int', 'Hba-Int', 2), (46, 'idFanAdv', 'Fan Adv.', 'Fan Adv.', 2), (47, 'idHdfc', 'H.D.F.C.', 'H.D.F.C.', 2), (48, 'idCreSoc', 'Cre. Soc.', 'Cre. Soc.', 2),
+(49, 'idLic', 'LIC', 'LIC', 2), (50, 'idGpfHm', 'Gpf Hm', 'Gpf Hm', 2), (51, 'idRecDed', 'Rec. Ded.', 'Rec. Ded.', 2), (52, 'idMisR2', 'Mis-R-2', 'Mis-R-2', 2),
+(53, 'idGriHm', 'Gri Hm', 'Gri Hm', 2), (54, 'idsociety', 'Society', 'Society', 2), (55, 'idCMFund', 'CMFund', 'CMFund', 2),
+(56, 'idTotalDeduction', 'Total Deduction', 'Total Deduction', 2);
+-- The events SMS.sendsmsViaForm sends for (1 fee receipt, 2 admission), switched on per department in System Configuration.
+INSERT INTO mstEvents (Id, cDesc) VALUES (1, 'Fee Receipt'), (2, 'Admission');
+-- System Configuration's levels: the setup of 1 is kept per organization, 2 per department, 3 per user; 4 is the one
+-- SystemConfiguration names 'Application' (the paths).
+INSERT INTO ConfigurationLevelMaster (Id, Title) VALUES (1, 'Organization'), (2, 'Department'), (3, 'User'), (4, 'Application');
+-- The items the code reads, by id or ItemKey, at the level whose source its reader filters on, each with the value the
+-- reader takes when the item is missing; 29-35 as SystemConfiguration inserts them (category 50, level 4).
+INSERT INTO ConfigurationMaster (Id, CategoryId, ValidationTypeId, Title, Description, ItemKey, ItemValue, SortOrder, IsActive, ConfigurationLevelId) VALUES
+(1, 5, 1, 'Portal Start Month', 'Portal Start Month', 'PortalStartMonth', '6', 1, 1, 1),
+(2, 13, 1, 'Paybill Start Month', 'Paybill Start Month', 'PaybillStartMonth', '4', 2, 1, 1),
+(5, 27, 1, 'Gate Pass SMS', 'Gate Pass SMS', 'GatePassSMS', '0', 5, 1, 1),
+(12, 7, 1, 'Folio Format 2', 'Folio Format 2', 'FolioFormat2', '0', 12, 1, 1),
+(13, 6, 1, 'Admission Age Check', 'Admission Age Check', 'AdmissionAgeCheck', '0', 13, 1, 1),
+(14, 7, 1, 'Fee Active InActive', 'Fee Active InActive', 'FeeActiveInActive', '0', 14, 1, 1),
+(15, 7, 1, 'Fee Cheque Bounce Alert', 'Fee Cheque Bounce Alert', 'FeeChqBounceAlert', '0', 15, 1, 1),
+(16, 7, 1, 'Fee Generate Base On Admission Date', 'Fee Generate Base On Admission Date', 'FeeGenerateBaseOnAdmissionDate', '0', 16, 1, 1),
+(17, 7, 1, 'Admission Date Fee Heads', 'Admission Date Fee Heads', 'AdmissionDateFeeHeads', '', 17, 1, 1),
+(20, 10, 1, 'LC No Organization Wise', 'LC No Organization Wise', 'LCNoOrganizationWise', '0', 20, 1, 1),
+(23, 7, 1, 'Fee Balance Save Type', 'Fee Balance Save Type', 'FeeBalanceSaveType', '0', 23, 1, 1),
+(24, 2, 1, 'Division Remark', 'Division Remark', 'DivisionRemark', '0', 24, 1, 1),
+(25, 15, 1, 'Item Issue Print Copies', 'Item Issue Print Copies', 'ItemIssuePrintCopies', '1', 25, 1, 1),
+(26, 15, 1, 'Inventory Common For All Department', 'Inventory Common For All Department', 'InventoryCommonForAllDept', '0', 26, 1, 1),
+(27, 10, 1, 'Birth Date In Word With Of Word', 'Birth Date In Word With Of Word', 'BirthDateInWordWithOfWord', '0', 27, 1, 1),
+(3, 8, 1, 'Result Fail Any Exam', 'Result Fail Any Exam', 'ResultFailAnyExam', '0', 3, 1, 2),
+(4, 8, 1, 'Result Passing Percent', 'Result Passing Percent', 'ResultPassingPercent', '0', 4, 1, 2),
+(6, 8, 1, 'Result Generate With SP', 'Result Generate With SP', 'ResultGenerateWithSP', '0', 6, 1, 2),
+(7, 8, 1, 'Report With Sub Report', 'Report With Sub Report', 'ReportWithSubReport', '0', 7, 1, 2),
+(8, 8, 1, 'Standard Wise Rank And PR', 'Standard Wise Rank And PR', 'StandardWiseRankAndPR', '0', 8, 1, 2),
+(9, 8, 1, 'Generate Subject Rank', 'Generate Subject Rank', 'GenerateSubjectRank', '0', 9, 1, 2),
+(10, 7, 1, 'Fee Generate Using SP', 'Fee Generate Using SP', 'FeeGenerateUsingSP', '0', 10, 1, 2),
+(11, 7, 1, 'Pending Slip In English', 'Pending Slip In English', 'PendingSlipInEng', '0', 11, 1, 2),
+(18, 6, 1, 'Image Resolution', 'Image Resolution', 'ImageResolution', '0', 18, 1, 2),
+(19, 8, 1, 'Indicator In New Line', 'Indicator In New Line', 'IndicatorInNewLine', '0', 19, 1, 2),
+(21, 7, 1, 'RTE Student Fee Generation', 'RTE Student Fee Generation', 'RTE Student Fee Generation', '0', 21, 1, 2),
+(22, 7, 1, 'Studentwise Pending Slip Report Name', 'Studentwise Pending Slip Report Name', 'StudentwisePendingSlipReportName', '', 22, 1, 2),
+(28, 18, 1, 'New Section115BAC Incometax', 'New Section115BAC Incometax', 'New Section115BAC Incometax', '', 28, 1, 2),
+(29, 50, 1, 'DSN Database', 'DSN Database', 'DsnDatabase', 'Vidyalaya', 0, 1, 4),
+(30, 50, 1, 'DSN Name', 'DSN Name', 'DsnName', 'Vidyalaya', 0, 1, 4),
+(31, 50, 1, 'Sql Data Path', 'Sql Data Path', 'SqlDataPath', '', 0, 1, 4),
+(32, 50, 1, 'Backup Path', 'Backup Path', 'BackupPath', '', 0, 1, 4),
+(33, 50, 1, 'Report Path', 'Report Path', 'ReportPath', '', 0, 1, 4),
+(34, 50, 1, 'Photo Folder Path', 'Photo Folder Path', 'PhotoFolderPath', '', 0, 1, 4),
+(35, 50, 1, 'Document Path', 'Document Path', 'DocumentPath', '', 0, 1, 4),
+(36, 50, 1, 'Parent Photo Path', 'Parent Photo Path', 'ParentPhotoPath', '', 0, 1, 4);
+-- The organization group Support Ticket and the portal upload send (frmAdminUtility sets it with the licence number,
+-- which stays unset).
+UPDATE SysPara SET OrgGrpId = 1;

@@ -513,10 +513,12 @@ namespace SqlServer
         static bool Compared(List<N> l, int i) => i >= 0 && i < l.Count && (l[i].Kind == K.Op && "= <> != < > <= >=".Split(' ').Contains(l[i].S)
             || l[i].Is("BETWEEN") || (l[i].Is("AND") && i >= 2 && l[i - 2].Is("BETWEEN")));
 
-        // A date compared as SQL Server reads 'yyyy-Mon-dd[ hh:mm[:ss][ AM|PM]]', which MariaDB takes for no date,
-        // as 'yyyy-mm-dd hh:mm:ss'; any other text as it is.
+        // A date compared as SQL Server reads 'yyyy-Mon-dd[ hh:mm[:ss][ AM|PM]]' or (month first) 'mm-dd-yyyy', which
+        // MariaDB takes for no date, as 'yyyy-mm-dd[ hh:mm:ss]'; any other text as it is.
         static string DateText(string s)
         {
+            var mdy = System.Text.RegularExpressions.Regex.Match(s, @"^(\d{1,2})-(\d{1,2})-(\d{4})$");
+            if (mdy.Success) return mdy.Groups[3].Value + "-" + mdy.Groups[1].Value.PadLeft(2, '0') + "-" + mdy.Groups[2].Value.PadLeft(2, '0');
             var m = System.Text.RegularExpressions.Regex.Match(s, @"^(\d{4})-([A-Za-z]{3,9})-(\d{1,2})(?: +(\d{1,2}):(\d{2})(?::(\d{2}))? *([AaPp][Mm])?)?$");
             int month = m.Success ? "janfebmaraprmayjunjulaugsepoctnovdec".IndexOf(m.Groups[2].Value.Substring(0, 3).ToLowerInvariant(), StringComparison.Ordinal) : -1;
             if (month < 0 || month % 3 != 0) return s;

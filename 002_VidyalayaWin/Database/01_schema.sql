@@ -1401,7 +1401,7 @@ CREATE TABLE `InventoryStock` (
 CREATE TABLE `InwardRegister` (
   `AddDate` int DEFAULT NULL,
   `AddUser` int DEFAULT NULL,
-  `answerPending` tinyint(1) DEFAULT NULL,
+  `answerPending` int DEFAULT NULL,
   `ByParty` varchar(255) DEFAULT NULL,
   `deptId` int DEFAULT NULL,
   `Details` varchar(500) DEFAULT NULL,
@@ -4602,7 +4602,7 @@ CREATE TABLE `TaskMaster` (
   `AssignedTo` varchar(255) DEFAULT NULL,
   `EditDate` int DEFAULT NULL,
   `EditUser` int DEFAULT NULL,
-  `iCompleted` tinyint(1) DEFAULT NULL,
+  `iCompleted` int DEFAULT NULL,
   `iDate` int DEFAULT NULL,
   `LngId` int DEFAULT NULL,
   `MobileNo` varchar(50) DEFAULT NULL,

@@ -43,20 +43,26 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(800000) + ", 'F', 'Grant file " + Tick + "', 1)");
+            string scan = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "scan" + Tick + ".txt");
+            System.IO.File.WriteAllText(scan, "Grant letter " + Tick);
+            // In quick entry mode each save uploads the chosen document and an outward reply answers its letter.
+            ModMain.gVarQuickEntryMode = true;
             InwardRegister inward = Session.Open(new InwardRegister { Text = "Inward" });
             try
             {
-                Action<string, string> letter = (date, no) => AddAndSave(inward, () =>
+                Action<string, string, string> letter = (date, no, file) => AddAndSave(inward, () =>
                 {
                     Set(inward, "ReceivedDatemaskedTextBox", date);
                     Set(inward, "ReceivedFromComboBox", "Collector " + Tick);
                     Set(inward, "LetterNoTextBox", no);
                     Pick(inward, "FeildNoComboBox", "Grant file " + Tick);
+                    Field<CheckBox>(inward, "AnswerPendingCheckBox").Checked = file != "";
+                    Set(inward, "lblFilePath", file);
                 });
-                letter("05/06/2026", Tick + "1");
-                letter("09/06/2026", Tick + "2");
+                letter("05/06/2026", Tick + "1", scan);
+                letter("09/06/2026", Tick + "2", "");
                 // A letter without its received date is refused.
-                letter("", Tick + "3");
+                letter("", Tick + "3", "");
             }
             finally
             {
@@ -70,19 +76,27 @@ namespace VidyalayaWin.Tests
                 {
                     Set(outward, "SendDatemaskedTextBox", "12/06/2026");
                     Set(outward, "SendToComboBox", "Collector " + Tick);
-                    Set(outward, "NoTextBox", Tick + "4");
+                    Set(outward, "NoTextBox", "B-OUT-" + Tick);
                     Set(outward, "PostExpenseTextBox", "25");
                     Pick(outward, "FeildNoComboBox", "Grant file " + Tick);
+                    Pick(outward, "PendingInwardComboBox", "Collector " + Tick);
                 });
             }
             finally
             {
                 outward.Close();
+                ModMain.gVarQuickEntryMode = false;
             }
-            Assert.Equal("20260612 " + Id(800000), string.Join(" ", Rows("Select receivedDate, fileId From OutwardRegister Where letterNo = " + Tick + "4").Rows[0].ItemArray));
-            DataTable rows = Rows("Select receivedDate, ByParty, fileId, deptId From InwardRegister Where letterNo In (" + Tick + "1," + Tick + "2," + Tick + "3) Order By receivedDate");
+            Assert.Equal("20260612 " + Id(800000), string.Join(" ", Rows("Select receivedDate, fileId From OutwardRegister Where letterNo = 'B-OUT-" + Tick + "'").Rows[0].ItemArray));
+            DataTable rows = Rows("Select receivedDate, ByParty, fileId, deptId, outwardDateNo, answerPending, Id From InwardRegister Where letterNo In (" + Tick + "1," + Tick + "2," + Tick + "3) Order By receivedDate");
             Assert.Equal(new[] { "20260605", "20260609" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal("Collector " + Tick + "|" + Id(800000) + "|1", rows.Rows[0][1] + "|" + rows.Rows[0][2] + "|" + rows.Rows[0][3]);
+            // The reply is noted on the letter it answers, which is then no longer pending.
+            Assert.Equal("12/06/2026 B-OUT-" + Tick + "|0", rows.Rows[0][4] + "|" + Convert.ToInt32(rows.Rows[0][5]));
+            // The letter's document comes back as it was uploaded (the opening of it is the desktop's).
+            string kept = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory + "InwardDocument\\", "scan" + Tick + ".txt");
+            Said(() => new InwardRegister().DownloadFile(Convert.ToInt64(rows.Rows[0][6])));
+            Assert.Equal("Grant letter " + Tick, System.IO.File.ReadAllText(kept));
         }
 
         [Fact]
@@ -173,13 +187,19 @@ namespace VidyalayaWin.Tests
             ShowTask show = Session.Open(new ShowTask());
             try
             {
-                DataTable due = (DataTable)Field<DataGridView>(show, "DetailGridView").DataSource;
+                DataGridView grid = Field<DataGridView>(show, "DetailGridView");
+                DataTable due = (DataTable)grid.DataSource;
                 Assert.Equal(new[] { "Call Peon" + Tick + " " }, due.Rows.Cast<DataRow>().Select(r => r["Remark"].ToString()).Where(r => r.Contains(Tick)));
+                // The task ticked done and saved is completed, and no longer listed.
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Remark"].Value).Contains(Tick));
+                row.Cells["Completed"].Value = true;
+                Field<Button>(show, "btnSave").PerformClick();
             }
             finally
             {
                 show.Close();
             }
+            Assert.Equal(new[] { 1, 0 }, Rows("Select iCompleted From TaskMaster Where AssignedTo Like '%" + Tick + "' Order By iDate").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
         }
 
         [Fact]

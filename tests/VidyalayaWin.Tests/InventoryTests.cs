@@ -21,8 +21,8 @@ namespace VidyalayaWin.Tests
             return at + int.Parse(Tick) % 9999 * 10 + n;
         }
 
-        // The unit (through the unit master as mnuInventory_Form_1 opens it), group, location and
-        // stock type items are filed under.
+        // The unit (through the unit master as mnuInventory_Form_1 opens it), group and location
+        // items are filed under (their stock type is one the program ships with).
         void Masters()
         {
             MasterForm units = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuUnit, mvarMainTable = "mstItemUnit", Text = "Unit" });
@@ -37,7 +37,6 @@ namespace VidyalayaWin.Tests
             }
             Run("Insert Into mstItemGroup (id, Code, Cdesc, LngId) Values (" + Id(840000) + ", 'U', 'Uniform " + T + "', 1)");
             Run("Insert Into mstItemLocation (id, Code, Cdesc, LngId) Values (" + Id(850000) + ", 'S', 'Store " + T + "', 1)");
-            Run("Insert Into itemStockType (StockTypeID, StockTypeDesc) Values (" + Id(860000) + ", 'Consumable " + T + "')");
         }
 
         void Item(ItemMaster form, string code, string name, string unit, string rate, string opening)
@@ -49,7 +48,7 @@ namespace VidyalayaWin.Tests
                 Pick(form, "cboUnit", unit);
                 Pick(form, "cboItemGroup", "Uniform " + T);
                 Pick(form, "cboLocation", "Store " + T);
-                Pick(form, "cmbStockType", "Consumable " + T);
+                Pick(form, "cmbStockType", "Outward");
                 Set(form, "txtRate", rate);
                 Set(form, "txtOpneingStock", opening);
             });
@@ -142,6 +141,7 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "RI" + T + " 50 45", "SH" + T + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
             Assert.Equal(60m, Stock("SH" + T));
             Assert.Equal(150m, Stock("RI" + T));
+            Assert.Equal("V" + T, Rows("Select ItemIssueCode From itemInward i, itemInwardDetail d, itemMaster m Where d.itemIssueId = i.itemIssueId And m.itemId = d.itemid And m.ItemCode = 'SH" + T + "'").Rows[0][0]);
         }
 
         [Fact]

@@ -163,13 +163,19 @@ namespace VidyalayaWin.Tests
                 issue(no + 1);
                 // The same book again to the same reader is refused.
                 issue(no);
+                // The first book comes back; its issue can then no longer be deleted.
+                Set(form, "txtIssueId", Rows("Select i.bookIssueId From libBookIssue i, libBookMaster m Where m.BookId = i.bookId And m.bookCode = " + no).Rows[0][0].ToString());
+                Set(form, "txtReturnDate", "07/06/2026");
+                Set(form, "txtPenaltyDays", "0");
+                Said(() => Field<Button>(form, "cmdReturn").PerformClick());
+                Assert.Contains("Book Already Return, First Delete Return Entry", Said(() => Field<Button>(form, "cmdDeleteIssue").PerformClick(), "Yes", "OK"));
             }
             finally
             {
                 form.Close();
             }
             DataTable rows = Rows("Select m.bookCode, i.readerCode, i.issueDate, i.issueUptoDate, i.isReturn From libBookIssue i, libBookMaster m Where m.BookId = i.bookId And i.readerId = " + emp + " Order By m.bookCode");
-            Assert.Equal(new[] { no + " 2 20260601 20260608 0", (no + 1) + " 2 20260601 20260608 0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToInt64(v)))));
+            Assert.Equal(new[] { no + " 2 20260601 20260608 1", (no + 1) + " 2 20260601 20260608 0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToInt64(v)))));
         }
 
         // A late return's fine days: the days past the due date, less Sundays and the holidays'

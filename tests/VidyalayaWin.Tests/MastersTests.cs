@@ -88,22 +88,27 @@ namespace VidyalayaWin.Tests
         public void MasterForm_MS4_SavesEachCodeOnceForTheLanguage()
         {
             Session.Login();
-            // mnuMaster_Entry_... "Hobby": MDIMain.5.2.cs sets the master and its table before Show.
-            MasterForm form = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuHobby, mvarMainTable = "mstHobby", Text = "Hobby" });
-            try
+            // mnuMaster_Entry_... "Hobby", "Designation" and the library's "Book Category": MDIMain sets the master and
+            // its table before Show. Their codes are the letters typed.
+            var masters = new[] { (MasterForm.enuMasterName.enuHobby, "mstHobby"), (MasterForm.enuMasterName.enuEmployeeDesignation, "mstDesignation"), (MasterForm.enuMasterName.enuBookCatagory, "mstBookCategory") };
+            foreach (var (master, table) in masters)
             {
-                AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "Chess " + Tick); });
-                AddAndSave(form, () => { Set(form, "CodeTextBox", "D" + Tick); Set(form, "DescTextBox", "Dance " + Tick); });
-                // The same code again is refused.
-                AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "Cricket " + Tick); });
-                DataTable rows = Rows("Select Code, cDesc, LngId, CodeNo, AddUser From mstHobby Where cDesc Like '% " + Tick + "' Order By CodeNo");
-                Assert.Equal(new[] { "Chess " + Tick, "Dance " + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["cDesc"].ToString()));
-                Assert.Equal("1", rows.Rows[0]["LngId"].ToString());
-                Assert.Equal(Convert.ToInt32(rows.Rows[0]["CodeNo"]) + 1, Convert.ToInt32(rows.Rows[1]["CodeNo"]));
-            }
-            finally
-            {
-                form.Close();
+                MasterForm form = Session.Open(new MasterForm { mvarMasterName = master, mvarMainTable = table, Text = table });
+                try
+                {
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "Chess " + Tick); });
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "D" + Tick); Set(form, "DescTextBox", "Dance " + Tick); });
+                    // The same code again is refused.
+                    AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "Cricket " + Tick); });
+                    DataTable rows = Rows("Select Code, cDesc, LngId, CodeNo, AddUser From " + table + " Where cDesc Like '% " + Tick + "' Order By CodeNo");
+                    Assert.Equal(new[] { "C" + Tick + " Chess " + Tick, "D" + Tick + " Dance " + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["Code"] + " " + r["cDesc"]));
+                    Assert.Equal("1", rows.Rows[0]["LngId"].ToString());
+                    Assert.Equal(Convert.ToInt32(rows.Rows[0]["CodeNo"]) + 1, Convert.ToInt32(rows.Rows[1]["CodeNo"]));
+                }
+                finally
+                {
+                    form.Close();
+                }
             }
         }
 

@@ -291,11 +291,17 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "Capital 10000.00 ", "Cash  13000.00", "Fees 5000.00 ", "Salary  2000.00" },
                 rows.Take(4).Select(r => r[2] + " " + r[7] + " " + r[6]).OrderBy(r => r));
             Assert.Contains(rows, r => r[2] == "Total :" && r[6] == "15000" && r[7] == "15000");
+            // Printed from the user's rows it copies into tempTrialBalance.
+            main.FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+            string[] printed = Report().Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["deptId"]) == dept).Select(r => r["LedgerName"].ToString()).ToArray();
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(printed), new System.Collections.Generic.HashSet<string> { "Capital", "Cash", "Fees", "Salary" });
 
             // Tarij: each ledger's opening, the year's debits and credits, and its closing.
             string[][] tarij = Apply(Open(new Tarij()), From, To);
             Assert.Equal(new[] { "Capital 10000.00 0.00 0.00 10000.00", "Cash 10000.00 5000.00 2000.00 13000.00", "Fees 0.00 0.00 5000.00 5000.00",
                 "Salary 0.00 2000.00 0.00 2000.00", "Total : 20000.00 7000.00 7000.00 30000.00" }, tarij.Where(r => r[2] != "").Select(r => r[2] + " " + string.Join(" ", r.Skip(5).Take(4))));
+            main.FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+            Assert.Contains("Cash", Report().Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["deptId"]) == dept).Select(r => r["LedgerName"].ToString()));
         }
 
         [Fact]

@@ -158,6 +158,27 @@ namespace VidyalayaWin.Tests
             Save(form);
             Assert.Equal(d[3].ToString(), Rows("Select CharacterNo From Character Where sId = " + d[3]).Rows[0][0].ToString());
             form.Close();
+            // mnuCertificate_Rpt_4: the first trial certificate keeps the exam year the screen fills in.
+            form = Session.Open(new CharacterTrialCertificate { mvarMasterName = CharacterTrialCertificate.enuMasterName.enuFirstTrial, mvarMainTable = "FirstTrial" });
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtCertiNo").Text = d[2].ToString();
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
+            Find<TextBox>(form, "txtCentre").Text = "Rajkot";
+            Find<TextBox>(form, "txtCeatNo").Text = "4512";
+            Save(form);
+            Assert.Equal("MARCH 2026-2027:4512", string.Join(":", Rows("Select examYear, seatNo From FirstTrial Where sId = " + d[2]).Rows[0].ItemArray));
+            form.Close();
+            // mnuCertificate_Rpt_10: the bonafide certificate prints from the student's fee position it gathers.
+            form = Session.Open(new CharacterTrialCertificate { mvarMasterName = CharacterTrialCertificate.enuMasterName.enuBonafied, mvarMainTable = "Bonafied" });
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Find<TextBox>(form, "txtCertiNo").Text = d[2].ToString();
+            Find<MaskedTextBox>(form, "txtCertiDate").Text = "15/03/2027";
+            Save(form);
+            Assert.Equal(Rows("Select BonafiedId From Bonafied Where sId = " + d[2]).Rows[0][0].ToString(), ReportRows().Rows.Cast<DataRow>().Single()["BonafiedId"].ToString());
+            Assert.Equal(d[2].ToString(), Rows("Select sId From studentTemp").Rows[0][0].ToString());
+            form.Close();
         }
 
         [Fact]

@@ -95,6 +95,8 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(form, "cmbyear").SelectedIndex = 0;
                 Field<ComboBox>(form, "cmbmonth").SelectedValue = 10;
                 DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                // The month reopened shows the tax paid (a second save writes it back).
+                Assert.Equal(new[] { 1200, 1500 }, grid.Rows.Cast<DataGridViewRow>().Where(r => emp.Contains(Convert.ToInt64(r.Cells["EmpId"].Value))).OrderBy(r => Convert.ToInt64(r.Cells["EmpId"].Value)).Select(r => Convert.ToInt32(r.Cells["TaxAmt"].Value)));
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["EmpId"].Value) == emp[0]).Cells["TaxDepositedDate"];
                 grid.BeginEdit(false);
                 grid.EditingControl.Text = "31/13/2026";
@@ -150,8 +152,20 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnimportdata");
                 Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");
                 DataRow row = Rows("select * from empTaxEntry where empId=" + emp[0]).Rows[0];
-                // December's basic 30000 and DA 50%: the gross salary of the year so far.
-                Assert.Equal(new[] { 30000.0, 15000.0, 45000.0, 45000.0 }, new[] { "R_basic", "R_da", "T_SalaryGrossIncome", "T_netTaxableIncome" }.Select(c => Convert.ToDouble(row[c])));
+                // December's basic 30000 and DA 50%: the gross salary of the year so far, less the GPF (10%) the paybill deducted.
+                Assert.Equal(new[] { 30000.0, 15000.0, 45000.0, 42000.0 }, new[] { "R_basic", "R_da", "T_SalaryGrossIncome", "T_netTaxableIncome" }.Select(c => Convert.ToDouble(row[c])));
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The saved entry reopened shows what it keeps, to its last line.
+            new DbConnect().GetDataSet("update empTaxEntry set R_icomeTax = 777 where empId=" + emp[0]);
+            form = Child(new EmployeeDetailEntry());
+            try
+            {
+                Field<ComboBox>(form, "CmbEmployee").SelectedValue = (int)emp[0];
+                Assert.Equal("777", Convert.ToString(Field<DataGridView>(form, "DetailGridView").Rows[75].Cells["Amount"].Value));
             }
             finally
             {

@@ -536,7 +536,6 @@ namespace VidyalayaWin.Tests
             Rows("Insert Into Standard (stdId, stdCode, stdName, orgId, stdNo, stdGrpNo) Values (@p0, 'V', 'Five', @p1, 5, 5)", std, source);
             Rows("Insert Into Emp (Id, code, surname, name, cNameEng, orgId, active) Values (@p0, 7, 'Shah', 'Meena', 'Meena', @p1, 1)", emp, source);
             Rows("Insert Into Division (divId, orgId, stdId, divName, divCode, empId) Values (@p0, @p1, @p2, 'A', '5A', @p3)", div, source, std, emp);
-            Rows("Insert Into P_Ledgers_Eng (L_No, Name, Gr_No) Values (1, @p0, 1)", "Cash " + Tick);
             MergeOrganization form = Open(new MergeOrganization { Text = "Merge Organization" });
             try
             {
@@ -551,14 +550,14 @@ namespace VidyalayaWin.Tests
                 list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["orgId"]) == source), true);
                 Click(form, "btnimport");
                 object org = Value("Select orgId From Organization Where orgNameEng = @p0", "Merged " + Tick);
-                Assert.Equal("Cash " + Tick, Value("Select Name From Ledgers Where orgId = @p0", org));
+                // The new organization's books open with the English ledger chart (the capital and cash ledgers).
+                Assert.Equal(new[] { "1 Capital Account", "2 Cash" }, Rows("Select L_No, Name From Ledgers Where orgId = @p0 Order By L_No", org).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                 DataTable copied = Rows("Select S.stdName, D.divName, E.cNameEng From Division D Join Standard S On S.stdId = D.stdId Join Emp E On E.Id = D.empId " +
                     "Where D.orgId = @p0 And S.orgId = @p0 And E.orgId = @p0", org);
                 Assert.Equal(new object[] { "Five", "A", "Meena" }, copied.Rows.Cast<DataRow>().Single().ItemArray);
             }
             finally
             {
-                Rows("Delete From P_Ledgers_Eng Where Name = @p0", "Cash " + Tick);
                 form.Close();
             }
         }

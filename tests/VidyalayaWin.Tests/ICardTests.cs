@@ -84,9 +84,26 @@ namespace VidyalayaWin.Tests
                 using (new UiAnswer("OK"))
                     Find<Button>(form, "SaveVisitButton").PerformClick();
             }
-            Assert.Equal(new[] { "Admission enquiry:2026-07-14", "Fee counter:2026-07-14" }, Rows("Select Reason, VisitDate From VisitorEntry Where VisitorName = '" + name + "' Order By Reason").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            Assert.Equal(new[] { "Admission enquiry:2026-07-14", "Fee counter:2026-07-14" }, Rows("Select Reason, VisitDate From VisitorEntry Where VisitorName = '" + name + "' Order By Reason").Rows.Cast<DataRow>().Select(r => r[0] + ":" + ((DateTime)r[1]).ToString("yyyy-MM-dd")).ToArray());
             Assert.Equal("", Find<TextBox>(form, "VisitorNameTextBox").Text);
+            // The visitor list of the day holds them.
+            Assert.Equal(2, Listed(form, 2, new DateTime(2026, 7, 14)).Rows.Cast<DataRow>().Count(r => r["VisitorName"].ToString() == name));
             form.Close();
+        }
+
+        // The rows of the list the report tab prints for the day (its report index picked).
+        static DataTable Listed(ParentsICardForm form, int report, DateTime day)
+        {
+            Control page = Find<Button>(form, "PrintButton");
+            while (!(page is TabPage))
+                page = page.Parent;
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            Find<ComboBox>(form, "ReportComboBox").SelectedIndex = report;
+            Find<DateTimePicker>(form, "FromDateTimePicker").Value = day;
+            Find<DateTimePicker>(form, "ToDateTimePicker").Value = day;
+            using (new UiAnswer("OK"))
+                Find<Button>(form, "PrintButton").PerformClick();
+            return ((DataSet)typeof(ParentsICardForm).GetField("ds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Tables[0];
         }
 
         [Fact]
@@ -111,6 +128,10 @@ namespace VidyalayaWin.Tests
             Assert.Equal("Mahesh Shah:9825012345", father.Rows[0]["Name"] + ":" + father.Rows[0]["PhoneNo"]);
             DataTable pass = Rows("Select Relation, ParentICardDetailId, Reason, InOutStatus From GatePassEntry Where SID = " + d[2]);
             Assert.Equal("Father:" + father.Rows[0]["Id"] + ":Dentist:OUT", string.Join(":", pass.Rows[0].ItemArray));
+            // The day's gate pass list of the department holds the pass.
+            Pick(form, "OrganizationCombobox", 1);
+            Pick(form, "DepartmentCombobox", 1);
+            Assert.Contains(Listed(form, 1, DateTime.Today).Rows.Cast<DataRow>(), r => r["SID"].ToString() == d[2].ToString() && r["Reason"].ToString() == "Dentist");
             form.Close();
         }
 

@@ -206,13 +206,24 @@ namespace VidyalayaWin.Tests
                     });
                 // The third takes a day the second starts on and is refused.
                 Assert.Equal(new[] { "Already taken leave for this date !!!" }, Said);
+                // A half day.
+                AddAndSave(entry, () =>
+                {
+                    Field<ComboBox>(entry, "EmpcomboBox").SelectedValue = (int)emp;
+                    Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = cl;
+                    Set(entry, "leaveReportNoTextBox", "4" + Tick);
+                    Field<ComboBox>(entry, "HalfFullcomboBox").SelectedIndex = 1;
+                    Set(entry, "reportdateTextBox", "01/07/2026");
+                    Set(entry, "FromdateTextBox", "14/07/2026");
+                    Set(entry, "TodateTextBox", "14/07/2026");
+                });
                 DataTable rows = Rows("select LeaveDaysCount,fromDate,Todate from LeaveEntry where empId=" + emp + " order by fromDate");
-                Assert.Equal(new[] { 2, 3 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LeaveDaysCount"])));
+                Assert.Equal(new[] { 2, 3, 0.5 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["LeaveDaysCount"])));
                 Assert.Equal(20260706L, Convert.ToInt64(rows.Rows[0]["fromDate"]));
-                // The balance left: 12 - 5.
+                // The balance left: 12 - 5.5.
                 Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedIndex = 0;
                 Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = cl;
-                Assert.Equal("7", Field<TextBox>(entry, "BalancetextBox").Text);
+                Assert.Equal("6.5", Field<TextBox>(entry, "BalancetextBox").Text);
             }
             finally
             {
@@ -226,8 +237,14 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(report, "CmbLeaveType").SelectedValue = cl;
                 Set(report, "txtFromDate", "01/07/2026"); Set(report, "txtToDate", "31/07/2026");
                 Click(report, "btnok");
-                Assert.Equal(new[] { 2, 3 }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => r["empId"].ToString() == emp.ToString() && r["Id"].ToString() == emp.ToString())
-                    .Select(r => Convert.ToInt32(r["LeaveDaysCount"])).OrderBy(d => d));
+                Assert.Equal(new[] { 0.5, 2, 3 }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => r["empId"].ToString() == emp.ToString() && r["Id"].ToString() == emp.ToString())
+                    .Select(r => Convert.ToDouble(r["LeaveDaysCount"])).OrderBy(d => d));
+                // The CL register: the 12 days a teacher is allowed, what remains after each leave (its half day counted as none).
+                Field<ComboBox>(report, "CmbSelectReport").SelectedIndex = 2;
+                Click(report, "btnok");
+                string[] leaves = Rows("select Id from LeaveEntry where empId=" + emp).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                Assert.Equal(new[] { "12:10", "12:7", "12:7" }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => leaves.Contains(r["leaveId"].ToString()))
+                    .OrderBy(r => Convert.ToInt64(r["leaveId"])).Select(r => Convert.ToInt32(r["TotalLeave"]) + ":" + r["RemainLeave"]));
             }
             finally
             {

@@ -364,12 +364,8 @@ namespace VidyalayaWin.Tests
         public void PayElement_HR5_KeepsTheChosenElementsOfTheDepartment()
         {
             Session.Login();
-            foreach (object[] m in new[] { new object[] { 950, "ieSPPay", 1 }, new object[] { 951, "idSociety", 2 } })
-            {
-                Sql("delete from mstPayBillFieldMapping where id=" + m[0]);
-                Sql("insert into mstPayBillFieldMapping (id,PaybillFieldName,DisplayName,FieldHeaderName,PayType) values (" + m[0] + ",'" + m[1] + "','" + m[1] + "','" + m[1] + "'," + m[2] + ")");
-            }
-            // mnuEmployee_PayElement: two elements chosen with their rule, saved by the screen's button.
+            // mnuEmployee_PayElement: two of the pay heads the program ships (SP. Pay 5, Society 54) chosen with their rule,
+            // saved by the screen's button.
             PayElement form = Child(new PayElement());
             try
             {
@@ -377,16 +373,17 @@ namespace VidyalayaWin.Tests
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
                 {
                     int id = Convert.ToInt32(row.Cells["ID"].Value);
-                    if (id != 950 && id != 951) continue;
+                    if (id != 5 && id != 54) continue;
                     row.Cells["Choice"].Value = 1;
-                    row.Cells["Param"].Value = id == 950 ? "Fix Value" : "Percent%";
-                    row.Cells["payelementValue"].Value = id == 950 ? "750" : "2";
-                    row.Cells["EffectFrom"].Value = id == 950 ? "Nothing" : "Basic";
+                    row.Cells["Param"].Value = id == 5 ? "Fix Value" : "Percent%";
+                    row.Cells["payelementValue"].Value = id == 5 ? "750" : "2";
+                    row.Cells["EffectFrom"].Value = id == 5 ? "Nothing" : "Basic";
                 }
                 Click(form, "btnSave", "Yes", "OK");
                 // The department's elements listed, a save leaving out one a paybill pays is refused.
                 Sql("insert into pyPaybill (kEmpId,deptId,orgId,iMonth,iYear,ieSPPay) values (0,1,1,5,1999,750)");
                 Field<CheckBox>(form, "chkselect").Checked = true;
+                Assert.Subset(new System.Collections.Generic.HashSet<int>(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value))), new System.Collections.Generic.HashSet<int> { 5, 54 });
                 Click(form, "btnSave", "Yes", "OK");
                 Sql("delete from pyPaybill where iYear=1999");
                 Assert.Equal(new[] { "R U SURE TO SAVE PayElement ??", "This Pay Element is Used in Paybill !!!" }, Said);
@@ -396,7 +393,7 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
-            Assert.Equal(new[] { "950:Fix Value:750:Nothing", "951:Percent%:2:Basic" }, Rows("select PaybillFieldMappingId,Param,payelementValue,EffectFrom from PayElement where deptid=1 and PaybillFieldMappingId in (950,951) order by PaybillFieldMappingId")
+            Assert.Equal(new[] { "5:Fix Value:750:Nothing", "54:Percent%:2:Basic" }, Rows("select PaybillFieldMappingId,Param,payelementValue,EffectFrom from PayElement where deptid=1 and PaybillFieldMappingId in (5,54) order by PaybillFieldMappingId")
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
         }
     

@@ -164,8 +164,6 @@ namespace VidyalayaWin.Tests
                     + Fee2 + ", " + Fee2 + ", " + Fee2 + ", 'Term" + Tick + "', 1, 2, " + Head + ")");
                 Exec("Insert Into FeeSetting (feeSettingId, deptId, orgId, stdId, feeId, FeeStructureId, Amount, compulsory, feeLedgerId) Values ("
                     + Setting1 + ", 1, 1, " + Std + ", " + Fee1 + ", " + Book + ", 1000, 1, " + FeeLedger + "), (" + Setting2 + ", 1, 1, " + Std + ", " + Fee2 + ", " + Book + ", 500, 1, " + FeeLedger + ")");
-                if (Rows("Select * From mstPayType Where codeno = 1").Rows.Count == 0)
-                    Exec("Insert Into mstPayType (id, codeno, cDesc) Values (1, 1, 'Cash'), (2, 2, 'Cheque')");
                 Exec("Insert Into Ledgers (L_No, Name, deptId, orgId, accYear, ledOrder, Gr_No) Values (" + Ledger + ", 'Cash" + Tick + "', 1, 1, '" + year + "', 1, 3), ("
                     + FeeLedger + ", 'Fees" + Tick + "', 1, 1, '" + year + "', 2, 20)");
                 Sid = Another(out Card, out Choice1);
@@ -933,6 +931,17 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             Pupil p = new Pupil();
+            // Another class's student pays a fee at the counter (in cash).
+            Pupil q = new Pupil();
+            FeeReceipt counter = Session.Open(new FeeReceipt());
+            try
+            {
+                Receipt(counter, q, 1, 1000, 0);
+            }
+            finally
+            {
+                counter.Close();
+            }
             // MnuFee_Form_36: DepositeReceipt; Add, department, the student, the amount, Save (a 0 amount refused).
             DepositeReceipt form = Session.Open(new DepositeReceipt());
             try
@@ -949,6 +958,10 @@ namespace VidyalayaWin.Tests
                     }, "Yes", "OK");
                 Assert.Contains("Amount must greater then 0  !!!", Said);
                 Assert.Equal(new[] { "2000.00", "1500.00" }, Rows("Select FeeDiscountAmt From DepositeFeeReceipt Where Sid = " + p.Sid + " Order By ReceiptId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+                // Copy Deposite: the fee paid becomes the payer's deposit, with how it was paid.
+                Pick(Field<ComboBox>(form, "cmbFee"), q.Fee1);
+                Click(form, "btnCopyDeposite");
+                Assert.Equal("1000.00:Cash", string.Join(":", Rows("Select ReceiptAmount, PayType From DepositeFeeReceipt Where Sid = " + q.Sid).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + ":" + r[1])));
             }
             finally
             {

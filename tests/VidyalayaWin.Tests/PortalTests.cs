@@ -34,12 +34,18 @@ namespace VidyalayaWin.Tests
                     .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
                 Assert.Equal(new[] { "A", "B" }, Rows("Select Title From sSetup.tDivisionMaster Where OrgId = @p0 And Id = ClassId And Id In (@p1, @p1 + 1) Order By Id", web, dept)
                     .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                // The students: the portal's ids (the school's id and nine digits) kept on each of them.
+                Rows("Insert Into sSetup.tOrgGroupSetting (OrgGroupId, NoofStudent, StudentExtraCap) Values (@p0, 100, 0)", web);
+                Click(form, "StudentAllDataSynchButton", "Yes", "OK");
+                long[] kept = Rows("Select StudentId From Student Where deptId = @p0 Order By StudentId", dept).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray();
+                Assert.Equal(Rows("Select Id From sStudent.tStudentMaster Where OrgId = @p0 Order By Id", web).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])), kept);
+                Assert.Equal(web * 1000000000L + 1, kept[0]);
             }
             finally
             {
                 using (new UiAnswer("OK"))
                     form.Close();
-                Rows("Update SysPara Set OrgGrpId = Null");
+                Rows("Update SysPara Set OrgGrpId = 1");
             }
         }
 
@@ -47,7 +53,8 @@ namespace VidyalayaWin.Tests
         public void SupportTicket_HP2_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
         {
             Session.Login();
-            Rows("Update SysPara Set OrgGrpId = @p0", Tick);
+            // The organization group the program ships with.
+            int group = Convert.ToInt32(Rows("Select OrgGrpId From SysPara").Rows[0][0]);
             SupportTicket form = Open(new SupportTicket { Text = "Support Ticket" });
             try
             {
@@ -70,13 +77,12 @@ namespace VidyalayaWin.Tests
                         main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
                 }
                 Assert.Equal(new[] { "Joshi " + Tick, "Mehta " + Tick }, Rows("Select ContactName From portal.Ticket Where OrgGroupId = @p0 And IssueDescription = @p1 Order By ContactName",
-                    Tick, "Receipt does not print " + Tick).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    group, "Receipt does not print " + Tick).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
             finally
             {
                 using (new UiAnswer("OK"))
                     form.Close();
-                Rows("Update SysPara Set OrgGrpId = Null");
             }
         }
     }

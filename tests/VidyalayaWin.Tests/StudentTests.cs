@@ -526,7 +526,6 @@ namespace VidyalayaWin.Tests
         public void StudentMeritReport_ST17_ListsTheAdmissionsWithinTheMeritMarks()
         {
             Login();
-            Exec("Insert Into ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) Values (401, 401, 'Merit List', 1, 1)");
             for (int i = 0; i < 3; i++)
                 Exec("Insert Into studentAdmission (Id, FormNo, name, surname, stdId, deptId, MeritMarks) Values ({0}, {0}, 'Merit{1}{2}', 'Joshi', {3}, 1, {4})", Std * 10 + i, i, Tick, Std2, 55 + i * 20);
             StudentMeritReport form = Open(new StudentMeritReport());
@@ -579,7 +578,6 @@ namespace VidyalayaWin.Tests
         public void StudentStrengthReport_ST19_CountsTheStudentsOfTheGenderAdmittedByTheDate()
         {
             Login();
-            Exec("Insert Into ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect) Values (201, 201, 'Division Strength', 1, 1)");
             int[] ids = Students(Std2, Div3, "Str1" + Tick, "Str2" + Tick, "Str3" + Tick);
             Exec("Update Student Set AdmissionDate = 20260801 Where sId = {0}", ids[1]);
             Exec("Update Student Set sexId = 0 Where sId = {0}", ids[2]);

@@ -464,6 +464,43 @@ namespace VidyalayaWin.Tests
                 Rows("Update SysPara Set bookDefaultDays = 7, FeeReceiptPrintCopy = 1");
                 form.Close();
             }
+            // mnuUtility_Form_28: the edition's modules saved as ticked (Exam Pattern left out); the others stay on.
+            VersionConfiguration version = Open(new VersionConfiguration { Text = "Version Configuration" });
+            try
+            {
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(version, new object[] { EventArgs.Empty });
+                Field<ComboBox>(version, "cmbVersion").SelectedItem = "Professional";
+                DataGridView grid = Field<DataGridView>(version, "DetailGridView");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ObjectCategory"].Value) == "Exam Pattern").Cells["Choice"].Value = 0;
+                Click(version, "btnsave", "Yes", "OK");
+                Assert.Equal(new[] { "Exam Pattern" }, Rows("Select ObjectCategory From versionconfiguration Where choice <> 1").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                Rows("Update versionconfiguration Set choice = 1; Update SysPara Set VersionName = Null");
+                version.Close();
+            }
+            // mnuUtility_Form_33: the organization's items listed, the admission age check switched on; the events a department can send an SMS for.
+            SystemConfiguration config = Open(new SystemConfiguration { Text = "System Configuration" });
+            try
+            {
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(config, new object[] { EventArgs.Empty });
+                ComboBox level = Field<ComboBox>(config, "cmbvermode");
+                level.SelectedIndex = 1;
+                DataGridView items = Field<DataGridView>(config, "DetailGridView");
+                items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Id"].Value) == 13).Cells["ItemKey"];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items, new object[] { new DataGridViewCellEventArgs(2, items.CurrentCell.RowIndex) });
+                Field<TextBox>(config, "txtvalue").Text = "1";
+                Click(config, "btnok");
+                Assert.Equal("1", Value("Select CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue END From ConfigurationMaster C Left Join ConfigurationSetup CS On CS.ConfigurationId = C.Id Where C.Id = 13").ToString());
+                level.SelectedIndex = 2;
+                Assert.Equal(new[] { "Fee Receipt", "Admission" }, Field<DataGridView>(config, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()));
+            }
+            finally
+            {
+                Rows("Delete From ConfigurationSetup Where ConfigurationId = 13");
+                config.Close();
+            }
         }
 
         [Fact]

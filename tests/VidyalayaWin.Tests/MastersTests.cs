@@ -100,7 +100,7 @@ namespace VidyalayaWin.Tests
                     AddAndSave(form, () => { Set(form, "CodeTextBox", "D" + Tick); Set(form, "DescTextBox", "Dance " + Tick); });
                     // The same code again is refused.
                     AddAndSave(form, () => { Set(form, "CodeTextBox", "C" + Tick); Set(form, "DescTextBox", "Cricket " + Tick); });
-                    DataTable rows = Rows("Select Code, cDesc, LngId, CodeNo, AddUser From " + table + " Where cDesc Like '% " + Tick + "' Order By CodeNo");
+                    DataTable rows = Rows("Select Code, cDesc, LngId, CodeNo, AddUser From " + table + " Where Code In ('C" + Tick + "', 'D" + Tick + "') Order By CodeNo");
                     Assert.Equal(new[] { "C" + Tick + " Chess " + Tick, "D" + Tick + " Dance " + Tick }, rows.Rows.Cast<DataRow>().Select(r => r["Code"] + " " + r["cDesc"]));
                     Assert.Equal("1", rows.Rows[0]["LngId"].ToString());
                     Assert.Equal(Convert.ToInt32(rows.Rows[0]["CodeNo"]) + 1, Convert.ToInt32(rows.Rows[1]["CodeNo"]));

@@ -264,7 +264,7 @@ namespace VidyalayaWin.Tests
                 Click(form, "ApplyButton");
                 Click(form, "btnSelectall");
                 Save(form, "Yes", "OK");
-                Assert.Equal((Tick * 10 + 5) + " False," + (Tick * 10 + 6) + " False", Names("Select grno, tempGr From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+                Assert.Equal((Tick * 10 + 5) + " 0," + (Tick * 10 + 6) + " 0", Names("Select grno, tempGr From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
             }
             finally
             {

@@ -347,6 +347,8 @@ namespace VidyalayaWin.Tests
             }
             DataTable orgs = Rows("Select o.orgNameEng, o.City, d.deptName From Organization o, Department d Where d.orgId = o.orgId And o.orgName Like '% " + Tick + "' Order By o.orgId");
             Assert.Equal(new[] { "Navchetan Vidyalaya " + Tick + " Anand Dept1", "Sardar Vidyalaya " + Tick + " Anand Dept1" }, orgs.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+            // Each school's department opens its books with the English ledger chart: capital, and cash as ledger 2.
+            Assert.Equal(new[] { "1 Capital Account", "2 Cash", "1 Capital Account", "2 Cash" }, Rows("Select l.L_No, l.Name From Ledgers l, Organization o Where l.orgId = o.orgId And o.orgName Like '% " + Tick + "' Order By o.orgId, l.L_No").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]

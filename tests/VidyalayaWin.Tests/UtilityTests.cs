@@ -464,6 +464,43 @@ namespace VidyalayaWin.Tests
                 Rows("Update SysPara Set bookDefaultDays = 7, FeeReceiptPrintCopy = 1");
                 form.Close();
             }
+            // mnuUtility_Form_28: the edition's modules saved as ticked (Exam Pattern left out); the others stay on.
+            VersionConfiguration version = Open(new VersionConfiguration { Text = "Version Configuration" });
+            try
+            {
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(version, new object[] { EventArgs.Empty });
+                Field<ComboBox>(version, "cmbVersion").SelectedItem = "Professional";
+                DataGridView grid = Field<DataGridView>(version, "DetailGridView");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ObjectCategory"].Value) == "Exam Pattern").Cells["Choice"].Value = 0;
+                Click(version, "btnsave", "Yes", "OK");
+                Assert.Equal(new[] { "Exam Pattern" }, Rows("Select ObjectCategory From versionconfiguration Where choice <> 1").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                Rows("Update versionconfiguration Set choice = 1; Update SysPara Set VersionName = Null");
+                version.Close();
+            }
+            // mnuUtility_Form_33: the organization's items listed, the admission age check switched on; the events a department can send an SMS for.
+            SystemConfiguration config = Open(new SystemConfiguration { Text = "System Configuration" });
+            try
+            {
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(config, new object[] { EventArgs.Empty });
+                ComboBox level = Field<ComboBox>(config, "cmbvermode");
+                level.SelectedIndex = 1;
+                DataGridView items = Field<DataGridView>(config, "DetailGridView");
+                items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Id"].Value) == 13).Cells["ItemKey"];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(items, new object[] { new DataGridViewCellEventArgs(2, items.CurrentCell.RowIndex) });
+                Field<TextBox>(config, "txtvalue").Text = "1";
+                Click(config, "btnok");
+                Assert.Equal("1", Value("Select CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue END From ConfigurationMaster C Left Join ConfigurationSetup CS On CS.ConfigurationId = C.Id Where C.Id = 13").ToString());
+                level.SelectedIndex = 2;
+                Assert.Equal(new[] { "Fee Receipt", "Admission" }, Field<DataGridView>(config, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()));
+            }
+            finally
+            {
+                Rows("Delete From ConfigurationSetup Where ConfigurationId = 13");
+                config.Close();
+            }
         }
 
         [Fact]
@@ -536,7 +573,6 @@ namespace VidyalayaWin.Tests
             Rows("Insert Into Standard (stdId, stdCode, stdName, orgId, stdNo, stdGrpNo) Values (@p0, 'V', 'Five', @p1, 5, 5)", std, source);
             Rows("Insert Into Emp (Id, code, surname, name, cNameEng, orgId, active) Values (@p0, 7, 'Shah', 'Meena', 'Meena', @p1, 1)", emp, source);
             Rows("Insert Into Division (divId, orgId, stdId, divName, divCode, empId) Values (@p0, @p1, @p2, 'A', '5A', @p3)", div, source, std, emp);
-            Rows("Insert Into P_Ledgers_Eng (L_No, Name, Gr_No) Values (1, @p0, 1)", "Cash " + Tick);
             MergeOrganization form = Open(new MergeOrganization { Text = "Merge Organization" });
             try
             {
@@ -551,14 +587,14 @@ namespace VidyalayaWin.Tests
                 list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["orgId"]) == source), true);
                 Click(form, "btnimport");
                 object org = Value("Select orgId From Organization Where orgNameEng = @p0", "Merged " + Tick);
-                Assert.Equal("Cash " + Tick, Value("Select Name From Ledgers Where orgId = @p0", org));
+                // The new organization's books open with the English ledger chart (the capital and cash ledgers).
+                Assert.Equal(new[] { "1 Capital Account", "2 Cash" }, Rows("Select L_No, Name From Ledgers Where orgId = @p0 Order By L_No", org).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                 DataTable copied = Rows("Select S.stdName, D.divName, E.cNameEng From Division D Join Standard S On S.stdId = D.stdId Join Emp E On E.Id = D.empId " +
                     "Where D.orgId = @p0 And S.orgId = @p0 And E.orgId = @p0", org);
                 Assert.Equal(new object[] { "Five", "A", "Meena" }, copied.Rows.Cast<DataRow>().Single().ItemArray);
             }
             finally
             {
-                Rows("Delete From P_Ledgers_Eng Where Name = @p0", "Cash " + Tick);
                 form.Close();
             }
         }

@@ -675,13 +675,13 @@ namespace VidyalayaWin
 
                     DetailGridView.ReadOnly = false;
 
-                    DetailGridView.Columns["SId"].Visible = false;
-                    DetailGridView.Columns["FeeCardNo"].ReadOnly = true;
+                    DetailGridView.Columns["sId"].Visible = false;
+                    DetailGridView.Columns["feeCardNo"].ReadOnly = true;
                     DetailGridView.Columns["RollNo"].ReadOnly = true;
                     DetailGridView.Columns["Name"].ReadOnly = true;
                     // Frozen columns count as non-fee columns: CellValidating skips its checks
                     // when IsFreezeBand is true.
-                    CommonObj.FreezeBand(DetailGridView.Columns["FeeCardNo"]);
+                    CommonObj.FreezeBand(DetailGridView.Columns["feeCardNo"]);
                     CommonObj.FreezeBand(DetailGridView.Columns["RollNo"]);
                     CommonObj.FreezeBand(DetailGridView.Columns["Name"]);
                     DetailGridView.Columns[4].ReadOnly = true;

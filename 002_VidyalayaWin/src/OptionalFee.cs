@@ -453,13 +453,13 @@ namespace VidyalayaWin
                 DetailGridView.ReadOnly = false;
 
                 DetailGridView.Columns["SID"].Visible = false;
-                DetailGridView.Columns["feeCardNo"].ReadOnly = true;
+                DetailGridView.Columns["feecardNo"].ReadOnly = true;
                 DetailGridView.Columns["FullName"].ReadOnly = true;
                 DetailGridView.Columns["ROLLNO"].ReadOnly = true;
 
                 CommonObj.FreezeBand(DetailGridView.Columns["feeCardNo"]);
-                CommonObj.FreezeBand(DetailGridView.Columns["ROLLNO"]);
-                CommonObj.FreezeBand(DetailGridView.Columns["FullName"]);
+                CommonObj.FreezeBand(DetailGridView.Columns["RollNo"]);
+                CommonObj.FreezeBand(DetailGridView.Columns["fullName"]);
 
                 DetailGridView.ScrollBars = ScrollBars.Both;
             }

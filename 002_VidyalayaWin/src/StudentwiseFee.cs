@@ -1007,7 +1007,7 @@ namespace VidyalayaWin
                 DetailGridView.ReadOnly = false;
                 DetailGridView.AllowUserToDeleteRows = false;
                 DetailGridView.ReadOnly = false;
-                DetailGridView.Columns["feeChoiceId"].Visible = false;
+                DetailGridView.Columns["FeeChoiceId"].Visible = false;
                 // Width shares in percent of the grid width: 18+10+8+7+8+17+7+12+13 = 100. The
                 // hidden columns get no share.
                 DetailGridView.Columns["FeeName"].Width = DetailGridView.Width * 18 / 100;

@@ -8,6 +8,7 @@ namespace VidyalayaWin
             this.ToStandardComboBox = new System.Windows.Forms.ComboBox();
             this.ToDivisionLabel = new System.Windows.Forms.Label();
             this.ToDivisionComboBox = new System.Windows.Forms.ComboBox();
+            this.SaveButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGridView)).BeginInit();
             this.SuspendLayout();
             // 
@@ -44,6 +45,15 @@ namespace VidyalayaWin
             this.ToDivisionComboBox.Name = "ToDivisionComboBox";
             this.ToDivisionComboBox.TabIndex = 8;
             // 
+            // SaveButton: the menu leaves the toolbar's Save off on this screen
+            // 
+            this.SaveButton.Location = new System.Drawing.Point(420, 41);
+            this.SaveButton.Size = new System.Drawing.Size(90, 23);
+            this.SaveButton.Text = "Save";
+            this.SaveButton.Name = "SaveButton";
+            this.SaveButton.TabIndex = 9;
+            this.SaveButton.Click += new System.EventHandler(this.SaveButton_Click);
+            // 
             // DetailGridView
             // 
             this.DetailGridView.Location = new System.Drawing.Point(12, 76);
@@ -52,6 +62,7 @@ namespace VidyalayaWin
             // 
             // ChangeStandard
             // 
+            this.Controls.Add(this.SaveButton);
             this.Controls.Add(this.ToDivisionComboBox);
             this.Controls.Add(this.ToDivisionLabel);
             this.Controls.Add(this.ToStandardComboBox);
@@ -67,5 +78,6 @@ namespace VidyalayaWin
         private System.Windows.Forms.ComboBox ToStandardComboBox;
         private System.Windows.Forms.Label ToDivisionLabel;
         private System.Windows.Forms.ComboBox ToDivisionComboBox;
+        private System.Windows.Forms.Button SaveButton;
     }
 }

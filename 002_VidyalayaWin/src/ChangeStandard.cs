@@ -8,7 +8,7 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// Moves the ticked students of a standard (optionally one division) to another standard and
-    /// division on the toolbar's Save. As in the GR entry, a student whose presence or subject
+    /// division on Save. As in the GR entry, a student whose presence or subject
     /// choice is already entered keeps the standard.
     /// </summary>
     public partial class ChangeStandard : StandardDivisionGridBase, EventMng_Validate
@@ -38,6 +38,11 @@ namespace VidyalayaWin
         private void ToStandardComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             FillDivision(ToStandardComboBox, ToDivisionComboBox);
+        }
+
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            EventMng_Validate();
         }
 
         protected override void ApplyButton_Click(object sender, EventArgs e)

@@ -28,6 +28,13 @@ namespace VidyalayaWin
             col.DisplayMember = "cDesc";
         }
 
+        // The menu shows the toolbar of the mode this sets (the session's first screen finds none).
+        protected override void StandardGridBase_Activated(object sender, EventArgs e)
+        {
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
+            base.StandardGridBase_Activated(sender, e);
+        }
+
         protected override void ApplyButton_Click(object sender, EventArgs e)
         {
             try

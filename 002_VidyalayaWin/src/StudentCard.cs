@@ -1401,7 +1401,7 @@ namespace VidyalayaWin
 
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ID";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "áâæÅä";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1455,7 +1455,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ID";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1559,7 +1559,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ActivityId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1598,7 +1598,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ActivityId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1680,7 +1680,7 @@ namespace VidyalayaWin
                 {
                      SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "bookissueId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "BookIssueId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1753,7 +1753,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "bookissueId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "BookIssueId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1863,7 +1863,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "MPRID";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "MONTHID";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1913,7 +1913,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "MPRID";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "MONTHID";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2049,7 +2049,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "feeChoiceId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "feeChoiceId";
                     SelectedCol.ValueType = System.Type.GetType("System.Int32");
@@ -2120,7 +2120,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "feeChoiceId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "feeChoiceId";
                     SelectedCol.ValueType = System.Type.GetType("System.Int32");
@@ -2386,7 +2386,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ProDetId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ProDetId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2418,7 +2418,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ProDetId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ProDetId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2485,7 +2485,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "SubId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "SubId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2503,7 +2503,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "SubId";
-                    SelectedCol.Width = 2;
+                    SelectedCol.Width = 5;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "SubId";
                     DetailGridView.Columns.Add(SelectedCol);

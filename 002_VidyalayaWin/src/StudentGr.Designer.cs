@@ -532,13 +532,12 @@ namespace VidyalayaWin
             // FindPanel
             // 
             this.FindPanel.Name = "FindPanel";
-            this.FindPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MainPanel.Controls.Add(this.FindPanel);
+            this.Controls.Add(this.FindPanel);
             // 
             // CancelSearchButton
             // 
             this.CancelSearchButton.Name = "CancelSearchButton";
-            this.CancelSearchButton.Location = new System.Drawing.Point(10, 10);
+            this.CancelSearchButton.Location = new System.Drawing.Point(10, 560);
             this.CancelSearchButton.Size = new System.Drawing.Size(225, 24);
             this.CancelSearchButton.Text = "CancelSearch";
             this.CancelSearchButton.Click += new System.EventHandler(this.CancelSearchButton_Click);
@@ -547,7 +546,7 @@ namespace VidyalayaWin
             // OkSearchButton
             // 
             this.OkSearchButton.Name = "OkSearchButton";
-            this.OkSearchButton.Location = new System.Drawing.Point(245, 10);
+            this.OkSearchButton.Location = new System.Drawing.Point(245, 560);
             this.OkSearchButton.Size = new System.Drawing.Size(225, 24);
             this.OkSearchButton.Text = "OkSearch";
             this.OkSearchButton.Click += new System.EventHandler(this.OkSearchButton_Click);
@@ -573,7 +572,7 @@ namespace VidyalayaWin
             // FindGridView
             // 
             this.FindGridView.Name = "FindGridView";
-            this.FindGridView.Location = new System.Drawing.Point(10, 38);
+            this.FindGridView.Location = new System.Drawing.Point(10, 150);
             this.FindGridView.Size = new System.Drawing.Size(480, 300);
             this.FindGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.FindGridView_CellDoubleClick);
             this.FindPanel.Controls.Add(this.FindGridView);

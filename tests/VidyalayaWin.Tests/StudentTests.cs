@@ -164,6 +164,13 @@ namespace VidyalayaWin.Tests
                 Assert.Contains("G.R.No Already Exist !!!", Shown);
                 DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where grno In ({0}1, {0}2) Order By grno", Std);
                 Assert.Equal(new[] { "Asha", "Ravi" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+                // The toolbar's View shows the search in the entry's place; the GR no. range finds the student.
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.True(Field<Panel>(form, "FindPanel").Visible && !Field<Panel>(form, "MainPanel").Visible);
+                Set(form, "SearchGR1textBox", Std * 10L + 2); Set(form, "SearchGr2textBox", Std * 10L + 2);
+                Click(form, "SearchButton");
+                Assert.Contains("Ravi", Field<DataGridView>(form, "FindGridView").Rows[0].Cells["fullName"].Value.ToString());
             }
             finally
             {
@@ -306,11 +313,11 @@ namespace VidyalayaWin.Tests
                 Click(form, "ApplyButton");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
                     row.Cells["Sel"].Value = Convert.ToInt32(row.Cells["sId"].Value) != ids[0];
-                // Without the standard to move to, nothing moves.
-                Save(form);
+                // The screen's own Save (the menu leaves the toolbar's off); without the standard to move to, nothing moves.
+                Click(form, "SaveButton");
                 Assert.Contains("Select the Standard and Division to move to !!!", Shown);
                 Set(form, "ToStandardComboBox", Std2); Set(form, "ToDivisionComboBox", Div3);
-                Save(form);
+                Click(form, "SaveButton");
                 Assert.Equal(Std + " " + Div2 + "," + Std2 + " " + Div3 + "," + Std + " " + Div2, Names("Select stdId, divId From Student Where sId In ({0}, {1}, {2}) Order By sId", ids[0], ids[1], ids[2]));
             }
             finally
@@ -347,9 +354,12 @@ namespace VidyalayaWin.Tests
             int cat = Std + 7;
             Exec("Insert Into mstScholarshipCatagory (ID, Code, CodeNo, cDesc, LngId, ORDERINDEX) Values ({0}, 'S', {0}, 'Merit{0}', 1, 1)", cat);
             int[] ids = Students(Std2, Div3, "Sch1" + Tick, "Sch2" + Tick);
+            // As the session's first screen too, it leaves the toolbar in the mode whose Save is on.
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmNoForm;
             ScholarshipSettings form = Open(new ScholarshipSettings());
             try
             {
+                Assert.Equal(MDIMain.enuFormMode.fmEditMode, MDIMain.mvarActiveFormMode);
                 // Apply without the standard lists no one.
                 Click(form, "ApplyButton");
                 Assert.Empty(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));

@@ -2223,7 +2223,6 @@ namespace VidyalayaWin
                 DataGridViewColumn SelectedCol = new DataGridViewTextBoxColumn();
                 DetailGridView.AutoGenerateColumns = false;
                 DetailGridView.Columns.Clear();
-                DetailGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
 
                
@@ -2353,6 +2352,8 @@ namespace VidyalayaWin
                     DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
+                // Set once the columns are in: Mono sizes each column as it is added, on a new row short of cells.
+                DetailGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 CommonObj.ArrangeDatagrid(DetailGridView);
                 DetailGridView.AllowUserToResizeRows = false;
                 DetailGridView.AllowUserToAddRows = false;
@@ -2715,7 +2716,7 @@ namespace VidyalayaWin
         {
             try
             {
-                if (!blnExit)
+                if (!blnExit && !string.IsNullOrEmpty(txtGrNo.Text))
                 {
                     DataSet ds = new DataSet();
                     SSQL = "SELECT STUDENT.STUDENTPHOTO,STUDENT.PHOTOPATH,STUDENT.SID,student.stdId,STUDENT.ROLLNO," + ModMain.gVarFullNameFormatString + " as STUDENTNAME , STANDARD.STDNAME, (select divname from division where division.divId = student.divId and division.deptId = " + AppGlobel.Cache["DeptId"] + ") as dName FROM STUDENT,STANDARD  WHERE student.stdId = Standard.stdId  and student.deptid = " + AppGlobel.Cache["DeptId"] + " and student.Grno = '" + txtGrNo.Text.Replace("'", "''") + "'";

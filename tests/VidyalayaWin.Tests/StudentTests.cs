@@ -761,33 +761,56 @@ namespace VidyalayaWin.Tests
             Login();
             int[] ids = Students(Std2, Div3, "Card1" + Tick, "Card2" + Tick);
             Exec("Update Student Set AdmissionStandard = {0}, UID = 'C{1}' Where sId In ({2}, {3})", Std2, Tick, ids[0], ids[1]);
+            // An exam of the standard with one subject marked.
+            Exec("Insert Into mstSubject (Id, cDesc, LngId) Values ({0}, 'Sub{0}', 1)", Std2);
+            Exec("Insert Into SubSetting (subSettingId, stdId, subId, subOrder, deptId, orgId) Values ({0}, {0}, {0}, 1, 1, 1)", Std2);
+            Exec("Insert Into mstExam (Id, cDesc, LngId, OrderIndex) Values ({0}, 'Term{0}', 1, 1)", Std2);
+            Exec("Insert Into markSetting (examId, stdId, subId, subOrder, maxi, deptId, orgId) Values ({0}, {0}, {0}, 1, 100, 1, 1)", Std2);
+            Exec("Insert Into markEntry (sid, examId, stdId, subId, obtain, choice, Present, deptId, orgId) Values ({0}, {1}, {1}, {1}, 78, 1, 1, 1, 1)", ids[0], Std2);
             string[] gr = Rows("Select grno From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
             StudentCard form = Open(new StudentCard());
+            Action validated = () => { using (new UiAnswer("OK")) typeof(StudentCard).GetMethod("txtGrNo_Validated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null }); };
+            DataGridView grid = Field<DataGridView>(form, "DetailGridView");
             try
             {
+                // The empty box (Mono validates it as the MDI child is activated) is looked up by no one.
+                int shown = Shown.Count;
+                validated();
+                Assert.Equal(shown, Shown.Count);
                 foreach (int i in new[] { 0, 1 })
                 {
                     // The GR no. typed, then the box left, then the GR detail button.
                     Set(form, "txtGrNo", gr[i]);
-                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    validated();
                     Assert.Contains("Card" + (i + 1) + Tick, Field<TextBox>(form, "txtName").Text);
                     Click(form, "btnGrDetail");
-                    string[] cells = Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+                    string[] cells = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
                     Assert.Contains("01/06/2015", cells);
                     Assert.Contains("C" + Tick, cells);
                 }
+                // The exam detail, after the GR detail's grid, lists the marks; each other detail lays out its columns.
+                Set(form, "txtGrNo", gr[0]);
+                validated();
+                Click(form, "btnGrDetail");
+                Click(form, "btnExamDeatail");
+                Assert.Equal("Term" + Std2 + " 78", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ExamName"].Value + " " + Convert.ToDecimal(r.Cells[Std2.ToString()].Value).ToString("0"))));
+                foreach (string button in new[] { "btnExtraActivity", "btnLibraryDetail", "btnSMSDetail", "btnFeeDetail" })
+                {
+                    Click(form, button);
+                    Assert.True(grid.Columns.Cast<DataGridViewColumn>().Any(c => c.Visible), button);
+                }
                 // A GR no. not on record is refused and clears the name.
                 Set(form, "txtGrNo", "9" + gr[0]);
-                using (new UiAnswer("OK"))
-                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                validated();
                 Assert.Contains("Grno Not Found !!! ", Shown);
                 Assert.Equal("", Field<TextBox>(form, "txtName").Text);
-                // Its Validated looks the box up again as the screen closes: a GR no. on record.
+                // Its Validated looks the box up again as the screen closes.
                 Set(form, "txtGrNo", gr[0]);
             }
             finally
             {
-                form.Close();
+                using (new UiAnswer("OK"))
+                    form.Close();
             }
         }
 

@@ -63,6 +63,16 @@ namespace VidyalayaWin.Tests
                         Application.DoEvents();
                     }
                 Assert.Equal(new[] { "No Document Available... !!", "No Video Available... !!" }, said);
+                // Each module's document is beside the program (Mono's shell open then refuses it: Access denied).
+                using (new UiAnswer("OK"))
+                    for (int row = 0; row < grid.Rows.Count; row++)
+                        foreach (int col in new[] { 1, 4 })
+                        {
+                            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+                            Application.DoEvents();
+                        }
+                Assert.DoesNotContain(said, t => t.Contains("Cannot find"));
             }
             finally
             {

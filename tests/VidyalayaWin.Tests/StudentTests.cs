@@ -246,6 +246,8 @@ namespace VidyalayaWin.Tests
                 Assert.Contains(" Form No. Already Exist !!!", Shown);
                 Assert.Equal("Nila" + Tick + " 20201010 " + Std + ",Om" + Tick + " 20201010 " + Std,
                     Names("Select name, birthdate, stdId From studentAdmission Where surname = 'Desai' And name Like '%{0}' Order By FormNo", Tick));
+                // Save offers to print the form when its report is where the program (version 0.0) looks.
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report0.0/Eng/Gr_StudentAdmissionForm.rpt")));
             }
             finally
             {
@@ -726,6 +728,12 @@ namespace VidyalayaWin.Tests
                     if (ids.Contains(Convert.ToInt32(row.Cells["sid"].Value))) row.Cells["sField"].Value = "Mother" + row.Cells["sid"].Value;
                 Save(form);
                 Assert.Equal("Mother" + ids[0] + ",Mother" + ids[1], Names("Select Mother From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+                // The photo update gives students without a photo the program's NoImage picture.
+                Field<ComboBox>(form, "CmbField").SelectedIndex = 92;
+                using (new UiAnswer("Yes"))
+                    Click(form, "BtnUpdatePhoto");
+                long picture = new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NoImage.JPEG")).Length;
+                Assert.Equal(new[] { picture, picture }, Rows("Select STUDENTPHOTO From StudentImage Where sid In ({0}, {1})", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => (long)((byte[])r[0]).Length));
             }
             finally
             {

@@ -16,8 +16,9 @@ namespace WebServices
 
         public static void Register(Dictionary<string, Func<Args, object>> ops)
         {
-            // (id, productId, licenceNo, orgGroupId, clientOrgGroupId, licShow, category, priority, issueSteps,
-            // issueDescription, contactName, contactNo, alternateNo, fromTime, toTime, status, userName, userCode):
+            // (id, productId, licenceNo, orgGroupId, clientOrgGroupId, licShow, category, priority, description (the
+            // screen sends its module and description), steps, contactName, contactNo, alternateNo, fromTime, toTime, status,
+            // userName, userCode): the screen reads them back as IssueDescription and IssueSteps.
             // a new ticket's id, -11 when an existing one was updated, -1 when there is none.
             ops["CreateOrUpdateSupportTicket"] = a =>
             {
@@ -25,11 +26,11 @@ namespace WebServices
                     a.S(12), a.S(13), a.S(14), a.L(15), a.S(16), a.L(17), a.L(0) };
                 if (a.L(0) != 0)
                     return Program.Execute("UPDATE portal.Ticket SET ProductId=@p0, LicenseNo=@p1, OrgGroupId=@p2, ClientOrgGroupId=@p3, " +
-                        "LicShow=@p4, SupportCategoryId=@p5, SupportPriorityId=@p6, IssueSteps=@p7, IssueDescription=@p8, ContactName=@p9, " +
+                        "LicShow=@p4, SupportCategoryId=@p5, SupportPriorityId=@p6, IssueDescription=@p7, IssueSteps=@p8, ContactName=@p9, " +
                         "ContactNo=@p10, AlternateContactNo=@p11, FromConvenientTime=@p12, ToConvenientTime=@p13, SupportTicketStatusId=@p14, " +
                         "UserName=@p15, UserCode=@p16 WHERE Id=@p17 AND IsDeleted=0", v) > 0 ? -11 : -1;
                 return Convert.ToInt32(Program.Query("INSERT INTO portal.Ticket (ProductId, LicenseNo, OrgGroupId, ClientOrgGroupId, LicShow, " +
-                    "SupportCategoryId, SupportPriorityId, IssueSteps, IssueDescription, ContactName, ContactNo, AlternateContactNo, " +
+                    "SupportCategoryId, SupportPriorityId, IssueDescription, IssueSteps, ContactName, ContactNo, AlternateContactNo, " +
                     "FromConvenientTime, ToConvenientTime, SupportTicketStatusId, UserName, UserCode) VALUES (@p0, @p1, @p2, @p3, @p4, " +
                     "@p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16); SELECT LAST_INSERT_ID()", v).Tables[0].Rows[0][0]);
             };

@@ -65,12 +65,13 @@ namespace VidyalayaWin.Tests
                     Field<DateTimePicker>(form, "ToTime").Value = DateTime.Today.AddHours(12);
                     Field<TextBox>(form, "txtContactName").Text = contact;
                     Field<TextBox>(form, "txtContactNo").Text = "9825000000";
-                    Field<TextBox>(form, "txtIssueStep").Text = "Receipt does not print " + Tick;
+                    Field<TextBox>(form, "txtIssueDescription").Text = "Receipt does not print " + Tick;
+                    Field<TextBox>(form, "txtIssueStep").Text = "Fee receipt, Print";
                     using (new UiAnswer("OK"))
                         main.FormEvent(MDIMain.enuToolbarButtons.btnSave);
                 }
-                Assert.Equal(new[] { "Joshi " + Tick, "Mehta " + Tick }, Rows("Select ContactName From portal.Ticket Where OrgGroupId = @p0 And IssueDescription = @p1 Order By ContactName",
-                    Tick, "Receipt does not print " + Tick).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(new[] { "Joshi " + Tick, "Mehta " + Tick }, Rows("Select ContactName From portal.Ticket Where OrgGroupId = @p0 And IssueDescription Like @p1 And IssueSteps = 'Fee receipt, Print' Order By ContactName",
+                    Tick, "%-Receipt does not print " + Tick).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
             finally
             {

@@ -169,7 +169,7 @@ namespace VidyalayaWin
                         // Only the display name loses its "-Error.log" suffix, so "abc-Error.log"
                         // is listed as "abc". Opening a file relies on adding that same suffix
                         // back.
-                        cmbErrorFile.Items.Add(file.ToString().Replace("-Error.log", ""));
+                        cmbErrorFile.Items.Add(file.Name.Replace("-Error.log", ""));
                     }
                     // The newest log is preselected only when at least one file exists. Otherwise
                     // the combo stays empty with SelectedIndex -1.

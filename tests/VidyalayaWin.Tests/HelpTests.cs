@@ -131,6 +131,22 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+            // The admin utility lists each error log by its name and deletes the one chosen.
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vidyalaya", "Error", "01-01-2001-Error.log");
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            File.WriteAllText(log, "old error " + Tick);
+            frmAdminUtility utility = Open(new frmAdminUtility { Text = "Admin Utility" });
+            try
+            {
+                Field<ComboBox>(utility, "cmbErrorFile").SelectedItem = "01-01-2001";
+                Click(utility, "cmdDelete");
+                Assert.False(File.Exists(log));
+                Assert.DoesNotContain("01-01-2001", Field<ComboBox>(utility, "cmbErrorFile").Items.Cast<string>());
+            }
+            finally
+            {
+                utility.Close();
+            }
         }
 
         [Fact]

@@ -583,15 +583,17 @@ namespace VidyalayaWin
                 }
                 if (FindGridView.Rows.Count > 0)
                 {
+                    // Mono can't write into a bound grid's new row (.NET keeps the value in its cell): the total has a row of its own.
+                    DataRow total = dtSub.Rows.Add();
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
-                        FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[3].Value = "»çÔ ð";
-                        FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[5].Value = TotVal;
+                        total[3] = "»çÔ ð";
+                        total[5] = TotVal;
                     }
                     else
                     {
-                        FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[3].Value = "Total :";
-                        FindGridView.Rows[FindGridView.Rows.Count - 1].Cells[5].Value = TotVal;
+                        total[3] = "Total :";
+                        total[5] = TotVal;
                     }
                 }
             }

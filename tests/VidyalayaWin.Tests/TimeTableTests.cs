@@ -61,6 +61,10 @@ namespace VidyalayaWin.Tests
                 load("Science " + dept, "3");
                 // The same subject twice for the division is refused.
                 load("Maths " + dept, "2");
+                // The search lists the division's workloads and their total.
+                StudentTests.Click(division, "SearchButton");
+                Assert.Equal("Total : 7", string.Join(",", Field<DataGridView>(division, "FindGridView").Rows.Cast<DataGridViewRow>()
+                    .Where(r => "Total :".Equals(r.Cells[3].Value)).Select(r => r.Cells[3].Value + " " + r.Cells[5].Value)));
             }
             finally
             {

@@ -744,7 +744,8 @@ END $$
 
 -- TimeTable's sync: the periods of @rXMLDoc (<Table><TimeTable Id TimeTableSchemaId EmpId DivId SubId
 -- DayNo DayOrder LockNo LockColour .../></Table>) are written into ttTimeTable by schema, division,
--- day and period: teacher, subject and lock updated, a missing period added. Returns '1'.
+-- day and period: teacher, subject and lock updated, a missing period added with its day's name (DayNo 1 is
+-- Sunday, as the screen names the days; the free-teacher report reads it). Returns '1'.
 DROP PROCEDURE IF EXISTS pTimeTableAdd $$
 CREATE PROCEDURE pTimeTableAdd(rOrgGroupId BIGINT, rXMLDoc LONGTEXT)
 BEGIN
@@ -777,8 +778,9 @@ BEGIN
             UPDATE ttTimeTable SET empId = v_emp, subId = v_sub, lockno = v_lock, lockColour = v_colour
             WHERE TimeTableCode = v_code AND divId = v_div AND dayno = v_day AND dayOrder = v_order;
         ELSE
-            INSERT INTO ttTimeTable (TimeTableCode, divId, stdId, deptId, orgId, dayno, dayOrder, empId, subId, lockno, lockColour)
-            SELECT v_code, v_div, D.stdId, D.deptId, D.orgId, v_day, v_order, v_emp, v_sub, v_lock, v_colour
+            INSERT INTO ttTimeTable (TimeTableCode, divId, stdId, deptId, orgId, dayno, DayName, dayOrder, empId, subId, lockno, lockColour)
+            SELECT v_code, v_div, D.stdId, D.deptId, D.orgId, v_day, ELT(v_day, 'Sunday', 'Monday', 'Tuesday', 'Wednesday', 'Thursday', 'Friday', 'Saturday'),
+                v_order, v_emp, v_sub, v_lock, v_colour
             FROM (SELECT 1 AS one) X LEFT JOIN Division D ON D.divId = v_div LIMIT 1;
         END IF;
         SET v_i = v_i + 1;

@@ -739,10 +739,10 @@ namespace VidyalayaWin
                 int mintregularday = 0;
                 int mintHalfday = 0;
 
-                // Uses the largest regularday value across all divisions, so every teacher is
-                // checked against the longest regular day. It stays 0 when the query returns
+                // Uses the largest regularday value across the chosen department's divisions, so every
+                // teacher is checked against its longest regular day. It stays 0 when the query returns
                 // nothing, and then the period loops below never run.
-                PrintDS = DbConnectObj.GetDataSet("select MAX(regularday),MAX(halfday) from Division");
+                PrintDS = DbConnectObj.GetDataSet("select MAX(regularday),MAX(halfday) from Division where deptId = " + cmbdept.SelectedValue);
                 if (CommonObj.Checknullds(PrintDS))
                 {
                     mintregularday = CommonObj.checknullint(Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(PrintDS.Tables[0].Rows[0][0], true).ToString());
@@ -776,7 +776,7 @@ namespace VidyalayaWin
                     // teacher, checking periods 1..mintregularday. For example, with
                     // mintregularday = 8 and entries in periods 2 and 5, the list becomes
                     // "1,3,4,6,7,8".
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Mon%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Mon%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -784,7 +784,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;
@@ -806,7 +806,7 @@ namespace VidyalayaWin
 
                     // Tuesday works the same way as Monday. Only the day prefix and the target
                     // column differ.
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Tue%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Tue%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -814,7 +814,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;
@@ -831,7 +831,7 @@ namespace VidyalayaWin
 
                     // Wednesday works the same way as Monday. Only the day prefix and the target
                     // column differ.
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Wed%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Wed%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -839,7 +839,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;
@@ -856,7 +856,7 @@ namespace VidyalayaWin
 
                     // Thursday works the same way as Monday. Only the day prefix and the target
                     // column differ.
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Thu%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Thu%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -864,7 +864,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;
@@ -881,7 +881,7 @@ namespace VidyalayaWin
 
                     // Friday works the same way as Monday. Only the day prefix and the target
                     // column differ.
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Fri%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Fri%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -889,7 +889,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;
@@ -906,7 +906,7 @@ namespace VidyalayaWin
 
                     // Saturday works the same way as Monday. There is no Sunday column, so Sunday
                     // is never computed here.
-                    SQL = "select dayno from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Sat%' Order By DayNo";
+                    SQL = "select dayOrder from ttTimeTable where empid = " + drrow["Id"].ToString() + " and DayName like 'Sat%' Order By dayOrder";
                     PrintDS = DbConnectObj.GetDataSet(SQL);
                     SQL = "";
                     for (int i = 1; i <= mintregularday; i++)
@@ -914,7 +914,7 @@ namespace VidyalayaWin
                         blFound = false;
                         foreach (DataRow dr in PrintDS.Tables[0].Rows)
                         {
-                            if (i == CommonObj.checknullint(dr["DayNo"].ToString()))
+                            if (i == CommonObj.checknullint(dr["dayOrder"].ToString()))
                             {
                                 blFound = true;
                                 break;

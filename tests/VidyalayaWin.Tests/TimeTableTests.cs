@@ -154,7 +154,7 @@ namespace VidyalayaWin.Tests
             WorkLoad(Id(60000), Id(8000), Id(10000), 3);
             int[,] periods = { { 7000, 9000, 2, 1 }, { 7000, 9000, 4, 2 }, { 8000, 10000, 3, 3 } };
             for (int i = 0; i < 3; i++)
-                Run("Insert Into ttTimeTable (TimeTableCode, divId, stdId, subId, empId, dayno, dayOrder, lockno, orgId, deptId) Values (" + Id(11000) + ", " + Id(60000) + ", " + Id(5000) + ", " + Id(periods[i, 0]) + ", " + Id(periods[i, 1]) + ", " + periods[i, 2] + ", " + periods[i, 3] + ", 0, 1, " + dept + ")");
+                Run("Insert Into ttTimeTable (TimeTableCode, divId, stdId, subId, empId, dayno, DayName, dayOrder, lockno, orgId, deptId) Values (" + Id(11000) + ", " + Id(60000) + ", " + Id(5000) + ", " + Id(periods[i, 0]) + ", " + Id(periods[i, 1]) + ", " + periods[i, 2] + ", '" + System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.DayNames[periods[i, 2] - 1] + "', " + periods[i, 3] + ", 0, 1, " + dept + ")");
         }
 
         [Fact]
@@ -223,6 +223,21 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "2/1", "4/2" }, rows.Rows.Cast<DataRow>().Select(r => r["dayno"] + "/" + r["dayOrder"]).OrderBy(p => p));
+            // The free teacher summary gives each day's periods, of the department's 3, in which the teacher has no lecture.
+            report = Session.Open(new TimeTableReport());
+            try
+            {
+                Pick(report, "cmbselectreport", "Free teacher summary report");
+                Pick(report, "cmbdept", "TT" + dept + "-T");
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            LibraryTests.ReportRows();
+            Assert.Equal("2,3 1,2,3 1,3", string.Join(" ", Rows("Select Mon, Tue, Wed From ttTimeTablePrint Where EmpId = " + Id(9000)).Rows[0].ItemArray));
         }
 
         // Generating again after the divisions get a fourth regular period adds the new periods

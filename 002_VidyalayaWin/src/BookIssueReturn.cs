@@ -2191,6 +2191,8 @@ namespace VidyalayaWin
                             factApvDtNew = DateTime.Now;
                             DateTime dt1 = factApvDtNew.AddDays(ModMain.gVarBookDefaultDays);
                             txtIssueToDate.Text = dt1.ToString();
+                            // A book not yet issued to the reader is a new issue, not the one shown before.
+                            txtIssueId.Text = "";
 
                             SSQL = " select libBookIssue.* from libBookIssue "
                          		 + " where bookId = " + txtBookid.Text

@@ -150,9 +150,10 @@ namespace VidyalayaWin.Tests
                 ComboBox dept = Field<ComboBox>(form, "CBOORG");
                 dept.SelectedIndex = Enumerable.Range(1, dept.Items.Count - 1).First(i => { dept.SelectedIndex = i; return dept.SelectedValue.ToString() == "1"; });
                 Field<ComboBox>(form, "cboReaderType").SelectedIndex = 1;
+                // The reader typed once, then each book (the second is a new issue, not the first one changed).
+                Leave(form, "txtGrNo", emp.ToString());
                 Action<int> issue = book =>
                 {
-                    Leave(form, "txtGrNo", emp.ToString());
                     Leave(form, "txtBookCode", book.ToString());
                     Set(form, "txtIssueDate", "01/06/2026");
                     Set(form, "txtIssueToDate", "08/06/2026");

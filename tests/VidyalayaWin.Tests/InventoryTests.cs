@@ -165,9 +165,30 @@ namespace VidyalayaWin.Tests
                     Pick(issue, "EmpcomboBox", "Vyas Kiran" + T + " M");
                     Lines(issue, "Store " + T, new object[] { "SH" + T, "Shirt", qty, 0L });
                 });
+                // A line typed into the grid's new row, saved; the next Add offers a new row again.
+                AddAndSave(issue, () =>
+                {
+                    Set(issue, "IssueCodeTextBox", "K1" + T);
+                    Set(issue, "txtdate", "11/06/2026");
+                    Pick(issue, "FLocationComboBox", "Store " + T);
+                    Pick(issue, "EmpTypComboBox", "Peon " + T);
+                    Pick(issue, "EmpcomboBox", "Vyas Kiran" + T + " M");
+                    DataGridView grid = Field<DataGridView>(issue, "DetailGridView");
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ItemCode"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "SH" + T;
+                    grid.EndEdit();
+                    DataGridViewRow row = grid.Rows[grid.CurrentCell.RowIndex];
+                    row.Cells["ItemName"].Value = "Shirt";
+                    row.Cells["Qty"].Value = 1L;
+                    row.Cells["Location"].Value = "Store " + T;
+                });
+                MDIMain.ChildForm = issue;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                Assert.NotEqual(-1, Field<DataGridView>(issue, "DetailGridView").NewRowIndex);
                 give("I1" + T, 25);
                 give("I2" + T, 10);
-                // 40 shirts in stock, 35 issued: 6 more is more than is left.
+                // 40 shirts in stock, 36 issued: 6 more is more than is left.
                 give("I3" + T, 6);
             }
             finally
@@ -176,6 +197,7 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = Rows("Select i.ItemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode Like 'I%" + T + "' Order By i.ItemIssueCode");
             Assert.Equal(new[] { "I1" + T + " 25 " + emp, "I2" + T + " 10 " + emp }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+            Assert.Equal(1m, Convert.ToDecimal(Rows("Select d.Qty From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.ItemIssueId And i.ItemIssueCode = 'K1" + T + "'").Rows[0][0]));
         }
 
         [Fact]
@@ -213,6 +235,8 @@ namespace VidyalayaWin.Tests
             Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + sid + ", 'Std " + T + "', 'S', 1, 1)");
             Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, divCode) Values (" + sid + ", " + sid + ", 1, 1, " + sid + ", 'A', 'A" + T + "')");
             Run("Insert Into Student (sId, grno, stdId, divId, deptId, orgId, ACTIVE, rollno, surnameEng, NameEng, FatherEng) Values (" + sid + ", " + sid + ", " + sid + ", " + sid + ", 1, 1, 1, 7, 'Modi', 'Jay" + T + "', 'R')");
+            // Stock type 2: the stock counts what is issued.
+            Run("Update itemMaster Set StockTypeId = 2 Where ItemCode = 'SH" + T + "'");
             // mnuInventory_Form_10: the uniform sale to a student.
             ItemIssueStudent form = Session.Open(new ItemIssueStudent { Text = "Issue to student" });
             try
@@ -246,6 +270,7 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + T + "' Order By i.itemIssueCode");
             Assert.Equal(new[] { "U1" + T + " 2 " + sid, "U2" + T + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+            Assert.Equal(35m, Stock("SH" + T));
         }
 
         // An item's stock: opening + inward less outward (stock type 2: less issued), valued at the

@@ -63,6 +63,16 @@ namespace VidyalayaWin.Tests
                         Application.DoEvents();
                     }
                 Assert.Equal(new[] { "No Document Available... !!", "No Video Available... !!" }, said);
+                // Each module's document is beside the program (Mono's shell open then refuses it: Access denied).
+                using (new UiAnswer("OK"))
+                    for (int row = 0; row < grid.Rows.Count; row++)
+                        foreach (int col in new[] { 1, 4 })
+                        {
+                            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+                            Application.DoEvents();
+                        }
+                Assert.DoesNotContain(said, t => t.Contains("Cannot find"));
             }
             finally
             {
@@ -120,6 +130,22 @@ namespace VidyalayaWin.Tests
             finally
             {
                 form.Close();
+            }
+            // The admin utility lists each error log by its name and deletes the one chosen.
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vidyalaya", "Error", "01-01-2001-Error.log");
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            File.WriteAllText(log, "old error " + Tick);
+            frmAdminUtility utility = Open(new frmAdminUtility { Text = "Admin Utility" });
+            try
+            {
+                Field<ComboBox>(utility, "cmbErrorFile").SelectedItem = "01-01-2001";
+                Click(utility, "cmdDelete");
+                Assert.False(File.Exists(log));
+                Assert.DoesNotContain("01-01-2001", Field<ComboBox>(utility, "cmbErrorFile").Items.Cast<string>());
+            }
+            finally
+            {
+                utility.Close();
             }
         }
 

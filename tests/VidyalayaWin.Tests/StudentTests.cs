@@ -164,6 +164,13 @@ namespace VidyalayaWin.Tests
                 Assert.Contains("G.R.No Already Exist !!!", Shown);
                 DataTable rows = Rows("Select grno, name, stdId, divId, birthdate From Student Where grno In ({0}1, {0}2) Order By grno", Std);
                 Assert.Equal(new[] { "Asha", "Ravi" }, rows.Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+                // The toolbar's View shows the search in the entry's place; the GR no. range finds the student.
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.True(Field<Panel>(form, "FindPanel").Visible && !Field<Panel>(form, "MainPanel").Visible);
+                Set(form, "SearchGR1textBox", Std * 10L + 2); Set(form, "SearchGr2textBox", Std * 10L + 2);
+                Click(form, "SearchButton");
+                Assert.Contains("Ravi", Field<DataGridView>(form, "FindGridView").Rows[0].Cells["fullName"].Value.ToString());
             }
             finally
             {
@@ -239,6 +246,8 @@ namespace VidyalayaWin.Tests
                 Assert.Contains(" Form No. Already Exist !!!", Shown);
                 Assert.Equal("Nila" + Tick + " 20201010 " + Std + ",Om" + Tick + " 20201010 " + Std,
                     Names("Select name, birthdate, stdId From studentAdmission Where surname = 'Desai' And name Like '%{0}' Order By FormNo", Tick));
+                // Save offers to print the form when its report is where the program (version 0.0) looks.
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report0.0/Eng/Gr_StudentAdmissionForm.rpt")));
             }
             finally
             {
@@ -306,11 +315,11 @@ namespace VidyalayaWin.Tests
                 Click(form, "ApplyButton");
                 foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
                     row.Cells["Sel"].Value = Convert.ToInt32(row.Cells["sId"].Value) != ids[0];
-                // Without the standard to move to, nothing moves.
-                Save(form);
+                // The screen's own Save (the menu leaves the toolbar's off); without the standard to move to, nothing moves.
+                Click(form, "SaveButton");
                 Assert.Contains("Select the Standard and Division to move to !!!", Shown);
                 Set(form, "ToStandardComboBox", Std2); Set(form, "ToDivisionComboBox", Div3);
-                Save(form);
+                Click(form, "SaveButton");
                 Assert.Equal(Std + " " + Div2 + "," + Std2 + " " + Div3 + "," + Std + " " + Div2, Names("Select stdId, divId From Student Where sId In ({0}, {1}, {2}) Order By sId", ids[0], ids[1], ids[2]));
             }
             finally
@@ -347,9 +356,12 @@ namespace VidyalayaWin.Tests
             int cat = Std + 7;
             Exec("Insert Into mstScholarshipCatagory (ID, Code, CodeNo, cDesc, LngId, ORDERINDEX) Values ({0}, 'S', {0}, 'Merit{0}', 1, 1)", cat);
             int[] ids = Students(Std2, Div3, "Sch1" + Tick, "Sch2" + Tick);
+            // As the session's first screen too, it leaves the toolbar in the mode whose Save is on.
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmNoForm;
             ScholarshipSettings form = Open(new ScholarshipSettings());
             try
             {
+                Assert.Equal(MDIMain.enuFormMode.fmEditMode, MDIMain.mvarActiveFormMode);
                 // Apply without the standard lists no one.
                 Click(form, "ApplyButton");
                 Assert.Empty(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
@@ -717,6 +729,12 @@ namespace VidyalayaWin.Tests
                     if (ids.Contains(Convert.ToInt32(row.Cells["sid"].Value))) row.Cells["sField"].Value = "Mother" + row.Cells["sid"].Value;
                 Save(form);
                 Assert.Equal("Mother" + ids[0] + ",Mother" + ids[1], Names("Select Mother From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+                // The photo update gives students without a photo the program's NoImage picture.
+                Field<ComboBox>(form, "CmbField").SelectedIndex = 92;
+                using (new UiAnswer("Yes"))
+                    Click(form, "BtnUpdatePhoto");
+                long picture = new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NoImage.JPEG")).Length;
+                Assert.Equal(new[] { picture, picture }, Rows("Select STUDENTPHOTO From StudentImage Where sid In ({0}, {1})", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => (long)((byte[])r[0]).Length));
             }
             finally
             {
@@ -752,33 +770,56 @@ namespace VidyalayaWin.Tests
             Login();
             int[] ids = Students(Std2, Div3, "Card1" + Tick, "Card2" + Tick);
             Exec("Update Student Set AdmissionStandard = {0}, UID = 'C{1}' Where sId In ({2}, {3})", Std2, Tick, ids[0], ids[1]);
+            // An exam of the standard with one subject marked.
+            Exec("Insert Into mstSubject (Id, cDesc, LngId) Values ({0}, 'Sub{0}', 1)", Std2);
+            Exec("Insert Into SubSetting (subSettingId, stdId, subId, subOrder, deptId, orgId) Values ({0}, {0}, {0}, 1, 1, 1)", Std2);
+            Exec("Insert Into mstExam (Id, cDesc, LngId, OrderIndex) Values ({0}, 'Term{0}', 1, 1)", Std2);
+            Exec("Insert Into markSetting (examId, stdId, subId, subOrder, maxi, deptId, orgId) Values ({0}, {0}, {0}, 1, 100, 1, 1)", Std2);
+            Exec("Insert Into markEntry (sid, examId, stdId, subId, obtain, choice, Present, deptId, orgId) Values ({0}, {1}, {1}, {1}, 78, 1, 1, 1, 1)", ids[0], Std2);
             string[] gr = Rows("Select grno From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
             StudentCard form = Open(new StudentCard());
+            Action validated = () => { using (new UiAnswer("OK")) typeof(StudentCard).GetMethod("txtGrNo_Validated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null }); };
+            DataGridView grid = Field<DataGridView>(form, "DetailGridView");
             try
             {
+                // The empty box (Mono validates it as the MDI child is activated) is looked up by no one.
+                int shown = Shown.Count;
+                validated();
+                Assert.Equal(shown, Shown.Count);
                 foreach (int i in new[] { 0, 1 })
                 {
                     // The GR no. typed, then the box left, then the GR detail button.
                     Set(form, "txtGrNo", gr[i]);
-                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                    validated();
                     Assert.Contains("Card" + (i + 1) + Tick, Field<TextBox>(form, "txtName").Text);
                     Click(form, "btnGrDetail");
-                    string[] cells = Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+                    string[] cells = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
                     Assert.Contains("01/06/2015", cells);
                     Assert.Contains("C" + Tick, cells);
                 }
+                // The exam detail, after the GR detail's grid, lists the marks; each other detail lays out its columns.
+                Set(form, "txtGrNo", gr[0]);
+                validated();
+                Click(form, "btnGrDetail");
+                Click(form, "btnExamDeatail");
+                Assert.Equal("Term" + Std2 + " 78", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ExamName"].Value + " " + Convert.ToDecimal(r.Cells[Std2.ToString()].Value).ToString("0"))));
+                foreach (string button in new[] { "btnExtraActivity", "btnLibraryDetail", "btnSMSDetail", "btnFeeDetail" })
+                {
+                    Click(form, button);
+                    Assert.True(grid.Columns.Cast<DataGridViewColumn>().Any(c => c.Visible), button);
+                }
                 // A GR no. not on record is refused and clears the name.
                 Set(form, "txtGrNo", "9" + gr[0]);
-                using (new UiAnswer("OK"))
-                    typeof(StudentCard).GetMethod("txtGrNo_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                validated();
                 Assert.Contains("Grno Not Found !!! ", Shown);
                 Assert.Equal("", Field<TextBox>(form, "txtName").Text);
-                // Its Validated looks the box up again as the screen closes: a GR no. on record.
+                // Its Validated looks the box up again as the screen closes.
                 Set(form, "txtGrNo", gr[0]);
             }
             finally
             {
-                form.Close();
+                using (new UiAnswer("OK"))
+                    form.Close();
             }
         }
 

@@ -10,7 +10,8 @@ namespace VidyalayaWin
     /// doesn't expect. Under AutoSizeColumnsMode.AllCells it sizes each column over every row as a
     /// column is added, before the new row has that column's cell ("Index was out of range"): a
     /// sizing is left to the next one while a row still lacks a cell. Columns["name"] finds a column
-    /// only by its name's exact case, where .NET takes any case.
+    /// only by its name's exact case, where .NET takes any case. A column's Width set below its
+    /// MinimumWidth throws, where .NET gives it the minimum (hidden id columns are made 2 wide).
     /// </summary>
     public static class MonoGrid
     {
@@ -21,11 +22,17 @@ namespace VidyalayaWin
             Harmony harmony = new Harmony("VidyalayaWin.MonoGrid");
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "AutoResizeColumnsInternal"), new HarmonyMethod(typeof(MonoGrid), nameof(RowsHaveAllCells)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "get_Item", new[] { typeof(string) }), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(AnyCase)));
+            harmony.Patch(AccessTools.PropertySetter(typeof(DataGridViewColumn), "Width"), new HarmonyMethod(typeof(MonoGrid), nameof(AtLeastMinimum)));
         }
 
         static bool RowsHaveAllCells(DataGridView __instance)
         {
             return __instance.Rows.Cast<DataGridViewRow>().All(r => r.Cells.Count >= __instance.Columns.Count);
+        }
+
+        static void AtLeastMinimum(DataGridViewColumn __instance, ref int value)
+        {
+            value = Math.Max(value, __instance.MinimumWidth);
         }
 
         static void AnyCase(DataGridViewColumnCollection __instance, string columnName, ref DataGridViewColumn __result)

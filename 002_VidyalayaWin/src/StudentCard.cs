@@ -1401,7 +1401,7 @@ namespace VidyalayaWin
 
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ID";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "áâæÅä";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1455,7 +1455,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ID";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1559,7 +1559,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ActivityId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1598,7 +1598,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ActivityId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ActivityId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1680,7 +1680,7 @@ namespace VidyalayaWin
                 {
                      SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "bookissueId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "BookIssueId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1753,7 +1753,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "bookissueId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "BookIssueId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1863,7 +1863,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "MPRID";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "MONTHID";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -1913,7 +1913,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "MPRID";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "MONTHID";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2049,7 +2049,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "feeChoiceId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "feeChoiceId";
                     SelectedCol.ValueType = System.Type.GetType("System.Int32");
@@ -2120,7 +2120,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "feeChoiceId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "feeChoiceId";
                     SelectedCol.ValueType = System.Type.GetType("System.Int32");
@@ -2223,6 +2223,7 @@ namespace VidyalayaWin
                 DataGridViewColumn SelectedCol = new DataGridViewTextBoxColumn();
                 DetailGridView.AutoGenerateColumns = false;
                 DetailGridView.Columns.Clear();
+                DetailGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
 
                
@@ -2352,8 +2353,6 @@ namespace VidyalayaWin
                     DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
-                // Set once the columns are in: Mono sizes each column as it is added, on a new row short of cells.
-                DetailGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 CommonObj.ArrangeDatagrid(DetailGridView);
                 DetailGridView.AllowUserToResizeRows = false;
                 DetailGridView.AllowUserToAddRows = false;
@@ -2387,7 +2386,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ProDetId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ProDetId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2419,7 +2418,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "ProDetId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "ProDetId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2486,7 +2485,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "SubId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "SubId";
                     DetailGridView.Columns.Add(SelectedCol);
@@ -2504,7 +2503,7 @@ namespace VidyalayaWin
                 {
                     SelectedCol = new DataGridViewTextBoxColumn();
                     SelectedCol.Name = "SubId";
-                    SelectedCol.Width = 5;
+                    SelectedCol.Width = 2;
                     SelectedCol.DataPropertyName = SelectedCol.Name;
                     SelectedCol.HeaderText = "SubId";
                     DetailGridView.Columns.Add(SelectedCol);

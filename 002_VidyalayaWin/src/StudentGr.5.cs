@@ -393,7 +393,7 @@ namespace VidyalayaWin
                         FindGridView.Columns.Add(dgvc);
                         dgvc = new DataGridViewTextBoxColumn();
                         dgvc.Name = "sId";
-                        dgvc.Width = 5;
+                        dgvc.Width = 2;
                         dgvc.DataPropertyName = dgvc.Name; ;
                         dgvc.HeaderText = "sId";
                         FindGridView.Columns.Add(dgvc);
@@ -402,7 +402,7 @@ namespace VidyalayaWin
                     {
                         dgvc = new DataGridViewTextBoxColumn();
                         dgvc.Name = "sId";
-                        dgvc.Width = 5;
+                        dgvc.Width = 2;
                         dgvc.DataPropertyName = dgvc.Name; ;
                         dgvc.HeaderText = "sId";
                         FindGridView.Columns.Add(dgvc);
@@ -455,7 +455,7 @@ namespace VidyalayaWin
                         FindGridView.Columns.Add(dgvc);
                         dgvc = new DataGridViewTextBoxColumn();
                         dgvc.Name = "sId";
-                        dgvc.Width = 5;
+                        dgvc.Width = 2;
                         dgvc.DataPropertyName = dgvc.Name; ;
                         dgvc.HeaderText = "sId";
                         FindGridView.Columns.Add(dgvc);
@@ -464,7 +464,7 @@ namespace VidyalayaWin
                     {
                         dgvc = new DataGridViewTextBoxColumn();
                         dgvc.Name = "sId";
-                        dgvc.Width = 5;
+                        dgvc.Width = 2;
                         dgvc.DataPropertyName = dgvc.Name; ;
                         dgvc.HeaderText = "sId";
                         FindGridView.Columns.Add(dgvc);

@@ -125,7 +125,7 @@ namespace VidyalayaWin.Tests
             Save(form);
             Assert.Equal(lcNo + ":20270502", string.Join(":", Rows("Select lcNo, Lcdate From Lc Where sId = " + d[2]).Rows[0].ItemArray));
             // Quick entry off (the seed's): the TC's fields reach the student, marked left, and the print shows it.
-            Assert.Equal("True:0:20270430:20270430:Good", string.Join(":", Rows("Select bLeft, active, dateOfleaving, InactiveDate, TCRemarks From Student Where sId = " + d[2]).Rows[0].ItemArray));
+            Assert.Equal("1:0:20270430:20270430:Good", string.Join(":", Rows("Select bLeft, active, dateOfleaving, InactiveDate, TCRemarks From Student Where sId = " + d[2]).Rows[0].ItemArray));
             Assert.Equal(reports + 1, Reports());
             Assert.Equal(d[2].ToString(), ReportRows().Rows.Cast<DataRow>().Single()["sid"].ToString());
             // The next student with the same LC number: refused.

@@ -295,6 +295,8 @@ namespace VidyalayaWin
 
 
                 DetailGridView.AutoGenerateColumns = false;
+                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
 
                 DataGridViewCheckBoxColumn chk = new DataGridViewCheckBoxColumn();
@@ -657,7 +659,7 @@ namespace VidyalayaWin
         {
             try
             {
-                if (cmbDivision.SelectedIndex < 0) return;
+                if (cmbDivision.SelectedIndex <= 0) return;
                 DataSet ds = new DataSet();
                 SSQL = "select sId,surname + ' ' + name + ' ' + father as studentName,sTUDENT.sTDiD,sTUDENT.dIVid  from Student  where STUDENT.STDID = " + cmbStandard.SelectedValue + " AND sTUDENT.divId = " + cmbDivision.SelectedValue + " and active =1 order by rollno ";
                 DbConnectObj.LoadDropDownListValuesWithQuery(cmbStudent, SSQL, "sID", "STUDENTNAME", "", 0, "", false);

@@ -201,6 +201,8 @@ namespace VidyalayaWin
                 DataGridViewColumn column = new DataGridViewTextBoxColumn();
 
                 DetailGridView.AutoGenerateColumns = false;
+                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
+                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
                 DataGridViewCheckBoxColumn IsSelected = new DataGridViewCheckBoxColumn();
                 if (AppGlobel.Cache["LngId"].ToString() == "2")
@@ -453,7 +455,7 @@ namespace VidyalayaWin
              {
                  try
                  {
-                     if (this.cmbDivision.SelectedIndex < 0) return;
+                     if (this.cmbDivision.SelectedIndex <= 0) return;
                      DataSet dsDiv = new DataSet();
 
                      SSQL = "select sId,surname + ' ' + name + ' ' + father as studentName,sTUDENT.sTDiD,sTUDENT.dIVid "

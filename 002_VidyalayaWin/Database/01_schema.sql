@@ -3116,19 +3116,19 @@ CREATE TABLE `OMRPaperSetting` (
 );
 CREATE TABLE `OMRParameter` (
   `AutoCrop` varchar(255) DEFAULT NULL,
-  `AutoPaperSettingEnable` varchar(255) DEFAULT NULL,
+  `AutoPaperSettingEnable` int DEFAULT NULL,
   `AutoPaperSettingStudentCode` int DEFAULT NULL,
-  `DoubleScanning` varchar(255) DEFAULT NULL,
-  `EnableMultiTrue` varchar(255) DEFAULT NULL,
-  `GSEBPattern` varchar(255) DEFAULT NULL,
+  `DoubleScanning` int DEFAULT NULL,
+  `EnableMultiTrue` int DEFAULT NULL,
+  `GSEBPattern` int DEFAULT NULL,
   `IsOverwrite` tinyint(1) DEFAULT NULL,
-  `MultiAttempDeductEnable` varchar(255) DEFAULT NULL,
+  `MultiAttempDeductEnable` int DEFAULT NULL,
   `MultiAttempDeductMark` decimal(18,2) DEFAULT NULL,
   `NegativeMarkDeduct` int DEFAULT NULL,
-  `NegativeMarkDeductEnable` varchar(255) DEFAULT NULL,
-  `NonAttemptMarkDeducationEnable` varchar(255) DEFAULT NULL,
+  `NegativeMarkDeductEnable` int DEFAULT NULL,
+  `NonAttemptMarkDeducationEnable` int DEFAULT NULL,
   `NonAttemptMarkDeduct` int DEFAULT NULL,
-  `StandardWiseScanning` varchar(255) DEFAULT NULL
+  `StandardWiseScanning` int DEFAULT NULL
 );
 CREATE TABLE `OMRScanHistory` (
   `AnsKeyString` varchar(255) DEFAULT NULL,

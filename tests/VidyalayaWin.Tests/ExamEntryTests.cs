@@ -83,18 +83,69 @@ namespace VidyalayaWin.Tests
                 }
                 DataTable grid = Grid(form);
                 Assert.Equal(2, grid.Rows.Count);
+                // Typed into the marks column: the maximum (100 of the stored 100) taken, one over it refused.
+                DataGridView view = Get<DataGridView>(form, "DetailGridView");
+                Assert.Empty(Typed(view, 0, "obtain", "100"));
+                Assert.Equal(new[] { "Obtain Mark Must be Less Then the Total Mark !!!" }, Typed(view, 1, "obtain", "101"));
+                Assert.Equal(new object[] { "100", "0" }, grid.Rows.Cast<DataRow>().Select(r => r["obtain"].ToString()));
                 grid.Rows[0]["obtain"] = 64.5;
                 grid.Rows[1]["obtain"] = 91;
                 // The exam's result generated: refused, no mark saved.
                 SaveAfterResult(form, school[0], ids[0], school[2]);
-                Assert.Equal(new[] { "0.00", "0.00" }, Col("select obtain from markEntry where examId = " + exam));
+                Assert.Equal(new[] { "0", "0" }, Col("select obtain from markEntry where examId = " + exam));
                 Save(form, "Yes", "OK");
             }
             finally
             {
                 form.Close();
             }
-            Assert.Equal(new[] { "64.50", "91.00" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+            Assert.Equal(new[] { "64.5", "91" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+        }
+
+        // A value typed into a grid cell and the cell left, as a user does; returns the boxes shown.
+        internal static string[] Typed(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            using (EmployeeTests.Answer("OK"))
+                grid.EndEdit();
+            grid.CancelEdit();
+            grid.EndEdit();
+            return EmployeeTests.Said.ToArray();
+        }
+
+        [Fact]
+        public void ExamWiseMultiMarkEntry_EX9_MarksImportedFromTheSheetNotOverTheMaximum()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int[] subs = Subjects(2);
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 0, 0 }, { 0, 0 } })[1];
+            Form form = Activated(Session.Open(new ExamWiseMultiMarkEntry()));
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1].ToString());
+                Pick(form, "CmbExam", exam.ToString());
+                // The sheet as the screen exports it, the marks filled in: 100 and 95, then 120 (over 100) and 40.
+                DataGridView view = Get<DataGridView>(form, "DetailGridView");
+                int[] marks = { 100, 95, 120, 40 };
+                for (int i = 0; i < 4; i++)
+                    view.Rows[i / 2].Cells[4 + 2 * (i % 2)].Value = marks[i];
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Click(form, "btnExportExcel", "Excel");
+                string file = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "Book*.xlsx").OrderBy(System.IO.File.GetLastWriteTime).Last();
+                Assert.True(System.IO.File.GetLastWriteTime(file) >= before);
+                Get<Control>(form, "lblBrowseFilePath").Text = file;
+                Click(form, "BtnImport", "OK");
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "100", "95", "0", "40" }, Col("select obtain from markEntry where examId = " + exam + " order by sid, subId"));
         }
 
         [Fact]
@@ -315,11 +366,21 @@ namespace VidyalayaWin.Tests
                 Click(form, "BtnApply");
                 DataGridView grid = Get<DataGridView>(form, "DetailGridView");
                 Assert.Equal(new[] { "170.00/PASS", "90.00/PASS", "80.00/FAIL" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["TOTALOBTAIN"].Value).ToString("0.00") + "/" + r.Cells["STATUS"].Value));
+                // A pupil's row opens the detail window (DetailGridView_DoubleClick): each subject's exam mark and final mark.
+                Form detail = Session.Open(new DetailStudentResult(school[2].ToString(), school[0], school[1], result, "Result"));
+                try
+                {
+                    Assert.Equal(new[] { "80/80", "90/90" }, Get<DataGridView>(detail, "DetailGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "/" + r.Cells["final"].Value));
+                }
+                finally
+                {
+                    detail.Close();
+                }
                 // The third pupil's first subject (20, below 35) corrected to 36; refused while the result is locked.
                 grid.Rows[2].Cells[10].Value = "36";
                 Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
                 Click(form, "BtnSave", "Yes", "OK");
-                Assert.Equal("20.00", Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder").First());
+                Assert.Equal("20", Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder").First());
                 Sql("delete from ExamLock where Id = " + result);
                 Click(form, "BtnSave", "Yes", "OK");
             }
@@ -329,7 +390,7 @@ namespace VidyalayaWin.Tests
                 Sql("update SysPara set manualResultEntry = '" + keep + "'");
                 Session.Login();
             }
-            Assert.Equal(new[] { "36.00", "60.00" }, Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder"));
+            Assert.Equal(new[] { "36", "60" }, Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder"));
         }
     }
 }

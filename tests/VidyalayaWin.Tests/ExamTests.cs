@@ -275,10 +275,10 @@ namespace VidyalayaWin.Tests
                 Grid(form).Rows[0]["Obtain"] = 67;
                 Grid(form).Rows[1]["Obtain"] = 101;
                 Save(form);
-                Assert.Equal(new[] { "0.00", "0.00" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+                Assert.Equal(new[] { "0", "0" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
                 Grid(form).Rows[1]["Obtain"] = 88.5;
                 Save(form);
-                Assert.Equal(new[] { "67.00", "88.50" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
+                Assert.Equal(new[] { "67", "88.5" }, Col("select obtain from markEntry where examId = " + exam + " order by sid"));
             }
             finally
             {
@@ -399,6 +399,15 @@ namespace VidyalayaWin.Tests
                 grid.Rows[0]["ObtainMark"] = 487;
                 Save(form);
                 Assert.Equal(new[] { "B" + Tick + "/81.17/PASS", "C" + Tick + "/31.67/FAIL" }, Rows("select SeatNo, Percentage, Result from auditBoardResult where stdId = " + school[0] + " order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + Convert.ToDecimal(r[1]).ToString("0.00") + "/" + r[2]));
+                // The toolbar's Add: a blank screen; the standard's saved results come back on View.
+                MDIMain.ChildForm = form;
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                Assert.Empty(Get<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>());
+                Pick(form, "CmbStandard", school[0]);
+                Click(form, "BtnView");
+                Assert.Equal("487.00", Convert.ToDecimal(Grid(form).Rows[0]["ObtainMark"]).ToString("0.00"));
             }
             finally
             {
@@ -485,7 +494,7 @@ namespace VidyalayaWin.Tests
                 Pick(form, "CmbStandard", school[0].ToString());
                 Pick(form, "CmbExam", exam.ToString());
                 Click(form, "BtnGenerate", "Yes", "OK");
-                Assert.Equal(new[] { "0.00/100.00", "0.00/100.00", "0.00/100.00", "0.00/100.00" }, Rows("select obtain, maxiMark from markEntry where examId = " + exam).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+                Assert.Equal(new[] { "0/100", "0/100", "0/100", "0/100" }, Rows("select obtain, maxiMark from markEntry where examId = " + exam).Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
                 // Generated already: a second generation is refused.
                 Click(form, "BtnGenerate", "Yes", "OK");
                 Assert.Equal(4, Rows("select * from markEntry where examId = " + exam).Rows.Count);
@@ -549,6 +558,119 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StudentSelfAwareness_EX24_EachPupilsStatementsSaved()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int statement = Master("mstStudentSelfAwarness", "Shares-" + Tick);
+            Form form = Activated(Session.Open(new StudentSelfAwareness()));
+            try
+            {
+                Pick(form, "cmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1].ToString());
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Roll No"].Value.ToString()));
+                grid.Rows[1].Cells[statement.ToString()].Value = "Often";
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { school[2] + ":", school[3] + ":Often" }, Col("select concat(sid, ':', cDesc) from StudentSelfAwarness where SelfAwarenessId = " + statement + " order by sid"));
+        }
+
+        // An activity type of the school's board with three activities; returns type, activities.
+        static int[] Activities()
+        {
+            int type = Id();
+            Sql("insert into mstActivityType (id, cDesc, Code, codeno, boardid, LngId, ORDERINDEX) values (" + type + ", 'Type " + type + "', 'T" + type + "', 1, " + ModMain.gBoard + ", 1, 1)");
+            int[] ids = { type, Id(), Id(), Id() };
+            for (int i = 1; i < 4; i++)
+                Sql("insert into mstActivity (Id, ActivityTypeId, boardId, cDesc, Code, codeNo, LngId, ORDERINDEX) values (" + ids[i] + ", " + type + ", " + ModMain.gBoard + ", 'Activity " + ids[i] + "', 'A" + ids[i] + "', " + i + ", 1, " + i + ")");
+            return ids;
+        }
+
+        [Fact]
+        public void StandardWiseActivity_EX25_EachTickedActivityMappedToTheStandard()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] act = Activities();
+            Form form = Activated(Session.Open(new StandardWiseActivity()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(form, "cboStandard", school[0]);
+                Pick(form, "cboactivity", act[0]);
+                CheckedListBox list = Get<CheckedListBox>(form, "lstActivity");
+                foreach (int a in new[] { act[1], act[3] })
+                    list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == a.ToString()), true);
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { act[1].ToString(), act[3].ToString() }, Col("select ActivityId from ActivityMapping where stdId = " + school[0] + " order by ActivityId"));
+        }
+
+        [Fact]
+        public void EvaluationCBSE_EX22_ScholasticIndicatorAndCoScholasticActivityGradesOfAPupil()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int subject = Subjects(1)[0], result = Id();
+            Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1)");
+            int[] indicators = { Id(), Id() };
+            foreach (int i in indicators)
+                Sql("insert into mstSubjectIndicator (ID, cDesc, lngId, SubjectId) values (" + i + ", 'Indicator " + i + "', 1, " + subject + ")");
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex, codeNo) values (" + result + ", 'Term " + result + "', 1, 1, 2001)");
+            int[] act = Activities();
+            foreach (int a in new[] { act[1], act[2] })
+                Sql("insert into ActivityMapping (ActivityMappingId, RowID, stdId, ActivityTypeId, ActivityId, orgid, deptId) values (" + Id() + ", 1, " + school[0] + ", " + act[0] + ", " + a + ", 1, 1)");
+            int indicator = Id();
+            Sql("insert into mstIndicator (Id, ActivityId, boardid, cDesc, Code, codeNo, LngId, ORDERINDEX) values (" + indicator + ", " + act[1] + ", " + ModMain.gBoard + ", 'Sings', 1, 1, 1, 1)");
+            foreach (Form form in new Form[] { new ScholasticEvaluationCBSE(), new CoScholasticEvaluationCBSE() })
+            {
+                Activated(Session.Open(form));
+                try
+                {
+                    Pick(form, "cmbStandard", school[0]);
+                    Pick(form, "cmbDivision", school[1]);
+                    Pick(form, "cmbResult", result);
+                    Pick(form, "cmbStudent", school[3]);
+                    Click(form, "btnSearch");
+                    DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                    Assert.Equal(2, grid.Rows.Count);
+                    for (int r = 0; r < 2; r++)
+                    {
+                        if (form is ScholasticEvaluationCBSE)
+                            grid.Rows[r].Cells[4].Value = "A" + grid.Rows[r].Cells[0].Value;
+                        else
+                        {
+                            // The indicators ticked in the cell's list, as fillindicator keeps them, and the grade.
+                            grid.Rows[r].Cells["IndicatorId"].Value = r == 0 ? "," + indicator : "";
+                            grid.Rows[r].Cells["ActivityGrade"].Value = "B" + r;
+                        }
+                    }
+                    Save(form, "Yes", "OK");
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+            Assert.Equal(indicators.Select(i => i + ":A" + i), Col("select concat(IndicatorID, ':', Grade) from ScholasticEvaluationGrade where resultid = " + result + " and sid = " + school[3] + " order by IndicatorID"));
+            Assert.Equal(new[] { act[1] + ":B0", act[2] + ":B1" }, Col("select concat(ActivityId, ':', grade) from CoScholasticEvaluationGrade where ResultId = " + result + " and sId = " + school[3] + " order by ActivityId"));
+            Assert.Equal(new[] { indicator.ToString() }, Col("select IndicatorId from CoScholasticEvaluation where resultId = " + result + " and sId = " + school[3]));
+        }
+
+        [Fact]
         public void ResultMerge_EX10_ResultsMergedIntoTheMainResult()
         {
             Session.Login();
@@ -600,6 +722,15 @@ namespace VidyalayaWin.Tests
                 rows[1].Cells["ExamSeatNo"].Value = own;
                 Save(form, "Yes", "OK");
                 Assert.Equal(new[] { "701", "702" }, Col("select exSeatNo from Student where divId = " + school[1] + " order by rollno"));
+                // Division-wise numbers with a prefix, from 11 (the saved division chosen again).
+                Pick(form, "StandardComboBox", school[0].ToString());
+                Pick(form, "DivisionComboBox", school[1].ToString());
+                Get<RadioButton>(form, "DivWiseRadioButton").Checked = true;
+                Get<Control>(form, "PrefixCodeTextBox").Text = "S-";
+                Get<Control>(form, "RollNoFormatTextBox").Text = "11";
+                Click(form, "btnGenerate", "Yes", "OK");
+                Save(form, "Yes", "OK");
+                Assert.Equal(new[] { "S-11", "S-12" }, Col("select exSeatNo from Student where divId = " + school[1] + " order by rollno"));
             }
             finally
             {

@@ -49,14 +49,22 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "A", "B" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["Grade"].ToString()));
             Assert.Equal(new[] { "1", "2" }, rows.Rows.Cast<DataRow>().Take(2).Select(r => r["rankno"].ToString()));
             Assert.Equal(6, Rows("select * from resultEntry where resultId = " + result).Rows.Count);
-            // Locked, the result is not generated again: a changed mark stays out of it.
-            Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
-            Sql("update markEntry set obtain = 0 where sid = " + school[2]);
+            Assert.Equal("One Hundred Seventy", Col("select grandtotalInWord from finalResult where resultId = " + result + " and sid = " + school[2]).Single());
+            // Grace (krupa) marks up to 15: the third pupil's 20 lifted to the 35 that passes.
+            Sql("update ResultSetting set KrupaMaxi = 15 where resultId = " + result);
             GenerateResult form = Session.Open(new GenerateResult());
             try
             {
                 Pick(form, "CmbStandard", school[0].ToString());
                 Pick(form, "CmbResult", result);
+                Click(form, "cmdApplyKrupa", "Yes", "OK");
+                Assert.Equal(new[] { "15", "0" }, Col("select obtainKrupa from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder"));
+                // Generated again: each subject row says when and by whom.
+                Click(form, "cmdReGenerateResult", "Yes", "OK");
+                Assert.Equal(new[] { DateTime.Now.ToString("yyyyMMdd") + "/1" }, Col("select distinct concat(EditDate, '/', EditUser) from resultEntry where resultId = " + result));
+                // Locked, the result is not generated again: a changed mark stays out of it.
+                Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
+                Sql("update markEntry set obtain = 0 where sid = " + school[2]);
                 Click(form, "cmdGenerateResult", "Yes", "OK");
             }
             finally
@@ -83,13 +91,48 @@ namespace VidyalayaWin.Tests
                 Click(form, "BtnShow");
                 DataTable sheet = Grid(form);
                 Assert.Equal(3, sheet.Rows.Count);
-                Assert.Equal(new[] { "1", "Pupil 1 " + school[0], "80.00", "90.00", "170.00" }, sheet.Rows[0].ItemArray.Take(5).Select(v => v.ToString()));
+                Assert.Equal(new[] { "1", "Pupil 1 " + school[0], "80", "90", "170.00" }, sheet.Rows[0].ItemArray.Take(5).Select(v => v.ToString()));
                 Assert.Equal(new[] { "PASS", "1" }, new[] { sheet.Rows[0]["Result"].ToString(), sheet.Rows[0]["Rank"].ToString() });
             }
             finally
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void ResultSheet_EX14_TheDivisionsSheetWithEachSubjectsMarkOrAbsence()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            // The second pupil was absent in the first subject.
+            string[] subs = Col("select subId from resultEntry where resultId = " + result + " and sid = " + school[3] + " order by subOrder");
+            Sql("update resultEntry set present = 0 where resultId = " + result + " and sid = " + school[3] + " and subId = " + subs[0]);
+            Form form = Activated(Session.Open(new ResultSheet()));
+            try
+            {
+                Pick(form, "cmbdepartment", 1);
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbExam", result);
+                Click(form, "BtnOK", "OK");
+                ListBox fields = Get<ListBox>(form, "Lb_fieldfrom");
+                foreach (string field in new[] { "RollNo", "Obtain" })
+                {
+                    fields.SelectedItem = field;
+                    Click(form, "btnSend");
+                }
+                // The toolbar's View: the chosen fields, a row a pupil.
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.Equal(new[] { "1/170", "2/90", "3/80" }, Get<DataGridView>(form, "FindGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RollNo"].Value + "/" + r.Cells["Obtain"].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "80/90", "**AB/50", "20/60" }, Rows("select SUB" + subs[0] + ", SUB" + subs[1] + " from RESULTSHEET1 order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
         }
 
         [Fact]
@@ -167,12 +210,26 @@ namespace VidyalayaWin.Tests
             try
             {
                 Get<CheckBox>(form, "chkRemoveSiddhiKrupaMarksOfFailStudent").Checked = true;
+                Get<CheckBox>(form, "chkDisplayOptionalSubinMarksheet").Checked = true;
                 Click(form, "btnok");
                 Assert.Equal("1", Col("select case when RemoveSiddhiKrupaMarksOfFailStudent = 1 then 1 else 0 end from SysPara").Single());
                 Assert.True(new Common().ConverStringToBool(ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent) || ModMain.gVarRemoveSiddhiKrupaMarksOfFailStudent == "1");
                 Get<CheckBox>(form, "chkRemoveSiddhiKrupaMarksOfFailStudent").Checked = false;
                 Click(form, "btnok");
                 Assert.Equal("0", Col("select case when RemoveSiddhiKrupaMarksOfFailStudent = 1 then 1 else 0 end from SysPara").Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+            // Opened again: the saved flags read back ticked.
+            form = Session.Open(new ExamParameterSetting());
+            try
+            {
+                Assert.True(Get<CheckBox>(form, "chkDisplayOptionalSubinMarksheet").Checked);
+                Assert.False(Get<CheckBox>(form, "chkRemoveSiddhiKrupaMarksOfFailStudent").Checked);
+                Get<CheckBox>(form, "chkDisplayOptionalSubinMarksheet").Checked = false;
+                Click(form, "btnok");
             }
             finally
             {

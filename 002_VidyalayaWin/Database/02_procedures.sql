@@ -129,7 +129,7 @@ END $$
 -- new sId, or -101 when the GR number is taken in the department.
 DROP PROCEDURE IF EXISTS spStudentGrAdd $$
 CREATE PROCEDURE spStudentGrAdd(
-    rGrno BIGINT, rUID VARCHAR(255), rFormNo BIGINT, rFeeCardNo BIGINT, rExSeatNo BIGINT, rTempGr TINYINT,
+    rGrno BIGINT, rUID VARCHAR(255), rFormNo BIGINT, rFeeCardNo BIGINT, rExSeatNo VARCHAR(255), rTempGr TINYINT,
     rSurName VARCHAR(255), rName VARCHAR(255), rFather VARCHAR(255), rMother VARCHAR(255),
     rSurNameEng VARCHAR(255), rNameEng VARCHAR(255), rFatherEng VARCHAR(255), rMotherEng VARCHAR(255),
     rSexId BIGINT, rReligionId BIGINT, rCaste VARCHAR(255), rCastInEng VARCHAR(255), rSubCaste VARCHAR(255),

@@ -444,6 +444,10 @@ INSERT INTO UserMapping (Id, UserId, orgid, deptid) VALUES (1, 1, 1, 1);
 INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, dId, printPreview, PrinterSetup, DefaultPaperSize, leftMargin, RightMargin, TopMargin, BottomMargin, QuickEntryMode, controlHelpLng, ShowTask, showBirthdateStudent, examOrderBy, FullNameFormat, FeeReceiptPrintCopy, CardServiceTax, BookPenaltyRate, bookDefaultDays, isSameDeptAdmissionAllowed)
   VALUES ('Vidyalaya2026-2027', 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 1, 1, 0, 0, 7, 0);
 
+-- The one OMRParameter row OMR Parameter Setting reads (Convert.ToBoolean on each flag) and changes; it never inserts it.
+INSERT INTO OMRParameter (GSEBPattern, AutoPaperSettingEnable, NegativeMarkDeductEnable, NonAttemptMarkDeducationEnable, MultiAttempDeductEnable, EnableMultiTrue, IsOverwrite, DoubleScanning, StandardWiseScanning, AutoCrop, AutoPaperSettingStudentCode, NegativeMarkDeduct, NonAttemptMarkDeduct, MultiAttempDeductMark)
+  VALUES (0, 0, 0, 0, 0, 0, 0, 0, 0, '', 0, 0, 0, 0);
+
 -- Colour scheme Common applies to every window (colours as #RRGGBB).
 INSERT INTO ColorScheme (SchemeCode, SchemeName, DarkColor, LightColor, BorderColor, DarkColorView, LightColorView, IsActive)
   VALUES (1, 'Default', '#405A40', '#E0E0E0', '#FFFFFF', '#607060', '#F0F0F0', 1);

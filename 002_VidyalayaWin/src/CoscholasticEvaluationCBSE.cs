@@ -295,8 +295,6 @@ namespace VidyalayaWin
 
 
                 DetailGridView.AutoGenerateColumns = false;
-                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
-                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
 
                 DataGridViewCheckBoxColumn chk = new DataGridViewCheckBoxColumn();

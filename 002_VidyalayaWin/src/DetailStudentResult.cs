@@ -242,8 +242,6 @@ namespace VidyalayaWin
 				DataGridViewColumn col = new DataGridViewTextBoxColumn();
 
 				DetailGridView.AutoGenerateColumns = false;
-				// Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
-				DetailGridView.AllowUserToAddRows = false;
 				DetailGridView.Columns.Clear();
 
 				if (Convert.ToString(AppGlobel.Cache["LngId"]) == "2")

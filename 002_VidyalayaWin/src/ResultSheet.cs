@@ -638,8 +638,6 @@ namespace VidyalayaWin
             {
                 DataGridViewColumn colSelect = new DataGridViewTextBoxColumn();
                 FindGridView.AutoGenerateColumns = false;
-                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
-                FindGridView.AllowUserToAddRows = false;
                 FindGridView.Columns.Clear();
                 if (AppGlobel.Cache["LngId"].ToString() == "2")
                 {

@@ -201,8 +201,6 @@ namespace VidyalayaWin
                 DataGridViewColumn column = new DataGridViewTextBoxColumn();
 
                 DetailGridView.AutoGenerateColumns = false;
-                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
-                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
                 DataGridViewCheckBoxColumn IsSelected = new DataGridViewCheckBoxColumn();
                 if (AppGlobel.Cache["LngId"].ToString() == "2")

@@ -345,8 +345,6 @@ namespace VidyalayaWin
                 DataSet ds = new DataSet();
                 DataGridViewColumn column = new DataGridViewTextBoxColumn();
                 DetailGridView.AutoGenerateColumns = false;
-                // Set before the columns are rebuilt: Mono sizes each added column over the new-row line, which has no cell for it yet.
-                DetailGridView.AllowUserToAddRows = false;
                 DetailGridView.Columns.Clear();
 
                 if (AppGlobel.Cache["LngId"].ToString() == "2")

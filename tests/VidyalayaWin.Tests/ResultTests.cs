@@ -235,6 +235,20 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+            // OMR Parameter Setting changes the seed's one OMRParameter row.
+            form = Session.Open(new OMRParameterSetting());
+            try
+            {
+                Get<CheckBox>(form, "ChkGSEBPattern").Checked = true;
+                Click(form, "btnok");
+                Assert.Equal("1", Col("select GSEBPattern from OMRParameter").Single());
+                Get<CheckBox>(form, "ChkGSEBPattern").Checked = false;
+                Click(form, "btnok");
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         [Fact]

@@ -543,7 +543,7 @@ namespace VidyalayaWin
             try
             {
                 // The chosen grade is stored here so that AfterAddNew can preselect it next time.
-                Common.SaveSettingInRegistry(Application.ProductName, "cboStandard", cboStandard.SelectedValue);
+                Common.SaveSettingInRegistry(Application.ProductName, "cboStandard", cboStandard.SelectedValue.ToString());
                 txtstdSubId.Enabled = false;
                 txtstdSubId.Text = DbConnectObj.GetMaxId("RowID", "ActivityMapping", "").ToString();
             }

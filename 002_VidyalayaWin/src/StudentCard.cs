@@ -15,7 +15,7 @@ using Brimeria.VidyalayaWinFramework;
 
 namespace VidyalayaWin
 {
-    public partial class StudentCard : System.Windows.Forms.Form, EventMng_Validate, EventMng_ExitForm
+    public partial class StudentCard : System.Windows.Forms.Form, EventMng_Validate, EventMng_PrintReport, EventMng_ExitForm
     {
 
         #region privateVariablesAndCS
@@ -132,7 +132,7 @@ namespace VidyalayaWin
 
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
-                MDIMainObj.EnableToolbarButtons("AddSave,Prstring,EditRevert");
+                MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
 
                 AppGlobel.Cache.Insert("EventMng", EventMng);
             }
@@ -2901,7 +2901,7 @@ namespace VidyalayaWin
         {
         }
         
-        public void EventMng_PrstringReport()
+        public void EventMng_PrintReport()
         {
             ModMainObj.ExcelExport(DetailGridView, ((MDIMain)MdiParent).CurrentUILabel.Text + " Report", false, false, "");
         }

@@ -797,6 +797,8 @@ namespace VidyalayaWin.Tests
                     Assert.Contains("01/06/2015", cells);
                     Assert.Contains("C" + Tick, cells);
                 }
+                // Toolbar Print (MDIMain.FormEvent) reaches the card's grid export, which it enables.
+                Assert.IsAssignableFrom<EventMng_PrintReport>(form);
                 // The exam detail, after the GR detail's grid, lists the marks; each other detail lays out its columns.
                 Set(form, "txtGrNo", gr[0]);
                 validated();

@@ -642,14 +642,14 @@ namespace VidyalayaWin.Tests
                 foreach (int a in new[] { act[1], act[3] })
                     list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == a.ToString()), true);
                 Save(form);
-                // The standard is remembered as text, as this screen and Division Master read it back.
-                Assert.Equal((object)school[0].ToString(), Common.GetSettingFromRegistry(Application.ProductName, "cboStandard", ""));
             }
             finally
             {
                 form.Close();
             }
             Assert.Equal(new[] { act[1].ToString(), act[3].ToString() }, Col("select ActivityId from ActivityMapping where stdId = " + school[0] + " order by ActivityId"));
+            // The standard is remembered as text, as this screen and Division Master read it back.
+            Assert.Equal((object)school[0].ToString(), Common.GetSettingFromRegistry(Application.ProductName, "cboStandard", ""));
         }
 
         [Fact]

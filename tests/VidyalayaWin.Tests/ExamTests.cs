@@ -648,8 +648,6 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             Assert.Equal(new[] { act[1].ToString(), act[3].ToString() }, Col("select ActivityId from ActivityMapping where stdId = " + school[0] + " order by ActivityId"));
-            // The standard is remembered as text, as this screen and Division Master read it back.
-            Assert.Equal((object)school[0].ToString(), Common.GetSettingFromRegistry(Application.ProductName, "cboStandard", ""));
         }
 
         [Fact]

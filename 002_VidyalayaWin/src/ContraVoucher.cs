@@ -1657,11 +1657,8 @@ namespace VidyalayaWin
                     return;
                 rowid = e.RowIndex;
                 columnid = e.ColumnIndex;
-                // Mono's grid keeps the ledger's text the combo shows as the cell's value; .NET keeps its L_No (ValueMember).
-                DataGridViewComboBoxCell ledgerCell = DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
-                if (ledgerCell != null && ledgerCell.DataSource is BindingSource)
-                    foreach (DataRowView item in (BindingSource)ledgerCell.DataSource)
-                        if (Convert.ToString(item[ledgerCell.DisplayMember]) == Convert.ToString(ledgerCell.Value)) { ledgerCell.Value = item[ledgerCell.ValueMember]; break; }
+                // The ledger's L_No (ValueMember), where Mono's grid keeps the text the combo shows.
+                MonoGrid.PickedValue(DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]);
 
                 DetailGridView_CellValidated(sender, e);
 

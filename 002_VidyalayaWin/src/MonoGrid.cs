@@ -30,6 +30,23 @@ namespace VidyalayaWin
             return __instance.Rows.Cast<DataGridViewRow>().All(r => r.Cells.Count >= __instance.Columns.Count);
         }
 
+        /// <summary>
+        /// Mono's combo cell keeps the text picked as its value, where .NET's keeps the item's
+        /// ValueMember: gives the cell the value of the list's item whose text it holds.
+        /// </summary>
+        public static bool PickedValue(DataGridViewCell cell)
+        {
+            DataGridViewComboBoxCell combo = cell as DataGridViewComboBoxCell;
+            if (combo != null && combo.DataSource is System.Collections.IEnumerable)
+                foreach (System.Data.DataRowView item in (System.Collections.IEnumerable)combo.DataSource)
+                    if (Convert.ToString(item[combo.DisplayMember]) == Convert.ToString(combo.Value))
+                    {
+                        combo.Value = item[combo.ValueMember];
+                        return true;
+                    }
+            return false;
+        }
+
         static void AtLeastMinimum(DataGridViewColumn __instance, ref int value)
         {
             value = Math.Max(value, __instance.MinimumWidth);

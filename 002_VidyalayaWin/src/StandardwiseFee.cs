@@ -1690,16 +1690,9 @@ namespace VidyalayaWin
         // given the picked item's value and the text is kept to show, as .NET's grid hands them to CellEndEdit.
         private void Picked(DataGridViewCell cell)
         {
-            DataGridViewComboBoxColumn column = cell.OwningColumn as DataGridViewComboBoxColumn;
-            if (column == null || !(column.DataSource is System.Collections.IEnumerable))
-                return;
-            foreach (DataRowView item in (System.Collections.IEnumerable)column.DataSource)
-                if (Convert.ToString(item[column.DisplayMember]) == Convert.ToString(cell.Value))
-                {
-                    NewColumnComboUpdatedValue = cell.Value;
-                    cell.Value = item[column.ValueMember];
-                    return;
-                }
+            object shown = cell.Value;
+            if (MonoGrid.PickedValue(cell))
+                NewColumnComboUpdatedValue = shown;
         }
 
         private void DetailGridView_CurrentCellDirtyStateChanged(object sender, EventArgs e)

@@ -882,7 +882,7 @@ CREATE TABLE `EventsConfiguration` (
   `DeptId` int DEFAULT NULL,
   `EventsId` int DEFAULT NULL,
   `id` int NOT NULL,
-  `IsSMSEnable` int DEFAULT NULL,
+  `IsSMSEnable` tinyint(1) DEFAULT NULL,
   PRIMARY KEY (`id`)
 );
 CREATE TABLE `ExamAnusuchi1` (

@@ -119,6 +119,7 @@ namespace SqlServer
             for (int i = 0; i < ps.Count; i++)
                 if (!used.Contains(i) && ps[i].Name != "")
                     throw new SqlError(8145, ps[i].Name + " is not a parameter for procedure " + proc + ".");
+            TSqlRewriter.BitResults = null;  // a procedure's results are typed by MariaDB
             Run("CALL " + Quote(schema) + "." + Quote(proc) + "(" + string.Join(", ", args) + ")", mps, w, 0xFF);
         }
 
@@ -164,7 +165,7 @@ namespace SqlServer
             w.Done(0xFD, 0x10, 0xC1, (ulong)cols.Count);
         }
 
-        // The bulk load after "insert bulk T (...)": COLMETADATA, ROWs, DONE; inserted in chunks.
+        // The bulk load after "insert bulk T (...) [with (KEEP_NULLS, ...)]": COLMETADATA, ROWs, DONE; inserted in chunks.
         void BulkLoad(TdsReader r, TdsWriter w)
         {
             if (r.U8() != 0x81 || bulkTable == null) throw new SqlError(4804, "Bulk load without insert bulk.");
@@ -186,7 +187,10 @@ namespace SqlServer
             for (int i = 0; i < rows.Count; i++)
             {
                 var names = new List<string>();
-                for (int c = 0; c < cols.Count; c++) { names.Add("@b" + i + "_" + c); mps.Add(Value("@b" + i + "_" + c, rows[i][c])); }
+                // Without KEEP_NULLS, SQL Server gives a NULL the column's default.
+                for (int c = 0; c < cols.Count; c++)
+                    if (rows[i][c] == null && !bulkKeepNulls) names.Add("DEFAULT");
+                    else { names.Add("@b" + i + "_" + c); mps.Add(Value("@b" + i + "_" + c, rows[i][c])); }
                 values.Add("(" + string.Join(", ", names) + ")");
                 size += rows[i].Sum(v => v is byte[] b ? b.Length * 2 : v is string t ? t.Length * 4 : 16);
                 if (values.Count < 500 && size < 4000000 && i < rows.Count - 1) continue;  // within MariaDB's packet limit

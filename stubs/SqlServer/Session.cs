@@ -166,7 +166,16 @@ namespace SqlServer
         }
 
         // T-SQL has no backslash escapes in string literals.
-        void Setup() { Exec("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')"); }
+        void Setup()
+        {
+            Exec("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')");
+            lock (TSqlRewriter.BitColumns)
+                if (TSqlRewriter.BitColumns.Count == 0)
+                    using (var cmd = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA NOT IN ('mysql', 'information_schema', "
+                        + "'performance_schema', 'sys') GROUP BY COLUMN_NAME HAVING MIN(COLUMN_TYPE = 'tinyint(1)') = 1", my))
+                    using (var rd = cmd.ExecuteReader())
+                        while (rd.Read()) TSqlRewriter.BitColumns.Add(rd.GetString(0));
+        }
 
         void Use(string db)
         {
@@ -203,6 +212,7 @@ namespace SqlServer
         static readonly Regex InsertBulk = new Regex(@"^\s*insert\s+bulk\s+((?:\[[^\]]*\]|[^\s(\[])+)", RegexOptions.IgnoreCase);
         static readonly Regex UseWord = new Regex(@"\buse\b", RegexOptions.IgnoreCase);
         string bulkTable, lastTsql = "", lastSql = "";
+        bool bulkKeepNulls;
 
         void Batch(string text, TdsWriter w)
         {
@@ -210,7 +220,7 @@ namespace SqlServer
             Match m = BulkMeta.Match(text);
             if (m.Success) { BulkMetadata(m.Groups[1].Value, w); return; }
             m = InsertBulk.Match(text);
-            if (m.Success) { bulkTable = m.Groups[1].Value; return; }
+            if (m.Success) { bulkTable = m.Groups[1].Value; bulkKeepNulls = Regex.IsMatch(text, @"\bKEEP_NULLS\b", RegexOptions.IgnoreCase); return; }
             Run(TSqlRewriter.Rewrite(text), new List<MySqlParameter>(), w, 0xFD);
         }
 
@@ -228,6 +238,8 @@ namespace SqlServer
                     {
                         if (rd.FieldCount == 0) continue;
                         var cols = Columns(rd);
+                        foreach (var c in cols)
+                            if (c.Type == 0x26 && TSqlRewriter.BitResults != null && TSqlRewriter.BitResults.Contains(c.Name)) { c.Type = 0x68; c.Len = 1; }
                         w.ColMetadata(cols);
                         var values = new object[cols.Count];
                         ulong n = 0;

@@ -197,8 +197,15 @@ namespace SqlServer
         #endregion
 
         #region Batch
+        // The database's bit columns (names typed tinyint(1) in every table that has them), which the session
+        // learns, and the result columns of the last batch rewritten on this thread that are ISNULL over one:
+        // SQL Server answers those as a bit, MariaDB as a number.
+        public static readonly HashSet<string> BitColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        [ThreadStatic] public static HashSet<string> BitResults;
+
         public static string Rewrite(string tsql)
         {
+            BitResults = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var top = Parse(tsql ?? "");
             var stmts = new List<List<N>>();
             List<N> cur = null;
@@ -567,6 +574,8 @@ namespace SqlServer
                     if (all != null && all.Count > 0) item = new List<N> { new N(K.Raw, string.Join(", ", all.Select(t => Ident(t, true) + ".*"))) };
                     if (item.Count > 2 && item[1].Is("=") && ((item[0].Kind == K.Word && !Keywords.Contains(item[0].S)) || (item[0].Kind == K.Name && item[0].Parts.Count == 1)))
                         item = item.Skip(2).Concat(new[] { new N(K.Word, "AS"), item[0] }).ToList();
+                    if (item.Count > 2 && item[0].Is("IFNULL") && item[1].Kind == K.Group && item[1].Kids.Count > 1 && item[1].Kids[1].Is(",")
+                        && BitColumns.Contains(item[1].Kids[0].Last ?? "")) BitResults?.Add(item[item.Count - 1].Last ?? "");
                     r.AddRange(item);
                     item.Clear();
                     if (stop) break;

@@ -831,8 +831,9 @@ namespace VidyalayaWin.Tests
                 Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
                 Click(form, "BtngenerateFee", "Yes", "OK");
                 Assert.Equal("Fee Generated !!!", Said.Last());
-                Assert.Equal(new[] { p.Setting1 + ":1000.00:1", p.Setting2 + ":500.00:1" }, Rows("Select feeSettingId, amount, choice From feeChoice Where sId = " + sid + " Order By feeSettingId")
-                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + Convert.ToInt32(r[2])));
+                // paid and exemption left to their defaults by the bulk copy (no KeepNulls)
+                Assert.Equal(new[] { p.Setting1 + ":1000.00:1:0:0", p.Setting2 + ":500.00:1:0:0" }, Rows("Select feeSettingId, amount, choice, paid, exemption From feeChoice Where sId = " + sid + " Order By feeSettingId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + Convert.ToInt32(r[2]) + ":" + Convert.ToInt32(r[3]) + ":" + Convert.ToInt32(r[4])));
                 Assert.Equal(2, Rows("Select * From feeChoice Where sId = " + p.Sid).Rows.Count);
             }
             finally

@@ -494,11 +494,19 @@ namespace VidyalayaWin.Tests
                 Click(config, "btnok");
                 Assert.Equal("1", Value("Select CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue END From ConfigurationMaster C Left Join ConfigurationSetup CS On CS.ConfigurationId = C.Id Where C.Id = 13").ToString());
                 level.SelectedIndex = 2;
-                Assert.Equal(new[] { "Fee Receipt", "Admission" }, Field<DataGridView>(config, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()));
+                DataGridView events = Field<DataGridView>(config, "DetailGridView2");
+                Assert.Equal(new[] { "Fee Receipt", "Admission" }, events.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()));
+                // The first event's SMS switched on, saved and read back as the bit ISNULL(IsSMSEnable, 0) gives.
+                events.Rows[0].Cells["IsSMS"].Value = true;
+                Click(config, "BtnSave");
+                Assert.Equal("SystemConfiguration Updated !!!", Said.Last());
+                level.SelectedIndex = 1;
+                level.SelectedIndex = 2;
+                Assert.Equal(new object[] { true, false }, events.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IsSMS"].Value));
             }
             finally
             {
-                Rows("Delete From ConfigurationSetup Where ConfigurationId = 13");
+                Rows("Delete From ConfigurationSetup Where ConfigurationId = 13; Delete From EventsConfiguration");
                 config.Close();
             }
         }

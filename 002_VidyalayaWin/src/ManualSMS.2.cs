@@ -24,6 +24,9 @@ namespace VidyalayaWin
         {
             try
             {
+                // The tick still being edited: .NET's PerformClick validates the grid first, which
+                // ends its edit; Mono's does not.
+                grdStudentDetail.EndEdit();
                 lblErrorMsg.Text = string.Empty;
                 Int64 newSMSCredit = 0;
                 int success = 0;

@@ -51,18 +51,24 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnSearch");
                 DataGridView grid = Field<DataGridView>(form, "grdStudentDetail");
                 Assert.Equal(2, grid.Rows.Count);
+                // Ticked as a click ticks: an edit of the cell, the last one still open at Send.
                 foreach (DataGridViewRow row in grid.Rows)
-                    row.Cells["Choice"].Value = true;
-                foreach (string box in new[] { "PrimaryCheckBox", "FatherCheckBox", "MotherCheckBox" })
-                    Field<CheckBox>(form, box).Checked = false;
-                Click(form, "btnSend");
-                Assert.Empty(Rows("Select id From SmsHistory Where MobileNo In (@p0, @p1)", mobiles[0], mobiles[1]).Rows);
-                Field<CheckBox>(form, "PrimaryCheckBox").Checked = true;
+                {
+                    grid.CurrentCell = row.Cells["Choice"];
+                    grid.BeginEdit(true);
+                    ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                    grid.NotifyCurrentCellDirty(true);
+                }
                 Click(form, "btnSend");
                 Assert.Equal(mobiles, Rows("Select MobileNo From SmsHistory Where Message = @p0 And SMSType = 'Custom' Order By MobileNo", "School closed tomorrow " + Tick)
                     .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal(mobiles, Rows("Select MobileNo From portal.Sms Where MsgText = @p0 Order By MobileNo", "School closed tomorrow " + Tick)
                     .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                // No number (primary, father, mother) chosen: refused, nothing more sent.
+                foreach (string box in new[] { "PrimaryCheckBox", "FatherCheckBox", "MotherCheckBox" })
+                    Field<CheckBox>(form, box).Checked = false;
+                Click(form, "btnSend");
+                Assert.Equal(2, Rows("Select id From SmsHistory Where MobileNo In (@p0, @p1)", mobiles[0], mobiles[1]).Rows.Count);
             }
             finally
             {

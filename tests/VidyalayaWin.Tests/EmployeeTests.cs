@@ -237,7 +237,10 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(report, "CmbLeaveType").SelectedValue = cl;
                 Set(report, "txtFromDate", "01/07/2026"); Set(report, "txtToDate", "31/07/2026");
                 Click(report, "btnok");
-                Assert.Equal(new[] { 0.5, 2, 3 }, PayrollTests.ReportRows().Rows.Cast<DataRow>().Where(r => r["empId"].ToString() == emp.ToString() && r["Id"].ToString() == emp.ToString())
+                // Each leave entry under its own employee.
+                DataRow[] entries = PayrollTests.ReportRows().Rows.Cast<DataRow>().ToArray();
+                Assert.All(entries, r => Assert.Equal(r["empId"].ToString(), r["Id"].ToString()));
+                Assert.Equal(new[] { 0.5, 2, 3 }, entries.Where(r => r["empId"].ToString() == emp.ToString())
                     .Select(r => Convert.ToDouble(r["LeaveDaysCount"])).OrderBy(d => d));
                 // The CL register: the 12 days a teacher is allowed, what remains after each leave (its half day counted as none).
                 Field<ComboBox>(report, "CmbSelectReport").SelectedIndex = 2;

@@ -126,8 +126,10 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 2;
                 Field<ComboBox>(form, "CmbMonth").SelectedIndex = 10;
                 Click(form, "btnok");
-                DataTable report = PayrollTests.ReportRows();
-                Assert.Equal(new[] { 900, 1100 }, report.Rows.Cast<DataRow>().Where(r => emp.Contains(Convert.ToInt64(r["empId"])) && r["empId"].ToString() == r["Id"].ToString())
+                // Each challan under its own employee.
+                DataRow[] report = PayrollTests.ReportRows().Rows.Cast<DataRow>().ToArray();
+                Assert.All(report, r => Assert.Equal(r["empId"].ToString(), r["Id"].ToString()));
+                Assert.Equal(new[] { 900, 1100 }, report.Where(r => emp.Contains(Convert.ToInt64(r["empId"])))
                     .OrderBy(r => Convert.ToInt64(r["empId"])).Select(r => Convert.ToInt32(r["TAXAMT"])));
             }
             finally

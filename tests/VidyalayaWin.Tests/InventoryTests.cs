@@ -224,6 +224,24 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "RI" + T, "SH" + T }, rows.Rows.Cast<DataRow>().Select(r => r["ItemCode"].ToString()).OrderBy(c => c));
+            // The inward detail of June lists the voucher's line with its item.
+            Run("Insert Into itemInward (itemIssueId, ItemIssueCode, itemIssueDate, orgId, DEPTId) Values (" + Id(860000) + ", 'V" + T + "', 20260610, 1, 1)");
+            Run("Insert Into itemInwardDetail (itemIssueId, itemId, Qty, RATE) Select " + Id(860000) + ", ItemId, 20, 250 From itemMaster Where ItemCode = 'SH" + T + "'");
+            report = Session.Open(new InventoryReport());
+            try
+            {
+                Pick(report, "CmbSelectReport", "Item inward detail");
+                Pick(report, "CmbGroup", "Uniform " + T);
+                Set(report, "txtFromDate", "01/06/2026");
+                Set(report, "txtToDate", "30/06/2026");
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            Assert.Equal(new[] { "SH" + T + " 20" }, LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["ItemCode"] + " " + Convert.ToDecimal(r["Qty"]).ToString("0")));
         }
 
         [Fact]

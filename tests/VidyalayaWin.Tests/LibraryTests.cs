@@ -115,6 +115,22 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = ReportRows();
             Assert.Equal(new[] { "Malela Jiv", "Manvini Bhavai" }, rows.Rows.Cast<DataRow>().Select(r => r["BookName"].ToString()).OrderBy(n => n));
+            // The issue register lists each issue of the author's books with its book.
+            Run("Insert Into libBookIssue (bookId, readerCode, readerId, isReturn, issueDate, deptId, orgId, Qty) Select BookId, 2, 1, 0, 20260601, 1, 1, 1 From libBookMaster Where bookCode In (" + no + ", " + (no + 2) + ")");
+            report = Session.Open(new LibraryReport());
+            try
+            {
+                Pick(report, "cmbSelectReport", "Book issue register");
+                Pick(report, "cmbAuthor", "Dhumketu " + Tick);
+                Field<ComboBox>(report, "cmbreadertype").SelectedIndex = 1;
+                Field<Button>(report, "btnok").PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            Assert.Equal(new[] { "Tankha" }, ReportRows().Rows.Cast<DataRow>().Select(r => r["BookName"].ToString()));
         }
 
         // What leaving a box does (its Validating), as the user tabs on.

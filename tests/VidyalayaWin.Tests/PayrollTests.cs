@@ -441,8 +441,10 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 2;
                 Field<ComboBox>(form, "CmbMonth").SelectedItem = "January";
                 Click(form, "btnok");
-                // The register's rows of the two employees: basic + DA 50%.
-                Assert.Equal(new[] { 25500.0, 27000.0 }, ReportRows().Rows.Cast<DataRow>().Where(r => emp.Contains(Convert.ToInt64(r["kEmpId"])) && r["kEmpId"].ToString() == r["Id"].ToString())
+                // The register's rows of the two employees, each paybill row under its own employee: basic + DA 50%.
+                DataRow[] rows = ReportRows().Rows.Cast<DataRow>().ToArray();
+                Assert.All(rows, r => Assert.Equal(r["kEmpId"].ToString(), r["Id"].ToString()));
+                Assert.Equal(new[] { 25500.0, 27000.0 }, rows.Where(r => emp.Contains(Convert.ToInt64(r["kEmpId"])))
                     .OrderBy(r => Convert.ToInt64(r["kEmpId"])).Select(r => Convert.ToDouble(r["ieTotalEarning"])));
             }
             finally

@@ -593,11 +593,14 @@ namespace VidyalayaWin.Tests
             int[] ids = Students(Std2, Div3, "Str1" + Tick, "Str2" + Tick, "Str3" + Tick);
             Exec("Update Student Set AdmissionDate = 20260801 Where sId = {0}", ids[1]);
             Exec("Update Student Set sexId = 0 Where sId = {0}", ids[2]);
+            Students(Std, Div, "Str4" + Tick);
+            Exec("Insert Into StandardGroup (id, codeNo, code, stdgrpNo, deptId, orgId) Values ({0}, {0}, 6, 6, 1, 1)", Std2);
             StudentStrengthReport form = Open(new StudentStrengthReport());
             try
             {
-                // The division strength on 01/07/2026 of the gender: the second was admitted later.
+                // The strength of the standard's division on 01/07/2026 of the gender: the second was admitted later, the fourth is of another standard.
                 Set(form, "cmbSelectReport", 201); Set(form, "cmbGender", Sex);
+                Set(form, "cmbdept", 1); Set(form, "cmbStdGrp", 6); Set(form, "cmbstandard", Std2);
                 // Without the date: refused, no report.
                 Set(form, "txtDate1", ""); Click(form, "btnOk");
                 Assert.Contains("Enter The Valid Date !!! ", Shown);

@@ -236,8 +236,8 @@ namespace VidyalayaWin.Tests
             {
                 report.Close();
             }
-            LibraryTests.ReportRows();
-            Assert.Equal("2,3 1,2,3 1,3", string.Join(" ", Rows("Select Mon, Tue, Wed From ttTimeTablePrint Where EmpId = " + Id(9000)).Rows[0].ItemArray));
+            DataRow summary = LibraryTests.ReportRows().Rows.Cast<DataRow>().Single(r => r["EmpId"].ToString() == Id(9000).ToString());
+            Assert.Equal("2,3 1,2,3 1,3", summary["Mon"] + " " + summary["Tue"] + " " + summary["Wed"]);
         }
 
         // Generating again after the divisions get a fourth regular period adds the new periods

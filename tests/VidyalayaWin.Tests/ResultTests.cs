@@ -283,7 +283,8 @@ namespace VidyalayaWin.Tests
         {
             Session.Login();
             int[] school;
-            int result = Generated(out school)[0];
+            int[] generated = Generated(out school);
+            int result = generated[0];
             foreach (string subject in Col("select distinct subId from resultEntry where resultId = " + result))
                 Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1)");
             // A final SCE result (code 2003), printed as the seed's ReportMaster row 7007.
@@ -310,6 +311,27 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             Assert.Equal(new[] { "3", "3" }, Col("select sum(StudentCount) from ExamStudentCountGradewise where ResultId = " + result + " and DivId = " + school[1] + " group by SubId"));
+            // Anusuchi 1 (row 7015) of it as a first-term result (code 2001): each pupil's mark in the first subject, from the exam merged into the result.
+            Sql("update mstResult set codeNo = 2001 where Id = " + result);
+            Sql("insert into ExamMerge (ID, stdid, MainExamId, FollowExamId) values (" + Id() + ", " + school[0] + ", " + generated[1] + ", " + generated[1] + ")");
+            form = Session.Open(new ExamReport_SCE());
+            try
+            {
+                Pick(form, "cmbreport", 7015);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", result);
+                Pick(form, "cmbsubject", Convert.ToInt32(Col("select min(subId) from resultEntry where resultId = " + result).Single()));
+                Click(form, "btnok");
+                CrystalReportForm report = Application.OpenForms.OfType<CrystalReportForm>().Last();
+                Assert.Equal(new[] { "80", "40", "20" }, ReportRows(report).Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["sid"])).Select(r => Convert.ToDecimal(r["Exam1Opt"]).ToString("0")));
+                report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         [Fact]

@@ -15,9 +15,11 @@ namespace CrystalDecisions.Windows.Forms
         private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
         private object reportSource;
 
+        // Its parts in the order the viewer holds them: the page view (the grid), the splitter,
+        // status bar and tool panel, and the toolbar (Controls[4]), whose last item is a logo.
         public CrystalReportViewer()
         {
-            Controls.Add(grid);
+            Controls.AddRange(new Control[] { grid, new Splitter { Visible = false }, new StatusBar(), new Panel { Dock = DockStyle.Left, Visible = false }, new ToolStrip(new ToolStripLabel()) });
         }
 
         // The settings of the page view and its panels; the grid has none of them.

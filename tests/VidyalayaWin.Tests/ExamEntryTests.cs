@@ -292,7 +292,8 @@ namespace VidyalayaWin.Tests
                 CheckedListBox subjects = Get<CheckedListBox>(form, "lstSubject");
                 for (int i = 0; i < subjects.Items.Count; i++)
                     subjects.SetItemChecked(i, true);
-                Click(form, "btnok");
+                // The viewer shows the summary and its toolbar is found where the viewer holds it: no error of the viewer logged.
+                Assert.DoesNotContain("GenerateRepwithmultiParam", StartTests.Logged(() => Click(form, "btnok")));
                 foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
                     report.Close();
             }

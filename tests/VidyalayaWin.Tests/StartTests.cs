@@ -206,7 +206,7 @@ namespace VidyalayaWin.Tests
         }
 
         // What the day's error log gained while act ran.
-        private static string Logged(Action act)
+        internal static string Logged(Action act)
         {
             string log = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Vidyalaya", "Error", DateTime.Now.ToString("dd-MM-yyyy-") + "Error.log");
             int before = System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Length : 0;

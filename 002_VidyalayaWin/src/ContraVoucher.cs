@@ -1402,6 +1402,8 @@ namespace VidyalayaWin
                 if (dgvSender.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn && validClick)
                 {
                     dgvSender.BeginEdit(true);
+                    // .NET's BeginEdit gives the list the keyboard; Mono's leaves it on the grid, whose Down then moves to the next row.
+                    dgvSender.EditingControl.Focus();
                     ((ComboBox)dgvSender.EditingControl).DroppedDown = true;
                 }
             }

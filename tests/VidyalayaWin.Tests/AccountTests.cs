@@ -56,6 +56,8 @@ namespace VidyalayaWin.Tests
         private void Add()
         {
             clsEventManager.Handled = clsEventManager.Cancel = false;
+            // The toolbar's Add unlocks the screen's fields before the add (toolStrip1_ItemClicked).
+            new Common().UpdateFormEditLock(MDIMain.ChildForm, true);
             main.FormEvent(MDIMain.enuToolbarButtons.btnAdd);
             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
         }
@@ -122,16 +124,31 @@ namespace VidyalayaWin.Tests
             foreach (var line in lines)
             {
                 // As a user enters a line in the grid's new row: B or T typed, the ledger picked from the list the
-                // side loads, then the amount.
+                // side loads (Up to its first, Down to the ledger, Return), then the amount.
                 int row = grid.NewRowIndex;
                 Type(grid, row, "To_By", line.debit > 0 ? "B" : "T");
                 grid.CurrentCell = grid[grid.Columns["Name"].Index, row];
                 ComboBox list = (ComboBox)grid.EditingControl;
-                list.SelectedIndex = list.Items.Cast<DataRowView>().ToList().FindIndex(i => Convert.ToInt32(i["L_No"]) == line.ledger);
+                int ledger = list.Items.Cast<DataRowView>().ToList().FindIndex(i => Convert.ToInt32(i["L_No"]) == line.ledger);
+                Press(grid, Keys.Up);
+                for (int i = 0; i < ledger; i++)
+                    Press(grid, Keys.Down);
+                Press(grid, Keys.Return);
                 Type(grid, row, line.debit > 0 ? "Debit" : "Credit", (line.debit > 0 ? line.debit : line.credit).ToString());
             }
             Save();
             return form;
+        }
+
+        // A key as the window system hands it on: to the grid's control that holds the focus, through the
+        // PreProcessMessage and WndProc the message loop runs.
+        private static void Press(DataGridView grid, Keys key)
+        {
+            Control to = grid.EditingControl != null && grid.EditingControl.Focused ? grid.EditingControl : grid;
+            Message down = Message.Create(to.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!to.PreProcessMessage(ref down))
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(to, new object[] { down });
+            Application.DoEvents();
         }
 
         private static void Type(DataGridView grid, int row, string column, string text)
@@ -149,8 +166,12 @@ namespace VidyalayaWin.Tests
             // Capital is ledger 1 and cash ledger 2 (modAccount.gConCashAc), as the books a department opens with.
             int capital = Ledger("Capital", 6, "CR", 10000), cash = Ledger("Cash", 7, "DR", 10000);
             int fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
-            Voucher("Re", "10/06/" + year.Substring(0, 4), (cash, 5000, 0), (fees, 0, 5000));
-            Voucher("Pa", "20/06/" + year.Substring(0, 4), (salary, 2000, 0), (cash, 0, 2000));
+            using (EmployeeTests.Answer("OK"))
+            {
+                Voucher("Re", "10/06/" + year.Substring(0, 4), (cash, 5000, 0), (fees, 0, 5000));
+                Voucher("Pa", "20/06/" + year.Substring(0, 4), (salary, 2000, 0), (cash, 0, 2000));
+            }
+            Assert.Empty(EmployeeTests.Said);
             return (cash, capital, fees, salary);
         }
 

@@ -3463,7 +3463,7 @@ CREATE TABLE `pyPaybill` (
   `iYear` int DEFAULT NULL,
   `kEmpId` bigint DEFAULT NULL,
   `orgId` int DEFAULT NULL,
-  `PresentDays` int DEFAULT NULL,
+  `PresentDays` double DEFAULT NULL,
   `Remarks` varchar(500) DEFAULT NULL,
   `rid` int NOT NULL AUTO_INCREMENT,
   `WebUpdateFlg` tinyint(1) DEFAULT NULL,

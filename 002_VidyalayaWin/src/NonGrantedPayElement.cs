@@ -855,7 +855,7 @@ namespace VidyalayaWin
                     }
                     flgBiomatrics = 2;
                 }
-                this.SSQL = "select Sum(L.LeaveDayscount),L.empid from Leaveentry L,leaveMaster where L.LeaveNo = leaveMaster.Id AND L.deptid =" + AppGlobel.Cache["DeptId"].ToString()
+                this.SSQL = "select Sum(L.LeaveDayscount) as leavedayscount,L.empid from Leaveentry L,leaveMaster where L.LeaveNo = leaveMaster.Id AND L.deptid =" + AppGlobel.Cache["DeptId"].ToString()
                     + " and L.orgid=" + AppGlobel.Cache["OrgId"].ToString()
                     + " AND substring(str(L.fromdate,8),5,2)=" + Common.getmonthid(cmbMonth.Text, "1")
                     + " and codeNo=1001 Group by L.empid ";

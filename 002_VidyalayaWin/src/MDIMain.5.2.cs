@@ -648,10 +648,10 @@ namespace VidyalayaWin
                 {
                     Presence.StandardwiseTerm standardwiseTerm = new Presence.StandardwiseTerm();
                     CallChildForm(standardwiseTerm);
-                    // These buttons are set before the shared DefaultEventMng call at the end of
-                    // the method, which runs after them.
+                    DefaultEventMng();
                     EnableToolbarButtons("AddSave,Print,EditRevert");
                     ((MDIMain)Application.OpenForms["MDIMain"]).toolStrip1.Items["AddSave"].Text = "Save";
+                    return;
                 }
                 else if (mvarMenuName.ToString().Equals("mnuPresence_form_4"))
                 {

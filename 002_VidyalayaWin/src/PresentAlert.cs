@@ -33,7 +33,7 @@ namespace VidyalayaWin
             try
             {
                 EventMng.mvarMenuName = "mnuEmployee_PresentAlert";
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmPreviewMode;
                 clsEventManager.IsPrintEnable = true;
                 EventMng.MainFrameName = "HeadingPanel";
                 txtDate.Text = VbFunction.NumberToDate(VbFunction.DateToNumber(DateTime.Now.Date.ToString()));
@@ -87,7 +87,7 @@ namespace VidyalayaWin
         {
             try
             {
-                ModMainObj.ExcelExport(DetailGridView, "Present Alert " + txtDate.Text, false, false, "");
+                ModMainObj.ExcelExport(DetailGridView, ((MDIMain)MdiParent).CurrentUILabel.Text, false, false, "");
             }
             catch (Exception ex)
             {

@@ -149,6 +149,13 @@ namespace VidyalayaWin.Tests
             {
                 bill.Close();
             }
+            // Present Alert, opened from the menu, has Print on the toolbar: it exports the day's list.
+            Form alert = PresenceTests.FromMenu("EmployeeToolStripMenuItem", "mnuEmployee_PresentAlert");
+            Assert.True(alert is PresentAlert && ((MDIMain)alert.MdiParent).toolStrip1.Items["Print"].Enabled);
+            Click(alert, "btnShow");
+            Toolbar(alert, MDIMain.enuToolbarButtons.btnPrint, MDIMain.mvarActiveFormMode, "Excel", "OK");
+            Assert.Equal(new[] { "Export Data ?" }, Said);
+            alert.Close();
         }
 
         [Fact]

@@ -26,6 +26,17 @@ namespace VidyalayaWin.Tests
             Session.Login();
         }
 
+        // A screen as the main window's menu opens it, with the toolbar its handler sets.
+        internal static Form FromMenu(string category, string item)
+        {
+            Db.GetDataSet("Update SysPara Set ShowTask = 0, showBirthdateStudent = 0; Update ClientCommunication Set ViewStatus = 1 Where ViewStatus = 2");
+            MDIMain main = Session.Open(new MDIMain());
+            using (new UiAnswer("OK"))
+                ((ToolStripMenuItem)main.menuStrip.Items[category]).DropDownItems[item].PerformClick();
+            Application.DoEvents();
+            return main.ActiveMdiChild;
+        }
+
         // A shift of its own.
         internal static int Shift()
         {
@@ -143,7 +154,10 @@ namespace VidyalayaWin.Tests
             int[] d = Division();
             int term = (NextId += 1000);
             Db.GetDataSet("Insert Into mstterm (Id, Code, CodeNo, cDesc, LngId, OrderIndex) Values (" + term + ", 'T', 1, 'Term " + term + "', 1, 1)");
-            StandardwiseTerm form = Session.Open(new StandardwiseTerm());
+            // Opened from the menu, Save and Print (the months' export) are on the toolbar, and stay after a save.
+            StandardwiseTerm form = (StandardwiseTerm)FromMenu("PresenceToolStripMenuItem", "mnuPresence_form_2");
+            ToolStrip toolbar = ((MDIMain)form.MdiParent).toolStrip1;
+            Assert.True(toolbar.Items["AddSave"].Enabled && toolbar.Items["Print"].Enabled);
             Pick(form, "cmbStandard", d[0]);
             Pick(form, "cmbTerm", term);
             Find<MaskedTextBox>(form, "txtFromDate").Text = "15/06/2026";
@@ -158,6 +172,7 @@ namespace VidyalayaWin.Tests
             grid.Rows[0].Cells["WorkingDays"].Value = "31";
             Save(form);
             Assert.Equal(14, Convert.ToInt32(Rows("Select wJun From stdTerm Where stdId = " + d[0]).Rows[0][0]));
+            Assert.True(toolbar.Items["Print"].Enabled);
             form.Close();
         }
     

@@ -4215,7 +4215,7 @@ CREATE TABLE `Student` (
   `TCissueDate` int DEFAULT NULL,
   `TCLastExamStatus` varchar(255) DEFAULT NULL,
   `TCLastExamStd` varchar(255) DEFAULT NULL,
-  `TCLastFee` decimal(18,2) DEFAULT NULL,
+  `TCLastFee` varchar(255) DEFAULT NULL,
   `TCNCC` varchar(255) DEFAULT NULL,
   `TCPromotionStd` varchar(255) DEFAULT NULL,
   `TCRemarks` text DEFAULT NULL,

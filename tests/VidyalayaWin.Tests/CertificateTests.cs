@@ -121,13 +121,15 @@ namespace VidyalayaWin.Tests
             Find<MaskedTextBox>(form, "txtLcDate").Text = "02/05/2027";
             Find<MaskedTextBox>(form, "txtDateOfLeaving").Text = "30/04/2027";
             Find<TextBox>(form, "txtTCRemarks").Text = "Good";
+            Find<TextBox>(form, "txtTCLastFee").Text = "June 2026";
             int reports = Reports();
             Save(form);
             Assert.Equal(lcNo + ":20270502", string.Join(":", Rows("Select lcNo, Lcdate From Lc Where sId = " + d[2]).Rows[0].ItemArray));
             // Quick entry off (the seed's): the TC's fields reach the student, marked left, and the print shows it.
-            Assert.Equal("1:0:20270430:20270430:Good", string.Join(":", Rows("Select bLeft, active, dateOfleaving, InactiveDate, TCRemarks From Student Where sId = " + d[2]).Rows[0].ItemArray));
+            Assert.Equal("1:0:20270430:20270430:Good:June 2026", string.Join(":", Rows("Select bLeft, active, dateOfleaving, InactiveDate, TCRemarks, TCLastFee From Student Where sId = " + d[2]).Rows[0].ItemArray));
             Assert.Equal(reports + 1, Reports());
-            Assert.Equal(d[2].ToString(), ReportRows().Rows.Cast<DataRow>().Single()["sid"].ToString());
+            DataRow printed = ReportRows().Rows.Cast<DataRow>().Single();
+            Assert.Equal(d[2] + ":June 2026", printed["sid"] + ":" + printed["TCLastFee"]);
             // The next student with the same LC number: refused.
             Add(form);
             Find<TextBox>(form, "txtLcNo").Text = lcNo.ToString();

@@ -739,10 +739,10 @@ namespace VidyalayaWin
                 int mintregularday = 0;
                 int mintHalfday = 0;
 
-                // Uses the largest regularday value across the chosen department's divisions, so every
-                // teacher is checked against its longest regular day. It stays 0 when the query returns
+                // Uses the largest regularday value across all divisions, so every teacher is
+                // checked against the longest regular day. It stays 0 when the query returns
                 // nothing, and then the period loops below never run.
-                PrintDS = DbConnectObj.GetDataSet("select MAX(regularday),MAX(halfday) from Division where deptId = " + cmbdept.SelectedValue);
+                PrintDS = DbConnectObj.GetDataSet("select MAX(regularday),MAX(halfday) from Division");
                 if (CommonObj.Checknullds(PrintDS))
                 {
                     mintregularday = CommonObj.checknullint(Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(PrintDS.Tables[0].Rows[0][0], true).ToString());

@@ -223,7 +223,9 @@ namespace VidyalayaWin.Tests
             }
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "2/1", "4/2" }, rows.Rows.Cast<DataRow>().Select(r => r["dayno"] + "/" + r["dayOrder"]).OrderBy(p => p));
-            // The free teacher summary gives each day's periods, of the department's 3, in which the teacher has no lecture.
+            // The free teacher summary gives each day's periods in which the teacher has no lecture, up to the most
+            // regular periods of any division (another department's has 5).
+            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, regularday, halfday, divOrder) Values (" + Id(62000) + ", " + Id(62000) + ", 1, " + (dept + 5) + ", " + Id(5000) + ", 'C', '5', '2', 1)");
             report = Session.Open(new TimeTableReport());
             try
             {
@@ -237,7 +239,7 @@ namespace VidyalayaWin.Tests
                 report.Close();
             }
             LibraryTests.ReportRows();
-            Assert.Equal("2,3 1,2,3 1,3", string.Join(" ", Rows("Select Mon, Tue, Wed From ttTimeTablePrint Where EmpId = " + Id(9000)).Rows[0].ItemArray));
+            Assert.Equal("2,3,4,5 1,2,3,4,5 1,3,4,5", string.Join(" ", Rows("Select Mon, Tue, Wed From ttTimeTablePrint Where EmpId = " + Id(9000)).Rows[0].ItemArray));
         }
 
         // Generating again after the divisions get a fourth regular period adds the new periods

@@ -155,7 +155,7 @@ namespace VidyalayaWin.Tests
             Click(alert, "btnShow");
             Toolbar(alert, MDIMain.enuToolbarButtons.btnPrint, MDIMain.mvarActiveFormMode, "Excel", "OK");
             Assert.Equal(new[] { "Export Data ?" }, Said);
-            alert.Close();
+            alert.MdiParent.Dispose();
         }
 
         [Fact]
@@ -511,20 +511,20 @@ namespace VidyalayaWin.Tests
             // Present all 25 working days: the full basic, DA 50% of it, net their sum.
             Assert.Equal(new[] { "12000:6000:18000:25", "14000:7000:21000:25" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ieBasic"]) + ":" + Convert.ToDouble(r["ieDa"]) + ":" + Convert.ToDouble(r["iNetPay"]) + ":" + r["PresentDays"]));
 
-            // With the biometric device: the first one's punches on 17 weekdays, December's 4 Sundays and a half day
+            // With the biometric device: the first one's punches on 16 weekdays, May's 5 Sundays and a half day
             // of the leave coded 1001 make 21.5 present days of the 25.
             Sql("update department set IsBioMatrics=1 where deptId=1");
             Sql("update SysPara set BiomatricsDBName='PayTime'");
             Sql("insert into LeaveMaster (Id,codeNo,deptId,cDesc) select 1001,1001,1,'CL' from (select 1 as x) t where not exists (select 1 from LeaveMaster where codeNo=1001)");
-            Sql("insert into LeaveEntry (Id,empId,LeaveNo,LeaveDaysCount,fromDate,Todate,deptid,orgid) select coalesce(max(Id),0)+1," + first + ",(select min(Id) from LeaveMaster where codeNo=1001),0.5,20261224,20261224,1,1 from LeaveEntry");
+            Sql("insert into LeaveEntry (Id,empId,LeaveNo,LeaveDaysCount,fromDate,Todate,deptid,orgid) select coalesce(max(Id),0)+1," + first + ",(select min(Id) from LeaveMaster where codeNo=1001),0.5,20260525,20260525,1,1 from LeaveEntry");
             Sql("insert into PayTime.dbo.EmpMaster (EmpCode,SourceId,DeptCode,SourceTypeId) values (" + first + "," + first + ",1,2001)");
-            Sql("insert into PayTime.dbo.AllDataSub (EmpCode,Attn_Dt) values " + string.Join(",", new[] { 1, 2, 3, 4, 5, 7, 8, 9, 10, 11, 12, 14, 15, 16, 17, 18, 19 }
-                .Select(d => "(" + first + ",'2026-12-" + d.ToString("00") + " 09:00'),(" + first + ",'2026-12-" + d.ToString("00") + " 17:00')")));
+            Sql("insert into PayTime.dbo.AllDataSub (EmpCode,Attn_Dt) values " + string.Join(",", new[] { 1, 2, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15, 16, 18, 19 }
+                .Select(d => "(" + first + ",'2026-05-" + d.ToString("00") + " 09:00'),(" + first + ",'2026-05-" + d.ToString("00") + " 17:00')")));
             form = Child(new NonGrantedPayElement());
             try
             {
                 Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
-                Field<ComboBox>(form, "cmbMonth").SelectedItem = "December";
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "May";
                 Click(form, "btnGenerate");
                 Click(form, "BtnUpdateLeave");
                 Click(form, "btnsave");
@@ -534,7 +534,7 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             // The basic for 21.5 of 25 days, DA 50% of it.
-            rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=12 and kEmpId=" + first);
+            rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
             Assert.Equal("10320:5160:15480:21.5", Convert.ToDouble(rows.Rows[0]["ieBasic"]) + ":" + Convert.ToDouble(rows.Rows[0]["ieDa"]) + ":" + Convert.ToDouble(rows.Rows[0]["iNetPay"]) + ":" + rows.Rows[0]["PresentDays"]);
         }
 

@@ -173,7 +173,7 @@ namespace VidyalayaWin.Tests
             Save(form);
             Assert.Equal(14, Convert.ToInt32(Rows("Select wJun From stdTerm Where stdId = " + d[0]).Rows[0][0]));
             Assert.True(toolbar.Items["Print"].Enabled);
-            form.Close();
+            form.MdiParent.Dispose();
         }
     
         [Fact]

@@ -224,7 +224,7 @@ namespace VidyalayaWin.Tests
             DataTable rows = LibraryTests.ReportRows();
             Assert.Equal(new[] { "2/1", "4/2" }, rows.Rows.Cast<DataRow>().Select(r => r["dayno"] + "/" + r["dayOrder"]).OrderBy(p => p));
             // The free teacher summary gives each day's periods in which the teacher has no lecture, up to the most
-            // regular periods of any division (another department's has 5).
+            // regular periods of any division (another department's has 5; other tests' may have more).
             Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, regularday, halfday, divOrder) Values (" + Id(62000) + ", " + Id(62000) + ", 1, " + (dept + 5) + ", " + Id(5000) + ", 'C', '5', '2', 1)");
             report = Session.Open(new TimeTableReport());
             try
@@ -239,7 +239,9 @@ namespace VidyalayaWin.Tests
                 report.Close();
             }
             DataRow summary = LibraryTests.ReportRows().Rows.Cast<DataRow>().Single(r => r["EmpId"].ToString() == Id(9000).ToString());
-            Assert.Equal("2,3,4,5 1,2,3,4,5 1,3,4,5", summary["Mon"] + " " + summary["Tue"] + " " + summary["Wed"]);
+            int most = Convert.ToInt32(Rows("Select MAX(regularday) From Division").Rows[0][0]);
+            string From(int first) => string.Join(",", Enumerable.Range(first, most - first + 1));
+            Assert.Equal(From(2) + " 1," + From(2) + " 1," + From(3), summary["Mon"] + " " + summary["Tue"] + " " + summary["Wed"]);
         }
 
         // Generating again after the divisions get a fourth regular period adds the new periods

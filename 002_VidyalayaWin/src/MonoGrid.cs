@@ -23,6 +23,48 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "AutoResizeColumnsInternal"), new HarmonyMethod(typeof(MonoGrid), nameof(RowsHaveAllCells)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "get_Item", new[] { typeof(string) }), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(AnyCase)));
             harmony.Patch(AccessTools.PropertySetter(typeof(DataGridViewColumn), "Width"), new HarmonyMethod(typeof(MonoGrid), nameof(AtLeastMinimum)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnUserAddedRow"), new HarmonyMethod(typeof(MonoGrid), nameof(NewRowTakesTheNewItem)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
+        }
+
+        /// <summary>
+        /// A user's first cell in a bound grid's new row: Mono takes that row away for a row of the list's
+        /// new item, and moving off it cancels the item being added, so the item is added twice (a blank
+        /// row above the one typed in, and no new row under it after a save). As .NET, the row the user is
+        /// in becomes the new item's row, with a new row under it; the item announced again when it is
+        /// kept gets no second row.
+        /// </summary>
+        static DataGridView adding;
+
+        static bool NewRowTakesTheNewItem(DataGridView __instance)
+        {
+            CurrencyManager list = (CurrencyManager)Traverse.Create(__instance).Property("DataManager").GetValue();
+            if (list == null)
+                return true;
+            Traverse.Create(__instance).Field("editing_row").SetValue(null);
+            adding = __instance;
+            try
+            {
+                list.AddNew();
+            }
+            finally
+            {
+                adding = null;
+            }
+            Traverse.Create(__instance).Method("PrepareEditingRow", false, false).GetValue();
+            return false;
+        }
+
+        static bool StaysInTheNewRow(DataGridView __instance)
+        {
+            return __instance != adding;
+        }
+
+        static bool ItemHasItsRow(DataGridView __instance, System.ComponentModel.ListChangedEventArgs args)
+        {
+            int rows = __instance.Rows.Count - (Traverse.Create(__instance).Field("editing_row").GetValue() == null ? 0 : 1);
+            return args.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || rows < ((CurrencyManager)Traverse.Create(__instance).Property("DataManager").GetValue()).Count;
         }
 
         static bool RowsHaveAllCells(DataGridView __instance)

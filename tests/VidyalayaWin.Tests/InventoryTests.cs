@@ -178,6 +178,8 @@ namespace VidyalayaWin.Tests
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = "SH" + T;
                     grid.EndEdit();
+                    // The line is the grid's first row, the new row under it.
+                    Assert.Equal(new[] { "SH" + T, "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ItemCode"].Value)));
                     DataGridViewRow row = grid.Rows[grid.CurrentCell.RowIndex];
                     row.Cells["ItemName"].Value = "Shirt";
                     row.Cells["Qty"].Value = 1L;

@@ -1758,13 +1758,6 @@ namespace VidyalayaWin
                 DataSet ds2 = new DataSet();
                 SSQL = "select IGM.cDesc as ItemGroupCode,convert(varchar(10),i.ItemIssueId) as ItemIssueId,convert(varchar(10),ItemCode) as ItemCode,ItemName as ItemName,ToLocation as Location,ID.remark,ID.Qty as Qty from itemIssue I inner join itemIssueDetail ID on I.itemIssueId=ID.itemIssueId inner join itemMaster IM on IM.itemid=id.itemId  inner join mstItemGroup IGM on IGM.Id=IM.ItemGroupId   where I.DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and i.itemIssueId='" + IdTextBox.Text + "'";
                 ds2 = DbConnectObj.GetDataSet(SSQL);
-                // Mono leaves no new row in the grid bound next while the row the user began adding is open,
-                // and closes that row only when it is cancelled on the grid's last row.
-                if (DetailGridView.CurrentCell != null)
-                {
-                    DetailGridView.CurrentCell = DetailGridView[DetailGridView.CurrentCell.ColumnIndex, DetailGridView.Rows.Count - 1];
-                    DetailGridView.CancelEdit();
-                }
                 DetailGridView.DataSource = ds2.Tables[0];
             }
             catch (Exception ex)

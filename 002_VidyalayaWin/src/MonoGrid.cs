@@ -29,24 +29,24 @@ namespace VidyalayaWin
         }
 
         /// <summary>
-        /// A user's first cell in a bound grid's new row: Mono takes that row away for a row of the list's
-        /// new item, and moving off it cancels the item being added, so the item is added twice (a blank
-        /// row above the one typed in, and no new row under it after a save). As .NET, the row the user is
-        /// in becomes the new item's row, with a new row under it; the item announced again when it is
-        /// kept gets no second row.
+        /// A user's first cell in a grid's new row: Mono keeps that row the new row until its edit ends, so
+        /// the screens' CellEndEdit reads its cells blank (a line's item name was never looked up); in a
+        /// bound grid it takes the row away for a row of the list's new item, and moving off it cancels
+        /// that item, so the item is added twice (a blank row above the one typed in, and no new row
+        /// under it after a save). As .NET, the row the user is in becomes a real row (the new item's
+        /// row), with a new row under it; the item announced again when it is kept gets no second row.
         /// </summary>
         static DataGridView adding;
 
         static bool NewRowTakesTheNewItem(DataGridView __instance)
         {
             CurrencyManager list = (CurrencyManager)Traverse.Create(__instance).Property("DataManager").GetValue();
-            if (list == null)
-                return true;
             Traverse.Create(__instance).Field("editing_row").SetValue(null);
             adding = __instance;
             try
             {
-                list.AddNew();
+                if (list != null)
+                    list.AddNew();
             }
             finally
             {

@@ -132,16 +132,37 @@ namespace VidyalayaWin.Tests
                     Set(inward, "txtdate", "10/06/2026");
                     Lines(inward, "Store " + T, new object[] { "SH" + T, "Shirt", 20L, 250L }, new object[] { "RI" + T, "Rice", 50L, 45L });
                 });
+                // A line typed into the new row (its item's name looked up as the code is left), the
+                // next line begun and saved; the next Add offers a new row again.
+                DataGridView grid = Field<DataGridView>(inward, "DetailGridView");
+                AddAndSave(inward, () =>
+                {
+                    Set(inward, "txtInwardCode", "W" + T);
+                    Set(inward, "txtdate", "10/06/2026");
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ItemCode"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "SH" + T;
+                    grid.EndEdit();
+                    DataGridViewRow row = grid.Rows[grid.CurrentCell.RowIndex];
+                    Assert.Equal("Shirt", row.Cells["itemname"].Value);
+                    row.Cells["Qty"].Value = 5L;
+                    row.Cells["RATE"].Value = 250L;
+                    row.Cells["ToLocation"].Value = "Store " + T;
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ItemCode"];
+                });
+                MDIMain.ChildForm = inward;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                Assert.Equal(1, grid.Rows.Count);
             }
             finally
             {
                 inward.Close();
             }
-            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + T + "' Order By m.ItemCode");
-            Assert.Equal(new[] { "RI" + T + " 50 45", "SH" + T + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
-            Assert.Equal(60m, Stock("SH" + T));
+            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + T + "' Order By m.ItemCode, d.Qty Desc");
+            Assert.Equal(new[] { "RI" + T + " 50 45", "SH" + T + " 20 250", "SH" + T + " 5 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
+            Assert.Equal(65m, Stock("SH" + T));
             Assert.Equal(150m, Stock("RI" + T));
-            Assert.Equal("V" + T, Rows("Select ItemIssueCode From itemInward i, itemInwardDetail d, itemMaster m Where d.itemIssueId = i.itemIssueId And m.itemId = d.itemid And m.ItemCode = 'SH" + T + "'").Rows[0][0]);
+            Assert.Equal("V" + T, Rows("Select ItemIssueCode From itemInward i, itemInwardDetail d, itemMaster m Where d.itemIssueId = i.itemIssueId And m.itemId = d.itemid And m.ItemCode = 'SH" + T + "' And d.Qty = 20").Rows[0][0]);
         }
 
         [Fact]

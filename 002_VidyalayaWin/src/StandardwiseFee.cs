@@ -306,7 +306,6 @@ namespace VidyalayaWin
                 this.lstStandard.Enabled = false;
                 this.chkselectAllStandard.Enabled = false;
                 clsEventManager.Handled = true;
-                clsEventManager.Cancel = true;
                 clsEventManager.Skip = true;
             }
             catch (Exception ex)

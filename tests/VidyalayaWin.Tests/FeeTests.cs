@@ -809,6 +809,15 @@ namespace VidyalayaWin.Tests
                 DataGridView found = Field<DataGridView>(form, "FindGridView");
                 Assert.Equal(new[] { "Tuition" + p.Tick + ":1200.00", "Term" + p.Tick + ":300.00", "Total ::1500" }, found.Rows.Cast<DataGridViewRow>()
                     .Select(r => (r.Index == found.Rows.Count - 1 ? r.Cells[4].Value : r.Cells[3].Value) + ":" + r.Cells[5].Value));
+                // OK on the structure, Edit (the toolbar keeps the edit unless it is cancelled), the tuition fee raised, Save.
+                found.CurrentCell = found.Rows[0].Cells[3];
+                Click(form, "cmdFindOk");
+                Press(form, MDIMain.enuToolbarButtons.btnEdit);
+                Assert.False(clsEventManager.Cancel);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
+                Edit(Field<DataGridView>(form, "DetailGridView"), 0, "amount", "1300");
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("1300.00:300.00", string.Join(":", Rows("Select Amount From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00"))));
             }
             finally
             {

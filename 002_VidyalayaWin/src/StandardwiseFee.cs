@@ -284,7 +284,6 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
-                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -1461,8 +1460,7 @@ namespace VidyalayaWin
                 CommonObj.ArrangeDatagrid(DetailGridView);
 
                 DetailGridView.AllowUserToResizeRows = true;
-                // Mono's grid adds a line typed in a bound grid's new-row line twice: the new line is a blank row of the table (NewLine).
-                DetailGridView.AllowUserToAddRows = false;
+                DetailGridView.AllowUserToAddRows = true;
                 DetailGridView.ReadOnly = false;
                 DetailGridView.AllowUserToDeleteRows = false;
                 DetailGridView.ReadOnly = false;
@@ -1501,7 +1499,6 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
-                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -1617,7 +1614,6 @@ namespace VidyalayaWin
             {
                 rowid = e.RowIndex;
                 colid = e.ColumnIndex;
-                NewLine(e.RowIndex);
                 Picked(DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]);
 
                 if (e.ColumnIndex == 2)
@@ -1676,13 +1672,6 @@ namespace VidyalayaWin
             catch
             {
             }
-        }
-
-        // The blank last row of the grid's table, once used, is followed by another (the lines are read up to the row before the last).
-        private void NewLine(int rowIndex)
-        {
-            if (rowIndex == DetailGridView.Rows.Count - 1 && DetailGridView.DataSource is DataTable)
-                ((DataTable)DetailGridView.DataSource).Rows.Add();
         }
 
         // Mono's combo cell keeps the text picked, not its ValueMember, and tells no dirty state: the cell is

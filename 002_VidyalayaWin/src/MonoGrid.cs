@@ -26,6 +26,25 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnUserAddedRow"), new HarmonyMethod(typeof(MonoGrid), nameof(NewRowTakesTheNewItem)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
+            harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnKeyPress"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypedItem)));
+        }
+
+        static string typed = "";
+        static DateTime typedAt;
+
+        /// <summary>
+        /// A list cell's item typed: Windows picks the item that the letters typed in quick succession
+        /// begin (B-PEN), Mono the next item that the last letter begins (NB).
+        /// </summary>
+        static void TypedItem(ComboBox __instance, KeyPressEventArgs e)
+        {
+            if (!(__instance is DataGridViewComboBoxEditingControl) || __instance.DropDownStyle != ComboBoxStyle.DropDownList || char.IsControl(e.KeyChar))
+                return;
+            typed = DateTime.Now - typedAt < TimeSpan.FromSeconds(1) ? typed + e.KeyChar : e.KeyChar.ToString();
+            typedAt = DateTime.Now;
+            int index = __instance.FindString(typed);
+            if (typed.Length > 1 && index >= 0)
+                __instance.SelectedIndex = index;
         }
 
         /// <summary>

@@ -197,7 +197,9 @@ namespace VidyalayaWin.Tests
                     DataGridView grid = Field<DataGridView>(issue, "DetailGridView");
                     grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ItemCode"];
                     grid.BeginEdit(true);
-                    grid.EditingControl.Text = "SH" + T;
+                    // The item code's letters typed into the cell's list.
+                    foreach (char key in "SH" + T)
+                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid.EditingControl, new object[] { new KeyPressEventArgs(key) });
                     grid.EndEdit();
                     // The line is the grid's first row, the new row under it.
                     Assert.Equal(new[] { "SH" + T, "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ItemCode"].Value)));

@@ -23,7 +23,8 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "AutoResizeColumnsInternal"), new HarmonyMethod(typeof(MonoGrid), nameof(RowsHaveAllCells)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "get_Item", new[] { typeof(string) }), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(AnyCase)));
             harmony.Patch(AccessTools.PropertySetter(typeof(DataGridViewColumn), "Width"), new HarmonyMethod(typeof(MonoGrid), nameof(AtLeastMinimum)));
-            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnUserAddedRow"), new HarmonyMethod(typeof(MonoGrid), nameof(NewRowTakesTheNewItem)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnUserAddedRow"), new HarmonyMethod(typeof(MonoGrid), nameof(NoRowYet)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnCellBeginEdit"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(NewRowTakesTheNewItem)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
             harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnKeyPress"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypedItem)));
@@ -48,19 +49,28 @@ namespace VidyalayaWin
         }
 
         /// <summary>
-        /// A user's first cell in a grid's new row: Mono keeps that row the new row until its edit ends, so
-        /// the screens' CellEndEdit reads its cells blank (a line's item name was never looked up); in a
-        /// bound grid it takes the row away for a row of the list's new item, and moving off it cancels
-        /// that item, so the item is added twice (a blank row above the one typed in, and no new row
-        /// under it after a save). As .NET, the row the user is in becomes a real row (the new item's
-        /// row), with a new row under it; the item announced again when it is kept gets no second row.
+        /// A grid's new row: Mono makes it the user's row as soon as a cell of it is current and keeps it
+        /// the new row until its edit ends, so the screens' CellEndEdit reads its cells blank (a line's item
+        /// name was never looked up); in a bound grid it takes the row away for a row of the list's new
+        /// item, and moving off it cancels that item, so the item is added twice (a blank row above the one
+        /// typed in, and no new row under it after a save). As .NET, the row becomes a real row (the new
+        /// item's row) when the user begins to edit it, with a new row under it; the item announced again
+        /// when it is kept gets no second row.
         /// </summary>
         static DataGridView adding;
 
-        static bool NewRowTakesTheNewItem(DataGridView __instance)
+        static bool NoRowYet()
         {
-            CurrencyManager list = (CurrencyManager)Traverse.Create(__instance).Property("DataManager").GetValue();
-            Traverse.Create(__instance).Field("editing_row").SetValue(null);
+            return false;
+        }
+
+        static void NewRowTakesTheNewItem(DataGridView __instance, DataGridViewCellCancelEventArgs e)
+        {
+            Traverse grid = Traverse.Create(__instance);
+            if (e.Cancel || e.RowIndex != __instance.NewRowIndex || grid.Field("editing_row").GetValue() == null)
+                return;
+            CurrencyManager list = (CurrencyManager)grid.Property("DataManager").GetValue();
+            grid.Field("editing_row").SetValue(null);
             adding = __instance;
             try
             {
@@ -71,8 +81,7 @@ namespace VidyalayaWin
             {
                 adding = null;
             }
-            Traverse.Create(__instance).Method("PrepareEditingRow", false, false).GetValue();
-            return false;
+            grid.Method("PrepareEditingRow", false, false).GetValue();
         }
 
         static bool StaysInTheNewRow(DataGridView __instance)

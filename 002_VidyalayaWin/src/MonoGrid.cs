@@ -23,6 +23,76 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "AutoResizeColumnsInternal"), new HarmonyMethod(typeof(MonoGrid), nameof(RowsHaveAllCells)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "get_Item", new[] { typeof(string) }), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(AnyCase)));
             harmony.Patch(AccessTools.PropertySetter(typeof(DataGridViewColumn), "Width"), new HarmonyMethod(typeof(MonoGrid), nameof(AtLeastMinimum)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnUserAddedRow"), new HarmonyMethod(typeof(MonoGrid), nameof(NoRowYet)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnCellBeginEdit"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(NewRowTakesTheNewItem)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
+            harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnKeyPress"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypedItem)));
+        }
+
+        static string typed = "";
+        static DateTime typedAt;
+
+        /// <summary>
+        /// A list cell's item typed: Windows picks the item that the letters typed in quick succession
+        /// begin (B-PEN), Mono the next item that the last letter begins (NB).
+        /// </summary>
+        static void TypedItem(ComboBox __instance, KeyPressEventArgs e)
+        {
+            if (!(__instance is DataGridViewComboBoxEditingControl) || __instance.DropDownStyle != ComboBoxStyle.DropDownList || char.IsControl(e.KeyChar))
+                return;
+            typed = DateTime.Now - typedAt < TimeSpan.FromSeconds(1) ? typed + e.KeyChar : e.KeyChar.ToString();
+            typedAt = DateTime.Now;
+            int index = __instance.FindString(typed);
+            if (typed.Length > 1 && index >= 0)
+                __instance.SelectedIndex = index;
+        }
+
+        /// <summary>
+        /// A grid's new row: Mono makes it the user's row as soon as a cell of it is current and keeps it
+        /// the new row until its edit ends, so the screens' CellEndEdit reads its cells blank (a line's item
+        /// name was never looked up); in a bound grid it takes the row away for a row of the list's new
+        /// item, and moving off it cancels that item, so the item is added twice (a blank row above the one
+        /// typed in, and no new row under it after a save). As .NET, the row becomes a real row (the new
+        /// item's row) when the user begins to edit it, with a new row under it; the item announced again
+        /// when it is kept gets no second row.
+        /// </summary>
+        static DataGridView adding;
+
+        static bool NoRowYet()
+        {
+            return false;
+        }
+
+        static void NewRowTakesTheNewItem(DataGridView __instance, DataGridViewCellCancelEventArgs e)
+        {
+            Traverse grid = Traverse.Create(__instance);
+            if (e.Cancel || e.RowIndex != __instance.NewRowIndex || grid.Field("editing_row").GetValue() == null)
+                return;
+            CurrencyManager list = (CurrencyManager)grid.Property("DataManager").GetValue();
+            grid.Field("editing_row").SetValue(null);
+            adding = __instance;
+            try
+            {
+                if (list != null)
+                    list.AddNew();
+            }
+            finally
+            {
+                adding = null;
+            }
+            grid.Method("PrepareEditingRow", false, false).GetValue();
+        }
+
+        static bool StaysInTheNewRow(DataGridView __instance)
+        {
+            return __instance != adding;
+        }
+
+        static bool ItemHasItsRow(DataGridView __instance, System.ComponentModel.ListChangedEventArgs args)
+        {
+            int rows = __instance.Rows.Count - (Traverse.Create(__instance).Field("editing_row").GetValue() == null ? 0 : 1);
+            return args.ListChangedType != System.ComponentModel.ListChangedType.ItemAdded || rows < ((CurrencyManager)Traverse.Create(__instance).Property("DataManager").GetValue()).Count;
         }
 
         static bool RowsHaveAllCells(DataGridView __instance)

@@ -284,7 +284,6 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
-                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -306,7 +305,6 @@ namespace VidyalayaWin
                 this.lstStandard.Enabled = false;
                 this.chkselectAllStandard.Enabled = false;
                 clsEventManager.Handled = true;
-                clsEventManager.Cancel = true;
                 clsEventManager.Skip = true;
             }
             catch (Exception ex)
@@ -1462,8 +1460,7 @@ namespace VidyalayaWin
                 CommonObj.ArrangeDatagrid(DetailGridView);
 
                 DetailGridView.AllowUserToResizeRows = true;
-                // Mono's grid adds a line typed in a bound grid's new-row line twice: the new line is a blank row of the table (NewLine).
-                DetailGridView.AllowUserToAddRows = false;
+                DetailGridView.AllowUserToAddRows = true;
                 DetailGridView.ReadOnly = false;
                 DetailGridView.AllowUserToDeleteRows = false;
                 DetailGridView.ReadOnly = false;
@@ -1502,7 +1499,6 @@ namespace VidyalayaWin
 
                     DataTable dtRegister = new DataTable();
                     dtRegister = DbConnectObj.GetDataSet(SSQL).Tables[0];
-                    dtRegister.Rows.Add();
                     DetailGridView.DataSource = dtRegister;
                     DetailGridView_CellValueChanged(null, null);
                 }
@@ -1618,7 +1614,6 @@ namespace VidyalayaWin
             {
                 rowid = e.RowIndex;
                 colid = e.ColumnIndex;
-                NewLine(e.RowIndex);
                 Picked(DetailGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]);
 
                 if (e.ColumnIndex == 2)
@@ -1677,13 +1672,6 @@ namespace VidyalayaWin
             catch
             {
             }
-        }
-
-        // The blank last row of the grid's table, once used, is followed by another (the lines are read up to the row before the last).
-        private void NewLine(int rowIndex)
-        {
-            if (rowIndex == DetailGridView.Rows.Count - 1 && DetailGridView.DataSource is DataTable)
-                ((DataTable)DetailGridView.DataSource).Rows.Add();
         }
 
         // Mono's combo cell keeps the text picked, not its ValueMember, and tells no dirty state: the cell is

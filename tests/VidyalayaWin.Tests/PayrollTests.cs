@@ -515,28 +515,41 @@ namespace VidyalayaWin.Tests
 
             // With the biometric device: the first one's punches on 16 weekdays, May's 5 Sundays and a half day
             // of the leave coded 1001 make 21.5 present days of the 25.
-            Sql("update department set IsBioMatrics=1 where deptId=1");
-            Sql("update SysPara set BiomatricsDBName='PayTime'");
-            Sql("insert into LeaveMaster (Id,codeNo,deptId,cDesc) select 1001,1001,1,'CL' from (select 1 as x) t where not exists (select 1 from LeaveMaster where codeNo=1001)");
-            Sql("insert into LeaveEntry (Id,empId,LeaveNo,LeaveDaysCount,fromDate,Todate,deptid,orgid) select coalesce(max(Id),0)+1," + first + ",(select min(Id) from LeaveMaster where codeNo=1001),0.5,20260525,20260525,1,1 from LeaveEntry");
-            Sql("insert into PayTime.dbo.EmpMaster (EmpCode,SourceId,DeptCode,SourceTypeId) values (" + first + "," + first + ",1,2001)");
-            Sql("insert into PayTime.dbo.AllDataSub (EmpCode,Attn_Dt) values " + string.Join(",", new[] { 1, 2, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15, 16, 18, 19 }
-                .Select(d => "(" + first + ",'2026-05-" + d.ToString("00") + " 09:00'),(" + first + ",'2026-05-" + d.ToString("00") + " 17:00')")));
-            form = Child(new NonGrantedPayElement());
+            // Biometrics, the leave type and its entry are taken away again: HR3's own CL must be the type coded 1001.
+            bool ownCl = Rows("select 1 from LeaveMaster where codeNo=1001").Rows.Count == 0;
             try
             {
-                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
-                Field<ComboBox>(form, "cmbMonth").SelectedItem = "May";
-                Click(form, "btnGenerate");
-                Click(form, "BtnUpdateLeave");
-                Click(form, "btnsave");
+                Sql("update department set IsBioMatrics=1 where deptId=1");
+                Sql("update SysPara set BiomatricsDBName='PayTime'");
+                Sql("insert into LeaveMaster (Id,codeNo,deptId,cDesc) select 1001,1001,1,'CL' from (select 1 as x) t where not exists (select 1 from LeaveMaster where codeNo=1001)");
+                Sql("insert into LeaveEntry (Id,empId,LeaveNo,LeaveDaysCount,fromDate,Todate,deptid,orgid) select coalesce(max(Id),0)+1," + first + ",(select min(Id) from LeaveMaster where codeNo=1001),0.5,20260525,20260525,1,1 from LeaveEntry");
+                Sql("insert into PayTime.dbo.EmpMaster (EmpCode,SourceId,DeptCode,SourceTypeId) values (" + first + "," + first + ",1,2001)");
+                Sql("insert into PayTime.dbo.AllDataSub (EmpCode,Attn_Dt) values " + string.Join(",", new[] { 1, 2, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15, 16, 18, 19 }
+                    .Select(d => "(" + first + ",'2026-05-" + d.ToString("00") + " 09:00'),(" + first + ",'2026-05-" + d.ToString("00") + " 17:00')")));
+                form = Child(new NonGrantedPayElement());
+                try
+                {
+                    Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                    Field<ComboBox>(form, "cmbMonth").SelectedItem = "May";
+                    Click(form, "btnGenerate");
+                    Click(form, "BtnUpdateLeave");
+                    Click(form, "btnsave");
+                }
+                finally
+                {
+                    form.Close();
+                }
+                rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
             }
             finally
             {
-                form.Close();
+                Sql("update department set IsBioMatrics=0 where deptId=1");
+                Sql("update SysPara set BiomatricsDBName=Null");
+                Sql("delete from LeaveEntry where empId=" + first);
+                if (ownCl)
+                    Sql("delete from LeaveMaster where codeNo=1001");
             }
             // The basic for 21.5 of 25 days, DA 50% of it.
-            rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
             Assert.Equal("10320:5160:15480:21.5", Convert.ToDouble(rows.Rows[0]["ieBasic"]) + ":" + Convert.ToDouble(rows.Rows[0]["ieDa"]) + ":" + Convert.ToDouble(rows.Rows[0]["iNetPay"]) + ":" + rows.Rows[0]["PresentDays"]);
         }
 

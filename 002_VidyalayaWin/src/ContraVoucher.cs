@@ -1633,30 +1633,10 @@ namespace VidyalayaWin
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex, false);
             }
         }
-        // Mono stores the first value typed into a grid's new row only after CellEndEdit, moving to the new row as it does;
-        // .NET has stored it before, with the cell still current. Runs the handler once the value is stored, on that cell.
-        internal static bool WhenNewRowStored(DataGridView grid, DataGridViewCellEventArgs e, MethodInvoker handler)
-        {
-            if (!grid.Rows[e.RowIndex].IsNewRow)
-                return false;
-            grid.BeginInvoke((MethodInvoker)delegate
-            {
-                if (e.RowIndex >= grid.Rows.Count || grid.Rows[e.RowIndex].IsNewRow)
-                    return;
-                DataGridViewCell was = grid.CurrentCell;
-                grid.CurrentCell = grid[e.ColumnIndex, e.RowIndex];
-                handler();
-                if (was != null && was.RowIndex >= 0 && was.RowIndex < grid.Rows.Count)
-                    grid.CurrentCell = grid[was.ColumnIndex, was.RowIndex];
-            });
-            return true;
-        }
         private void DetailGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                if (WhenNewRowStored(DetailGridView, e, () => DetailGridView_CellEndEdit(sender, e)))
-                    return;
                 rowid = e.RowIndex;
                 columnid = e.ColumnIndex;
                 // The ledger's L_No (ValueMember), where Mono's grid keeps the text the combo shows.

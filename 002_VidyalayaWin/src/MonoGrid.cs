@@ -59,6 +59,7 @@ namespace VidyalayaWin
         /// </summary>
         static DataGridView adding;
 
+        // Mono's own adding, as a cell of the new row becomes current, is left out (no screen handles UserAddedRow).
         static bool NoRowYet()
         {
             return false;

@@ -1967,8 +1967,6 @@ namespace VidyalayaWin
         {
             try
             {
-                if (ContraVoucher.WhenNewRowStored(DetailGridView, e, () => DetailGridView_CellEndEdit(sender, e)))
-                    return;
                 // Mono's grid raises CellValidated before it stores the typed value; run it again on the stored one, as ContraVoucher does.
                 DetailGridView_CellValidated(sender, e);
                 if (DetailGridView.Rows.Count > 1)

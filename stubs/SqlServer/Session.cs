@@ -165,7 +165,7 @@ namespace SqlServer
             return Encoding.Unicode.GetString(b);
         }
 
-        // T-SQL has no backslash escapes in string literals.
+        // T-SQL has no backslash escapes in string literals. The database's bit columns are learnt once.
         void Setup()
         {
             Exec("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')");

@@ -886,13 +886,13 @@ namespace VidyalayaWin
                     double holcount = 0, TotHol = 0;
                     for (i = 0; i < Hol.Tables[0].Rows.Count; i++)
                     {
-                        fromdate = CommonObj.checknullint(Hol.Tables[0].Rows[0]["fromdate"].ToString());
-                        fromdate = CommonObj.checknullint(Hol.Tables[0].Rows[0]["todate"].ToString());
+                        fromdate = CommonObj.checknullint(Hol.Tables[0].Rows[i]["fromdate"].ToString());
+                        todate = CommonObj.checknullint(Hol.Tables[0].Rows[i]["todate"].ToString());
 
-                        if (!(CommonObj.checknullint(fromdate.ToString().Substring(5, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
+                        if (!(CommonObj.checknullint(fromdate.ToString().Substring(4, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
                             fromdate = Convert.ToInt64(CmbYear.Text + Common.getmonthid(cmbMonth.Text, "1") + "01");
-                        if (!(CommonObj.checknullint(todate.ToString().Substring(5, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
-                            todate = Convert.ToInt64((CmbYear.Text) + (Common.getmonthid(cmbMonth.Text, "1")) + (getNumberOfDays(Common.getmonthid(cmbMonth.Text, "1"), CommonObj.checknullint(CmbYear.Text))) + "01");
+                        if (!(CommonObj.checknullint(todate.ToString().Substring(4, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
+                            todate = Convert.ToInt64((CmbYear.Text) + (Common.getmonthid(cmbMonth.Text, "1")) + (getNumberOfDays(Common.getmonthid(cmbMonth.Text, "1"), CommonObj.checknullint(CmbYear.Text))));
                         holcount = todate - fromdate + 1;
                         TotHol += holcount;
                     }
@@ -1566,7 +1566,7 @@ namespace VidyalayaWin
                             + "," + AppGlobel.Cache["DeptId"].ToString() + ",'" + DbConnect.CurrentDBName.Substring(9, 9) + "')";
                         DbConnectObj.GetDataSet(this.SSQL);
 
-                        DetailGridView.Rows.Add();
+                        DetailGridView.Rows.Insert(aa, 1);
                         DetailGridView.Rows[aa].Cells["empid"].Value = rsEMP.Tables[0].Rows[i]["Id"].ToString();
                         DetailGridView.Rows[aa].Cells["name"].Value = rsEMP.Tables[0].Rows[i]["EMPNAME"].ToString();
                         DetailGridView.Rows[aa].Cells["codeno"].Value = rsEMP.Tables[0].Rows[i]["iCodeNo"].ToString();
@@ -1599,18 +1599,18 @@ namespace VidyalayaWin
                         ds1 = DbConnectObj.GetDataSet(this.SSQL);
                         if (ds1.Tables[0].Rows.Count > 0)
                         {
-                            DetailGridView.Rows[i].Cells["Basic"].Value = ds1.Tables[0].Rows[0]["iBasic"].ToString();
+                            DetailGridView.Rows[aa].Cells["Basic"].Value = ds1.Tables[0].Rows[0]["iBasic"].ToString();
                             this.SSQL = "select iBasic from emp where deptId=" + AppGlobel.Cache["DeptId"].ToString() + " and orgid=" + AppGlobel.Cache["OrgId"].ToString() + " and id=" +
                                 rsEMP.Tables[0].Rows[i]["ID"].ToString();
                             ds1 = DbConnectObj.GetDataSet(this.SSQL);
                             if (ds1.Tables[0].Rows.Count > 0)
                             {
-                                DetailGridView.Rows[i].Cells["Basic"].Value = ds1.Tables[0].Rows[0]["iBasic"].ToString();
+                                DetailGridView.Rows[aa].Cells["Basic"].Value = ds1.Tables[0].Rows[0]["iBasic"].ToString();
                             }
                             else
                             {
-                                DetailGridView.Rows[i].Cells["Basic"].Value = 0;
-                                DetailGridView.Rows[i].Cells[5].Value = 0;
+                                DetailGridView.Rows[aa].Cells["Basic"].Value = 0;
+                                DetailGridView.Rows[aa].Cells[5].Value = 0;
                             }
                         }
                         if (scase)
@@ -1621,11 +1621,11 @@ namespace VidyalayaWin
                         {
                             if (CommonObj.checknullstring(DetailGridView.Columns[5].Name).ToUpper() == "BASIC SALARY")
                             {
-                                DetailGridView.Rows[i].Cells[5].Value = DetailGridView.Rows[i].Cells[3].Value;
+                                DetailGridView.Rows[aa].Cells[5].Value = DetailGridView.Rows[aa].Cells[3].Value;
                             }
                             for (int j = 6; j < DetailGridView.Columns.Count - 1; j++)
                             {
-                                DetailGridView.Rows[i].Cells[j].Value = 0;
+                                DetailGridView.Rows[aa].Cells[j].Value = 0;
 
                             }
                         }

@@ -491,7 +491,7 @@ namespace VidyalayaWin.Tests
             {
                 bio.Close();
             }
-            // mnuEmployee_NonGrantedPaybill: November of the first year generated, leave pulled, saved.
+            // mnuEmployee_NonGrantedPaybill.
             NonGrantedPayElement form = Child(new NonGrantedPayElement());
             try
             {
@@ -500,22 +500,23 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnGenerate");
                 Assert.Equal(new[] { "Please Select Month !!!" }, Said);
                 Assert.Empty(Rows("select rid from pyPaybill where kEmpId in (" + first + "," + second + ")").Rows);
-                Field<ComboBox>(form, "cmbMonth").SelectedItem = "November";
-                Click(form, "btnGenerate");
-                Click(form, "BtnUpdateLeave");
-                Click(form, "btnsave");
             }
             finally
             {
                 form.Close();
             }
-            DataTable rows = Rows("select kEmpId,ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=11 and kEmpId in (" + first + "," + second + ") order by kEmpId");
-            // Present all 25 working days: the full basic, DA 50% of it, net their sum.
-            Assert.Equal(new[] { "12000:6000:18000:25", "14000:7000:21000:25" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ieBasic"]) + ":" + Convert.ToDouble(r["ieDa"]) + ":" + Convert.ToDouble(r["iNetPay"]) + ":" + r["PresentDays"]));
+            Month("November");
+            // A third employee joins: November, which holds the first two's rows, generated again.
+            long third = Employee("Late" + Tick, 16000);
+            Month("November");
+            DataTable rows = Rows("select kEmpId,ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=11 and kEmpId in (" + first + "," + second + "," + third + ") order by kEmpId");
+            // Each present all 25 working days: the full basic, DA 50% of it, net their sum; each employee's basic as entered.
+            Assert.Equal(new[] { "12000:6000:18000:25", "14000:7000:21000:25", "16000:8000:24000:25" }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["ieBasic"]) + ":" + Convert.ToDouble(r["ieDa"]) + ":" + Convert.ToDouble(r["iNetPay"]) + ":" + r["PresentDays"]));
+            Assert.Equal(new[] { 12000.0, 14000.0, 16000.0 }, Rows("select iBasic from Emp where Id in (" + first + "," + second + "," + third + ") order by Id").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
 
             // With the biometric device: the first one's punches on 16 weekdays, May's 5 Sundays and a half day
             // of the leave coded 1001 make 21.5 present days of the 25.
-            // Biometrics, the leave type and its entry are taken away again: HR3's own CL must be the type coded 1001.
+            // Biometrics, the leave type, its entry and the holidays are taken away again: HR3's own CL must be the type coded 1001.
             bool ownCl = Rows("select 1 from LeaveMaster where codeNo=1001").Rows.Count == 0;
             try
             {
@@ -526,31 +527,60 @@ namespace VidyalayaWin.Tests
                 Sql("insert into PayTime.dbo.EmpMaster (EmpCode,SourceId,DeptCode,SourceTypeId) values (" + first + "," + first + ",1,2001)");
                 Sql("insert into PayTime.dbo.AllDataSub (EmpCode,Attn_Dt) values " + string.Join(",", new[] { 1, 2, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15, 16, 18, 19 }
                     .Select(d => "(" + first + ",'2026-05-" + d.ToString("00") + " 09:00'),(" + first + ",'2026-05-" + d.ToString("00") + " 17:00')")));
+                Month("May");
+                rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
+
+                // November's holidays, 30 October to 2 November and 28 November to 1 December, add their 5 days
+                // inside the month to the first one's present days, whatever other holidays the month has.
                 form = Child(new NonGrantedPayElement());
                 try
                 {
                     Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
-                    Field<ComboBox>(form, "cmbMonth").SelectedItem = "May";
-                    Click(form, "btnGenerate");
+                    Field<ComboBox>(form, "cmbMonth").SelectedItem = "November";
+                    Func<double> present = () => Convert.ToDouble(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
+                        .Single(r => Convert.ToString(r.Cells["empid"].Value) == first.ToString()).Cells["PresentDay"].Value);
                     Click(form, "BtnUpdateLeave");
-                    Click(form, "btnsave");
+                    double before = present();
+                    Sql("insert into Holiday (HolidayId,Name,FromDate,ToDate,deptId) select coalesce(max(HolidayId),0)+1,'HR7 " + Tick + "',20261030,20261102,1 from Holiday union all "
+                        + "select coalesce(max(HolidayId),0)+2,'HR7 " + Tick + "',20261128,20261201,1 from Holiday");
+                    Click(form, "BtnUpdateLeave");
+                    Assert.Equal(new[] { "Leave Updated !!!" }, Said);
+                    Assert.Equal(before + 5, present());
                 }
                 finally
                 {
                     form.Close();
                 }
-                rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
             }
             finally
             {
                 Sql("update department set IsBioMatrics=0 where deptId=1");
                 Sql("update SysPara set BiomatricsDBName=Null");
                 Sql("delete from LeaveEntry where empId=" + first);
+                Sql("delete from Holiday where Name='HR7 " + Tick + "'");
                 if (ownCl)
                     Sql("delete from LeaveMaster where codeNo=1001");
             }
             // The basic for 21.5 of 25 days, DA 50% of it.
             Assert.Equal("10320:5160:15480:21.5", Convert.ToDouble(rows.Rows[0]["ieBasic"]) + ":" + Convert.ToDouble(rows.Rows[0]["ieDa"]) + ":" + Convert.ToDouble(rows.Rows[0]["iNetPay"]) + ":" + rows.Rows[0]["PresentDays"]);
+        }
+
+        // mnuEmployee_NonGrantedPaybill: the month of the first year generated, leave pulled, saved.
+        static void Month(string month)
+        {
+            NonGrantedPayElement form = Child(new NonGrantedPayElement());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = month;
+                Click(form, "btnGenerate");
+                Click(form, "BtnUpdateLeave");
+                Click(form, "btnsave");
+            }
+            finally
+            {
+                form.Close();
+            }
         }
 
         [Fact]

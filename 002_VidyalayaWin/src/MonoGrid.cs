@@ -28,6 +28,9 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
             harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnKeyPress"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypedItem)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridViewComboBoxEditingControl), "PrepareEditingControlForEdit"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypingReplacesTheText)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridViewCheckBoxCell), "GetCurrentValue"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(NumberTicks)));
+            harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "Clear"), new HarmonyMethod(typeof(MonoGrid), nameof(LeaveTheCurrentCell)));
         }
 
         static string typed = "";
@@ -46,6 +49,38 @@ namespace VidyalayaWin
             int index = __instance.FindString(typed);
             if (typed.Length > 1 && index >= 0)
                 __instance.SelectedIndex = index;
+        }
+
+        /// <summary>
+        /// An editable list cell's edit begun by a key: .NET selects the box's text, so that what is typed
+        /// replaces it; Mono leaves the caret before it (and with a list from a data source its box shows
+        /// the list's first item, a blank cell's too), so typing B-Uniform gave B-UniformB-Stationery.
+        /// </summary>
+        static void TypingReplacesTheText(ComboBox __instance, bool selectAll)
+        {
+            if (selectAll)
+                __instance.SelectAll();
+        }
+
+        /// <summary>
+        /// A tick-box cell holding a number (a bound small-integer column, or 1 written into it): .NET
+        /// shows a number other than 0 ticked and one click unticks it (0 or false written back); Mono
+        /// shows it unticked, and one click ticks it.
+        /// </summary>
+        static void NumberTicks(DataGridViewCheckBoxCell __instance, ref CheckState __result)
+        {
+            TypeCode type = Convert.GetTypeCode(__instance.Value);
+            if (__result == CheckState.Indeterminate && !__instance.ThreeState && type >= TypeCode.SByte && type <= TypeCode.Decimal)
+                __result = Convert.ToBoolean(__instance.Value) ? CheckState.Checked : CheckState.Unchecked;
+        }
+
+        /// <summary>
+        /// A grid's columns cleared: .NET leaves the current cell first; Mono clears the rows, then leaves
+        /// the current cell that has gone with them ("Index was out of range", the grid left without columns).
+        /// </summary>
+        static void LeaveTheCurrentCell(DataGridViewColumnCollection __instance)
+        {
+            Traverse.Create(__instance).Field("dataGridView").GetValue<DataGridView>().CurrentCell = null;
         }
 
         /// <summary>

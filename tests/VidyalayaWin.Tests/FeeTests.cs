@@ -772,6 +772,15 @@ namespace VidyalayaWin.Tests
             grid.EndEdit();
         }
 
+        // A click of the user's pointer on a cell (a tick box's click ticks or unticks it).
+        static void ClickCell(DataGridView grid, int row, int column)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+        }
+
         [Fact]
         public void StandardwiseFee_FE3_EachFeeOfTheStandardWithItsBookAndLedger()
         {
@@ -799,9 +808,9 @@ namespace VidyalayaWin.Tests
                         Edit(grid, row, "FEELedgerName", "Fees" + p.Tick);
                     }
                 }, "OK");
-                Assert.Equal(new[] { p.Fee1 + ":1200.00:" + p.Book + ":" + p.FeeLedger, p.Fee2 + ":300.00:" + p.Book + ":" + p.FeeLedger },
-                    Rows("Select feeId, Amount, FeeStructureId, feeLedgerId From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>()
-                    .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + r[2] + ":" + r[3]));
+                Assert.Equal(new[] { p.Fee1 + ":1200.00:" + p.Book + ":" + p.FeeLedger + ":0", p.Fee2 + ":300.00:" + p.Book + ":" + p.FeeLedger + ":1" },
+                    Rows("Select feeId, Amount, FeeStructureId, feeLedgerId, compulsory From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>()
+                    .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00") + ":" + r[2] + ":" + r[3] + ":" + r[4]));
                 // View, the standard, Search: its fees, then the Total row.
                 Press(form, MDIMain.enuToolbarButtons.btnView);
                 Pick(Field<ComboBox>(form, "cboQStandard"), std);
@@ -809,15 +818,18 @@ namespace VidyalayaWin.Tests
                 DataGridView found = Field<DataGridView>(form, "FindGridView");
                 Assert.Equal(new[] { "Tuition" + p.Tick + ":1200.00", "Term" + p.Tick + ":300.00", "Total ::1500" }, found.Rows.Cast<DataGridViewRow>()
                     .Select(r => (r.Index == found.Rows.Count - 1 ? r.Cells[4].Value : r.Cells[3].Value) + ":" + r.Cells[5].Value));
-                // OK on the structure, Edit (the toolbar keeps the edit unless it is cancelled), the tuition fee raised, Save.
+                // OK on the structure, Edit (the toolbar keeps the edit unless it is cancelled), the tuition fee raised, the
+                // term fee (a second line, which the screen makes compulsory) made optional by a click on its tick, Save.
                 found.CurrentCell = found.Rows[0].Cells[3];
                 Click(form, "cmdFindOk");
                 Press(form, MDIMain.enuToolbarButtons.btnEdit);
                 Assert.False(clsEventManager.Cancel);
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
-                Edit(Field<DataGridView>(form, "DetailGridView"), 0, "amount", "1300");
+                DataGridView lines = Field<DataGridView>(form, "DetailGridView");
+                Edit(lines, 0, "amount", "1300");
+                ClickCell(lines, 1, lines.Columns["compulsory"].Index);
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
-                Assert.Equal("1300.00:300.00", string.Join(":", Rows("Select Amount From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00"))));
+                Assert.Equal("1300.00/0:300.00/0", string.Join(":", Rows("Select Amount, compulsory From FeeSetting Where stdId = " + std + " Order By feeId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00") + "/" + r[1])));
             }
             finally
             {
@@ -1079,6 +1091,12 @@ namespace VidyalayaWin.Tests
                 Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
                 Assert.Equal("Optional Fee Saved!!!", Said.Last());
                 Assert.Equal(new[] { 1, 1 }, Rows("Select choice From feeChoice Where feeSettingId = " + setting + " Order By sId").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                // The saved choices shown again (a 1 in each box): one click takes the first student's back.
+                optional = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == setting.ToString());
+                ClickCell(grid, StudentRow(grid, p.Sid).Index, optional.Index);
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "Yes", "OK");
+                Assert.Equal("Optional Fee Saved!!!", Said.Last());
+                Assert.Equal(new[] { 0, 1 }, Rows("Select choice From feeChoice Where feeSettingId = " + setting + " Order By sId").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
             }
             finally
             {

@@ -306,6 +306,25 @@ namespace VidyalayaWin.Tests
                 sell("U2" + T, 3);
                 // 40 shirts in stock: 41 are more than there are.
                 sell("U3" + T, 41);
+                // A line typed into the grid's new row: the group, then the item code (its list the group's
+                // items, its name looked up as it is left), each typed into the cell's box.
+                AddAndSave(form, () =>
+                {
+                    Set(form, "IssueCodeTextBox", "U4" + T);
+                    Set(form, "txtdate", "12/06/2026");
+                    Pick(form, "FLocationComboBox", "Store " + T);
+                    Control gr = Field<Control>(form, "txtGrNo");
+                    gr.Text = sid.ToString();
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
+                    DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                    DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
+                    Type(grid, row.Index, "ItemGroupCode", "Uniform " + T);
+                    Type(grid, row.Index, "ItemCode", "SH" + T);
+                    Assert.Equal(new[] { "Uniform " + T, "SH" + T, "Shirt" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value });
+                    row.Cells[3].Value = 1L;
+                    row.Cells[4].Value = "Store " + T;
+                    grid.CurrentCell = row.Cells[3];
+                });
                 // The second sale's slip (toolbar Print with the sale shown), previewed as SysPara asks.
                 ModMain.gVarShowReceiptPreview = 1;
                 Set(form, "IdTextBox", Rows("Select itemIssueId From itemIssue Where itemIssueCode = 'U2" + T + "'").Rows[0][0].ToString());
@@ -318,8 +337,20 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
             DataTable rows = Rows("Select i.itemIssueCode, d.Qty, i.empId From itemIssue i, itemIssueDetail d Where d.itemIssueId = i.itemIssueId And i.itemIssueCode Like 'U%" + T + "' Order By i.itemIssueCode");
-            Assert.Equal(new[] { "U1" + T + " 2 " + sid, "U2" + T + " 3 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
-            Assert.Equal(35m, Stock("SH" + T));
+            Assert.Equal(new[] { "U1" + T + " 2 " + sid, "U2" + T + " 3 " + sid, "U4" + T + " 1 " + sid }, rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + r[2]));
+            Assert.Equal(34m, Stock("SH" + T));
+        }
+
+        // Letters typed into a list cell: the edit begun by the first key (which selects
+        // what the cell's box shows), each letter a character message to the box's text field, the cell left.
+        static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            Control box = (Control)typeof(ComboBox).GetField("textbox_ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid.EditingControl);
+            foreach (char key in text)
+                typeof(TextBox).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            grid.EndEdit();
         }
 
         // An item's stock: opening + inward less outward (stock type 2: less issued), valued at the

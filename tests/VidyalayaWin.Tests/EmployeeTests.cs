@@ -187,24 +187,24 @@ namespace VidyalayaWin.Tests
             Assert.True(Convert.ToInt32(types.Rows[0]["codeNo"]) >= 1001);
             Assert.Equal(Convert.ToInt32(types.Rows[0]["codeNo"]) + 1, Convert.ToInt32(types.Rows[1]["codeNo"]));
 
-            // mnuEmployee_LeaveEntry: a teacher (type 1, not fix salary) takes 2 and 3 days of the 12 CL.
+            // mnuEmployee_LeaveEntry: a teacher (type 1, not fix salary) takes 2 and 3 days of the 12 CL, and a day of ML.
             long emp = Employee("Leave" + Tick, 20000);
             int cl = Convert.ToInt32(types.Rows[0]["Id"]);
             EmployeeLeaveEntry entry = Child(new EmployeeLeaveEntry());
             try
             {
-                foreach (string[] leave in new[] { new[] { "1", "06/07/2026", "07/07/2026" }, new[] { "2", "10/07/2026", "12/07/2026" }, new[] { "3", "09/07/2026", "10/07/2026" } })
+                foreach (string[] leave in new[] { new[] { "1", "06/07/2026", "07/07/2026", "0" }, new[] { "2", "10/07/2026", "12/07/2026", "0" }, new[] { "5", "20/07/2026", "20/07/2026", "1" }, new[] { "3", "09/07/2026", "10/07/2026", "0" } })
                     AddAndSave(entry, () =>
                     {
                         Field<ComboBox>(entry, "EmpcomboBox").SelectedValue = (int)emp;
-                        Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = cl;
+                        Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = Convert.ToInt32(types.Rows[int.Parse(leave[3])]["Id"]);
                         Set(entry, "leaveReportNoTextBox", leave[0] + Tick);
                         Field<ComboBox>(entry, "HalfFullcomboBox").SelectedIndex = 0;
                         Set(entry, "reportdateTextBox", "01/07/2026");
                         Set(entry, "FromdateTextBox", leave[1]);
                         Set(entry, "TodateTextBox", leave[2]);
                     });
-                // The third takes a day the second starts on and is refused.
+                // The last takes a day the second starts on and is refused.
                 Assert.Equal(new[] { "Already taken leave for this date !!!" }, Said);
                 // A half day.
                 AddAndSave(entry, () =>
@@ -218,7 +218,7 @@ namespace VidyalayaWin.Tests
                     Set(entry, "TodateTextBox", "14/07/2026");
                 });
                 DataTable rows = Rows("select LeaveDaysCount,fromDate,Todate from LeaveEntry where empId=" + emp + " order by fromDate");
-                Assert.Equal(new[] { 2, 3, 0.5 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["LeaveDaysCount"])));
+                Assert.Equal(new[] { 2, 3, 0.5, 1 }, rows.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["LeaveDaysCount"])));
                 Assert.Equal(20260706L, Convert.ToInt64(rows.Rows[0]["fromDate"]));
                 // The balance left: 12 - 5.5.
                 Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedIndex = 0;
@@ -237,9 +237,10 @@ namespace VidyalayaWin.Tests
                 Field<ComboBox>(report, "CmbLeaveType").SelectedValue = cl;
                 Set(report, "txtFromDate", "01/07/2026"); Set(report, "txtToDate", "31/07/2026");
                 Click(report, "btnok");
-                // Each leave entry under its own employee.
+                // Each leave entry under its own employee and leave type: the CL ones alone.
                 DataRow[] entries = PayrollTests.ReportRows().Rows.Cast<DataRow>().ToArray();
                 Assert.All(entries, r => Assert.Equal(r["empId"].ToString(), r["Id"].ToString()));
+                Assert.All(entries, r => Assert.Equal(cl.ToString(), r["LeaveNo"].ToString()));
                 Assert.Equal(new[] { 0.5, 2, 3 }, entries.Where(r => r["empId"].ToString() == emp.ToString())
                     .Select(r => Convert.ToDouble(r["LeaveDaysCount"])).OrderBy(d => d));
                 // The CL register: the 12 days a teacher is allowed, what remains after each leave (its half day counted as none).

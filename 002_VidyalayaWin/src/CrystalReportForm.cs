@@ -269,12 +269,11 @@ namespace VidyalayaWin
         {
             try
             {
-                var crReportDocument1 = new ReportDocument();
+                var crReportDocument1 = crReportDocument = new ReportDocument();
                 var ParamDiscVal = new ParameterDiscreteValue();
                 var ParamVal = new ParameterValues();
-                // This document is kept only in a local variable, so the FormClosing handler does
-                // not close it. The print and export buttons keep working on crReportDocument,
-                // which holds whatever GenerateRep last loaded.
+                // The document is also kept in crReportDocument, for the print and export
+                // buttons and the FormClosing handler.
                 crReportDocument1.Load(ReportName);
                 crReportDocument1.RecordSelectionFormula = ReportFormula;
 

@@ -696,9 +696,7 @@ namespace VidyalayaWin
 							sFormula = sFormula + " and {Student.sId} = " + cmbStudent.SelectedValue;
 						}
 						tempMarkEntry();
-						// This assignment replaces sFormula, so the student filter added just
-						// above is discarded.
-						sFormula = FormulaString();
+						sFormula = "1=1" + FormulaString() + sFormula;
 						if (CommonObj.checknullint(cmbSelectReport.SelectedValue.ToString()) == (int)enuExamwise.enuSciMonthwiseExamtypewise)
 						{
 							if (this.chkPRCalc.Checked == true)
@@ -803,9 +801,9 @@ namespace VidyalayaWin
 		{
 			try
 			{
-				string[,] aryParameter;
+				string[,] aryParameter = new string[0, 2];
 				// This parameter array is overwritten below when RptParam is false. When RptParam
-				// is true, no report is shown at all.
+				// is true, the report gets the date-wise array or none.
 				if (CommonObj.checknullint(cmbSelectReport.SelectedValue.ToString()) == (int)enuExamwise.enuSciDatewiseResultSheet)
 				{
 					aryParameter = new string[,] {
@@ -824,11 +822,10 @@ namespace VidyalayaWin
 							{"2",
 							"ExamTypeName;" + this.ExamTypeStr() + ";"}
 						};
-
-					CrystalReportForm CR = new CrystalReportForm();
-					CR.GenerateRepwithmultiParam(rptFile, sFormula, aryParameter);
-					CR.Show();
 				}
+				CrystalReportForm CR = new CrystalReportForm();
+				CR.GenerateRepwithmultiParam(rptFile, sFormula, aryParameter);
+				CR.Show();
 			}
 			catch (Exception EX)
 			{
@@ -839,8 +836,8 @@ namespace VidyalayaWin
 		public string Mid(string s, int a, int b)
 		{
 			// This follows VB Mid with a 1-based start. Mid("abc,", 1, 3) returns "abc". A
-			// negative length or a range past the end throws.
-			string buf = s.Substring(a - 1, b);
+			// length past the end takes the rest of the text; a negative length throws.
+			string buf = s.Substring(a - 1, Math.Min(b, s.Length - a + 1));
 			return buf;
 		}
 
@@ -951,9 +948,7 @@ namespace VidyalayaWin
 				DataSet ds1 = new DataSet();
 				DataSet ds2 = new DataSet();
 				DbConnectObj.GetDataSet("delete from tempmarkentry");
-				// SSQL still holds the query from the previous call at this point. The result is
-				// used only for its table shape in the Rows[0] insert loop below.
-				ds1 = DbConnectObj.GetDataSet(SSQL);
+				ds1 = DbConnectObj.GetDataSet("select * from tempmarkentry");
 				 // The merit list sums all chosen subjects per student, skipping absent rows and
 				 // zero maximums, and orders them by percentage descending.
 				 SSQL = "select SUM(obtain) as obtain,SUM(maxi) as Maxi,SUM(obtain)/SUM(maxi)*100 as Per,MarkEntry.sid" + " from Markentry,MarkSetting,SubChoice " + " where subChoice.sId=MarkEntry.sid and subChoice.subId=markEntry.subId and markentry.stdId=" + cmbStandard.SelectedValue + " and MarkEntry.sid in (select sid from Student where divId=" + cmbDivision.SelectedValue + ") and MarkSetting.subId=MarkEntry.subId and MarkSetting.stdId=MarkEntry.stdId" + " and MarkSetting.EXAMID = MarkEntry.EXAMID And Subchoice.choice = 1" + " AND MarkEntry.Present = 1 AND Maxi != 0";
@@ -1199,8 +1194,8 @@ namespace VidyalayaWin
 					{
 						if (dr["Maxi"].ToString() != "0")
 						{
-							// checknullint truncates obtain and maxi to integers before the
-							// division.
+							// checknullint reads the sums of obtain and maxi, whole numbers as
+							// TempMarkEntry holds them, before the division.
 							per = ((double)CommonObj.checknullint(dr["Obtain"].ToString()) / CommonObj.checknullint(dr["Maxi"].ToString()) * 100);
 							// The summary row is written with subject id 1001 so the report can
 							// tell it apart from real subjects. The column order follows
@@ -1738,20 +1733,19 @@ namespace VidyalayaWin
 						pr = 0;
 						ds2 = new DataSet();
 						// This is dense-then-skip ranking. Rows sorted by marks descending get
-						// intPos, and intPos moves to the row count + 1 after each row. prevRank
-						// is read from the same row it is compared with, so the comparison is
-						// always equal and each position follows the row order.
+						// intPos, which moves to the count of rows before + 1 when a row's marks
+						// differ from the previous row's (prevRank): 90, 90 and 80 give 1, 1 and 3.
 						ds2 = DbConnectObj.GetDataSet("select * from TempMarkEntry Where SubId = " + dr["SubId"].ToString() + " order by Obtain desc,Sid");
 						foreach (DataRow dr1 in ds2.Tables[0].Rows)
 						{
-							pr += 1;
-							prevRank = Convert.ToDouble(VbFunction.CheckNull(dr1["Obtain"], true));
-							DbConnectObj.GetDataSet("Update TempMarkentry Set PR=" + intPos + " Where Sid=" + dr1["Sid"].ToString() + " and SubId=" + dr1["SubId"].ToString());
 							if (ds2.Tables[0].Rows.Count > 0)
 							{
 								if (prevRank != Convert.ToDouble(VbFunction.CheckNull(dr1["Obtain"], true)))
 									intPos = pr + 1;
 							}
+							pr += 1;
+							prevRank = Convert.ToDouble(VbFunction.CheckNull(dr1["Obtain"], true));
+							DbConnectObj.GetDataSet("Update TempMarkentry Set PR=" + intPos + " Where Sid=" + dr1["Sid"].ToString() + " and SubId=" + dr1["SubId"].ToString());
 						}
 					}
 					ds = new DataSet();
@@ -1770,15 +1764,15 @@ namespace VidyalayaWin
 					ds2 = DbConnectObj.GetDataSet("select * from TempMarkEntry Where SubId = " + intSubOverAll + " order by Obtain desc,Sid");
 					foreach (DataRow dr1 in ds2.Tables[0].Rows)
 					{
-						pr += 1;
-						prevRank = CommonObj.checknullint(VbFunction.CheckNull(dr1["Obtain"], true));
-						DbConnectObj.GetDataSet("Update TempMarkentry Set PR=" + intPos + " Where Sid=" + dr1["Sid"].ToString() + " and SubId=" + intSubOverAll);
-						DbConnectObj.GetDataSet("Insert Into StudentTemp  (sid,RankNo) Values (" + dr1["Sid"].ToString() + "," + intPos + ") ");
 						if (ds2.Tables[0].Rows.Count > 0)
 						{
 							if (prevRank != CommonObj.checknullint(VbFunction.CheckNull(dr1["Obtain"], true)))
 								intPos = pr + 1;
 						}
+						pr += 1;
+						prevRank = CommonObj.checknullint(VbFunction.CheckNull(dr1["Obtain"], true));
+						DbConnectObj.GetDataSet("Update TempMarkentry Set PR=" + intPos + " Where Sid=" + dr1["Sid"].ToString() + " and SubId=" + intSubOverAll);
+						DbConnectObj.GetDataSet("Insert Into StudentTemp  (sid,RankNo) Values (" + dr1["Sid"].ToString() + "," + intPos + ") ");
 					}
 					DbConnectObj.GetDataSet("Delete From Temp");
 					ds = new DataSet();

@@ -805,6 +805,118 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Exam Report (Science) with the report chosen on three pupils' marks (marks[pupil, subject] of 100)
+        // in a weekly test of June of the year the screen offers first, counted in its summaries (CombineOMR):
+        // the rank report (1106) with the exam and the division ticked, the others with the division and the
+        // month, type and subjects ticked.
+        static Form ScienceReport(int report, int[,] marks, out int[] school, out int[] subs)
+        {
+            Session.Login();
+            school = School(3);
+            subs = Subjects(marks.GetLength(1));
+            int exam = ResultFor(school[0], school.Skip(2).ToArray(), subs, marks)[1];
+            int type = Master("MstExamType", "Weekly test " + Tick);
+            foreach (int subject in subs)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subject + ", 1, 1, 1)");
+            Form form = Session.Open(new ExamReport_Science());
+            Pick(form, "cmbSelectReport", report);
+            Pick(form, "cmbDepartment", 1);
+            Sql("update markSetting set CombineOMR = 1, ExamTypeId = " + type + ", ExamDate = " + Get<ComboBox>(form, "cmbYear").Text + "0615 where examId = " + exam);
+            CheckedListBox ticks = Get<CheckedListBox>(form, "lstSubject");
+            if (report == 1106)
+            {
+                Pick(form, "cmbExamName", exam);
+                int div = school[1];
+                ticks.SetItemChecked(ticks.Items.Cast<DataRowView>().ToList().FindIndex(r => r["id"].ToString() == div.ToString()), true);
+                return form;
+            }
+            Pick(form, "cmbStandard", school[0]);
+            Pick(form, "cmbDivision", school[1]);
+            Get<CheckedListBox>(form, "lstExam").SetItemChecked(5, true);
+            CheckedListBox types = Get<CheckedListBox>(form, "lstExamType");
+            types.SetItemChecked(types.Items.Cast<DataRowView>().ToList().FindIndex(r => r["iD"].ToString() == type.ToString()), true);
+            for (int i = 0; i < ticks.Items.Count; i++)
+                ticks.SetItemChecked(i, true);
+            return form;
+        }
+
+        static string[] Marks(string sql)
+        {
+            return Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))).ToArray();
+        }
+
+        [Fact]
+        public void ExamReportScience_EX19_TotalsAndMeritRanksShownAndExported()
+        {
+            Form form = ScienceReport(1101, new[,] { { 40, 30, 50 }, { 90, 80, 70 }, { 60, 70, 80 } }, out int[] school, out int[] subs);
+            try
+            {
+                // Each pupil's total of the subjects with its percentage (subject 1001), nothing logged.
+                Assert.Equal("", StartTests.Logged(() => Click(form, "btnok")));
+                Assert.Equal(new[] { "120/300/40", "240/300/80", "210/300/70" }, Marks("select obtain, Maximark, Per from tempmarkentry where SubId = 1001 order by sid"));
+                // The viewer's CSV holds the rows it shows.
+                CrystalReportForm report = Application.OpenForms.OfType<CrystalReportForm>().Single();
+                using (EmployeeTests.Answer("OK"))
+                    Get<Button>(report, "cmdCSV").PerformClick();
+                Assert.Equal("CSV Exported Successfully.", EmployeeTests.Said.First());
+                string csv = System.IO.Directory.GetFiles(System.IO.Path.Combine(Application.StartupPath, "ExcelPDF"), "*.csv").Single();
+                Assert.Equal(ReportRows(report).Rows.Count + 1, System.IO.File.ReadAllLines(csv).Length);
+                report.Close();
+                // The merit list: each pupil's total, ranked by its percentage (kept as ExamTypeId).
+                Pick(form, "cmbSelectReport", 1104);
+                Click(form, "btnok");
+                Assert.Equal(new[] { "120/3", "240/1", "210/2" }, Marks("select obtain, ExamTypeId from tempmarkentry order by sid"));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ExamReportScience_EX19_MonthwiseReportOfThePupilChosen()
+        {
+            Form form = ScienceReport(1103, new[,] { { 40, 30 }, { 90, 80 }, { 60, 70 } }, out int[] school, out int[] subs);
+            try
+            {
+                Pick(form, "cmbStudent", school[3]);
+                Click(form, "btnok");
+                // The viewer lists the marks of the month, type and subjects ticked, of that pupil only.
+                DataTable rows = ReportRows(Application.OpenForms.OfType<CrystalReportForm>().Single());
+                Assert.NotEmpty(rows.Rows);
+                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(school[3].ToString(), r["sid"].ToString()));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ExamReportScience_EX19_RankReportShownWithRanksByMarks()
+        {
+            Form form = ScienceReport(1106, new[,] { { 40, 70 }, { 90, 70 }, { 60, 50 } }, out int[] school, out int[] subs);
+            try
+            {
+                Click(form, "btnok");
+                Assert.Single(Application.OpenForms.OfType<CrystalReportForm>());
+                // Each subject's pupils ranked by marks, equal marks sharing a rank, then by the total of 110, 160, 110.
+                Assert.Equal(new[] { "3", "1", "2" }, Col("select PR from tempmarkentry where SubId = " + subs[0] + " order by sid"));
+                Assert.Equal(new[] { "1", "1", "3" }, Col("select PR from tempmarkentry where SubId = " + subs[1] + " order by sid"));
+                Assert.Equal(new[] { "2", "1", "2" }, Col("select PR from tempmarkentry where SubId not in (" + string.Join(", ", subs) + ") order by sid"));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
         [Fact]
         public void ExamMaster_EX3_ExamsAndResultsDefined()
         {

@@ -840,9 +840,18 @@ namespace VidyalayaWin.Tests
             return form;
         }
 
-        static string[] Marks(string sql)
+        // The kind chosen, run with nothing logged: the rows its viewer (left open) shows.
+        static DataTable Shown(Form form, int kind)
         {
-            return Rows(sql).Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))).ToArray();
+            Pick(form, "cmbSelectReport", kind);
+            Assert.Equal("", StartTests.Logged(() => Click(form, "btnok")));
+            return ReportRows(Application.OpenForms.OfType<CrystalReportForm>().Last());
+        }
+
+        // The rows the filter keeps, in the order given, each as the columns' whole numbers joined by "/".
+        static string[] Marks(DataTable rows, string filter, string order, params string[] columns)
+        {
+            return rows.Select(filter, order).Select(r => string.Join("/", columns.Select(c => Convert.ToDecimal(r[c]).ToString("0")))).ToArray();
         }
 
         [Fact]
@@ -851,21 +860,29 @@ namespace VidyalayaWin.Tests
             Form form = ScienceReport(1101, new[,] { { 40, 30, 50 }, { 90, 80, 70 }, { 60, 70, 80 } }, out int[] school, out int[] subs);
             try
             {
-                // Each pupil's total of the subjects with its percentage (subject 1001), nothing logged.
-                Assert.Equal("", StartTests.Logged(() => Click(form, "btnok")));
-                Assert.Equal(new[] { "120/300/40", "240/300/80", "210/300/70" }, Marks("select obtain, Maximark, Per from tempmarkentry where SubId = 1001 order by sid"));
+                // Each pupil's marks of each subject, then its total with its percentage (subject 1001).
+                DataTable rows = Shown(form, 1101);
+                Assert.Equal(12, rows.Rows.Count);
+                Assert.Equal(new[] { "120/300/40", "240/300/80", "210/300/70" }, Marks(rows, "SubId = 1001", "rollno", "obtain", "Maximark", "Per"));
                 // The viewer's CSV holds the rows it shows.
-                CrystalReportForm report = Application.OpenForms.OfType<CrystalReportForm>().Single();
                 using (EmployeeTests.Answer("OK"))
-                    Get<Button>(report, "cmdCSV").PerformClick();
+                    Get<Button>(Application.OpenForms.OfType<CrystalReportForm>().Last(), "cmdCSV").PerformClick();
                 Assert.Equal("CSV Exported Successfully.", EmployeeTests.Said.First());
                 string csv = System.IO.Directory.GetFiles(System.IO.Path.Combine(Application.StartupPath, "ExcelPDF"), "*.csv").Single();
-                Assert.Equal(ReportRows(report).Rows.Count + 1, System.IO.File.ReadAllLines(csv).Length);
-                report.Close();
+                Assert.Equal(13, System.IO.File.ReadAllLines(csv).Length);
+                // The progress card adds each subject's average over the types (type 1001) and each type's over the subjects (subject 1001).
+                rows = Shown(form, 1102);
+                Assert.Equal(24, rows.Rows.Count);
+                Assert.Equal(new[] { "40", "80", "70" }, Marks(rows, "SubId = 1001 and ExamTypeId <> 1001", "rollno", "Per"));
                 // The merit list: each pupil's total, ranked by its percentage (kept as ExamTypeId).
-                Pick(form, "cmbSelectReport", 1104);
-                Click(form, "btnok");
-                Assert.Equal(new[] { "120/3", "240/1", "210/2" }, Marks("select obtain, ExamTypeId from tempmarkentry order by sid"));
+                Assert.Equal(new[] { "120/3", "240/1", "210/2" }, Marks(Shown(form, 1104), "", "rollno", "obtain", "ExamTypeId"));
+                // The result sheet of the exam chosen in the one subject ticked.
+                Pick(form, "cmbSelectReport", 1105);
+                Get<ComboBox>(form, "cmbExamName").SelectedIndex = 1;
+                CheckedListBox ticks = Get<CheckedListBox>(form, "lstSubject");
+                for (int i = 0; i < ticks.Items.Count; i++)
+                    ticks.SetItemChecked(i, ((DataRowView)ticks.Items[i])["Id"].ToString() == subs[0].ToString());
+                Assert.Equal(new[] { "40/40", "90/90", "60/60" }, Marks(Shown(form, 1105), "", "rollno", "obtain", "Per"));
             }
             finally
             {
@@ -876,17 +893,21 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportScience_EX19_MonthwiseReportOfThePupilChosen()
+        public void ExamReportScience_EX19_MonthwiseMarksOfThePupilChosenAndDatewiseMarks()
         {
             Form form = ScienceReport(1103, new[,] { { 40, 30 }, { 90, 80 }, { 60, 70 } }, out int[] school, out int[] subs);
             try
             {
-                Pick(form, "cmbStudent", school[3]);
-                Click(form, "btnok");
-                // The viewer lists the marks of the month, type and subjects ticked, of that pupil only.
-                DataTable rows = ReportRows(Application.OpenForms.OfType<CrystalReportForm>().Single());
-                Assert.NotEmpty(rows.Rows);
-                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(school[3].ToString(), r["sid"].ToString()));
+                // The month, type and subjects ticked, of the first pupil only: its marks with their percentages,
+                // then with each subject's highest mark in the class.
+                Pick(form, "cmbStudent", school[2]);
+                Assert.Equal(new[] { "40/40", "30/30" }, Marks(Shown(form, 1103), "", "SubId", "obtain", "Per"));
+                Assert.Equal(new[] { "40/90", "30/80" }, Marks(Shown(form, 1108), "", "SubId", "obtain", "HighestMark"));
+                // The date-wise sheet: every pupil's marks of the exams between the dates of the type ticked.
+                Pick(form, "cmbSelectReport", 1107);
+                Get<Control>(form, "txtExamDateFrom").Text = "01/01/" + Get<ComboBox>(form, "cmbYear").Text;
+                Get<Control>(form, "txtExamDateTo").Text = "12/12/" + Get<ComboBox>(form, "cmbYear").Text;
+                Assert.Equal(new[] { "40", "30", "90", "80", "60", "70" }, Marks(Shown(form, 1107), "", "rollno, subId", "obtain"));
             }
             finally
             {
@@ -902,12 +923,12 @@ namespace VidyalayaWin.Tests
             Form form = ScienceReport(1106, new[,] { { 40, 70 }, { 90, 70 }, { 60, 50 } }, out int[] school, out int[] subs);
             try
             {
-                Click(form, "btnok");
-                Assert.Single(Application.OpenForms.OfType<CrystalReportForm>());
                 // Each subject's pupils ranked by marks, equal marks sharing a rank, then by the total of 110, 160, 110.
-                Assert.Equal(new[] { "3", "1", "2" }, Col("select PR from tempmarkentry where SubId = " + subs[0] + " order by sid"));
-                Assert.Equal(new[] { "1", "1", "3" }, Col("select PR from tempmarkentry where SubId = " + subs[1] + " order by sid"));
-                Assert.Equal(new[] { "2", "1", "2" }, Col("select PR from tempmarkentry where SubId not in (" + string.Join(", ", subs) + ") order by sid"));
+                DataTable rows = Shown(form, 1106);
+                Assert.Equal(9, rows.Rows.Count);
+                Assert.Equal(new[] { "3", "1", "2" }, Marks(rows, "SubId = " + subs[0], "rollno", "PR"));
+                Assert.Equal(new[] { "1", "1", "3" }, Marks(rows, "SubId = " + subs[1], "rollno", "PR"));
+                Assert.Equal(new[] { "2", "1", "2" }, Marks(rows, "SubId not in (" + string.Join(", ", subs) + ")", "rollno", "PR"));
             }
             finally
             {

@@ -285,7 +285,8 @@ namespace VidyalayaWin.Tests
             try
             {
                 Activate(form);
-                Action<string, long> sell = (code, qty) => AddAndSave(form, () =>
+                // A sale's slip: its code, date, location and the student's GR number (left, as a user leaves it).
+                Func<string, DataGridView> slip = code =>
                 {
                     Set(form, "IssueCodeTextBox", code);
                     Set(form, "txtdate", "12/06/2026");
@@ -293,7 +294,11 @@ namespace VidyalayaWin.Tests
                     Control gr = Field<Control>(form, "txtGrNo");
                     gr.Text = sid.ToString();
                     typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
-                    DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                    return Field<DataGridView>(form, "DetailGridView");
+                };
+                Action<string, long> sell = (code, qty) => AddAndSave(form, () =>
+                {
+                    DataGridView grid = slip(code);
                     grid.DataSource = null;
                     DataGridViewRow row = grid.Rows[grid.Rows.Add()];
                     row.Cells[1].Value = "SH" + T;
@@ -310,13 +315,7 @@ namespace VidyalayaWin.Tests
                 // items, its name looked up as it is left), each typed into the cell's box.
                 AddAndSave(form, () =>
                 {
-                    Set(form, "IssueCodeTextBox", "U4" + T);
-                    Set(form, "txtdate", "12/06/2026");
-                    Pick(form, "FLocationComboBox", "Store " + T);
-                    Control gr = Field<Control>(form, "txtGrNo");
-                    gr.Text = sid.ToString();
-                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
-                    DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                    DataGridView grid = slip("U4" + T);
                     DataGridViewRow row = grid.Rows[grid.Rows.Count - 1];
                     Type(grid, row.Index, "ItemGroupCode", "Uniform " + T);
                     Type(grid, row.Index, "ItemCode", "SH" + T);

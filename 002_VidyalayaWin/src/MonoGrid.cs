@@ -63,14 +63,14 @@ namespace VidyalayaWin
         }
 
         /// <summary>
-        /// A tick-box cell holding a number (a bound small-integer column, or 1 written into it): .NET
-        /// shows a number other than 0 ticked and one click unticks it (0 or false written back); Mono
-        /// shows it unticked, and one click ticks it.
+        /// A tick-box cell holding a number (a bound small-integer column, or 1 written into it) or the
+        /// text of a bool (a query's 'true'/'false'): .NET shows a number other than 0, or "true", ticked
+        /// and one click unticks it (0 or false written back); Mono shows it unticked, and one click ticks it.
         /// </summary>
         static void NumberTicks(DataGridViewCheckBoxCell __instance, ref CheckState __result)
         {
             TypeCode type = Convert.GetTypeCode(__instance.Value);
-            if (__result == CheckState.Indeterminate && !__instance.ThreeState && type >= TypeCode.SByte && type <= TypeCode.Decimal)
+            if (__result == CheckState.Indeterminate && !__instance.ThreeState && (type >= TypeCode.SByte && type <= TypeCode.Decimal || bool.TryParse(__instance.Value as string, out bool text)))
                 __result = Convert.ToBoolean(__instance.Value) ? CheckState.Checked : CheckState.Unchecked;
         }
 

@@ -773,7 +773,7 @@ namespace VidyalayaWin.Tests
         }
 
         // A click of the user's pointer on a cell (a tick box's click ticks or unticks it).
-        static void ClickCell(DataGridView grid, int row, int column)
+        internal static void ClickCell(DataGridView grid, int row, int column)
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);

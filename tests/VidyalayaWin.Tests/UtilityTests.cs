@@ -336,6 +336,36 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void Rights_UT5_ASavedRightShowsTickedAndOneClickTakesItAway()
+        {
+            Session.Login();
+            Rows("Insert Into Roles (RoleDescription) Values (@p0)", "Typist " + Tick);
+            int role = Convert.ToInt32(Value("Select RoleCode From Roles Where RoleDescription = @p0", "Typist " + Tick));
+            int code = Convert.ToInt32(Value("Select Min(ObjectCode) From [Object] Where CategoryCode = 5"));
+            Rows("Insert Into Rights (RoleCode, ObjectCode, Add_Access, Edit_Access, Delete_Access, Check_Access, Certify_Access, View_Access, Print_Access, Export_Access) Values (@p0, @p1, 1, 0, 0, 0, 0, 1, 0, 0)", role, code);
+            Rights form = Open(new Rights { Text = "Roll and Rights Management" });
+            try
+            {
+                Pick(form, "RoleComboBox", role);
+                Pick(form, "CategoryComboBox", 5);
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ObjectCode"].Value) == code);
+                // The saved Add right ('true' from the query) is drawn ticked.
+                Assert.Equal(CheckState.Checked, typeof(DataGridViewCheckBoxCell).GetMethod("GetCurrentValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row.Cells["ADD_Access"], null));
+                // One click on Add takes it away, one on Edit gives it; the edit ends as the pointer moves to Save.
+                FeeTests.ClickCell(grid, row.Index, row.Cells["ADD_Access"].ColumnIndex);
+                FeeTests.ClickCell(grid, row.Index, row.Cells["EDIT_Access"].ColumnIndex);
+                grid.EndEdit();
+                Click(form, "SaveButton");
+                Assert.Equal("0 1 1", string.Join(" ", Rows("Select Add_Access, Edit_Access, View_Access From Rights Where RoleCode = @p0", role).Rows[0].ItemArray.Select(Convert.ToInt32)));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void UserMapping_UT4_MapsTheTickedDepartmentsAndRefusesWithoutUser()
         {
             Session.Login();

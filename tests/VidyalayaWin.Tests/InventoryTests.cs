@@ -340,6 +340,43 @@ namespace VidyalayaWin.Tests
             Assert.Equal(34m, Stock("SH" + T));
         }
 
+        // A sale of two lines, saved and printed: the slip lists each line with its item.
+        [Fact]
+        public void ItemIssueStudent_IN4_TheSlipListsTheSalesLines()
+        {
+            Session.Login();
+            Items();
+            int sid = Id(940000);
+            Run("Insert Into Standard (stdId, stdName, stdCode, deptId, orgId) Values (" + sid + ", 'Std " + T + "', 'S', 1, 1)");
+            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, divCode) Values (" + sid + ", " + sid + ", 1, 1, " + sid + ", 'A', 'A" + T + "')");
+            Run("Insert Into Student (sId, grno, stdId, divId, deptId, orgId, ACTIVE, rollno, surnameEng, NameEng, FatherEng) Values (" + sid + ", " + sid + ", " + sid + ", " + sid + ", 1, 1, 1, 7, 'Modi', 'Jay" + T + "', 'R')");
+            ItemIssueStudent form = Session.Open(new ItemIssueStudent { Text = "Issue to student" });
+            try
+            {
+                Activate(form);
+                AddAndSave(form, () =>
+                {
+                    Set(form, "IssueCodeTextBox", "U5" + T);
+                    Set(form, "txtdate", "12/06/2026");
+                    Pick(form, "FLocationComboBox", "Store " + T);
+                    Control gr = Field<Control>(form, "txtGrNo");
+                    gr.Text = sid.ToString();
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(gr, new object[] { EventArgs.Empty });
+                    Lines(form, "Store " + T, new object[] { "SH" + T, "Shirt", 2L }, new object[] { "RI" + T, "Rice", 5L });
+                });
+                ModMain.gVarShowReceiptPreview = 1;
+                Set(form, "IdTextBox", Rows("Select itemIssueId From itemIssue Where itemIssueCode = 'U5" + T + "'").Rows[0][0].ToString());
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+                Assert.Equal(new[] { "RI" + T + " Rice 5", "SH" + T + " Shirt 2" },
+                    LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["ItemCode"] + " " + r["ItemName"] + " " + r["Qty"]).OrderBy(s => s));
+            }
+            finally
+            {
+                ModMain.gVarShowReceiptPreview = 0;
+                form.Close();
+            }
+        }
+
         // Letters typed into a list cell: the edit begun by the first key (which selects
         // what the cell's box shows), each letter a character message to the box's text field, the cell left.
         static void Type(DataGridView grid, int row, string column, string text)

@@ -20,6 +20,7 @@ namespace VidyalayaWin
             if (Type.GetType("Mono.Runtime") == null)
                 return;
             Harmony harmony = new Harmony("VidyalayaWin.MonoGrid");
+            MonoForm.Mend(harmony);
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "AutoResizeColumnsInternal"), new HarmonyMethod(typeof(MonoGrid), nameof(RowsHaveAllCells)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "get_Item", new[] { typeof(string) }), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(AnyCase)));
             harmony.Patch(AccessTools.PropertySetter(typeof(DataGridViewColumn), "Width"), new HarmonyMethod(typeof(MonoGrid), nameof(AtLeastMinimum)));

@@ -893,6 +893,38 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamReportSCE_EX20_OkUsableAgainOnceTheCheckMessageCloses()
+        {
+            Session.Login();
+            Form form = Session.Open(new ExamReport_SCE());
+            // What a desktop's window manager tells the screen as the focus comes to it, goes to the message box
+            // over it and comes back as the box closes (none runs under Xvfb).
+            EventHandler away = (s, e) => { if (!form.Enabled) Focus(form, 0); };
+            Application.Idle += away;
+            try
+            {
+                Focus(form, 1);
+                // Anusuchi 1 (the seed's ReportMaster row 7015) with no standard: "Select The Standard !!!", then OK again.
+                Pick(form, "cmbreport", 7015);
+                Pick(form, "cmbdept", 1);
+                Click(form, "btnok");
+                Focus(form, 1);
+                Assert.True(Get<Button>(form, "btnok").Enabled);
+            }
+            finally
+            {
+                Application.Idle -= away;
+                form.Close();
+            }
+        }
+
+        static void Focus(Form form, int active)
+        {
+            typeof(Form).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { Message.Create(form.Handle, 0x0006, (IntPtr)active, IntPtr.Zero) });
+        }
+
+        [Fact]
         public void ExamReportScience_EX19_MonthwiseMarksOfThePupilChosenAndDatewiseMarks()
         {
             Form form = ScienceReport(1103, new[,] { { 40, 30 }, { 90, 80 }, { 60, 70 } }, out int[] school, out int[] subs);

@@ -895,6 +895,26 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void MassFeeExemption_FE6_OpenedInTheMainWindowItsPanelFollowsTheFullWindow()
+        {
+            Session.Login();
+            MDIMain main;
+            using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
+            try
+            {
+                // MnuFee_Form_13 through CallChildForm: the screen's Activated sizes its panel from the maximized form.
+                MassFeeExemption form = new MassFeeExemption();
+                main.CallChildForm(form);
+                Application.DoEvents();
+                Assert.Equal(form.Width / 2 - 100, Field<Panel>(form, "MainPanel").Width);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void FeeRegisterReport_FE17_EachStudentsPendingFeesAndTotal()
         {
             Session.Login();

@@ -31,6 +31,17 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridViewComboBoxEditingControl), "PrepareEditingControlForEdit"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypingReplacesTheText)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewCheckBoxCell), "GetCurrentValue"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(NumberTicks)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "Clear"), new HarmonyMethod(typeof(MonoGrid), nameof(LeaveTheCurrentCell)));
+            harmony.Patch(AccessTools.PropertySetter(typeof(MaskedTextBox), "Text"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(CaretToTheStart)));
+        }
+
+        /// <summary>
+        /// A masked box emptied by its Text: .NET puts the caret at the start; Mono leaves it where it was,
+        /// after the end of a date typed before, so the digits typed next were refused (Fee Schedule's date box).
+        /// </summary>
+        static void CaretToTheStart(MaskedTextBox __instance, string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                __instance.Select(0, 0);
         }
 
         static string typed = "";

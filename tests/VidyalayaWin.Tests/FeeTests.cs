@@ -1205,6 +1205,35 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
+        public void FeeSchedule_FE3_ADateTypedIntoEachDateCellClicked()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // MnuFee_Form_30: FeeSchedule; each fee's date cell clicked (the date box put over it), a date typed into the box, Save.
+            FeeSchedule form = Session.Open(new FeeSchedule());
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                MaskedTextBox box = Field<MaskedTextBox>(form, "txtDate");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    ClickCell(grid, row, grid.Columns["ScheduleDate"].Index);
+                    foreach (char key in "1" + (6 + row) + "062027")
+                        typeof(MaskedTextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+                }
+                Press(form, MDIMain.enuToolbarButtons.btnSave, "OK");
+                Assert.Equal("FeeSchedule Saved Successfully. !!!", Said.Last());
+                Assert.Equal(new[] { VbFunction.DateToNumber("16/06/2027"), VbFunction.DateToNumber("17/06/2027") },
+                    Rows("Select scheduleDate From FeeSetting Where stdId = " + p.Std + " Order By feeId").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void DefaultFeeGroup_FE4_EachStandardsFeeGroup()
         {
             Session.Login();

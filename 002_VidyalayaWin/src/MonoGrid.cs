@@ -55,9 +55,13 @@ namespace VidyalayaWin
         /// An editable list cell's edit begun by a key: .NET selects the box's text, so that what is typed
         /// replaces it; Mono leaves the caret before it (and with a list from a data source its box shows
         /// the list's first item, a blank cell's too), so typing B-Uniform gave B-UniformB-Stationery.
+        /// The box takes the focus, as .NET's and Mono's text box do: left on the grid, Return raised the
+        /// grid's KeyDown too, and a screen's Up and Right queued there as well took a line's next cell to
+        /// the line above.
         /// </summary>
         static void TypingReplacesTheText(ComboBox __instance, bool selectAll)
         {
+            __instance.Focus();
             if (selectAll)
                 __instance.SelectAll();
         }

@@ -165,6 +165,66 @@ namespace VidyalayaWin.Tests
             Assert.Equal("V" + T, Rows("Select ItemIssueCode From itemInward i, itemInwardDetail d, itemMaster m Where d.itemIssueId = i.itemIssueId And m.itemId = d.itemid And m.ItemCode = 'SH" + T + "' And d.Qty = 20").Rows[0][0]);
         }
 
+        // Return pressed where the keyboard is (the control that has the focus), as Mono's message loop
+        // takes it.
+        static void Return(Control focused)
+        {
+            Message key = Message.Create(focused.Handle, 0x0100, (IntPtr)Keys.Return, IntPtr.Zero);
+            if (!focused.PreProcessMessage(ref key))
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(focused, new object[] { key });
+        }
+
+        // Two lines typed as the screen's moves intend: each Return steps one cell right (the screen's
+        // queued Up and Right), from a line's last cell to the next line's code.
+        [Fact]
+        public void ItemInward_IN2_ReturnStepsAlongEachLine()
+        {
+            Session.Login();
+            Items();
+            ItemInward inward = Session.Open(new ItemInward { mvarInOutName = ItemInward.enuInOut.enuInward, mvarMainTable = "ItemInward", Text = "Inward" });
+            try
+            {
+                DataGridView grid = Field<DataGridView>(inward, "DetailGridView");
+                AddAndSave(inward, () =>
+                {
+                    Set(inward, "txtInwardCode", "R" + T);
+                    Set(inward, "txtdate", "10/06/2026");
+                    // The panel the toolbar's Add enables, and the keyboard (X's input focus, which Xvfb
+                    // without a window manager gives no window) for the screen, where the keys go.
+                    grid.Parent.Enabled = true;
+                    System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+                    Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+                    object window = typeof(Form).Assembly.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { inward.Handle });
+                    System.Reflection.MethodInfo focus = x11.GetMethod("XSetInputFocus", hidden);
+                    focus.Invoke(null, new object[] { x11.GetField("DisplayHandle", hidden).GetValue(null), window.GetType().GetField("whole_window", hidden).GetValue(window), Enum.ToObject(focus.GetParameters()[2].ParameterType, 0), IntPtr.Zero });
+                    Application.DoEvents();
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells["ItemCode"];
+                    // Code, Return (name), Return, quantity, Return, rate, Return (amount), Return (location), Return (remark), Return.
+                    foreach (string line in new[] { "SH" + T + "{ENTER}{ENTER}20{ENTER}250", "RI" + T + "{ENTER}{ENTER}50{ENTER}45" })
+                    {
+                        foreach (string keys in (line + "{ENTER}{ENTER}{ENTER}{ENTER}").Replace("{ENTER}", "\n{ENTER}\n").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                            for (int i = 0; i < 10; i++)
+                            {
+                                if (i == 0 && keys == "{ENTER}")
+                                    Return(inward.ActiveControl);
+                                else if (i == 0)
+                                    SendKeys.Send(keys);
+                                System.Threading.Thread.Sleep(10);
+                                Application.DoEvents();
+                            }
+                        grid.Rows[grid.CurrentCell.RowIndex - 1].Cells["ToLocation"].Value = "Store " + T;
+                    }
+                });
+            }
+            finally
+            {
+                inward.Close();
+            }
+            DataTable lines = Rows("Select m.ItemCode, d.Qty, d.RATE From itemInwardDetail d, itemMaster m Where m.itemId = d.itemid And m.ItemCode Like '%" + T + "' Order By m.ItemCode");
+            Assert.Equal(new[] { "RI" + T + " 50 45", "SH" + T + " 20 250" }, lines.Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##") + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
+        }
+
         [Fact]
         public void ItemIssue_IN3_IssuesWithinTheStockLeft()
         {

@@ -17,6 +17,7 @@ install_missing() {
     command -v Xvfb >/dev/null || need+=(xvfb xauth)
     command -v mariadbd >/dev/null || need+=(mariadb-server)
     [ -f /usr/share/fonts/truetype/dejavu/DejaVuSans.ttf ] || need+=(fonts-dejavu-core)
+    [ -f /usr/share/fonts/truetype/liberation/LiberationSans-Regular.ttf ] || need+=(fonts-liberation)
     if [ ${#need[@]} -gt 0 ]; then
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -109,10 +110,18 @@ stop_all() {
 # The program runs as its users have it: dates typed dd/MM/yyyy (the en-GB culture; Mono's en-IN writes
 # dd-MM-yyyy, which the screens' date checks refuse), and a
 # home under the run folder whose font folder (Mono's SpecialFolder.Fonts) holds the Verdana the PDF
-# export names, here DejaVu Sans.
+# export names, here DejaVu Sans, and whose fontconfig gives the screens' designer font, Microsoft Sans
+# Serif, as Liberation Sans (Arial's metrics): Mono measures it 6x13, as the screens are designed.
 program_home() {
     local fonts="$RUN/home/.fonts" dv=/usr/share/fonts/truetype/dejavu
-    mkdir -p "$fonts"
+    mkdir -p "$fonts" "$RUN/home/.config/fontconfig"
+    cat > "$RUN/home/.config/fontconfig/fonts.conf" <<'CONF'
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+  <alias binding="same"><family>Microsoft Sans Serif</family><prefer><family>Liberation Sans</family></prefer></alias>
+</fontconfig>
+CONF
     ln -sf "$dv/DejaVuSans.ttf" "$fonts/verdana.ttf"
     ln -sf "$dv/DejaVuSans-Bold.ttf" "$fonts/verdanab.ttf"
     ln -sf "$dv/DejaVuSans.ttf" "$fonts/G_simpln.ttf"
@@ -121,5 +130,5 @@ program_home() {
 with_display() {
     program_home
     if [ -n "${DISPLAY:-}" ]; then env HOME="$RUN/home" LANG=en_GB.UTF-8 "$@"
-    else env HOME="$RUN/home" LANG=en_GB.UTF-8 xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi
+    else env HOME="$RUN/home" LANG=en_GB.UTF-8 xvfb-run -a -s "-screen 0 1920x1080x24" "$@"; fi
 }

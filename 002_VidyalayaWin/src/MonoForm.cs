@@ -6,7 +6,8 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// Where the screens meet Mono's Form activation, which differs from .NET's in two ways their
-    /// Activated handlers (panels sized from the form, OK enabled again) don't expect.
+    /// Activated handlers (panels sized from the form, OK enabled again) don't expect, and Mono's
+    /// maximized MDI child, which puts a control box in the main menu that .NET leaves out.
     /// </summary>
     public static class MonoForm
     {
@@ -14,6 +15,7 @@ namespace VidyalayaWin
         {
             harmony.Patch(AccessTools.Method(AccessTools.TypeByName("System.Windows.Forms.MdiWindowManager"), "RaiseActivated"), new HarmonyMethod(typeof(MonoForm), nameof(LoadedFirst)));
             harmony.Patch(AccessTools.Method(typeof(Form), "WmActivate"), new HarmonyMethod(typeof(MonoForm), nameof(DeactivatedUnderADialog)));
+            harmony.Patch(AccessTools.Method(typeof(MdiClient), "SetWindowStates"), postfix: new HarmonyMethod(typeof(MonoForm), nameof(NoControlBoxInTheMenu)));
         }
 
         /// <summary>
@@ -35,6 +37,17 @@ namespace VidyalayaWin
         {
             if (m.WParam == IntPtr.Zero && !__instance.Enabled)
                 Traverse.Create(__instance).Property("IsActive").SetValue(false);
+        }
+
+        /// <summary>
+        /// A maximized MDI child: .NET shows its system menu, minimize, restore and close in the
+        /// parent's main menu only if it has a control box; Mono adds them for any child, so a screen
+        /// shown without one could be closed by that close box, past the toolbar's Exit.
+        /// </summary>
+        static void NoControlBoxInTheMenu(MdiClient __instance, object wm)
+        {
+            if (!Traverse.Create(wm).Field("form").GetValue<Form>().ControlBox)
+                Traverse.Create(__instance).Method("RemoveControlMenuItems", wm).GetValue();
         }
     }
 }

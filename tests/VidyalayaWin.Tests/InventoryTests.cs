@@ -400,6 +400,26 @@ namespace VidyalayaWin.Tests
             Assert.Equal(34m, Stock("SH" + T));
         }
 
+        // mnuInventory_Form_10 through CallChildForm: the screen, maximized without a control box, puts
+        // no system menu, minimize, restore or close box in the main menu (its Exit is the toolbar's).
+        [Fact]
+        public void ItemIssueStudent_IN4_ShownWithNoCloseBoxInTheMainMenu()
+        {
+            Session.Login();
+            MDIMain main;
+            using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
+            try
+            {
+                main.CallChildForm(new ItemIssueStudent());
+                Application.DoEvents();
+                Assert.Empty(main.MainMenuStrip.Items.Cast<ToolStripItem>().Where(i => i.GetType().Name == "SystemMenuItem" || i.GetType().Name == "ControlBoxMenuItem"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         // A sale of two lines, saved and printed: the slip lists each line with its item.
         [Fact]
         public void ItemIssueStudent_IN4_TheSlipListsTheSalesLines()

@@ -161,6 +161,37 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void EmployeeMaster_HR1_OpenedInTheMainWindowItsFieldsLieInsideTheirPanel()
+        {
+            Session.Login();
+            MDIMain main;
+            using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
+            // Maximized on a 1366x768 display, as a desktop's window manager does (the tests' Xvfb has none);
+            // on 1920x1080 even DejaVu Sans's 7x14 would leave the fields inside.
+            main.Bounds = new System.Drawing.Rectangle(0, 0, 1366, 768);
+            try
+            {
+                // Employee > Employee Entry's handler hides the tree and shows the screen maximized through CallChildForm
+                // (no screen open before it: the handler does nothing while ChildForm is an Employee Entry).
+                MDIMain.ChildForm = null;
+                using (new UiAnswer("OK"))
+                    typeof(MDIMain).GetMethod("EmployeeToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(main, new object[] { new ToolStripMenuItem("Employee Entry") { Name = "mnuEmployee_EmployeeEntry" }, EventArgs.Empty });
+                Application.DoEvents();
+                Form form = main.MdiChildren.Single();
+                foreach (string name in new[] { "ShortNametextBox", "QualifiactioncomboBox", "CatcomboBox", "BloodgroupcomboBox", "NoofchilderntextBox", "Pin2textBox", "EmailtextBox", "FixsalrycheckBox" })
+                {
+                    Control field = Field<Control>(form, name);
+                    Assert.True(field.Parent.ClientRectangle.Contains(field.Bounds), name + " " + field.Bounds + " outside " + field.Parent.ClientRectangle);
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     
         [Fact]
         public void EmployeeLeave_HR3_KeepsLeaveTypesAndEntriesWithinTheBalance()

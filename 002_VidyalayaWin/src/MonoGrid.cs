@@ -29,6 +29,7 @@ namespace VidyalayaWin
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(ItemHasItsRow)));
             harmony.Patch(AccessTools.Method(typeof(DataGridView), "OnListPositionChanged"), new HarmonyMethod(typeof(MonoGrid), nameof(StaysInTheNewRow)));
             harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnKeyPress"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypedItem)));
+            harmony.Patch(AccessTools.Method(typeof(ComboBox), "OnTextKeyPress"), new HarmonyMethod(typeof(MonoGrid), nameof(ReturnKeepsTheItem)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewComboBoxEditingControl), "PrepareEditingControlForEdit"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(TypingReplacesTheText)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewCheckBoxCell), "GetCurrentValue"), postfix: new HarmonyMethod(typeof(MonoGrid), nameof(NumberTicks)));
             harmony.Patch(AccessTools.Method(typeof(DataGridViewColumnCollection), "Clear"), new HarmonyMethod(typeof(MonoGrid), nameof(LeaveTheCurrentCell)));
@@ -61,6 +62,16 @@ namespace VidyalayaWin
             int index = __instance.FindString(typed);
             if (typed.Length > 1 && index >= 0)
                 __instance.SelectedIndex = index;
+        }
+
+        /// <summary>
+        /// Return pressed in an editable list: .NET keeps the item chosen, its text unchanged; Mono takes any
+        /// key in its text for a change of it and drops the choice (SelectedIndex -1, the item still shown),
+        /// so Generate Fee's standard chosen with Down and Return gave every standard's students their fees.
+        /// </summary>
+        static bool ReturnKeepsTheItem(KeyPressEventArgs e)
+        {
+            return e.KeyChar != '\r';
         }
 
         /// <summary>

@@ -864,6 +864,32 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void GenerateFee_FE5_TheStandardChosenThenReturnIsTheOneGenerated()
+        {
+            Session.Login();
+            Pupil p = new Pupil(), q = new Pupil();
+            int sid = Next("Student", "sId");
+            Exec("Insert Into Student (sId, feeCardNo, deptId, orgId, stdId, divId, rollno, surname, name, ACTIVE, IsRTE) Values (" + sid + ", " + (p.Card + 1) + ", 1, 1, " + p.Std + ", " + p.Div + ", 9, 'Joshi', 'Asha', 1, 0), ("
+                + (sid + 1) + ", " + (q.Card + 1) + ", 1, 1, " + q.Std + ", " + q.Div + ", 9, 'Joshi', 'Mira', 1, 0)");
+            GenerateFee form = Session.Open(new GenerateFee());
+            try
+            {
+                // The standard chosen, then Return typed in the list's text, then Generate.
+                ComboBox standard = Field<ComboBox>(form, "CmbStandard");
+                Pick(standard, p.Std.ToString());
+                Control text = (Control)typeof(ComboBox).GetField("textbox_ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(standard);
+                typeof(TextBox).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(text, new object[] { Message.Create(text.Handle, 0x0102, (IntPtr)'\r', IntPtr.Zero) });
+                Click(form, "BtngenerateFee", "Yes", "OK");
+                Assert.Equal(2, Rows("Select * From feeChoice Where sId = " + sid).Rows.Count);
+                Assert.Empty(Rows("Select * From feeChoice Where sId = " + (sid + 1)).Rows);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void MassFeeExemption_FE6_TheTickedFeeExemptedForTheCardsGiven()
         {
             Session.Login();

@@ -77,6 +77,35 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ManualSMS_SM1_OpenedInTheMainWindowItsSendIsInView()
+        {
+            Session.Login();
+            Gateway();
+            MDIMain main;
+            using (new UiAnswer("OK")) main = Session.Open(new MDIMain());
+            try
+            {
+                // SMS > Manual SMS (FrmSMS_Form_5) as its handler opens it, through CallChildForm (the credit's
+                // warning answered), the main window as a 1280x1024 display maximizes it (here no window manager
+                // does). Measured in DejaVu Sans (7x14 for the designed 6x13), Send lay 135 px past its panel.
+                main.Bounds = new System.Drawing.Rectangle(0, 0, 1280, 1024);
+                using (new UiAnswer("OK"))
+                {
+                    typeof(MDIMain).GetMethod("SMSToolStripMenuItem_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(main, new object[] { new ToolStripMenuItem { Name = "FrmSMS_Form_5" }, EventArgs.Empty });
+                    Application.DoEvents();
+                }
+                ManualSMS form = (ManualSMS)main.ActiveMdiChild;
+                Button send = Field<Button>(form, "btnSend");
+                Assert.True(send.Parent.ClientRectangle.Contains(send.Bounds), send.Bounds + " in " + send.Parent.ClientRectangle);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void SMSTemplate_SM2_SavesEachTypesMessage()
         {
             Session.Login();

@@ -450,7 +450,7 @@ INSERT INTO OMRParameter (GSEBPattern, AutoPaperSettingEnable, NegativeMarkDeduc
 
 -- Colour scheme Common applies to every window (colours as #RRGGBB).
 INSERT INTO ColorScheme (SchemeCode, SchemeName, DarkColor, LightColor, BorderColor, DarkColorView, LightColorView, IsActive)
-  VALUES (1, 'Default', '#405A40', '#E0E0E0', '#FFFFFF', '#607060', '#F0F0F0', 1);
+  VALUES (1, 'Default', '#C8D8C8', '#204020', '#000000', '#D8E4D8', '#FFFFFF', 1);
 
 -- SMS gateway and mail settings on the local stand-ins (SMS at 127.0.0.1:8090, SMTP at 127.0.0.1:2525), stored as
 -- SmsConfiguration.SetSMSURL stores them: every text but the port through General.EncryptURL.

@@ -800,7 +800,7 @@ namespace VidyalayaWin
                     dsTemp = DbConnectObj.GetDataSet(SSQL);
                     if (dsTemp != null && dsTemp.Tables[0].Rows.Count > 0)
                     {
-                        SSQL = " Udpate feeSetting set feeLedgerId = " + 2 + " Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
+                        SSQL = " Update feeSetting set feeLedgerId = " + 2 + " Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
                         DbConnectObj.GetDataSet(SSQL);
                     }
                 }

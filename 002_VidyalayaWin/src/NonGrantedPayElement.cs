@@ -881,7 +881,7 @@ namespace VidyalayaWin
                 {
                     long fromdate = 0;
                     long todate = 0;
-                    SSQL = "SELECT fromdate,ToDate from holiday where deptid=" + AppGlobel.Cache["DeptId"].ToString() + " and (SUBSTRing(CONVERT(nvarchar, fromDate),5,2) = '" + Common.getmonthid(cmbMonth.Text, "1") + "' or SUBSTRing(CONVERT(nvarchar, Todate),5,2) = '" + Common.getmonthid(cmbMonth.Text, "1") + "' ) order by HolidayId";
+                    SSQL = "SELECT fromdate,ToDate from holiday where deptid=" + AppGlobel.Cache["DeptId"].ToString() + " and (SUBSTRing(CONVERT(nvarchar, fromDate),5,2) = '" + Common.getmonthid(cmbMonth.Text, "1").ToString("00") + "' or SUBSTRing(CONVERT(nvarchar, Todate),5,2) = '" + Common.getmonthid(cmbMonth.Text, "1").ToString("00") + "' ) order by HolidayId";
                     var Hol = DbConnectObj.GetDataSet(SSQL);
                     double holcount = 0, TotHol = 0;
                     for (i = 0; i < Hol.Tables[0].Rows.Count; i++)
@@ -890,9 +890,9 @@ namespace VidyalayaWin
                         todate = CommonObj.checknullint(Hol.Tables[0].Rows[i]["todate"].ToString());
 
                         if (!(CommonObj.checknullint(fromdate.ToString().Substring(4, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
-                            fromdate = Convert.ToInt64(CmbYear.Text + Common.getmonthid(cmbMonth.Text, "1") + "01");
+                            fromdate = Convert.ToInt64(CmbYear.Text + Common.getmonthid(cmbMonth.Text, "1").ToString("00") + "01");
                         if (!(CommonObj.checknullint(todate.ToString().Substring(4, 2)) == Common.getmonthid(cmbMonth.Text, "1")))
-                            todate = Convert.ToInt64((CmbYear.Text) + (Common.getmonthid(cmbMonth.Text, "1")) + (getNumberOfDays(Common.getmonthid(cmbMonth.Text, "1"), CommonObj.checknullint(CmbYear.Text))));
+                            todate = Convert.ToInt64((CmbYear.Text) + (Common.getmonthid(cmbMonth.Text, "1").ToString("00")) + (getNumberOfDays(Common.getmonthid(cmbMonth.Text, "1"), CommonObj.checknullint(CmbYear.Text))));
                         holcount = todate - fromdate + 1;
                         TotHol += holcount;
                     }

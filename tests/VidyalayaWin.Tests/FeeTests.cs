@@ -890,6 +890,25 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void GenerateFee_FE5_UpdateLedgerNoChangesTheFeeSettings()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            GenerateFee form = Session.Open(new GenerateFee());
+            try
+            {
+                // The settings' ledger exists, so the department's settings take ledger 2, as the statement says.
+                Click(form, "BtnUpdateLedgerNo", "Yes", "OK");
+                Assert.Equal("GenerateFee Updated !!!", Said.Last());
+                Assert.Equal("2", Rows("Select feeLedgerId From FeeSetting Where feeSettingId = " + p.Setting1).Rows[0][0].ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void MassFeeExemption_FE6_TheTickedFeeExemptedForTheCardsGiven()
         {
             Session.Login();

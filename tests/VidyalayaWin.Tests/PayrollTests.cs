@@ -530,22 +530,23 @@ namespace VidyalayaWin.Tests
                 Month("May");
                 rows = Rows("select ieBasic,ieDa,iNetPay,PresentDays from pyPaybill where iMonth=5 and kEmpId=" + first);
 
-                // November's holidays, 30 October to 2 November and 28 November to 1 December, add their 5 days
+                // July's holidays, 30 June to 2 July and 30 July to 2 August, add their 4 days
                 // inside the month to the first one's present days, whatever other holidays the month has.
                 form = Child(new NonGrantedPayElement());
                 try
                 {
                     Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
-                    Field<ComboBox>(form, "cmbMonth").SelectedItem = "November";
+                    Field<ComboBox>(form, "cmbMonth").SelectedItem = "July";
                     Func<double> present = () => Convert.ToDouble(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>()
                         .Single(r => Convert.ToString(r.Cells["empid"].Value) == first.ToString()).Cells["PresentDay"].Value);
+                    Click(form, "btnGenerate");
                     Click(form, "BtnUpdateLeave");
                     double before = present();
-                    Sql("insert into Holiday (HolidayId,Name,FromDate,ToDate,deptId) select coalesce(max(HolidayId),0)+1,'HR7 " + Tick + "',20261030,20261102,1 from Holiday union all "
-                        + "select coalesce(max(HolidayId),0)+2,'HR7 " + Tick + "',20261128,20261201,1 from Holiday");
+                    Sql("insert into Holiday (HolidayId,Name,FromDate,ToDate,deptId) select coalesce(max(HolidayId),0)+1,'HR7 " + Tick + "',20260630,20260702,1 from Holiday union all "
+                        + "select coalesce(max(HolidayId),0)+2,'HR7 " + Tick + "',20260730,20260802,1 from Holiday");
                     Click(form, "BtnUpdateLeave");
                     Assert.Equal(new[] { "Leave Updated !!!" }, Said);
-                    Assert.Equal(before + 5, present());
+                    Assert.Equal(before + 4, present());
                 }
                 finally
                 {

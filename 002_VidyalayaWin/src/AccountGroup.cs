@@ -186,9 +186,10 @@ namespace VidyalayaWin
         {
             try
             {
-                // MGroupComboBox is enabled again before the year-change check, because
-                // EventMng_AfterEdit may have disabled it for a protected group.
+                // MGroupComboBox and TradingCheckBox are enabled again before the year-change check,
+                // because EventMng_AfterEdit may have disabled them for a protected group.
                 this.MGroupComboBox.Enabled = true;
+                this.TradingCheckBox.Enabled = true;
                 // While the year is being changed, adding is refused and all three event flags are
                 // set, so the add does not go ahead.
                 if (ModMain.gvarChangeYear)
@@ -241,6 +242,8 @@ namespace VidyalayaWin
             try
             {
                 DataSet DS = new DataSet();
+                MGroupComboBox.Enabled = true;
+                TradingCheckBox.Enabled = true;
                 // The row is found by name, not by Gr_No. A DelType of "P" marks a protected
                 // group, whose main group and trading flag are locked while it is edited.
                 SSQL = "Select DelType From Groups Where Name = '" + CommonObj.SetQuote(CommonObj.checknullstring(this.NameTextBox.Text)) + "'";
@@ -294,7 +297,7 @@ namespace VidyalayaWin
                 string orderIndexValue = decimal.Parse(CommonObj.checknullstring(this.OrderIndexTextBox.Text), NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                 // This looks for an order index only together with the same name and language, so
                 // the same index used under a different name does not count as a clash.
-                SSQL = "Select GrpOrder from Groups Where GrpOrder=" + orderIndexValue + " AND Name='" + CommonObj.SetQuote(CommonObj.checknullstring(NameTextBox.Text))+"' AND LngId="+ AppGlobel.Cache["LngId"];
+                SSQL = "Select GrpOrder from Groups Where GrpOrder=" + orderIndexValue + " AND Name='" + CommonObj.SetQuote(CommonObj.checknullstring(NameTextBox.Text))+"' AND LngId="+ AppGlobel.Cache["LngId"] + " AND gr_no <>" + CommonObj.checknullint(NoTextBox.Text);
                 DbConnect checkOrderIndex = new DbConnect();
                 DS = checkOrderIndex.GetDataSet(SSQL);
                 if (DS != null)
@@ -461,13 +464,13 @@ namespace VidyalayaWin
             {
                 DataSet ds = new DataSet();
                 // The name and order index are loaded again for the chosen Gr_No in the current
-                // language. SetQuote is applied to the displayed name as well.
+                // language. The displayed name is shown as stored.
                 SSQL = "SELECT * from Groups  WHERE gr_no = " + CommonObj.checknullint(NoTextBox.Text) + " AND Groups.LngId = " + AppGlobel.Cache["LngId"]; ;
                 ds = DbConnectObj.GetDataSet(SSQL);
 
                 if (CommonObj.Checknullds(ds))
                 {
-                    this.NameTextBox.Text = CommonObj.SetQuote(CommonObj.checknullstring(ds.Tables[0].Rows[0]["Name"]));
+                    this.NameTextBox.Text = CommonObj.checknullstring(ds.Tables[0].Rows[0]["Name"]);
                     this.OrderIndexTextBox.Text  = CommonObj.checknullstring(ds.Tables[0].Rows[0]["grpOrder"]);                    
                 }
             }

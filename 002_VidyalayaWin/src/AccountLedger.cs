@@ -36,7 +36,7 @@ namespace VidyalayaWin
                 FindPanel.BorderStyle = BorderStyle.FixedSingle;
                 MainPanel.BorderStyle = BorderStyle.FixedSingle;
                 FindPanel.Top = 25;
-                FindPanel.Width = int.Parse((this.Width * 0.50).ToString());
+                FindPanel.Width = (int)(this.Width * 0.50);
                 FindPanel.Left = (this.Width / 2) - (FindPanel.Width / 2);
                 FindPanel.Height = this.Height - 50;
                 FindPanel.Visible = false;
@@ -161,7 +161,7 @@ namespace VidyalayaWin
         {
             try
             {
-                IdTextBox.Text = DbConnectObj.GetMaxId("TaskId", EventMng.DataControls.MainTable, "").ToString();
+                IdTextBox.Text = DbConnectObj.GetMaxId(EventMng.DataControls.TableRowIDField, EventMng.DataControls.MainTable, "").ToString();
                 IdTextBox.Enabled = false;
                 SSQL = "select ISNULL(max(L_no),0) from ledgers  where deptid =" + AppGlobel.Cache["DeptId"].ToString() + " and accYear = '" + CommonObj.gVarAccountYear + "'";
                 DataSet Ds = new DataSet();
@@ -245,6 +245,18 @@ namespace VidyalayaWin
                             clsEventManager.Skip = true;
                             return;
                         }
+                    }
+                    SSQL = "Select ISNULL(sum(capitalShare),0) from ledgers where deptId =" + AppGlobel.Cache["DeptId"] + " AND accYear='" + CommonObj.gVarAccountYear + "'";
+                    Dsvalidate = DC.GetDataSet(SSQL);
+                    if (Dsvalidate != null && Dsvalidate.Tables[0].Rows.Count > 0)
+                        TotCapitalShare = decimal.Parse(Dsvalidate.Tables[0].Rows[0][0].ToString());
+                    if (TotCapitalShare + decimal.Parse(CapShareTextBox.Text) > 100)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Capital share Can not more then 100 !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        clsEventManager.Cancel = true;
+                        clsEventManager.Handled = true;
+                        clsEventManager.Skip = true;
+                        return;
                     }
                 }
                 if (MDIMain.mvarActiveFormMode == VidyalayaWin.MDIMain.enuFormMode.fmEditMode)

@@ -1343,7 +1343,7 @@ namespace VidyalayaWin
                     ds = DbConnectObj.GetDataSet(SSQL);
                     if (ds != null && ds.Tables[0].Rows.Count == 0)
                     {
-                        long nMax = DbConnectObj.GetMaxId("bookIssueId", "libBookIssue", "deptId = " + AppGlobel.Cache["DeptId"].ToString());
+                        long nMax = DbConnectObj.GetMaxId("bookIssueId", "libBookIssue", "");
                         long nDate1 = VidyalayaWinFramework.VbFunction.DateToNumber(txtIssueDate.Text);
                         long nDate2 = VidyalayaWinFramework.VbFunction.DateToNumber(txtIssueToDate.Text);
 
@@ -1640,10 +1640,10 @@ namespace VidyalayaWin
                     FillGrid();
 
                     MessageBox.Show("Book Return Detail Deleted !!! ", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    SSQL = "insert into DeleteRecord values ('" + EventMng.DataControls.MainTable + "'," + txtIssueId.Text + ")";
+                    DbConnectObj.GetDataSet(SSQL);
                 }
                 CBOORG.Focus();
-                SSQL = "insert into DeleteRecord values ('" + EventMng.DataControls.MainTable + "'," + txtIssueId.Text + ")";
-                DbConnectObj.GetDataSet(SSQL);
             }
             catch (Exception Exc)
             {
@@ -1719,7 +1719,7 @@ namespace VidyalayaWin
                 else if (cboQReaderType.SelectedIndex == 1)
                 {
                     SSQL = "select EMP.ID AS CommonId,EMP.ICODENO, surname + '   ' + name + '   ' + father as CommonName "
-                         + " from EMP   where  "
+                         + " from EMP   where 1 = 1 "
                          + " and EMP.deptId = " + cboQOrg.SelectedValue;
                 }
                 cboQReader.DataSource = null;
@@ -1845,7 +1845,7 @@ namespace VidyalayaWin
                     }
                     if (!string.IsNullOrEmpty(txtQGrNo.Text))
                     {
-                        SSQL = SSQL + " and Student.GrNo  = " + txtQGrNo.Text;
+                        SSQL = SSQL + " and Student.GrNo  = '" + txtQGrNo.Text.Replace("'", "''") + "'";
                     }
                     if (!string.IsNullOrEmpty(txtBookCodeSearch.Text))
                     {
@@ -1922,7 +1922,7 @@ namespace VidyalayaWin
                     }
                     if (!string.IsNullOrEmpty(txtQGrNo.Text))
                     {
-                        SSQL = SSQL + " and emp.iCodeNo = " + txtQGrNo.Text;
+                        SSQL = SSQL + " and emp.iCodeNo = '" + txtQGrNo.Text.Replace("'", "''") + "'";
                     }
 
 
@@ -2012,13 +2012,13 @@ namespace VidyalayaWin
                              + " from student ,standard,division  "
                              + " where  student.stdId = Standard.stdId "
                              + " and Student.divId = Division.divId "
-                             + " and grno = " + txtGrNo.Text + " and student.deptId = " + CBOORG.SelectedValue;
+                             + " and grno = '" + txtGrNo.Text.Replace("'", "''") + "' and student.deptId = " + CBOORG.SelectedValue;
                     }
                     else
                     {
                        SSQL = "select EMP.ID,EMP.ICODENO, surname + '   ' + name + '   ' + father as studentname "
                              + " from EMP   where  "
-                             + "  iCodeNo = " + txtGrNo.Text
+                             + "  iCodeNo = '" + txtGrNo.Text.Replace("'", "''") + "'"
                              + " and EMP.deptId = " + CBOORG.SelectedValue;
 
                     }

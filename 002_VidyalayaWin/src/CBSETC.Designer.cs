@@ -342,8 +342,8 @@ namespace VidyalayaWin
                 }
                 IdTextBox.Text = (DbConnectObj.GetMaxId("LCID", "Lc", "")).ToString();
                 txtCopyNo.Text = "1";
-                txtLcDate.Text = System.DateTime.Now.ToString();
-                txtbirthdate.Text = System.DateTime.Now.ToString();
+                txtLcDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+                txtbirthdate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
 
@@ -531,7 +531,7 @@ namespace VidyalayaWin
                             }
                             if (MatIds.Length > 0)
                             {
-                                MatIds = MatIds.Substring(1, MatIds.Length - 2);
+                                MatIds = MatIds.Substring(0, MatIds.Length - 1);
                             }
 
 
@@ -746,7 +746,7 @@ namespace VidyalayaWin
                             }
                             if (MatIds.Length > 0)
                             {
-                                MatIds = MatIds.Substring(1, MatIds.Length - 2);
+                                MatIds = MatIds.Substring(0, MatIds.Length - 1);
                             }
 
                             SSQL = "select  SID,STDID,lcDate,lcRemark,AdmissionRegNo, leftYear,leftStandard,DateOfLeaving,LastStandard,tcboardAnnualResult, previousSchool,lcno,LCBOOKNO,attandance,attandanceoutof,progress,conduct,reasonofLeave,ACTIVE,BLEFT,INACTIVEDATE,ROLLNO,  TCActivity,TCExamFailTwice,TCFeeConcesion,TCissueDate,TCLastExamStatus,TCLastExamStd,TCLastFee,TCNCC,TCPromotionStd,TCSubject,TCRemarks FROM STUDENT   WHERE SID = " + SqlNumber(TXTSID.Text) + " and student.deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";

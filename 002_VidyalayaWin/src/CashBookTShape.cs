@@ -94,7 +94,8 @@ namespace VidyalayaWin
 
                 #endregion
 
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
                 txtfromdate.SelectAll();
                 txttodate.SelectAll();
             }

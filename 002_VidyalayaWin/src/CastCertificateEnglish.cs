@@ -205,9 +205,9 @@ namespace VidyalayaWin
 
                 IdTextBox.Text = this.DbConnectObj.GetMaxId("CASTEID", "CASTEENG").ToString();
 
-                // The current date and time are written into a masked box with the 00/00/0000
-                // mask. Only the characters that fit the mask are kept.
-                txtCertiDate.Text = System.DateTime.Now.ToString();
+                // The current date is written as day, month and year digits into a masked box
+                // with the 00/00/0000 mask, so each digit lands in its own position.
+                txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception Ex)
             {

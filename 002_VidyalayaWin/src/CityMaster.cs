@@ -603,9 +603,9 @@ namespace VidyalayaWin
                 // Search results are always limited to the current language, the same scope the
                 // uniqueness checks use.
                 SSQL = "Select * From mstCity WHERE LngId=" + AppGlobel.Cache["LngId"].ToString();
-                // Code is only filtered when the search text is numeric, and then it is compared
-                // as a number. Text that is not numeric is ignored rather than matched.
-                if (VbFunction.IsNumeric(CitySearchCodeTextBox.Text.ToString())) SSQL = SSQL + " And Code = " + CommonObj.checknullint(CitySearchCodeTextBox.Text.ToString());
+                // Code is filtered whenever search text is given, and it is compared as text so
+                // that codes containing letters can also be matched.
+                if (!string.IsNullOrEmpty(CitySearchCodeTextBox.Text.ToString())) SSQL = SSQL + " And Code = '" + CitySearchCodeTextBox.Text.ToString().Replace("'","''") + "'";
                 // The name filter is a contains match, so "pur" finds every name with "pur"
                 // anywhere in it.
                 if (!string.IsNullOrEmpty(CitySearchDescTextBox.Text.ToString())) SSQL = SSQL + " And cDesc like '%" + CitySearchDescTextBox.Text.ToString().Replace("'","''") + "%'";

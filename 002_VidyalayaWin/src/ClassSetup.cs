@@ -8,6 +8,7 @@ namespace VidyalayaWin
     public partial class ClassSetup : Form,EventMng_Validate,EventMng_PrintReport,EventMng_ExitForm
     {
         private string sErrorText = string.Empty, sErrorTextGuj = string.Empty;
+        private bool bSetupGenerated = false;
         const int col_Code = 0;
         const int col_CodeNo = 1;
         const int COL_StdGrp = 2;
@@ -46,12 +47,22 @@ namespace VidyalayaWin
                 DetailPanel.Top = HeadingPanel.Top + HeadingPanel.Height;
                 DetailPanel.Height = this.Height - HeadingPanel.Height - 250;
                 this.KeyPreview = true;
-                // Activation puts the toolbar in edit mode with save, print and revert enabled,
-                // which overrides the blank mode set in Load.
-                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
-                MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode);
-                MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                ArrangeDetailGrid();
+                // Until setup is generated, activation puts the toolbar in edit mode with save,
+                // print and revert enabled, which overrides the blank mode set in Load.
+                if (!bSetupGenerated)
+                {
+                    MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
+                    MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode);
+                    MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
+                }
+                else
+                {
+                    MDIMainObj.EnableToolbarButtons("Print,Exit,Help");
+                }
+                if (DetailGridView.Columns.Count == 0)
+                {
+                    ArrangeDetailGrid();
+                }
             }
             catch (Exception ex)
             {
@@ -557,7 +568,7 @@ namespace VidyalayaWin
                         }
 
 
-                        DivName = CommonObj.checknullint(DetailGridView.Rows[i].Cells[COL_Description].Value) + str;
+                        DivName = CommonObj.checknullstring(DetailGridView.Rows[i].Cells[COL_Description].Value).Replace("'", "''") + str;
 
                         AO = new DataSet();
                         // Whether a division exists is decided by department and DivCode only. A
@@ -602,6 +613,7 @@ namespace VidyalayaWin
                 // locked. This blocks a second run until the form is reopened.
                 MDIMainObj.EnableToolbarButtons("Print,Exit,Help");
                 CommonObj.UpdateFormEditLock(this, false);
+                bSetupGenerated = true;
 
             }
             catch (Exception ex)

@@ -335,6 +335,10 @@ namespace VidyalayaWin
         /// </summary>
         private static string ToSqlNumber(object value)
         {
+            if (value == null || value == DBNull.Value || value.ToString().Trim().Length == 0)
+            {
+                return "0";
+            }
             decimal number = Convert.ToDecimal(value, System.Globalization.CultureInfo.CurrentCulture);
             return number.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

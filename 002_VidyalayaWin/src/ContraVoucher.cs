@@ -79,7 +79,8 @@ namespace VidyalayaWin
                 FindGridView.Width = FindPanel.Width - 40;
                 FindGridView.Height = OkSearchButton.Top - FindGridView.Top - 10;
                 ArrangeFindGrid();
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
                 AppGlobel.Cache.Insert("EventMng", EventMng);
             }
             catch (Exception ex)
@@ -1299,8 +1300,8 @@ namespace VidyalayaWin
                     combo.AutoCompleteSource = AutoCompleteSource.ListItems;
                     combo.AutoCompleteMode = AutoCompleteMode.Append;
 
-                    combo.SelectedIndexChanged += combo_SelectedIndexChanged;
                     combo.SelectedIndexChanged -= combo_SelectedIndexChanged;
+                    combo.SelectedIndexChanged += combo_SelectedIndexChanged;
 
                 }
 
@@ -2000,7 +2001,7 @@ namespace VidyalayaWin
                                 break;
                             case "Pa":
 
-                                if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
+                                if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
                                 {
                                     if (PaymentVOpen == 1)
                                     {
@@ -2011,7 +2012,7 @@ namespace VidyalayaWin
                                         SSQL = " Select Ledgers.L_No,Ledgers.Name + ' ' + convert(nvarchar(30),Ledgers.L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers,Groups  Where Ledgers.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " AND Groups.LngId=" + AppGlobel.Cache["LngId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' and Ledgers.Gr_No=Groups.Gr_No Order By Ledgers.Name";
                                     }
                                 }
-                                else if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
+                                else if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
                                 {
                                     if (PaymentVOpen == 1)
                                     {
@@ -2025,18 +2026,18 @@ namespace VidyalayaWin
                                 break;
                             case "Pu":
 
-                                if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
+                                if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
                                 {
                                     SSQL = " Select L_No,Name + ' ' + convert(nvarchar(30),L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers  Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' Order By Name";
                                 }
-                                else if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
+                                else if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
                                 {
                                     SSQL = " Select L_No,Ledgers.Name + ' ' + convert(nvarchar(30),Ledgers.L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers  Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' And ( Gr_No =" + 27 + " ) Order By Name";
                                 }
                                 break;
                             case "Re":
 
-                                if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
+                                if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
                                 {
                                     if (PaymentVOpen == 1)
                                     {
@@ -2047,7 +2048,7 @@ namespace VidyalayaWin
                                         SSQL = " Select Ledgers.L_No,Ledgers.Name + ' ' + convert(nvarchar(30),Ledgers.L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers  Where Ledgers.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' Order By Ledgers.Name";
                                     }
                                 }
-                                else if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
+                                else if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
                                 {
                                     if (PaymentVOpen == 1)
                                     {
@@ -2061,11 +2062,11 @@ namespace VidyalayaWin
                                 break;
                             case "Sa":
 
-                                if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
+                                if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountByText"].ToString())
                                 {
                                     SSQL = " Select L_No,Name + ' ' + convert(nvarchar(30),L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers  Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' Order By Name";
                                 }
-                                else if (DetailGridView.Rows[rowid].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
+                                else if (DetailGridView.Rows[rCount].Cells[3].Value.ToString() == AppGlobel.Cache["AccountToText"].ToString())
                                 {
                                     SSQL = " Select L_No,Name + ' ' + convert(nvarchar(30),L_No)  + '(" + DispOpeningBalance(int.Parse(DetailGridView.Rows[rCount].Cells[1].Value.ToString())) + " )' As Name from Ledgers  Where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' And ( Gr_No =" + 26 + " ) Order By Name";
                                 }
@@ -2138,6 +2139,8 @@ namespace VidyalayaWin
                         //Ignored
                     }
                 }
+                CAmount = Math.Round(CAmount, 2);
+                DAmount = Math.Round(DAmount, 2);
 
                 lblCrAmount.Text = string.Format("{0:0.00}", CAmount.ToString());
                 lblDrAmount.Text = string.Format("{0:0.00}", DAmount.ToString());
@@ -2238,7 +2241,7 @@ namespace VidyalayaWin
                         }
                     }
                 }
-                if (!(CAmount == DAmount))
+                if (!(Math.Round(CAmount, 2) == Math.Round(DAmount, 2)))
                 {
                     MessageBox.Show("Balance Not Matched !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DetailGridView.Focus();

@@ -580,7 +580,7 @@ namespace VidyalayaWin
                 {
                     string[] CoIndicatorId;
 
-                    CoIndicatorId = DetailGridView.Rows[DRow].Cells[5].Value.ToString().Split(',');// indicatorid
+                    CoIndicatorId = Convert.ToString(DetailGridView.Rows[DRow].Cells[5].Value).Split(',');// indicatorid
                    
                     if (CoIndicatorId.Length > 0)
                     {
@@ -613,7 +613,7 @@ namespace VidyalayaWin
 
                 for (int DRow = 0; DRow < DetailGridView.Rows.Count; DRow++)
                 {
-                    SSQL = " Insert into CoScholasticEvaluationgrade (CoscholasticEvaluationId,OrgId,deptid,sid,resultid,ActivityId,Grade,issubject,adduser,adddate) values (" + DbConnectObj.GetMaxId("CoscholasticEvaluationId", "CoscholasticEvaluation","").ToString() + "," + AppGlobel.Cache["OrgId"].ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," + cmbStudent.SelectedValue + "," + cmbResult.SelectedValue + "," + DetailGridView.Rows[DRow].Cells[0].Value.ToString() + ",'" + DetailGridView.Rows[DRow].Cells[3].Value.ToString().Replace("'", "''") + "'," + 0 + "," + AppGlobel.Cache["UserCode"].ToString() + "," + System.DateTime.Now.ToString("yyyyMMdd") + ")";
+                    SSQL = " Insert into CoScholasticEvaluationgrade (CoscholasticEvaluationId,OrgId,deptid,sid,resultid,ActivityId,Grade,issubject,adduser,adddate) values (" + DbConnectObj.GetMaxId("CoscholasticEvaluationId", "CoScholasticEvaluationgrade","").ToString() + "," + AppGlobel.Cache["OrgId"].ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," + cmbStudent.SelectedValue + "," + cmbResult.SelectedValue + "," + DetailGridView.Rows[DRow].Cells[0].Value.ToString() + ",'" + DetailGridView.Rows[DRow].Cells[3].Value.ToString().Replace("'", "''") + "'," + 0 + "," + AppGlobel.Cache["UserCode"].ToString() + "," + System.DateTime.Now.ToString("yyyyMMdd") + ")";
                     DbConnectObj.GetDataSet(SSQL);
                 }
 
@@ -918,9 +918,9 @@ namespace VidyalayaWin
                         lstIndicator.Focus();
 
                     }
-                    else if (CommonObj.checknullint(DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[COL_SUBJECTID].ToString()) > 0)
+                    else if (CommonObj.checknullint(DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[COL_SUBJECTID].Value.ToString()) > 0)
                     {
-                        SSQL = " Select ID, cdesc  FROM mstSubjectIndicator  where lngId = " + AppGlobel.Cache["LngId"].ToString() + " and SubjectId=" + DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[COL_SUBJECTID];
+                        SSQL = " Select ID, cdesc  FROM mstSubjectIndicator  where lngId = " + AppGlobel.Cache["LngId"].ToString() + " and SubjectId=" + DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[COL_SUBJECTID].Value.ToString();
                         DbConnectObj.GetDataSet(SSQL);
                         ds = DbConnectObj.GetDataSet(SSQL);
 
@@ -957,7 +957,7 @@ namespace VidyalayaWin
                                     {
                                         if (colValues[iRow] == drv["id"].ToString())
                                         {                                            
-                                            Indicatorid = Indicatorid + "," + iRow;
+                                            Indicatorid = Indicatorid + "," + drv["id"].ToString();
                                             
                                         }
                                     }
@@ -969,11 +969,12 @@ namespace VidyalayaWin
 
                         string[] words = Indicatorid.Split(',');
 
-                        for (Rowindex = 0; Rowindex < lstIndicator.Items.Count-1; Rowindex++)
+                        for (Rowindex = 0; Rowindex < lstIndicator.Items.Count; Rowindex++)
                         {
-                            for (int iRow = 1; iRow <= words.GetLength(0); iRow++)
+                            for (int iRow = 0; iRow < words.Length; iRow++)
                             {                                
-                             lstIndicator.SetItemChecked(iRow, true);
+                             if (words[iRow] != "" && (lstIndicator.Items[Rowindex] as DataRowView)["ID"].ToString() == words[iRow])
+                                 lstIndicator.SetItemChecked(Rowindex, true);
                             }
                         }
 

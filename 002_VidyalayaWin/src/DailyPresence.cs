@@ -1668,7 +1668,7 @@ namespace VidyalayaWin
 									DbConnectObj.GetDataSet(SSQL);
 								}
 
-								SSQL = "Select * from AllDataSub A Inner join EmpMaster E ON E.Empcode = A.EmpCode Where Attn_dt = '" + VbFunction.DateToNumber(CommonObj.checknullstring(ds1.Tables[0].Rows[intDataLoop]["Attn_Dt"])) + "'";
+								SSQL = "Select * from AllDataSub A Inner join EmpMaster E ON E.Empcode = A.EmpCode Where Attn_dt = '" + VbFunction.DateToNumber(CommonObj.checknullstring(ds1.Tables[0].Rows[intDataLoop]["Attn_Dt"])) + "' and DeptCode = " + AppGlobel.Cache["DeptId"].ToString() + " And SourceTypeId = 2001";
 								dsInLoop = DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
 								for(int intDataLoop2=0; intDataLoop2<dsInLoop.Tables[0].Rows.Count; intDataLoop2++)
 								{

@@ -339,7 +339,8 @@ namespace VidyalayaWin
                 {
                     LblClBalanceDr.Text = string.Format("{0:0.00}", 0 - mDblCLosingBal);
                 }
-                LblOpBalanceDr.Text = string.Format("{0:0.00}", mdblOpBal);
+                if (LblOpBalanceDr.Text != "")
+                    LblOpBalanceDr.Text = string.Format("{0:0.00}", mdblOpBal);
             }
             catch (Exception ex)
             {

@@ -227,7 +227,7 @@ namespace VidyalayaWin
                         }
                         else if (ds.Tables[0].Rows[i]["V_Type"].ToString() == "Sa") //VTYPE : SA
                         {
-                            DetailGridView.Rows[Count].Cells[3].Value = AppGlobel.Cache["mvarVoucherContra"].ToString();
+                            DetailGridView.Rows[Count].Cells[3].Value = AppGlobel.Cache["mvarVoucherSales"].ToString();
                             if (ds.Tables[0].Rows[i]["To_By"].ToString().ToUpper() == AppGlobel.Cache["AccountByText"].ToString().ToUpper())
                             {
                                 DetailGridView.Rows[Count].Cells[1].Value = ds.Tables[0].Rows[i]["To_By"].ToString();
@@ -704,7 +704,7 @@ namespace VidyalayaWin
                 {
                     vType = "Jo";
                 }
-                else  if (CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[3].Value) == AppGlobel.Cache["mvarVoucherContra"].ToString())
+                else  if (CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[3].Value) == AppGlobel.Cache["mvarVoucherSales"].ToString())
                 {
                     vType = "Sa";
                 }

@@ -188,7 +188,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                this.ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    this.ArrangeDetailGrid();
 
                 txtfromdate.SelectAll();
                 txttodate.SelectAll();

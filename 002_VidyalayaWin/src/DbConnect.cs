@@ -167,8 +167,9 @@ namespace VidyalayaWin
                 ODBCManager.RemoveDSN(DSNName);
                 ODBCManager.CreateDSN(DSNName);
             }
-            catch
+            catch (Exception ex)
             {
+                new AuditHelper().ErrorLog("DbConnect", System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
             }
         }
         #endregion
@@ -447,7 +448,6 @@ public DataSet GetDatasetFromSpwithconnstringFill(string SPName, List<SqlParamet
         DaOM.SelectCommand = CmdOM;
         DataSet DsOm = new DataSet();
         Con1xOM.Open();
-       CmdOM.ExecuteNonQuery();
         DaOM.Fill(DsOm);
         Con1xOM.Close();
         return DsOm;
@@ -718,7 +718,8 @@ public void LoadDropDownWithConnstr(string constr, ComboBox ComboboxControl, str
     try
     {
             string connectionstring=constr;
-            SqlConnection sqlCon = new SqlConnection(connectionstring);
+            using (SqlConnection sqlCon = new SqlConnection(connectionstring))
+            {
             SqlCommand sqlCmd = new SqlCommand();
             sqlCon.Open();
             sqlCmd.CommandText = Query;
@@ -731,6 +732,7 @@ public void LoadDropDownWithConnstr(string constr, ComboBox ComboboxControl, str
             ComboboxControl.ValueMember = KeyFieldName;
             ComboboxControl.DisplayMember = FieldName;
             ComboboxControl.DataSource = Ds.Tables[0];
+            }
 
 
     }
@@ -851,8 +853,15 @@ private static string[] GetExcelSheetNames(string connectionString)
                 OleDbConnection con = null;
                 DataTable dt = null;
                 con = new OleDbConnection(connectionString);
-                con.Open();
-                dt = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                try
+                {
+                    con.Open();
+                    dt = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                }
+                finally
+                {
+                    con.Dispose();
+                }
                 if (dt == null)
                 {
                     return null;
@@ -946,8 +955,8 @@ public List<DropDownManagerProperties> LoadDropDownListWithQuery(LoadDropDown Lo
             while (SQLDataReader.Read())
             {
                 objManagerProperties = new DropDownManagerProperties();
-                objManagerProperties.Key = Convert.ToString(SQLDataReader.GetString(0));
-                objManagerProperties.Value = Convert.ToString(SQLDataReader.GetString(1));
+                objManagerProperties.Key = Convert.ToString(SQLDataReader.GetValue(0));
+                objManagerProperties.Value = Convert.ToString(SQLDataReader.GetValue(1));
                 DropDownManagerPropertiesList.Add(objManagerProperties);
             }
         }

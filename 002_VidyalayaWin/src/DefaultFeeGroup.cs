@@ -246,10 +246,12 @@ namespace VidyalayaWin
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;
             }
-            catch
+            catch (Exception ex)
             {
-                // On any exception the same three flags are set, but no message is shown and
-                // nothing is logged.
+                // On any exception the error is logged, the user is told, and the same three
+                // flags are set.
+                AuditHelperObj.ErrorLog(this.Name,
+                               MethodInfo.GetCurrentMethod().ToString(), ex, true);
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;
@@ -617,7 +619,7 @@ namespace VidyalayaWin
             {
                 if (ComboBox1.SelectedIndex > 0)
                 {
-                    DetailGridView.Rows[this.Rowid].Cells[this.columnid].Value = ComboBox1.Text;
+                    DetailGridView.Rows[this.Rowid].Cells[this.columnid].Value = ComboBox1.SelectedValue;
                    
                 }
                 ComboBox1.Visible = false;

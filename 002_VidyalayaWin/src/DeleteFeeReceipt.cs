@@ -333,8 +333,8 @@ namespace VidyalayaWin
         }
 
         /// <summary>
-        /// Loads the pupils of the chosen standard and division into ds. The delete handler later
-        /// reads ds, so ds must stay the grid's source.
+        /// Loads the pupils of the chosen standard and division into ds, which becomes the grid's
+        /// source.
         /// </summary>
         private void FillGrid()
         {
@@ -499,7 +499,7 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Ticks every row by setting the cell value. The delete handler later reads the ticks
-        /// through ds.
+        /// from the grid cells.
         /// </summary>
         private void BtnSelectAll_Click(object sender, EventArgs e)
         {
@@ -758,16 +758,15 @@ namespace VidyalayaWin
                     Cursor.Current = Cursors.WaitCursor;
 
                     
-                    // Choice is read from row i of the bound table, while Sid is read from grid
-                    // row i. Both must stay in the same order, so the grid must not be sorted or
-                    // filtered before this loop.
+                    // Choice and Sid are both read from grid row i, so they always belong to the
+                    // same pupil, whatever the grid's sort order.
                     for (int i = 0; i < DetailGridView.Rows.Count; i++)
                     {
                         // An unticked row that was never clicked holds an empty string from the ''
                         // AS Choice column, not false. Both cases are skipped.
-                        if (!string.IsNullOrEmpty(ds.Tables[0].Rows[i]["Choice"].ToString()))
+                        if (!string.IsNullOrEmpty(Convert.ToString(DetailGridView.Rows[i].Cells["Choice"].Value)))
                         {
-                            if (ds.Tables[0].Rows[i]["Choice"].ToString().ToLower() == "true")
+                            if (Convert.ToString(DetailGridView.Rows[i].Cells["Choice"].Value).ToLower() == "true")
                             {
                                 // Each ticked pupil is archived, deleted and reset in turn. If one
                                 // pupil fails, the catch below stops the loop, and pupils already
@@ -919,9 +918,10 @@ namespace VidyalayaWin
             }
             catch (Exception ex)
             {
-                // Archive errors are only logged, without a message box. The caller then goes on
-                // with the deletes.
+                // Archive errors are logged, without a message box, and passed on so the caller
+                // stops before the deletes.
                 AuditHelperObj.ErrorLog(Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
     }

@@ -402,7 +402,7 @@ namespace VidyalayaWin {
                     }
                 }
                 else if (optStudent.Checked) {
-                    if (DetailGridView.Rows.Count > 0) {
+                    if (!(DetailGridView.Rows.Count > 0)) {
                         MessageBox.Show("Please Select Student !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -489,7 +489,7 @@ namespace VidyalayaWin {
                     }
                 }
                 else if (optStudent.Checked) {
-                    if (DetailGridView.Rows.Count > 0) {
+                    if (!(DetailGridView.Rows.Count > 0)) {
                         MessageBox.Show("Please Select Student !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }

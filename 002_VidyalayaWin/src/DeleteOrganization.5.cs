@@ -556,6 +556,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex,false);
+                throw;
             }
         }
 
@@ -721,6 +722,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex,false);
+                throw;
             }
         }
 

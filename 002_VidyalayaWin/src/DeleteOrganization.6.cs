@@ -274,9 +274,10 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
 
-                // The exception is logged and swallowed. With false as the last argument, how
-                // ErrorLog reports it depends on that helper.
+                // The exception is logged and passed on to the caller. With false as the last
+                // argument, how ErrorLog reports it depends on that helper.
                 this.AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 
@@ -681,9 +682,10 @@ namespace VidyalayaWin
             }
             catch (Exception ex)
             {
-                // Logged and swallowed here too. Deletions done before the failure are not rolled
+                // Logged and passed on here too. Deletions done before the failure are not rolled
                 // back.
                 this.AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 
@@ -729,9 +731,9 @@ namespace VidyalayaWin
                 if (this.optStandard.Checked == true)
                 {
                     this.ModMainObj.CreateUserLog("DeleteLibraryData", "StandardWiseDelete", "DELETE", "");
-                    // Both conditions apply to readerId: it must equal 2 and also be among the
-                    // sIds of the standard's students.
-                    this.SSQL = "Delete libBookIssue from libBookIssue where libBookIssue.readerId = 2 "
+                    // Only student issues (readerCode 1) whose readerId is among the sIds of
+                    // the standard's students.
+                    this.SSQL = "Delete libBookIssue from libBookIssue where libBookIssue.readerCode = 1 "
                                 + " and libBookIssue.readerId in "
                                 + "(select sId from student "
                                 + "where stdId = " + this.cmbstandard.SelectedValue + ")";
@@ -741,9 +743,9 @@ namespace VidyalayaWin
                 if (this.optDivision.Checked == true)
                 {
                     this.ModMainObj.CreateUserLog("DeleteLibraryData", "DivisionWiseDelete", "DELETE", "");
-                    // The same two readerId conditions as in the standard block, here for the
+                    // The same two conditions as in the standard block, here for the
                     // division's students.
-                    this.SSQL = "Delete libBookIssue from libBookIssue where libBookIssue.readerId = 2 "
+                    this.SSQL = "Delete libBookIssue from libBookIssue where libBookIssue.readerCode = 1 "
                                 + "and libBookIssue.readerId in (select sId from student "
                                 + "where DIVId = "
                                 + this.cmbdivision.SelectedValue + ")";
@@ -758,10 +760,10 @@ namespace VidyalayaWin
                     {
                         if (this.DetailGridView.Rows[i].Cells["Choice"].Value.ToString() == "1")
                         {
-                            // readerId is compared with 2 and with the row's sId, and both must
-                            // hold for a row to be deleted.
+                            // A student issue (readerCode 1) whose readerId is the row's sId is
+                            // deleted.
                             this.SSQL = "Delete libBookIssue from libBookIssue " +
-                                        " where libBookIssue.readerId = 2 " +
+                                        " where libBookIssue.readerCode = 1 " +
                                         " and libBookIssue.readerId = " +
                                         this.DetailGridView.Rows[i].Cells["sId"].Value.ToString();
 
@@ -774,6 +776,7 @@ namespace VidyalayaWin
             {
                 // Errors end the method after logging. Earlier library deletes stay in place.
                 this.AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 

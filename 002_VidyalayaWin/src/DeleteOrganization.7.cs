@@ -31,7 +31,7 @@ namespace VidyalayaWin
         /// Purges student-side records (StudentActivity, studentAdmission, PatrakADetail, PatrakA)
         /// for whichever scope options are checked. Each option is tested on its own, so if several
         /// were checked, each branch would run in turn. An exception skips every remaining
-        /// statement in the method and is logged, not rethrown.
+        /// statement in the method and is logged, then passed on to the caller.
         /// </summary>
         void DeleteStudentData()
         {
@@ -120,6 +120,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
         /// <summary>
@@ -191,6 +192,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
         /// <summary>
@@ -245,6 +247,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
         /// <summary>
@@ -329,6 +332,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
         /// <summary>
@@ -391,6 +395,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
         /// <summary>
@@ -503,7 +508,7 @@ namespace VidyalayaWin
                     }
                     else
                     {
-                        SSQL = "UPDATE USERS SET ORGID = " + SqlId(AppGlobel.Cache["OrgId"].ToString()) + ", DEPTID = " + SqlId(AppGlobel.Cache["DeptId"].ToString()) + " WHERE ORGID = " + SqlId(cmbdept.SelectedValue);
+                        SSQL = "UPDATE USERS SET ORGID = " + SqlId(AppGlobel.Cache["OrgId"].ToString()) + ", DEPTID = " + SqlId(AppGlobel.Cache["DeptId"].ToString()) + " WHERE DEPTID = " + SqlId(cmbdept.SelectedValue);
                     }
                     DbConnectObj.GetDataSet(SSQL);
                     
@@ -557,6 +562,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
     }

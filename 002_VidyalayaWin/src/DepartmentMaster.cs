@@ -568,7 +568,6 @@ namespace VidyalayaWin
                     return;
 
                 }
-                 DbConnectObj.GetDataSet("insert into DeleteRecord values ('OrganizationMaster'," + Int64.Parse(IdTextBox.Text).ToString() + ")");
                 if (IdTextBox.Text.Length < 0)
                     return;
 

@@ -150,7 +150,7 @@ namespace VidyalayaWin
                 DCObj.Add(DC1);
 
                 DC1 = new clsDataManager();
-                DC1.Add(txtReceiptAmount, "FeeDiscountAmt", "", true, sErrorText, true, "", sErrorTextGuj);
+                DC1.Add(txtReceiptAmount, "ReceiptAmount", "", true, sErrorText, true, "", sErrorTextGuj);
                 DCObj.Add(DC1);
 
                 DC1 = new clsDataManager();
@@ -391,9 +391,9 @@ namespace VidyalayaWin
                     txtChqCity.Text = (VbFunction.CheckNull(ds.Tables[0].Rows[0]["ChqCity"], true, "")).ToString();
 
                     // A receipt counts as refunded only when both IsRefund and RefundDate are
-                    // non-null. A refunded receipt locks the refund button and the refund date
-                    // field.
-                    if (ds.Tables[0].Rows[0]["IsRefund"].ToString() != "" && ds.Tables[0].Rows[0]["RefundDate"].ToString() != "")
+                    // non-null and RefundDate is not 0. A refunded receipt locks the refund button
+                    // and the refund date field.
+                    if (ds.Tables[0].Rows[0]["IsRefund"].ToString() != "" && ds.Tables[0].Rows[0]["RefundDate"].ToString() != "" && ds.Tables[0].Rows[0]["RefundDate"].ToString() != "0")
                     {
                         lblRefundMsg.Visible = true;
                         lblRefundMsg.ForeColor = Color.Red;
@@ -1566,6 +1566,8 @@ namespace VidyalayaWin
                 }
                 else if (cmbPaymentType.SelectedIndex == 2)
                 {
+                    cmbBankName.Enabled = true;
+                    lblBank.Enabled = true;
                     txtChequeNo.Enabled = false;
                     lblChq.Enabled = false;
                     lblChqDate.Enabled = false;

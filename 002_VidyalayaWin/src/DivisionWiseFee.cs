@@ -328,8 +328,9 @@ namespace VidyalayaWin
                 FillGrid();          
                 clsEventManager.Cancel = true; clsEventManager.Handled = true; clsEventManager.Skip = true;
             }
-            catch
+            catch (Exception ex)
             {
+                AuditHelperObj.ErrorLog(this.Name, MethodInfo.GetCurrentMethod().ToString(), ex, true);
                 clsEventManager.Cancel = true; clsEventManager.Handled = true; clsEventManager.Skip = true;
             }
         }

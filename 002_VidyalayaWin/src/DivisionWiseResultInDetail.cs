@@ -1383,11 +1383,13 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Formats numbers with the invariant culture, so the decimal separator is always '.' in
-        /// the SQL text whatever the machine's locale. A null value becomes 0. Text that is not a
-        /// number throws.
+        /// the SQL text whatever the machine's locale. A null value becomes 0, and a database null
+        /// is written as NULL. Text that is not a number throws.
         /// </summary>
         private static string SqlNumber(object value)
         {
+            if (value == DBNull.Value)
+                return "NULL";
             return Convert.ToDecimal(value).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -120,6 +120,11 @@ namespace VidyalayaWin
                 // language setting.
                 ArrangeDetailGrid1();
                 ArrangeDetailGrid2();
+                if (cmbdivision.SelectedIndex > 0 && cmbcode.SelectedIndex > 0)
+                {
+                    FillCodeGrid();
+                    FillGrid();
+                }
                 CommonObj.ApplyColorScheme(this);
             }
 
@@ -329,7 +334,7 @@ namespace VidyalayaWin
                     {
                         irowaffected = CommonObj.checknullint(dr["halfDay"]);
                     }
-                    for (int i = 0; i <= irowaffected; i++)
+                    for (int i = 0; i < irowaffected; i++)
                     {
                         ds.Tables[0].Rows.Add();
                         ds.Tables[0].Rows[0]["periodNo"] = i + 1;
@@ -793,7 +798,12 @@ namespace VidyalayaWin
         {
             // This handler is wired to cmbcode's change event, not the standard combo. It refills
             // the period grid for the newly chosen timetable code.
-            FillGrid();
+            ArrangeDetailGrid2();
+            if (cmbdivision.SelectedIndex > 0 && cmbcode.SelectedIndex > 0)
+            {
+                FillCodeGrid();
+                FillGrid();
+            }
         }
 
         private void cmbstandard_SelectedIndexChanged_1(object sender, EventArgs e)

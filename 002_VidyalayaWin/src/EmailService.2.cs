@@ -48,9 +48,10 @@ namespace VidyalayaWin
         public int SendEmail(DataTable dt1, string Subject)
         {
 
+            MailMessage mm = null;
             try
             {
-                MailMessage mm = new MailMessage();
+                mm = new MailMessage();
                 SmtpClient smtp = new SmtpClient();
                 MailAddressCollection MailColl = new MailAddressCollection();
 
@@ -61,8 +62,9 @@ namespace VidyalayaWin
                 {
                     mm = new MailMessage();
                     MailColl = new MailAddressCollection();
-                    if (dt1.Rows[i]["EmailAddress"] != DBNull.Value)
-                        MailColl.Add(dt1.Rows[i]["EmailAddress"].ToString());
+                    if (dt1.Rows[i]["EmailAddress"] == DBNull.Value)
+                        continue;
+                    MailColl.Add(dt1.Rows[i]["EmailAddress"].ToString());
 
                     if (dt1.Columns.Contains("AttachMent") && !string.IsNullOrEmpty(dt1.Rows[i]["AttachMent"].ToString()))
                     {
@@ -86,14 +88,20 @@ namespace VidyalayaWin
                         smtp.EnableSsl = true;
                     else
                         smtp.EnableSsl = false;
-                    smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                    smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
                     smtp.Send(mm);
+                    mm.Dispose();
                 }
                 return 1;
             }
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                if (mm != null)
+                    mm.Dispose();
             }
 
 
@@ -102,10 +110,12 @@ namespace VidyalayaWin
         public int SendEmailBulk(DataTable dt1, string Subject, string BodyText, string AttachmentFile)
         {
 
+            MailMessage mm = null;
+            SmtpClient smtp = null;
             try
             {
-                MailMessage mm = new MailMessage();
-                SmtpClient smtp = new SmtpClient();
+                mm = new MailMessage();
+                smtp = new SmtpClient();
                 MailAddressCollection MailColl = new MailAddressCollection();
 
                 DataSet ds = new DataSet();
@@ -139,7 +149,7 @@ namespace VidyalayaWin
                     smtp.EnableSsl = true;
                 else
                     smtp.EnableSsl = false;
-                smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
                 smtp.Send(mm);
 
                 return 1;
@@ -147,6 +157,13 @@ namespace VidyalayaWin
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                if (mm != null)
+                    mm.Dispose();
+                if (smtp != null)
+                    smtp.Dispose();
             }
 
 

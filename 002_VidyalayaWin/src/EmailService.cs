@@ -47,9 +47,10 @@ namespace VidyalayaWin
         }
         public int SendEmail(DataTable dt1, string Subject)
         {
+            MailMessage mailMessage = null;
             try
             {
-                MailMessage mailMessage = new MailMessage();
+                mailMessage = new MailMessage();
                 SmtpClient client = new SmtpClient();
                 MailAddressCollection mc = new MailAddressCollection();
                 DataSet ds = new DataSet();
@@ -58,8 +59,9 @@ namespace VidyalayaWin
                 {
                     mailMessage = new MailMessage();
                     mc = new MailAddressCollection();
-                    if (dt1.Rows[j]["EmailAddress"] != DBNull.Value)
-                        mc.Add(dt1.Rows[j]["EmailAddress"].ToString());
+                    if (dt1.Rows[j]["EmailAddress"] == DBNull.Value)
+                        continue;
+                    mc.Add(dt1.Rows[j]["EmailAddress"].ToString());
                     if (dt1.Columns.Contains("AttachMent") == true && !string.IsNullOrEmpty(dt1.Rows[j]["AttachMent"].ToString()))
                     {
                         System.Net.Mail.Attachment attachment;
@@ -83,8 +85,9 @@ namespace VidyalayaWin
                         client.EnableSsl = true;
                     else
                         client.EnableSsl = false;
-                    client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                    client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
                     client.Send(mailMessage);
+                    mailMessage.Dispose();
                 }
                 return 1;
             }
@@ -92,13 +95,19 @@ namespace VidyalayaWin
             {
                 return 0;
             }
+            finally
+            {
+                if (mailMessage != null)
+                    mailMessage.Dispose();
+            }
         }
 
         public int SendEmailBulk(DataTable dt1, string Subject, string BodyText, string AttachmentFile)
         {
+            MailMessage mailMessage = null;
             try
             {
-                MailMessage mailMessage = new MailMessage();
+                mailMessage = new MailMessage();
                 SmtpClient client = new SmtpClient();
                 MailAddressCollection mc = new MailAddressCollection();
                 DataSet ds = new DataSet();
@@ -131,13 +140,18 @@ namespace VidyalayaWin
                     client.EnableSsl = true;
                 else
                     client.EnableSsl = false;
-                client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
                 client.Send(mailMessage);
                 return 1;
             }
             catch
             {
                 return 0;
+            }
+            finally
+            {
+                if (mailMessage != null)
+                    mailMessage.Dispose();
             }
         }
     }

@@ -149,7 +149,10 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                {
+                    ArrangeDetailGrid();
+                }
             }
             catch (Exception ex)
             {
@@ -1049,7 +1052,7 @@ namespace VidyalayaWin
                     DetailGridView.Rows[R_kalam89IArearsRelief].Cells["Actual"].Value = PutValue(ds.Tables[0].Rows[0]["A_RemainIncomeTaxAfter89I"].ToString());
                     DetailGridView.Rows[R_kalam89IArearsRelief].Cells["Total"].Value = PutValue(ds.Tables[0].Rows[0]["T_RemainIncomeTaxAfter89I"].ToString());
                     DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Amount"].Value = PutValue(ds.Tables[0].Rows[0]["R_Surcharge"].ToString());
-                    DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Actual"].Value = PutValue(ds.Tables[0].Rows[0]["R_Surcharge"].ToString());
+                    DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Actual"].Value = PutValue(ds.Tables[0].Rows[0]["A_Surcharge"].ToString());
                     DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Total"].Value = PutValue(ds.Tables[0].Rows[0]["T_Surcharge"].ToString());
                     DetailGridView.Rows[R_Surcharge].Cells["Amount"].Value = PutValue(ds.Tables[0].Rows[0]["R_RemainIncomeTaxAfterSurcharge"].ToString());
                     DetailGridView.Rows[R_Surcharge].Cells["Actual"].Value = PutValue(ds.Tables[0].Rows[0]["A_RemainIncomeTaxAfterSurcharge"].ToString());
@@ -1233,7 +1236,7 @@ namespace VidyalayaWin
                     }
                     else if (totalTaxableIncome > 250000 && totalTaxableIncome <= 500000)
                     {
-                        DetailGridView.Rows[R_netTaxableIncome].Cells["Total"].Value = (Math.Round(5 / 100 * (double)(totalTaxableIncome - 250000)));
+                        DetailGridView.Rows[R_netTaxableIncome].Cells["Total"].Value = (Math.Round(5 / 100d * (double)(totalTaxableIncome - 250000)));
                     }
                     else if (totalTaxableIncome > 500000 && totalTaxableIncome <= 1000000)
                     {
@@ -1269,7 +1272,7 @@ namespace VidyalayaWin
                     }
                     else if (totalTaxableIncome > 1500000)
                     {
-                        DetailGridView.Rows[R_netTaxableIncome].Cells["Total"].Value = (90000 + Math.Round(30 / 100d * (totalTaxableIncome - 1500000)));
+                        DetailGridView.Rows[R_netTaxableIncome].Cells["Total"].Value = (150000 + Math.Round(30 / 100d * (totalTaxableIncome - 1500000)));
                     }
                 }
                 else
@@ -1532,7 +1535,7 @@ namespace VidyalayaWin
                         int type = 0;
                         string particular = "";
                         string accYear = DbConnect.CurrentDBName.Substring(9, 9);
-                        for (int intCnt = 0; intCnt < DetailGridView.Rows.Count - 1; intCnt++)
+                        for (int intCnt = 0; intCnt < dsEmp.Tables[0].Rows.Count; intCnt++)
                         {
                             for (int i = 1; i <= 1; i++)
                             {

@@ -520,8 +520,21 @@ namespace VidyalayaWin
 
 
                 // Applied in both modes, so an edit may not raise the day count beyond the balance
-                // shown.
-                if (float.Parse(BalancetextBox.Text) < float.Parse(LeaveDaystextBox.Text))
+                // plus the days this row already holds, which the balance shown has counted.
+                float AvailableDays = float.Parse(BalancetextBox.Text);
+                if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
+                {
+                    using (System.Data.SqlClient.SqlConnection Con = new System.Data.SqlClient.SqlConnection(DbConnect.sConnStr))
+                    using (System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand("Select ISNULL(SUM(LeaveDaysCount),0) From LeaveEntry where Id=@Id and empId=@EmpId and LeaveNo=@LeaveNo", Con))
+                    {
+                        Cmd.Parameters.AddWithValue("@Id", CommonObj.checknullint(IdTextBox.Text));
+                        Cmd.Parameters.AddWithValue("@EmpId", CommonObj.checknullint(EmpcomboBox.SelectedValue));
+                        Cmd.Parameters.AddWithValue("@LeaveNo", CommonObj.checknullint(LeaveTypecomboBox.SelectedValue));
+                        Con.Open();
+                        AvailableDays += float.Parse(Cmd.ExecuteScalar().ToString());
+                    }
+                }
+                if (AvailableDays < float.Parse(LeaveDaystextBox.Text))
                 {
                     MessageBox.Show("No Of Leave is Not Valid !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     clsEventManager.Cancel = true;

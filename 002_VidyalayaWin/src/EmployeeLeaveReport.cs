@@ -396,6 +396,7 @@ namespace VidyalayaWin
                             // Fixsalary 0 or 1 picks between the two columns in each group. The
                             // column chosen holds that group's yearly allowance on the LeaveMaster
                             // row with CodeNo 1001.
+                            field = "";
                             if ((dr1["TypeId"].ToString() == "1" || dr1["TypeId"].ToString() == "101") && dr1["Fixsalary"].ToString() == "0")
                             {
                                 field = "MaxforperTeaching";
@@ -414,8 +415,12 @@ namespace VidyalayaWin
                             }
 
 
-                            SSQL = "select "+ field + " from LeaveMaster where CodeNo = 1001";
-                            ds = DbConnectObj.GetDataSet(SSQL);
+                            ds = null;
+                            if (field != "")
+                            {
+                                SSQL = "select "+ field + " from LeaveMaster where CodeNo = 1001";
+                                ds = DbConnectObj.GetDataSet(SSQL);
+                            }
                             // With no matching LeaveMaster row the allowance is taken as 0, so the
                             // total is just the person's own clOpening.
                             if (ds != null && ds.Tables[0].Rows.Count > 0)
@@ -459,11 +464,11 @@ namespace VidyalayaWin
                                 dst.Tables[0].AcceptChanges();
                                 DbConnectObj.InsertDT(dst, "tempLeave");
                             }
-                            conditionstr = "1=1";
-                            // The register reads only this user's rows from tempLeave, so users
-                            // running it at the same time do not see each other's data.
-                            conditionstr = conditionstr + " and {TEMPLEAVE.ADDUSER} = " + AppGlobel.Cache["UserCode"].ToString();
                         }
+                        conditionstr = "1=1";
+                        // The register reads only this user's rows from tempLeave, so users
+                        // running it at the same time do not see each other's data.
+                        conditionstr = conditionstr + " and {TEMPLEAVE.ADDUSER} = " + AppGlobel.Cache["UserCode"].ToString();
                         crf = new CrystalReportForm();
                         crf.GenerateRep(strReportFileName, conditionstr, null, 0, null, null, null, false, false, "");
                         crf.Show();

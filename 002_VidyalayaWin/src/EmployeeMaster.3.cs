@@ -466,9 +466,9 @@ namespace VidyalayaWin
                 // The picture is cleared before the lookup, so a record without a stored photo
                 // never keeps the previous record's image.
                 OrganizationLogoPictureBox.Image = null;
-                if (CommonObj.Checknullds(ds))
+                if (CommonObj.Checknullds(ds) && ds.Tables[0].Rows[0]["EmpPhoto"] is byte[])
                 {
-                    // This cast assumes EmpPhoto holds binary data. Any failure here is swallowed
+                    // This cast runs only when EmpPhoto holds binary data. Any failure here is swallowed
                     // by the empty catch, which leaves the picture blank.
                     byte[] imgbytes = (byte[])ds.Tables[0].Rows[0]["EmpPhoto"];
                     MemoryStream stream = new MemoryStream(imgbytes);

@@ -210,8 +210,8 @@ namespace VidyalayaWin
                 // in every dropdown.
                 CommonObj.SelectDDValue(EmptypecomboBox, 1);
                 CommonObj.SelectDDValue(DesignationcomboBox, 1);
-                // If EmpPhoto is DBNull, the cast to byte[] throws. The empty catch then skips the
-                // job code and name lines below, so they keep their old values.
+                // If EmpPhoto is DBNull, the picture is left empty. The job code and name lines
+                // below still run, so they take the loaded record's values.
                 CommonObj.SelectDDValue(QualifiactioncomboBox, 1);
                 CommonObj.SelectDDValue(ReligioncomboBox, 1);
                 // The memory stream is left open on purpose. Image.FromStream needs its stream to
@@ -540,7 +540,7 @@ namespace VidyalayaWin
                 SSQL = "Select EmpPhoto From Emp Where Id = '" + CommonObj.checknullint(txtId.Text.Replace("'", "''")) + "'";
                 ds = DbConnectObj.GetDataSet(SSQL);
                 OrganizationLogoPictureBox.Image = null;
-                if (CommonObj.Checknullds(ds))
+                if (CommonObj.Checknullds(ds) && ds.Tables[0].Rows[0]["EmpPhoto"] != DBNull.Value)
                 {
                     byte[] img = (byte[])ds.Tables[0].Rows[0]["EmpPhoto"];
                     var ms = new System.IO.MemoryStream(img);

@@ -625,8 +625,8 @@ namespace VidyalayaWin
                             {
                                 if (VbFunction.IsDate(VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString()))))
                                 {
-                                    SSQL = " Update  emp set tempBirthdate = " + VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString())) +
-                                            " ,tempMonth = " + DateTime.Parse(VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString()))).Month +
+                                    SSQL = " Update  emp set tempBirthdate = '" + VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString())) +
+                                            "' ,tempMonth = " + DateTime.Parse(VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString()))).Month +
                                             " ,tempDay = " + DateTime.Parse(VbFunction.NumberToDate(CommonObj.checknullint(ds5.Tables[0].Rows[i]["ibirthdate"].ToString()))).Day +
                                             " where 1 = 1 and Id = " + CommonObj.checknullBigint(ds5.Tables[0].Rows[i]["Id"].ToString());
                                     // The same department filter as the select is added again, so

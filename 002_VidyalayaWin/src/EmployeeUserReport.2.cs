@@ -451,6 +451,7 @@ namespace VidyalayaWin
                         break;
                     case "Increment Amount":
                     case "ån»ÓäÑënÃ":
+                    case "ån»ÓäÑënÃ ÈâÓä¼":
                         RSTR += "iIncrementAmount,";
                         break;
                     case "Increment Month":

@@ -473,8 +473,8 @@ lstQualiPro.ValueMember = "kQualificationProId";
 }
 SSQL = "Select mstEmployeeDepartment.*";
 SSQL = SSQL + " from mstEmployeeDepartment";
-// This table's LngiD column is compared with the DeptId cache value, not with LngId.
-SSQL = SSQL + " WHERE LngiD = " + SqlNumber(AppGlobel.Cache["DeptId"]);
+// This table's LngiD column is compared with the LngId cache value.
+SSQL = SSQL + " WHERE LngiD = " + SqlNumber(AppGlobel.Cache["LngId"]);
 DbConnectObj.GetDataSet(SSQL);
 rsComman = DbConnectObj.GetDataSet(SSQL);
 if(CommonObj.Checknullds(rsComman))

@@ -566,7 +566,7 @@ namespace VidyalayaWin
 
                     if (sEdited != sOld)
                     {
-                        SSQL = "SELECT PRESENT, maxiMark, CHOICE,OBTAIN FROM markEntry  where sid = " + DetailGridView.Rows[e.RowIndex].Cells["SID"].Value + " and subId = " + CmbSubject.SelectedValue + " and examId = " + CmbExam.SelectedValue +
+                        SSQL = "SELECT PRESENT, maxiMark, CHOICE,OBTAIN FROM markEntry  where sid = " + DetailGridView.Rows[e.RowIndex].Cells["SID"].Value + " and subId = " + CmbSubject.SelectedValue + " and examId = " + DetailGridView.Columns[e.ColumnIndex + 1].Name +
                                         " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
 
                         ds = DbConnectObj.GetDataSet(SSQL);
@@ -786,7 +786,11 @@ namespace VidyalayaWin
                             for (int j = 0; j < DetailGridView.Rows.Count; j++)
                             {
                                 double iObtain = 0;
-                                if (ModMain.gvarMarkinDecimal == 1)
+                                if (CommonObj.checknullstring(DetailGridView.Rows[j].Cells[i].Value) == "")
+                                {
+                                    iObtain = 0;
+                                }
+                                else if (ModMain.gvarMarkinDecimal == 1)
                                 {
                                     iObtain = Convert.ToDouble(DetailGridView.Rows[j].Cells[i].Value);
                                 }
@@ -801,9 +805,9 @@ namespace VidyalayaWin
                             }
                         }
                     }
+                    MessageBox.Show("ExamGroupWiseMarkEntry Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    FillGrid();
                 }
-                MessageBox.Show("ExamGroupWiseMarkEntry Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                FillGrid();
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;
@@ -1007,7 +1011,7 @@ namespace VidyalayaWin
                                 DetailGridView.Rows[ii].Cells[marj].Value = dt.Rows[ii][jj].ToString();
 
                                 DataSet MarkDs = new DataSet();
-                                SSQL = "SELECT PRESENT, maxiMark, CHOICE,OBTAIN FROM markEntry  where sid = " + DetailGridView.Rows[ii].Cells["SID"].Value + " and subId = " + CmbSubject.SelectedValue + " and examId = " + CmbExam.SelectedValue +
+                                SSQL = "SELECT PRESENT, maxiMark, CHOICE,OBTAIN FROM markEntry  where sid = " + DetailGridView.Rows[ii].Cells["SID"].Value + " and subId = " + CmbSubject.SelectedValue + " and examId = " + DetailGridView.Columns[marj + 1].Name +
                                         " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                                 MarkDs = DbConnectObj.GetDataSet(SSQL);
                                 if ((MarkDs != null) && (CommonObj.Checknullds(MarkDs)))
@@ -1297,6 +1301,7 @@ namespace VidyalayaWin
             this.CmbDivision.Size = new System.Drawing.Size(155, 21);
             this.CmbDivision.TabIndex = 3;
             this.CmbDivision.Tag = "";
+            this.CmbDivision.SelectedIndexChanged += new System.EventHandler(this.DivisionComboBox_SelectedIndexChanged);
             // 
             // CmbStandard
             // 

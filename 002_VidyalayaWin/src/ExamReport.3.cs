@@ -170,6 +170,8 @@ namespace VidyalayaWin
                         photo = AppDomain.CurrentDomain.BaseDirectory + "\\NoImage.JPEG";
                     }
 
+                    if (File.Exists(photo))
+                        dsImage.Tables[0].Rows[0]["STUDENTPHOTO"] = File.ReadAllBytes(photo);
                     dsImage.Tables[0].AcceptChanges();
                     DbConnectObj.InsertDT(dsImage, "studentTemp");
 
@@ -263,7 +265,7 @@ namespace VidyalayaWin
                     for (int i = 0; i <= brePer.GetUpperBound(0) - brePer.GetLowerBound(0); i++)
                     {
                         dsStudCont = new DataSet();
-                        SSQL = "Select COUNT(*),Divid,1 From FinalResult FR Inner join Student ST ON ST.sId = FR.sid AND FR.resultId =" + cmbexam.SelectedValue + " AND FR.stdId = " + cmbstandard.SelectedValue + " And Percentage >= " + (brePer[i] - 1) + " And Percentage <= " + (maxMark);
+                        SSQL = "Select COUNT(*),Divid,1 From FinalResult FR Inner join Student ST ON ST.sId = FR.sid AND FR.resultId =" + cmbexam.SelectedValue + " AND FR.stdId = " + cmbstandard.SelectedValue + " And Percentage >= " + (brePer[i]) + " And Percentage < " + (maxMark + 1);
                         if (cmbdivision.SelectedIndex > 0)
                         {
                             SSQL = SSQL + " And DivId=" + cmbdivision.SelectedValue;
@@ -283,7 +285,7 @@ namespace VidyalayaWin
                         SSQL += " Group by DivId,resultId";
 
 
-                        SSQL += " Union All Select convert(decimal(10,2),COUNT(*))/(select COUNT(*) From FinalResult FR1 inner join Student S ON S.Sid = FR1.Sid  AND S.DivId = ST.DivId And FR1.resultId = FR.resultId) * 100, Divid,2  From FinalResult FR Inner join Student ST ON ST.sId = FR.sid AND FR.resultId =" + cmbexam.SelectedValue + " AND FR.stdId = " + cmbstandard.SelectedValue + " And Percentage >= " + (brePer[i] - 1) + " And Percentage <= " + (maxMark);
+                        SSQL += " Union All Select convert(decimal(10,2),COUNT(*))/(select COUNT(*) From FinalResult FR1 inner join Student S ON S.Sid = FR1.Sid  AND S.DivId = ST.DivId And FR1.resultId = FR.resultId) * 100, Divid,2  From FinalResult FR Inner join Student ST ON ST.sId = FR.sid AND FR.resultId =" + cmbexam.SelectedValue + " AND FR.stdId = " + cmbstandard.SelectedValue + " And Percentage >= " + (brePer[i]) + " And Percentage < " + (maxMark + 1);
                         if (cmbdivision.SelectedIndex > 0)
                         {
                             SSQL = SSQL + " And DivId=" + cmbdivision.SelectedValue;

@@ -127,20 +127,20 @@ namespace VidyalayaWin
                         // count.
                         if (AppGlobel.Cache["LngId"].ToString() == "2")
                         {
-                            // "Percentage > threshold - 1" makes the lower bound work like ">=
-                            // threshold" for whole percentages. For example, thresholds 75, 60, 0
-                            // give the bands (74, 100], (59, 74] and (-1, 59].
+                            // The lower bound is ">= threshold" and the upper bound stays below
+                            // the previous threshold. For example, thresholds 75, 60, 0 give the
+                            // bands [75, 100], [60, 75) and [0, 60).
                             SSQL = "Select Sum(Case SexId when 1 then 1 else 0 end) as StudnetCount,Divid,Sum(Case SexId when 2 then 1 else 0 end) as sexId " +
                                             " From FinalResult FR Inner join Student ST ON ST.sId = FR.sid  AND FR.resultId =" + cmbexam.SelectedValue + "" +
                                             " AND FR.stdId = " + cmbstandard.SelectedValue + "" +
-                                            "  And Percentage > " + (dblstudentCountList[i] - 1) + " And Percentage <= " + (dblPercentmax) + "";
+                                            "  And Percentage >= " + (dblstudentCountList[i]) + " And Percentage < " + (dblPercentmax + 1) + "";
                         }
                         else
                         {
                             SSQL = "Select Sum(Case SexId when 101 then 1 else 0 end) as StudnetCount,Divid,Sum(Case SexId when 102 then 1 else 0 end) as sexId " +
                                             " From FinalResult FR Inner join Student ST ON ST.sId = FR.sid  AND FR.resultId =" + cmbexam.SelectedValue + "" +
                                             " AND FR.stdId = " + cmbstandard.SelectedValue + "" +
-                                            "  And Percentage > " + (dblstudentCountList[i] - 1) + " And Percentage <= " + (dblPercentmax) + "";
+                                            "  And Percentage >= " + (dblstudentCountList[i]) + " And Percentage < " + (dblPercentmax + 1) + "";
 
                         }
                         // Division is optional. Without it, there is one row per division of the
@@ -493,11 +493,12 @@ namespace VidyalayaWin
                     tmp = DR["AnsKeyString"].ToString().Replace(".", "").Length;
                     for (int j = 1; j <= tmp; j++)
                     {
+                        tmpAttempt = j;
                         // The sheet's answer and the key are read at the same position j and
                         // compared one character at a time, with dots removed.
                         string tmpAttemptString = Mid(DR["AttemptScanString"].ToString(), j, 1).Replace(".", "");
                         string tmpAnsString = Mid(DR["AnsKeyString"].ToString(), j, 1).Replace(".", "");
-                        if (VbFunction.IsNumeric(tmpAttemptString) && VbFunction.IsNumeric(tmpAnsString))
+                        if (VbFunction.IsNumeric(tmpAnsString))
                         {
                             //is not attempt
                             if ((tmpAttemptString == " ") || (tmpAttemptString == "0"))

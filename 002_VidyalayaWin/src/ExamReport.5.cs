@@ -310,9 +310,10 @@ namespace VidyalayaWin
                     ds2 = new DataSet();
                     ds2 = DbConnectObj.GetDataSet(SSQL);
 
-                    // Iterates the rows of the last query run, so subject ids and marks come from
-                    // the Term2 result set.
-                    foreach(DataRow itrds in ds.Tables[0].Rows)
+                    // Iterates the overall ResultID rows, so subject ids and marks come from
+                    // that result set, one total pair per pupil and subject.
+                    subid = 0;
+                    foreach(DataRow itrds in ds2.Tables[0].Rows)
                     {
                         if (OrdDesc == TotOrdId) OrdDesc = 1;
                         if (subid != CommonObj.checknullint(itrds["SubId"].ToString()))
@@ -362,7 +363,7 @@ namespace VidyalayaWin
                 if (Term1ResultId == 0 && Term2ResultId == 0)
                 {
                     ds2 = new DataSet();
-                    ds2 = DbConnectObj.GetDataSet("select count(1) from ResultWeightage where resultid = " + Term2ResultId + " and stdid = " + stdid);
+                    ds2 = DbConnectObj.GetDataSet("select count(1) from ResultWeightage where resultid = " + ResultID + " and stdid = " + stdid);
                     if (ds2.Tables[0].Rows.Count > 0)
                     {
                         // ExistingTableCnt is one past the exam count, so the plain total follows

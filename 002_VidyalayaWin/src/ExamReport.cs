@@ -642,6 +642,11 @@ namespace VidyalayaWin
                     lblrollno2.Enabled = true;
                     txtrollnofrom.Enabled = true;
                     txtrollnoto.Enabled = true;
+                    chkPageBreak.Enabled = true;
+                    lblRemarks.Enabled = true;
+                    txtremark.Enabled = true;
+                    txtmarkfrom.Enabled = true;
+                    txtmarkto.Enabled = true;
                     chkgroupbydivision.Visible = false;
                     chkgroupbydivision.Enabled = false;
                     chkgroupbydivision.Text = "Group By Division";
@@ -679,8 +684,8 @@ namespace VidyalayaWin
                             lblStatus.Enabled = false;
                             cmbstatus.Enabled = false;
                             // chkPageBreak, lblRemarks, txtremark, txtmarkfrom and txtmarkto are
-                            // never turned back on in this handler, so once a report disables them
-                            // they stay off until the form is opened again.
+                            // turned back on by the reset block above when another report is
+                            // chosen.
                             chkPageBreak.Enabled = false;
                             break;
                         case 806:

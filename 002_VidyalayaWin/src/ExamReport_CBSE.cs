@@ -561,6 +561,7 @@ namespace VidyalayaWin
                     this.lblRollNo.Enabled = true;
                     this.txtrollnofrom.Enabled = true;
                     this.txtrollnoto.Enabled = true;
+                    this.chkPageBreak.Enabled = true;
                     ChkGroupByDivision.Visible = false;
                     ChkGroupByDivision.Text = "Group By Division";
                     this.lstexam.Visible = false;
@@ -1066,6 +1067,8 @@ namespace VidyalayaWin
                     }
                     else
                         PhotoFileName = System.AppDomain.CurrentDomain.BaseDirectory + "\\NoImage.JPEG";
+                    if (System.IO.File.Exists(PhotoFileName))
+                        RsStudentPhoto.Tables[0].Rows[0]["STUDENTPHOTO"] = System.IO.File.ReadAllBytes(PhotoFileName);
                     RsStudentPhoto.Tables[0].AcceptChanges();
                     this.DbConnectObj.InsertDT(RsStudentPhoto, "studentTemp");
                 }
@@ -1208,11 +1211,11 @@ namespace VidyalayaWin
                     + " WHERE stdId = " + this.cmbstandard.SelectedValue
                     + " and resultId = " + this.cmbexam.SelectedValue
                     + " and deptId = " + this.cmbdept.SelectedValue;
-                if (this.cmbstudent.SelectedIndex <= 0)
+                if (this.cmbstudent.SelectedIndex > 0)
                 {
                     this.SSQL = this.SSQL + " and resultEntry.sid = " + this.cmbstudent.SelectedValue;
                 }
-                if (this.cmbdivision.SelectedIndex <= 0)
+                if (this.cmbdivision.SelectedIndex > 0)
                 {
                     this.SSQL = this.SSQL + " and resultEntry.Sid in (select sid from student where divid=" + this.cmbdivision.SelectedValue + ")";
                 }
@@ -1240,6 +1243,7 @@ namespace VidyalayaWin
                         ds1 = this.DbConnectObj.GetDataSet(this.SSQL);
                         if (ds1.Tables[0].Rows.Count > 0)
                         {
+                            this.SSQL = "";
                             if (ds1.Tables[0].Rows[0]["code"].ToString().Trim().ToUpper() == "SS1")
                             {
                                 this.SSQL = " Update resultEntry set FA1 = " + ds1.Tables[0].Rows[0]["obtain"].ToString() + " ,FA1MAX = " + ds1.Tables[0].Rows[0]["maxiMark"].ToString();
@@ -1264,12 +1268,15 @@ namespace VidyalayaWin
                             {
                                 this.SSQL = " Update resultEntry set SA2 = " + ds1.Tables[0].Rows[0]["obtain"].ToString() + " ,SA2MAX = " + ds1.Tables[0].Rows[0]["maxiMark"].ToString();
                             }
-                            this.SSQL = SSQL + " where markEntry.examId = mstExam.id "
-                        + " and examId = " + dsresultrow["examId"].ToString()
-                        + " and stdId = " + this.cmbstandard.SelectedValue
-                        + " and subId = " + dsrow["subid"].ToString()
-                        + " and deptId = " + this.cmbdept.SelectedValue
-                        + " AND sid = " + dsrow["sid"].ToString();
+                            if (this.SSQL != "")
+                            {
+                                this.SSQL = SSQL + " WHERE stdId = " + this.cmbstandard.SelectedValue
+                                + " and resultId = " + this.cmbexam.SelectedValue
+                                + " and subId = " + dsrow["subid"].ToString()
+                                + " and deptId = " + this.cmbdept.SelectedValue
+                                + " AND sid = " + dsrow["sid"].ToString();
+                                this.DbConnectObj.GetDataSet(this.SSQL);
+                            }
                         }
                     }
                 }

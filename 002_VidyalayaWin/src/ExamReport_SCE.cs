@@ -784,6 +784,7 @@ namespace VidyalayaWin
                     lblRollNo.Enabled = true;
                     txtrollnofrom.Enabled = true;
                     txtrollnoto.Enabled = true;
+                    chkPageBreak.Enabled = true;
                     #endregion
 
                     #region dept
@@ -1042,7 +1043,7 @@ namespace VidyalayaWin
                                 }
 
 
-                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuCheckListForMarkEntryOMR && (blncombineomr = false))
+                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuCheckListForMarkEntryOMR && (blncombineomr == false))
                                 {
                                     sFormula = sFormula + " and {OMRScanHistory.subId} = " + cmbsubject.SelectedValue;
                                     sFormula = sFormula + " and {OMRScanHistory.deptId} = " + cmbdept.SelectedValue;
@@ -1307,7 +1308,7 @@ namespace VidyalayaWin
                         {
                             sFormula = sFormula + " and {sTUDENT.sID} = " + cmbstudent.SelectedValue;
                         }
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuSCEStudentwiseFinalResultinDetailPhoto)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuSCEStudentwiseTermResultInDetailPhoto)
                         {
                             sFormula = sFormula + " and {studentTemp.addUser} = " + AppGlobel.Cache["UserCode"].ToString();
                         }
@@ -2054,6 +2055,8 @@ namespace VidyalayaWin
                         strfile = AppDomain.CurrentDomain.BaseDirectory + "\\NoImage.JPEG";
                     }
 
+                    if (System.IO.File.Exists(strfile))
+                        rsTemp.Tables[0].Rows[0]["studentPhoto"] = System.IO.File.ReadAllBytes(strfile);
                     rsTemp.Tables[0].AcceptChanges();
                     DbConnectObj.InsertDT(rsTemp, "studentTemp");
                 }
@@ -2081,10 +2084,10 @@ namespace VidyalayaWin
 
                 ds = DbConnectObj.GetDataSet("select MAX(Questionno) from OMRPaperSetting where examid =" + PEXAMID);
                 iNoOfQuestion = CommonObj.checknullint(ds.Tables[0].Rows[0][0].ToString());
-                TrueAns = new int[iRowCount];
-                FalseAns = new int[iRowCount];
-                NAAns = new int[iRowCount];
-                MAAns = new int[iRowCount];
+                TrueAns = new int[iNoOfQuestion + 1];
+                FalseAns = new int[iNoOfQuestion + 1];
+                NAAns = new int[iNoOfQuestion + 1];
+                MAAns = new int[iNoOfQuestion + 1];
 
                 ds = new DataSet();
                 SSQL = "select sid,AnsKeyString,AttemptScanString from OMRScanHistory where examId= " + PEXAMID + " and subId =" + PSUBID + " and stdId =" + PSTDID + " and sid in (select sid from Student where divId =" + PDIVID + " and deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and orderId =" + AppGlobel.Cache["OrgId"].ToString() + ")";
@@ -2097,10 +2100,11 @@ namespace VidyalayaWin
                     iRowCount = dr1["AnsKeyString"].ToString().Replace(".", "").Length;
                     for (int iDr = 1; iDr <= iRowCount; iDr++)
                     {
+                        iRow = iDr;
                         string s = Mid(dr1["AttemptScanString"].ToString(), iDr, 1).Replace(".", "");
                         string Ser = Mid(dr1["AnsKeyString"].ToString(), iDr, 1).Replace(".", "");
 
-                        if (VbFunction.IsNumeric(s) && VbFunction.IsNumeric(Ser))
+                        if (VbFunction.IsNumeric(Ser))
                         {
                             if (s == " " || s == "0")
                             {
@@ -2128,6 +2132,7 @@ namespace VidyalayaWin
                 rsAnsKeyAnalysis = DbConnectObj.GetDataSet("select * from OMRAnsKeyAnalysis");
                 for (int i = 0; i <= iNoOfQuestion; i++)
                 {
+                    rsAnsKeyAnalysis.Tables[0].Rows.Add();
                     rsAnsKeyAnalysis.Tables[0].Rows[0]["ExamId"] = PEXAMID;
                     rsAnsKeyAnalysis.Tables[0].Rows[0]["SubID"] = PSUBID;
                     rsAnsKeyAnalysis.Tables[0].Rows[0]["StdID"] = PSTDID;
@@ -2654,7 +2659,7 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                     string aa;
                     // Takes the text after the first dot of the order clause as the column name.
                     // For " order by student.rollno", that is "rollno".
-                    aa = Mid(ModMain.gVarExamOrderString, ModMain.gVarExamOrderString.IndexOf(".", 1) + 1, ModMain.gVarExamOrderString.Length);
+                    aa = Mid(ModMain.gVarExamOrderString, ModMain.gVarExamOrderString.IndexOf(".", 1) + 2, ModMain.gVarExamOrderString.Length - ModMain.gVarExamOrderString.IndexOf(".", 1) - 1);
                     aa = aa.Trim();
 
                     // The folder path and key are joined without a separator, so the chosen folder
@@ -2760,18 +2765,21 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                         ds = DbConnectObj.GetDataSet(xSQL);
                         if ((ds != null) && (ds.Tables[0].Rows.Count > 0))
                         {
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "1") rJanW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "2") rFebW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "3") rMarW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "4") rAprW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "5") rMayW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "6") rJunW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "7") rJulW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "8") rAugW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "9") rSepW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "10") rOctW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "11") rNovW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
-                            if (ds.Tables[0].Rows[0]["imonth"].ToString() == "12") rDecW = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0]["Workingday"], true, "").ToString());
+                            foreach (DataRow drMonth in ds.Tables[0].Rows)
+                            {
+                                if (drMonth["imonth"].ToString() == "1") rJanW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "2") rFebW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "3") rMarW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "4") rAprW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "5") rMayW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "6") rJunW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "7") rJulW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "8") rAugW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "9") rSepW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "10") rOctW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "11") rNovW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                                if (drMonth["imonth"].ToString() == "12") rDecW = CommonObj.checknullint(VbFunction.CheckNull(drMonth["Workingday"], true, "").ToString());
+                            }
                         }
                     }
 
@@ -2795,9 +2803,7 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                            " and " + shift + " and Student.SID = " + dr["SID"].ToString() +
                            " and dpr.deptId = " + cmbdept.SelectedValue +
                            " and dpr.present = 1 " +
-                           " and SUBSTRING(str(DPR.readDate),7,2) =  " + irow;
-
-                        SSQL = SSQL + 1;
+                           " and SUBSTRING(str(DPR.readDate),7,2) =  " + (irow + 1);
 
                         ds = DbConnectObj.GetDataSet(SSQL);
 
@@ -2853,6 +2859,8 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                             }
                         }
 
+                        if (irow < 11) continue;
+                        rsStudentGridSetting.Tables[0].Rows.Add();
                         rsStudentGridSetting.Tables[0].Rows[0]["sid"] = dr["sid"].ToString();
                         rsStudentGridSetting.Tables[0].Rows[0]["addUser"] = AppGlobel.Cache["UserCode"].ToString();
                         rsStudentGridSetting.Tables[0].Rows[0]["prJun"] = rJuneTotAtt;

@@ -639,9 +639,9 @@ namespace VidyalayaWin
                     }
                     else
                     {
-                        SSQL = " select sid, divcode,rollno, Grno, ExamSeatNo from student ,division where " +
-                            "student.divid = division.divid and ExamSeatNo <> 0 and " +
-                            "ExamSeatNo ='" + CommonObj.checknullstring(DetailGridView.Rows[i].Cells["ExamSeatNo"].Value).Replace("'", "''") +
+                        SSQL = " select sid, divcode,rollno, Grno, ExSeatNo from student ,division where " +
+                            "student.divid = division.divid and ExSeatNo <> 0 and " +
+                            "ExSeatNo ='" + CommonObj.checknullstring(DetailGridView.Rows[i].Cells["ExamSeatNo"].Value).Replace("'", "''") +
                             "' and sid <>" + CommonObj.checknullstring(DetailGridView.Rows[i].Cells["SID"].Value) +
                             " and student.deptid =" + AppGlobel.Cache["DeptId"].ToString() + " And Student.Active = 1";
                     }

@@ -652,11 +652,11 @@ namespace VidyalayaWin
                 // The code filter is added only when the text is numeric. Int32.Parse still throws
                 // for numbers outside the int range, and the error is logged.
                 if (VbFunction.IsNumeric(SearchCodeTextBox.Text.ToString()))
-                    SSQL = SSQL + " And Code = " + Int32.Parse(SearchCodeTextBox.Text.ToString());
+                    SSQL = SSQL + " And stdcode = " + Int32.Parse(SearchCodeTextBox.Text.ToString());
                 // Single quotes are doubled so the typed text stays inside the LIKE literal. For
                 // example, O'Neil becomes O''Neil.
                 if (!string.IsNullOrEmpty(DescSearchTextBox.Text.ToString()))
-                    SSQL = SSQL + " And cDesc like '%" + DescSearchTextBox.Text.ToString().Replace("'", "''") + "%'";
+                    SSQL = SSQL + " And stdname like '%" + DescSearchTextBox.Text.ToString().Replace("'", "''") + "%'";
                 DataTable dtfill = new DataTable();
                 DbConnect DbConnectObj = new DbConnect();
                 dtfill = DbConnectObj.GetDataSet(SSQL).Tables[0];

@@ -844,11 +844,10 @@ namespace VidyalayaWin
                         }
                     }
                     MessageBox.Show("ExamWiseMarkEntry Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // The grid is reloaded after a save, so it shows the stored marks and the
+                    // absent and choice colouring is applied again. After No the edits stay.
+                    FillGrid();
                 }
-                // The grid is reloaded after a save, and also after the user answers No, so it
-                // always shows the stored marks and the absent and choice colouring is applied
-                // again.
-                FillGrid();
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
@@ -1064,6 +1063,7 @@ namespace VidyalayaWin
             this.CmbDivision.Size = new System.Drawing.Size(155, 21);
             this.CmbDivision.TabIndex = 25;
             this.CmbDivision.Tag = "";
+            this.CmbDivision.SelectedIndexChanged += new System.EventHandler(this.DivisionComboBox_SelectedIndexChanged);
             // 
             // CmbStandard
             // 

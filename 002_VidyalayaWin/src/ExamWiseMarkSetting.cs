@@ -969,6 +969,8 @@ namespace VidyalayaWin
                         iMarkInNegative = 0;
 
                     int iCombineOMR = 0;
+                    if (chkCombineOMR.Checked == true)
+                        iCombineOMR = 1;
                     long ExamDate = 0;
                     if (CommonObj.checknullstring(DetailGridView.Rows[i].Cells["examdate"].Value) != "" && DetailGridView.Rows[i].Cells["examdate"].Value.ToString() != "  /  /")
                         if (VbFunction.IsDate((DetailGridView.Rows[i].Cells["examdate"].Value.ToString()).ToString()))
@@ -1362,7 +1364,7 @@ namespace VidyalayaWin
             try
             {
                 int iTypeId = 0;
-                if (CmbExamType.SelectedIndex > 0)
+                if (!(CmbExamType.SelectedIndex > 0))
                 {
                     iTypeId = 0;
                 }
@@ -1738,7 +1740,7 @@ namespace VidyalayaWin
                 {
                     cboStandard.SelectedValue = ds.Tables[0].Rows[0]["stdid"].ToString();
                     CmbExam.SelectedValue = ds.Tables[0].Rows[0]["Examid"].ToString();
-                    SSQL = "Select subSetting.subid,cdesc,subSetting.subOrder,MarkInDecimal,MarkInNegative,marksetting.maxi as maxi,marksetting.MarkGrade,marksetting.ChapterRemark,dbo.fGetDateFromNumber(marksetting.ExamDate) as ExamDate,marksetting.ExamTime,marksetting.AnswerLang, 0 as IsDelete from subSetting,mstSubject , marksetting " +
+                    SSQL = "Select subSetting.subid,cdesc,subSetting.subOrder,MarkInDecimal,MarkInNegative,marksetting.CombineOMR,marksetting.maxi as maxi,marksetting.MarkGrade,marksetting.ChapterRemark,dbo.fGetDateFromNumber(marksetting.ExamDate) as ExamDate,marksetting.ExamTime,marksetting.AnswerLang, 0 as IsDelete from subSetting,mstSubject , marksetting " +
                             " where mstSubject.id = subSetting.subId and marksetting.subid = subsetting.subid  and subSetting.stdId = " + CommonObj.checknullint(cboStandard.SelectedValue) +
                             "  and subSetting.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Rowid = " + CommonObj.checknullint(txtRowId.Text) +
                              " and mstSubject.LngId= " + AppGlobel.Cache["LngId"].ToString() +
@@ -1757,7 +1759,7 @@ namespace VidyalayaWin
                                 DetailGridView.Rows.Add();
                                 DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_MarkinDecimal].Value = DR["MarkInDecimal"].ToString();
                                 DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_MarkInNegative].Value = DR["MarkInNegative"].ToString();
-                                DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_CombineOMR].Value = 0;
+                                DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_CombineOMR].Value = DR["CombineOMR"].ToString();
                                 DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_SUBSETTING_ID].Value = DR["subId"].ToString();
                                 DetailGridView.Rows[(DetailGridView.Rows.Count) - 1].Cells[COL_SUBNAME].Value = DR["cDesc"].ToString();
                                 DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[COL_suborder].Value = DR["subOrder"].ToString();
@@ -2010,6 +2012,8 @@ namespace VidyalayaWin
                                         iMarkInNegative = 0;
 
                                     int iCombineOMR = 0;
+                                    if (chkCombineOMR.Checked == true)
+                                        iCombineOMR = 1;
                                     long ExamDate = 0;
                                     if (CommonObj.checknullstring(DetailGridView.Rows[i].Cells["examdate"].Value) != "" && DetailGridView.Rows[i].Cells["examdate"].Value.ToString() != "  /  /")
                                         if (VbFunction.IsDate((DetailGridView.Rows[i].Cells["examdate"].Value.ToString()).ToString()))

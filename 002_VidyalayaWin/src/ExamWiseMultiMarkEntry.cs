@@ -776,7 +776,10 @@ namespace VidyalayaWin
                             // subject's mark column, in the row Enter has moved to, so the next
                             // student starts from the first subject.
                             notlastColumn = true;
-                            DetailGridView.CurrentCell = DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[4];
+                            this.BeginInvoke(new MethodInvoker(delegate
+                            {
+                                DetailGridView.CurrentCell = DetailGridView.Rows[DetailGridView.CurrentCell.RowIndex].Cells[4];
+                            }));
                         }
                     }
                 }

@@ -209,12 +209,7 @@ namespace VidyalayaWin
                     return;
                 }
 
-                for (int i = 0; i < DetailGrid_Fee.Rows.Count; i++)
-                {
-                    SSQL = "UPDATE DPR SET Present = " + Convert.ToInt32(DetailGrid_Fee.Rows[i].Cells["Present"].Value) + " WHERE DprId = " + DetailGrid_Fee.Rows[i].Cells["DprId"].Value + "";
-                    DbConnectObj.GetDataSet(SSQL);
-                }
-                MessageBox.Show("FeeCategoryWiseSetting Saved Successfully. !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                BtnSave_Click(this, EventArgs.Empty);
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;

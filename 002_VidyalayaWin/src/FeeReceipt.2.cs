@@ -289,13 +289,19 @@ namespace VidyalayaWin
                             // Rows.Count - 2 is the row just added, because the grid keeps its
                             // blank new-row as the last row. Cells 3, 4 and 5 are written by index
                             // here, while other code reads by column name.
-                            DetailGrid.Rows.Add();
-                            DetailGrid.Rows[DetailGrid.Rows.Count - 2].Cells[3].Value = ds.Tables[0].Rows[0]["FeeChoiceId"].ToString();
+                            DataGridViewRow penaltyRow = DetailGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => "AutoPenalty".Equals(r.Tag));
+                            if (penaltyRow == null)
+                            {
+                                DetailGrid.Rows.Add();
+                                penaltyRow = DetailGrid.Rows[DetailGrid.Rows.Count - 2];
+                                penaltyRow.Tag = "AutoPenalty";
+                            }
+                            penaltyRow.Cells[3].Value = ds.Tables[0].Rows[0]["FeeChoiceId"].ToString();
                             // txtFeeChoiceId is later sent as @rPenaltyFeeChoiceId, so the stored
                             // penalty fee choice comes from this lookup.
                             txtFeeChoiceId.Text = ds.Tables[0].Rows[0]["FeeChoiceId"].ToString();
-                            DetailGrid.Rows[DetailGrid.Rows.Count - 2].Cells[4].Value = ds.Tables[0].Rows[0]["feeName"].ToString();
-                            DetailGrid.Rows[DetailGrid.Rows.Count - 2].Cells[5].Value = txtPenaltyAmount.Text;
+                            penaltyRow.Cells[4].Value = ds.Tables[0].Rows[0]["feeName"].ToString();
+                            penaltyRow.Cells[5].Value = txtPenaltyAmount.Text;
                             double Amt = 0;
                             for (int i = 0; i < DetailGrid.Rows.Count; i++)
                             {

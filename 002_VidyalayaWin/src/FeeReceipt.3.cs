@@ -315,10 +315,11 @@ namespace VidyalayaWin
                 {
                     for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
                     {
-                        // The penalty is added only to the fee choice shown on the form. For
+                        // The penalty is added only to the fee choice shown on the form, and only
+                        // when a new receipt is saved. For
                         // example, a stored amount of 500 with a penalty of 50 is written back as
                         // 550. UpdateFeeAmount still runs for every fee choice of the student.
-                        if (CommonObj.checknullint(txtFeeChoiceId.Text) == CommonObj.checknullint(DS.Tables[0].Rows[i]["feeChoiceId"].ToString()))
+                        if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode && CommonObj.checknullint(txtFeeChoiceId.Text) == CommonObj.checknullint(DS.Tables[0].Rows[i]["feeChoiceId"].ToString()))
                         {
                             SSQL = "update feechoice set amount =" + (CommonObj.checknullDecimal(DS.Tables[0].Rows[i]["amount"].ToString()) + CommonObj.checknullDecimal(txtPenaltyAmount.Text)) +
                                    " where sId = " + CommonObj.checknullint(TXTSID.Text) + " and feeChoiceId = " + CommonObj.checknullint(DS.Tables[0].Rows[i]["feeChoiceId"].ToString());

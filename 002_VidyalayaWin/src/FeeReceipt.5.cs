@@ -124,8 +124,8 @@ namespace VidyalayaWin
 				if (this.CommonObj.Checknullds(set))
 				{
 					// The swipe-charge formula for the chosen payment type is read as a range
-					// table and looked up with the receipt number to get a percentage rate.
-					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullint(this.txtReceiptNo.Text)));
+					// table and looked up with the receipt amount to get a percentage rate.
+					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
 					totalCardService = ModMain.gvarCardServiceTax;
 					// The charge is a percentage of the receipt amount. For example, 1000 at a
 					// rate of 2 gives 20.
@@ -133,9 +133,9 @@ namespace VidyalayaWin
 					// Card service tax is taken as a percentage of that charge. For example, 20 at
 					// 18 gives 3.6.
 					num = (num2 * totalCardService) / 100.0;
-					// The result is rounded to a whole number. With the figures above, 20 × 3.6 =
-					// 72.
-					this.txtCardCharge.Text = Math.Round((double)(num2 * num)).ToString();
+					// The result is rounded to a whole number. With the figures above, 20 + 3.6 =
+					// 23.6, which gives 24.
+					this.txtCardCharge.Text = Math.Round((double)(num2 + num)).ToString();
 					// Called directly so the net amount is refreshed right after the charge is
 					// set.
 					this.txtCardCharge_TextChanged(null, null);

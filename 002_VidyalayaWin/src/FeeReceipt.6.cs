@@ -56,6 +56,26 @@ namespace VidyalayaWin
                                      " and FeeSetting.FeeStructureId = " + cboFeeSt.SelectedValue +
                                      " and mstFee.LngId = "+ AppGlobel.Cache["LngId"].ToString() +
                                      " order by mstFee.orderIndex ";
+                            ds = DbConnectObj.GetDataSet(SSQL);
+                            int j = 0;
+                            Amount = 0;
+                            DetailGrid.Rows.Clear();
+                            if (CommonObj.Checknullds(ds))
+                            {
+                                foreach (DataRow dr in ds.Tables[0].Rows)
+                                {
+                                    DetailGrid.Rows.Add();
+                                    DetailGrid.Rows[j].Cells[3].Value = dr["feeChoiceId"].ToString();
+                                    DetailGrid.Rows[j].Cells[4].Value = dr["Feename"].ToString();
+                                    if (ModMain.gVarFeeAmountBlank == 0)
+                                    {
+                                        DetailGrid.Rows[j].Cells[5].Value = dr["feeAmount"].ToString();
+                                        Amount = Amount + CommonObj.checknullDecimal(DetailGrid.Rows[j].Cells[5].Value);
+                                    }
+                                    j = j + 1;
+                                }
+                            }
+                            DetailGrid.Rows.Add();
                         }
                         else
                         {
@@ -154,7 +174,7 @@ namespace VidyalayaWin
                                     // below.
                                     if (ModMain.gVarFeeAmountBlank == 0)
                                     {
-                                        if (lvFeeAmt > 0)
+                                        if (CommonObj.checknullDecimal(txtAmount.Text) > 0)
                                         {
                                             // Spreads the amount paid over the instalments in
                                             // orderIndex order. Each instalment takes its full
@@ -344,7 +364,8 @@ namespace VidyalayaWin
                              " and FeeSetting.FeeStructureId = " + cboFeeSt.SelectedValue +
                              " and feeSetting.scheduleDate < " + VbFunction.DateToNumber(txtReceiptDate.Text)+
                              " and mstFee.LngId = " + AppGlobel.Cache["LngId"].ToString() +
-                             " and FeeChoice.feeChoiceId in " + we;
+                             " and FeeChoice.feeChoiceId in " + we +
+                             " order by feeSetting.scheduleDate ";
 
                         ds = new DataSet();
                         ds = DbConnectObj.GetDataSet(SSQL);
@@ -379,15 +400,18 @@ namespace VidyalayaWin
                                 }
                                 // Holiday days are taken as ToDate - FromDate + 1 on the numeric
                                 // date form. Only holidays that start on or after the schedule
-                                // date and end by the receipt date are matched, and only the first
-                                // returned row is read below.
+                                // date and end by the receipt date are matched, and the days of
+                                // every returned row are added up below.
                                 SSQL = "select ToDate-FromDate+1 from holiday where deptid= " + AppGlobel.Cache["DeptId"].ToString() + " And FRomDate >= " + CommonObj.checknullint(ds.Tables[0].Rows[0]["scheduleDate"]) + " And Todate <=  " + VbFunction.DateToNumber(txtReceiptDate.Text);
 
                                 ds = new DataSet();
                                 ds = DbConnectObj.GetDataSet(SSQL);
                                 if (CommonObj.Checknullds(ds))
                                 {
-                                    p1 = CommonObj.checknullint(ds.Tables[0].Rows[0][0]);
+                                    foreach (DataRow HDr in ds.Tables[0].Rows)
+                                    {
+                                        p1 = p1 + CommonObj.checknullint(HDr[0]);
+                                    }
                                 }
 
                                 // Chargeable late days are the calendar days minus Sundays minus

@@ -357,9 +357,7 @@ namespace VidyalayaWin
                 }
                 else
                 {
-                    // The head-detail data is built from the receipt number currently shown on the
-                    // form, not from the receipts being exported.
-                    feeReceiptHeadDetail(CommonObj.checknullint(txtReceiptNo.Text));
+                    // The head-detail data is built for each exported receipt in the loop below.
                     FormName = VidyalayaWin.ModMain.gStrReportPath + "reportUser\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\Fee_Head_Receipt.rpt";
                 }
                
@@ -422,6 +420,11 @@ namespace VidyalayaWin
                     // receipt id for its selection.
                     SRptFormula = " 1 = 1 ";
                     SRptFormula = SRptFormula + " AND {ado.FeeReceiptId} = " + CommonObj.checknullstring(dr["FeeReceiptid"].ToString());
+
+                    if (blnShowReceiptDetailWithHead && !(reportUsername != "" && Mid(reportUsername, 1, 1) != "3"))
+                    {
+                        feeReceiptHeadDetail(CommonObj.checknullint(dr["FeeReceiptid"].ToString()));
+                    }
 
                     string name = CommonObj.checknullstring(txtPath.Text) + "\\" + CommonObj.checknullstring(dr["feereceiptNo"].ToString()) + ".pdf";
                     crf = new CrystalReportForm();

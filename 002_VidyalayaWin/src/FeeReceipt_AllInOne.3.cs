@@ -319,7 +319,7 @@ namespace VidyalayaWin
                         {
                         }
                         else if (tAmt == 0) tAmt = CommonObj.checknullDecimal(ds.Tables[0].Rows[i]["feeAmount"].ToString());
-                        else tAmt = CommonObj.checknullDecimal(ds.Tables[0].Rows[i]["feeAmount"].ToString());
+                        else if (CommonObj.checknullDecimal(txtAmount.Text) <= 0) tAmt = CommonObj.checknullDecimal(ds.Tables[0].Rows[i]["feeAmount"].ToString());
 
                         if (tAmt > 0)
                         {
@@ -346,7 +346,7 @@ namespace VidyalayaWin
                                     tAmt = tAmt - Amount_Paid;
                                 }
                                 else
-                                { Amount_Paid = tAmt; }
+                                { Amount_Paid = tAmt; tAmt = 0; }
                                 Amount_Paid_Edit = Amount_Paid;
 
                             }
@@ -474,7 +474,8 @@ namespace VidyalayaWin
 
                                 }
                             }
-                            tAmt = Amount_Paid - tAmt;
+                            if (CommonObj.checknullDecimal(txtAmount.Text) > 0) { if (tAmt == 0) break; }
+                            else tAmt = Amount_Paid - tAmt;
                         }
                     }
                 }

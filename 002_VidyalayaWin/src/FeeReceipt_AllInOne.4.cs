@@ -102,7 +102,7 @@ namespace VidyalayaWin
                                 }
                                 else if (xReportName != "" && Mid(xReportName, 1, 1) == "3")
                                 {
-                                    feeReceiptHeadDetail(CommonObj.checknullint(txtReceiptId.Text));
+                                    feeReceiptHeadDetail(CommonObj.checknullint(xrecpId[i].ToString()));
                                     rptname = ModMain.gStrReportPath + "ReportFee\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\" + xReportName + ".rpt";
                                 }
                                 else if (headDetail == false)
@@ -118,7 +118,7 @@ namespace VidyalayaWin
                                 }
                                 else
                                 {
-                                    // Unlike the "3" branch above, this layout builds head-detail
+                                    // Like the "3" branch above, this layout builds head-detail
                                     // data for each receipt in the list.
                                     feeReceiptHeadDetail(CommonObj.checknullint(xrecpId[i].ToString()));
                                     rptname = ModMain.gStrReportPath + "reportUser\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\Fee_Head_Receipt.rpt";
@@ -337,10 +337,10 @@ namespace VidyalayaWin
                 {
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                     {
-                        // The penalty is added only to the fee choice entered on screen.
+                        // For a new receipt, the penalty is added only to the fee choice entered on screen.
                         // UpdateFeeAmount then recalculates every fee choice of the student, so
                         // all balances reflect the new receipt.
-                        if (CommonObj.checknullint(txtFeeChoiceId.Text) == CommonObj.checknullint(ds.Tables[0].Rows[i]["feeChoiceId"].ToString()))
+                        if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode && CommonObj.checknullint(txtFeeChoiceId.Text) == CommonObj.checknullint(ds.Tables[0].Rows[i]["feeChoiceId"].ToString()))
                         {
                             SSQL = "update feechoice set amount =" + (CommonObj.checknullDecimal(ds.Tables[0].Rows[i]["amount"].ToString()) + CommonObj.checknullDecimal(txtPenaltyAmount.Text)) + " where sId = " + CommonObj.checknullint(TXTSID.Text) + " and feeChoiceId = " + CommonObj.checknullint(ds.Tables[0].Rows[i]["feeChoiceId"]) + "";
                             DbConnectObj.GetDataSet(SSQL);

@@ -55,8 +55,8 @@ namespace VidyalayaWin
                             txtGroupCodeFrom.Text = "1";
 
                         // In combined-group mode, instalments come from the fee group whose code
-                        // matches, and not from an order-index range. The query text is built
-                        // here, but in this branch it is not run and the grid is not refilled.
+                        // matches, and not from an order-index range. Each matching instalment is
+                        // listed at its full due.
                         if (ModMain.gVarActivateCombineFeeGroup == 1)
                         {
                             SSQL = " SELECT   feeChoice.feeChoiceId,mstFee.cDesc as Feename, feeGroupDetail.feeId, ( feeChoice.amount - feeChoice.Exemption - feeChoice.paid ) as feeAmount " + 
@@ -73,6 +73,22 @@ namespace VidyalayaWin
                                    " and mstFee.LngId = " + AppGlobel.Cache["LngId"].ToString() +
                                    " order by mstFee.orderIndex ";
 
+                            p = DbConnectObj.GetDataSet(SSQL);
+                            i = 0;
+                            NetAmt = 0;
+                            DetailGrid.Rows.Clear();
+                            foreach (DataRow Dr in p.Tables[0].Rows)
+                            {
+                                DetailGrid.Rows.Add();
+                                DetailGrid.Rows[i].Cells[3].Value = Dr["feeChoiceId"].ToString();
+                                DetailGrid.Rows[i].Cells[4].Value = Dr["feeName"].ToString();
+                                if (ModMain.gVarFeeAmountBlank == 0)
+                                {
+                                    DetailGrid.Rows[i].Cells[5].Value = Dr["FeeAmount"].ToString();
+                                    NetAmt = NetAmt + CommonObj.checknullint(DetailGrid.Rows[i].Cells[5].Value);
+                                }
+                                i = i + 1;
+                            }
                         }
                         else
                         {
@@ -117,12 +133,12 @@ namespace VidyalayaWin
                                 string STRCHECKSSQS = "";
                                 if (CommonObj.checknullstring(txtGroupCodeFrom.Text) != "")
                                 {
-                                    // The list is built by splitting txtGroupCode, not
-                                    // txtGroupCodeFrom, on dots. Each piece goes through
+                                    // The list is built by splitting txtGroupCodeFrom on
+                                    // dots. Each piece goes through
                                     // checknullint, so only integers reach the IN list. The
                                     // trailing -1 keeps the IN list valid even when no piece
                                     // parses. For example, "3.5" gives "(3,5,-1 )".
-                                    STRCHECKSSQS = "(" + string.Join(",", txtGroupCode.Text.Split('.').Select(v => CommonObj.checknullint(v).ToString()).ToArray()) + ",-1" + " )";
+                                    STRCHECKSSQS = "(" + string.Join(",", txtGroupCodeFrom.Text.Split('.').Select(v => CommonObj.checknullint(v).ToString()).ToArray()) + ",-1" + " )";
                                 }
                                 else
                                 {
@@ -366,8 +382,7 @@ namespace VidyalayaWin
 
                         // Finds the grid's instalments that are still pending and were scheduled
                         // before the receipt date. A penalty applies only if at least one exists.
-                        // The query has no ORDER BY, so the first row's schedule date is not
-                        // guaranteed to be the earliest.
+                        // Rows are ordered by schedule date, so the first row holds the earliest.
                         SSQL =  " SELECT feeSetting.scheduleDate " + 
                                 " FROM mstFee,feeChoice,feeSetting   WHERE   feeSetting.feeSettingId = feeChoice.feeSettingId " + 
                                 " and feeSetting.feeId = mstFee.Id " +
@@ -377,7 +392,8 @@ namespace VidyalayaWin
                                 " and (feeChoice.amount - feeChoice.Exemption - feeChoice.paid ) > 0 " +
                                 " and feeSetting.scheduleDate < " + Brimeria.VidyalayaWinFramework.VbFunction.DateToNumber(txtReceiptDate.Text) +
                                 " and mstFee.LngId = " + AppGlobel.Cache["LngId"].ToString() + 
-                                " and FeeChoice.feeChoiceId in " + SaveFeeChoice;
+                                " and FeeChoice.feeChoiceId in " + SaveFeeChoice +
+                                " order by feeSetting.scheduleDate ";
 
                         p = new DataSet();
 
@@ -414,7 +430,10 @@ namespace VidyalayaWin
                                 ObjHDs = DbConnectObj.GetDataSet(SSQL);
                                 if (CommonObj.Checknullds(ObjHDs))
                                 {
-                                    Holiday = CommonObj.checknullint(ObjHDs.Tables[0].Rows[0][0]);
+                                    foreach (DataRow HDr in ObjHDs.Tables[0].Rows)
+                                    {
+                                        Holiday = Holiday + CommonObj.checknullint(HDr[0]);
+                                    }
                                 }
                                 // Chargeable days equal the calendar gap minus Sundays minus
                                 // holidays. For example, 20 - 3 - 2 gives 15.

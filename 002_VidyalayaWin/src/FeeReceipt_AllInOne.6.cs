@@ -37,7 +37,6 @@ namespace VidyalayaWin
 					AppGlobel.Cache.Insert("MenuName", "Fee Refund");
 					if (AppGlobel.Cache["LngId"].ToString() == "2")
 					{
-						((MDIMain)(object)this.MdiParent).CurrentUILabel.Text = "Îä ÍÓÈ";
 						((MDIMain)(object)System.Windows.Forms.Application.OpenForms["MDIMain"]).CurrentUILabel.Text = "Îä ÍÓÈ";
 					}
 					else
@@ -354,7 +353,6 @@ namespace VidyalayaWin
 				}
 				else
 				{
-					feeReceiptHeadDetail(CommonObj.checknullint(txtReceiptNo.Text));
 					strFilePath = ModMain.gStrReportPath + "reportUser\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\Fee_Head_Receipt.rpt";
 				}
 				// The export uses the search filters, so the PDFs match what a search with the
@@ -415,6 +413,10 @@ namespace VidyalayaWin
 				// Each formula selects exactly one receipt, so every PDF holds a single receipt.
 				strFormulaFormat = @" 1 = 1 ";
 				strFormulaFormat = strFormulaFormat + " AND {ado.FeeReceiptId} = " + CommonObj.checknullstring(Rew["FeeReceiptid"].ToString());
+				if (blnReceiptHeadWithDetail && !(rptFileName != "" && rptFileName.Substring(0, 1) != "3"))
+				{
+					feeReceiptHeadDetail(CommonObj.checknullint(Rew["FeeReceiptid"].ToString()));
+				}
 					
 
 				// Each file is named by receipt number inside the chosen folder, for example

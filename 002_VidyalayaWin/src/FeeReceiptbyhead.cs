@@ -1087,21 +1087,18 @@ namespace VidyalayaWin
                         return;
                     }
                 }
-                if (ModMain.gVarPromptFeeSaveMessage == 1)
+                if (ModMain.gVarPromptFeeSaveMessage != 1 || MessageBox.Show("Save The Receipt ? ", "Vidyalaya", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    if (MessageBox.Show("Save The Receipt ? ", "Vidyalaya", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-                    {
-                        clsEventManager.Cancel = true;
-                        clsEventManager.Handled = true;
-                        clsEventManager.Skip = true;
-                        this.KeyPreview = true;
-                        EventMng_Save();
+                    clsEventManager.Cancel = true;
+                    clsEventManager.Handled = true;
+                    clsEventManager.Skip = true;
+                    this.KeyPreview = true;
+                    EventMng_Save();
 
-                        if (IsSaveSuccessful)
-                        {
-                            EventMng_AfterSave();
-                            return;
-                        }
+                    if (IsSaveSuccessful)
+                    {
+                        EventMng_AfterSave();
+                        return;
                     }
                 }
 

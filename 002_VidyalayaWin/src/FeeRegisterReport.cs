@@ -930,12 +930,13 @@ namespace VidyalayaWin
                         clsEventManager.Cancel = false;
 
             }
-            catch 
+            catch (Exception Ex)
             {
-                // Any error while building the report is swallowed, and the flags are reset so the
-                // toolbar flow still continues.
-                clsEventManager.Handled = false;
-                clsEventManager.Cancel = false;
+                // Any error while building the report is logged, and the view is stopped so a
+                // partial grid is not shown as a finished report.
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), Ex, true);
+                clsEventManager.Handled = true;
+                clsEventManager.Skip = true;
             }
 
         }

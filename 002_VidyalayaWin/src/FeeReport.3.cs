@@ -88,13 +88,20 @@ namespace VidyalayaWin
                 lblbusroot.Visible = false;
                 cmbBus.Visible = false;
                 lblBus.Visible = false;
+                cmbbusroot.Enabled = true;
+                lblbusroot.Enabled = true;
+                cmbBus.Enabled = true;
+                lblBus.Enabled = true;
                 chkDepartmentGroup.Visible = false;
+                chkDepartmentGroup.Enabled = true;
                 chkAllOrganization.Enabled = false;
                 ChkIsRTE.Visible = false;                
                 lblPayType.Enabled = true;
                 cmbpaytype.Enabled = true;
                 lbluptodate.Visible = false;
                 txtuptodate.Visible = false;
+                lbluptodate.Enabled = true;
+                txtuptodate.Enabled = true;
                 chkAllFeePaid.Checked = false;
                 chkAllFeeUnPaid.Checked = false;
 
@@ -623,12 +630,12 @@ namespace VidyalayaWin
                         // Any other item type makes item null, and the error goes to the handler
                         // below.
                         DataRowView item = ocr as DataRowView;
-                        tempsWhere += " mstFee.ID = " + item["id"].ToString() + " or ";
+                        tempsWhere += " FeeSetting.FeeId = " + item["id"].ToString() + " or ";
                     }
                     // The checked fee ids are joined with "or", which leaves one "or" at the end.
-                    // The closing "mstFee.iD = -1" completes it. Two checked fees 5 and 9 give "(
-                    // mstFee.ID = 5 or mstFee.ID = 9 or mstFee.iD = -1 )".
-                    tempsWhere += " mstFee.iD =  -1 ) ";
+                    // The closing "FeeSetting.FeeId = -1" completes it. Two checked fees 5 and 9 give "(
+                    // FeeSetting.FeeId = 5 or FeeSetting.FeeId = 9 or FeeSetting.FeeId = -1 )".
+                    tempsWhere += " FeeSetting.FeeId =  -1 ) ";
                 }
 
                 // Active status indexes: 1 is active students, 2 is inactive students who have not

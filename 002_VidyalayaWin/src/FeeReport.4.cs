@@ -236,10 +236,9 @@ namespace VidyalayaWin
                         // 2.
                         for (int x = 1; x <= CommonObj.checknullint(enddate) / 10000 - CommonObj.checknullint(startdate) / 10000; x++)
                         {
-                            // Every later year runs from January only up to the end date's month.
-                            // When the span covers more than two years, the middle years stop at
-                            // that month too.
-                            for (int m = 1; m <= CommonObj.checknullint(Mid(enddate, 5, 2)); m++)
+                            // Every later year runs from January. Middle years run through
+                            // December, and the last year stops at the end date's month.
+                            for (int m = 1; m <= (x < CommonObj.checknullint(enddate) / 10000 - CommonObj.checknullint(startdate) / 10000 ? 12 : CommonObj.checknullint(Mid(enddate, 5, 2))); m++)
                             {
                                 {
                                     // The year is rebuilt from the start year plus the offset x on
@@ -533,10 +532,9 @@ namespace VidyalayaWin
                     }
                     mPendingFee += " Total : " + TotalPending;
 
-                    // The condition is strictly greater than. An empty amount gives 0, so any
-                    // positive total is kept, while an entered amount of 500 leaves out a total of
-                    // exactly 500, even though the report filter uses >=.
-                    if (TotalPending > CommonObj.checknullint(txtPendingAmount.Text))
+                    // An empty amount keeps any positive total, while an entered amount keeps
+                    // totals at or above it, as the report filter does.
+                    if (txtPendingAmount.Text.Trim() != "" ? TotalPending >= CommonObj.checknullint(txtPendingAmount.Text) : TotalPending > 0)
                     {
                         // Single quotes are doubled so a fee code containing an apostrophe does
                         // not break the string literal.

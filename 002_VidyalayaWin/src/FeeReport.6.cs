@@ -151,10 +151,12 @@ namespace VidyalayaWin
                     selectFeeFundsql = selectFeeFundsql + " and s.bleft=1";
                 }
 
-                // The insert writes the rows returned by the refund query, with the filters added
-                // above, into the work table.
-                selectfeereceiptsql = "Insert into FeeReceiptRefundRpt " + selectFeeFundsql;
+                // The inserts write the rows returned by the receipt and refund queries, with the
+                // filters added above, into the work table.
+                selectfeereceiptsql = "Insert into FeeReceiptRefundRpt " + selectfeereceiptsql;
                 DbConnectObj.GetDataSet(selectfeereceiptsql);
+                selectFeeFundsql = "Insert into FeeReceiptRefundRpt " + selectFeeFundsql;
+                DbConnectObj.GetDataSet(selectFeeFundsql);
                 crf = new CrystalReportForm();
 
                 // Path pattern is report folder + "Report" + version + "\" + language + "\" +

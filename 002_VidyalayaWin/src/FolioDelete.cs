@@ -38,6 +38,7 @@ namespace VidyalayaWin
 
         string Foliostr;
         string SSQL = string.Empty;
+        private bool gridArranged = false;
 
         //*****Creating  Object for Classes 
 
@@ -81,11 +82,15 @@ namespace VidyalayaWin
                 MainPanel.Height = this.Height - (HeadingPanel.Height) - 200;
 
                 // Each activation forces edit mode and re-enables AddSave, Print and EditRevert.
-                // It also rebuilds the grid columns and captions, which clears any ticked rows.
+                // It builds the grid columns on the first activation only, and reapplies the captions.
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                ArrangeDetailGrid();
+                if (!gridArranged)
+                {
+                    ArrangeDetailGrid();
+                    gridArranged = true;
+                }
                 setLableCaption();
                 
             }
@@ -355,14 +360,13 @@ namespace VidyalayaWin
 
                     foreach (DataRowView dr in LstFolio.CheckedItems)
                     {
-                        // Each ticked folio adds "FOLIOID = x or", and the closing "!= -1" term
-                        // ends the OR chain. That term also makes the whole group true for any row
-                        // whose folio id is not -1.
+                        // Each ticked folio adds "FOLIOID = x or", and the closing "1 = 0" term
+                        // ends the OR chain without matching any further rows.
                         SSQL = SSQL + " F.FOLIOID = " + dr["id"].ToString() + " or ";
                         Foliostr = Foliostr + dr["cDesc"].ToString();
                     }
 
-                    SSQL = SSQL + " F.FOLIOID !=  -1 ) ";
+                    SSQL = SSQL + " 1 = 0 ) ";
                 }
                 else
                 {
@@ -756,9 +760,9 @@ namespace VidyalayaWin
                             
                                     DC = new DataSet();
                                     // This looks up the temp folio rows for this student under the
-                                    // ticked folio types. Only the first row's FeereceiptId has
-                                    // its detail rows removed below, while every matching header
-                                    // row is deleted.
+                                    // ticked folio types. The detail rows of every matching
+                                    // header row are removed below, and then the header rows
+                                    // themselves are deleted.
                                     DC = DbConnectObj.GetDataSet("select * from feereceipttemp where sid=" + rowSid.ToString(CultureInfo.InvariantCulture) + " and folioid in (" + FolioId + ")");
                                     if (DC.Tables[0].Rows.Count > 0)
                                     {
@@ -766,7 +770,8 @@ namespace VidyalayaWin
                                         // deletes go through GetDataSet. No transaction wraps the
                                         // pair, so a failure between them leaves the detail rows
                                         // already gone.
-                                        DbConnectObj.GetDataSet("delete from feereceiptdetailtemp where feereceiptid=" + DC.Tables[0].Rows[0]["FeereceiptId"].ToString());
+                                        foreach (DataRow header in DC.Tables[0].Rows)
+                                            DbConnectObj.GetDataSet("delete from feereceiptdetailtemp where feereceiptid=" + header["FeereceiptId"].ToString());
                                         DbConnectObj.GetDataSet("delete from feereceipttemp where sid =" + rowSid.ToString(CultureInfo.InvariantCulture)
                                                                 + " and folioid in (" + FolioId + ")");
                                     }

@@ -410,6 +410,7 @@ namespace VidyalayaWin.Forms
                 if (DepartmentTab1ComboBox.SelectedIndex > 0)
                 {
                     if (GrNumberTextBox.Text == "") return;
+                    FatherId = 0; MotherId = 0; RelativeId = 0; RelativeId1 = 0; ReceiverParentDetailId = 0;
                     FatherPictureBox.Image = null; MotherPictureBox.Image = null; RelativePictureBox.Image = null; picRelative.Image = null;
                     ClearGatePassEntry();
                     if (RelationCoboBox.Items.Count > 0) RelationCoboBox.SelectedIndex = 0;
@@ -854,10 +855,10 @@ namespace VidyalayaWin.Forms
             try
             {
                 // The timer ticks every 1000 ms, so saved dates and times are the clock time to
-                // within a second. "hh" is the 12-hour clock with no AM/PM marker, so 14:05:09 is
-                // shown and stored as 02:05:09.
+                // within a second. "HH" is the 24-hour clock, so 14:05:09 is shown and stored as
+                // 14:05:09.
                 VisitDateTextBox.Value = DateTime.Now;
-                VisitTimeTextbox.Text = DateTime.Now.ToString("hh:mm:ss");
+                VisitTimeTextbox.Text = DateTime.Now.ToString("HH:mm:ss");
             }
             catch (Exception ex)
             {
@@ -977,10 +978,10 @@ namespace VidyalayaWin.Forms
                         MessageBox.Show("Select Proper GRNumber !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    // A relative photo is attached only when the receiver label is neither
-                    // "Father" nor "Mother". The image is copied into the pass row as base64 JPEG,
+                    // A relative photo is attached only when that relative is the chosen
+                    // receiver. The image is copied into the pass row as base64 JPEG,
                     // so later changes to the card do not alter it.
-                    if (RelativePictureBox.Image != null && (ReceiverLabel.Text != "Father" && ReceiverLabel.Text != "Mother"))
+                    if (RelativePictureBox.Image != null && ReceiverParentDetailId == RelativeId)
                     {
                         /*---Inserting in GatePassEntry Table---*/
                         strget = "INSERT INTO GatePassEntry VALUES (" + xSid + ",'" + EscapeSql(ReceiverLabel.Text) + "'," + ReceiverParentDetailId + ",'" + EscapeSql(ReceiverReasonTextBox.Text) + "','" + VisitDateTextBox.Value.ToString("yyyy-MM-dd") + "','" + EscapeSql(VisitTimeTextbox.Text) + "','" + EscapeSql(ReceiverNameTextBox.Text) + "','" + EscapeSql(ReceiverPhoneNoTextBox.Text) + "','OUT','" + ImageToBase64(RelativePictureBox.Image, System.Drawing.Imaging.ImageFormat.Jpeg) + "')";
@@ -989,7 +990,7 @@ namespace VidyalayaWin.Forms
                         // image.
                         CF.GetDataSet(strget);
                     }
-                    else if (picRelative.Image != null && (ReceiverLabel.Text != "Father" && ReceiverLabel.Text != "Mother"))
+                    else if (picRelative.Image != null && ReceiverParentDetailId == RelativeId1)
                     {
                         /*---Inserting in GatePassEntry Table---*/
                         strget = "INSERT INTO GatePassEntry VALUES (" + xSid + ",'" + EscapeSql(ReceiverLabel.Text) + "'," + ReceiverParentDetailId + ",'" + EscapeSql(ReceiverReasonTextBox.Text) + "','" + VisitDateTextBox.Value.ToString("yyyy-MM-dd") + "','" + EscapeSql(VisitTimeTextbox.Text) + "','" + EscapeSql(ReceiverNameTextBox.Text) + "','" + EscapeSql(ReceiverPhoneNoTextBox.Text) + "','OUT','" + ImageToBase64(picRelative.Image, System.Drawing.Imaging.ImageFormat.Jpeg) + "')";

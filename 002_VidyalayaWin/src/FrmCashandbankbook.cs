@@ -68,7 +68,7 @@ namespace VidyalayaWin
 		
 		/// <summary>
 		/// Positions the panels relative to the form size each time the form is activated, and
-		/// rebuilds the empty grid columns.
+		/// builds the empty grid columns when none exist yet.
 		/// </summary>
 		void FrmCashandbankbook_Activated(System.Object sender, System.EventArgs e)
 		{
@@ -83,7 +83,7 @@ namespace VidyalayaWin
 				DetailPanel.Height = this.Height - HeadingPanel.Height - 90;
 				this.KeyPreview = true;
 				MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
-				ArrangeDetailGrid();
+				if (DetailGridView.Columns.Count == 0) ArrangeDetailGrid();
 				txtfromdate.SelectAll();
 				txttodate.SelectAll();
 			} catch (Exception ex) {
@@ -351,10 +351,10 @@ namespace VidyalayaWin
 						// This sum covers the entries whose To_By matches the cached "To" text. It
 						// is negated, so a stored -400 shows as 400 in the third column (index 3).
 						SSQL += " And To_By = '" + AppGlobel.Cache["AccountToText"].ToString() + "' " ;
-						if (txtfromdate.Text.Trim() != null) {
+						if (txtfromdate.Text.Trim().Length > 9 && VbFunction.IsDate(txtfromdate.Text)) {
 							SSQL += " And tblTran.tDate >= " + VbFunction.DateToNumber(txtfromdate.Text);
 						}
-						if (txttodate.Text.Trim() != null) {
+						if (txttodate.Text.Trim().Length > 9 && VbFunction.IsDate(txttodate.Text)) {
 							SSQL += " And tblTran.tDate <= " + VbFunction.DateToNumber(txttodate.Text);
 						}
 						DsTemp = DbConnectObj.GetDataSet(SSQL);
@@ -366,7 +366,7 @@ namespace VidyalayaWin
 						DetailGridView.Rows.Add();
 						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[0].Value = dtrow["L_No"].ToString();
 						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[1].Value = dtrow["Name"].ToString();
-						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[2].Value = string.Format("{0:00.00}", dtrow["Op_Balance"].ToString());
+						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[2].Value = string.Format("{0:0.00}", dOpening);
 						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[3].Value = string.Format("{0:00.00}", dTot.ToString());
 						DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[4].Value = string.Format("{0:00.00}", dClo.ToString());
 						// The closing balance goes into the credit column (5) when the ledger Type

@@ -663,6 +663,10 @@ namespace VidyalayaWin
                     if (DsGetResualt.Tables[0].Rows[0]["CodeNo"].ToString() == "3001" || DsGetResualt.Tables[0].Rows[0]["CodeNo"].ToString() == "3004" || DsGetResualt.Tables[0].Rows[0]["CodeNo"].ToString() == "3007")
                     {
                         SSQL = "delete from ExamPrimaryMarksheet where TermId=" + CmbResult.SelectedValue + " and stdid =" + CmbStandard.SelectedValue;
+                        if (CmbDivision.SelectedIndex > 0)
+                        {
+                            SSQL = SSQL + " and SId in (Select Sid from Student where DivId=" + CmbDivision.SelectedValue + ")";
+                        }
                         DbConnectObj.GetDataSet(SSQL);
                     }
                 }
@@ -1220,7 +1224,7 @@ namespace VidyalayaWin
                                             localsid = mini - obtain;
                                             FinalSiddhi = FinalSiddhi - (mini - obtain);
                                         }
-                                        SSQL = "Update ResultEntry set obtainSiddhi = " + localsid + " where finalResultId = " + ds.Tables[0].Rows[k]["finalResultId"].ToString() + " and include = 1  and obtain < mini AND OBTAIN >= miniForGrace  and choice = 1  order by obtain desc ";
+                                        SSQL = "Update ResultEntry set obtainSiddhi = " + localsid + " where ResultEntryId = " + dsrs.Tables[0].Rows[j]["ResultEntryId"].ToString() + " and include = 1  and obtain < mini AND OBTAIN >= miniForGrace  and choice = 1 ";
 
                                         DbConnectObj.GetDataSet(SSQL);
                                     }
@@ -1250,7 +1254,7 @@ namespace VidyalayaWin
                                             Universalvalue = mini - (obtain + siddhi);
                                             localsid1 = localsid1 - (mini - (obtain + siddhi));
                                         }
-                                        SSQL = "Update ResultEntry set obtainKrupa = " + Universalvalue + " where finalResultId = " + ds.Tables[0].Rows[k]["finalResultId"].ToString() + " and include = 1  and obtain < mini AND OBTAIN >= miniForGrace  and choice = 1  order by obtain desc ";
+                                        SSQL = "Update ResultEntry set obtainKrupa = " + Universalvalue + " where resultEntryId = " + dsrs.Tables[0].Rows[j]["resultEntryId"].ToString() + " and include = 1  and obtain < mini AND OBTAIN >= miniForGrace  and choice = 1 ";
                                         DbConnectObj.GetDataSet(SSQL);
                                         
                                     //update status as per new changes
@@ -1331,7 +1335,10 @@ namespace VidyalayaWin
 
                 if (CommonObj.Checknullds(DsStdPrimaryRule))
                 {
-                    modExam.updateSubjectGrade(CommonObj.checknullint(DsStdPrimaryRule.Tables[0].Rows[0]["sid"]),CommonObj.checknullint(CmbResult.SelectedValue));
+                    for (int i = 0; i < DsStdPrimaryRule.Tables[0].Rows.Count; i++)
+                    {
+                        modExam.updateSubjectGrade(CommonObj.checknullint(DsStdPrimaryRule.Tables[0].Rows[i]["sid"]),CommonObj.checknullint(CmbResult.SelectedValue));
+                    }
                 }
                 System.Windows.Forms.MessageBox.Show("Subject Grade Updated !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

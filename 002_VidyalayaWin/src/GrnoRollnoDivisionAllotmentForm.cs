@@ -584,13 +584,35 @@ namespace VidyalayaWin
                     ds = DbConnectObj.GetDataSet(SSQL);
                     // Reports the first clash only, giving its division code and roll number so
                     // staff can find the other student.
-                    if (CommonObj.Checknullds(ds))
+                    if (CommonObj.checknullint(DetailGridView.Rows[i].Cells[3].Value) != 0 && CommonObj.Checknullds(ds))
                     {
                         MessageBox.Show("Gr No Already Added In General Register !!!" + Environment.NewLine + "Check In Division " + ds.Tables[0].Rows[0]["divCode"] + " -  RollNo " + ds.Tables[0].Rows[0]["rollno"] + "", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         clsEventManager.Cancel = true;
                         clsEventManager.Handled = true;
                         clsEventManager.Skip = true;
                         return;
+                    }
+                    // Compares this row with the rows after it only, so each pair is
+                    // checked once. A register or roll number of 0 counts as not yet given
+                    // and never clashes.
+                    for (int j = i + 1; j < DetailGridView.Rows.Count; j++)
+                    {
+                        if (CommonObj.checknullint(DetailGridView.Rows[i].Cells[3].Value) == CommonObj.checknullint(DetailGridView.Rows[j].Cells[3].Value) && CommonObj.checknullint(DetailGridView.Rows[i].Cells[3].Value) != 0)
+                        {
+                            MessageBox.Show("Duplicate GrNo. !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            clsEventManager.Cancel = true;
+                            clsEventManager.Handled = true;
+                            clsEventManager.Skip = true;
+                            return;
+                        }
+                        if (CommonObj.checknullint(DetailGridView.Rows[i].Cells[4].Value) == CommonObj.checknullint(DetailGridView.Rows[j].Cells[4].Value) && CommonObj.checknullint(DetailGridView.Rows[i].Cells[4].Value) != 0)
+                        {
+                            MessageBox.Show("Duplicate RollNo !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            clsEventManager.Cancel = true;
+                            clsEventManager.Handled = true;
+                            clsEventManager.Skip = true;
+                            return;
+                        }
                     }
                 }
 
@@ -633,7 +655,7 @@ namespace VidyalayaWin
 
                                     // For each attendance date of this student, looks for a rowid
                                     // already used on that date by a student of the division
-                                    // stored before this save. If none exists, the value from
+                                    // chosen in the grid. If none exists, the value from
                                     // GetMaxId is used instead.
                                     DataSet dsdpr = new DataSet();
                                     SSQL ="select rowid,readDate from dpr where sid = "+ CommonObj.checknullint(DetailGridView.Rows[i].Cells[0].Value);
@@ -643,16 +665,17 @@ namespace VidyalayaWin
                                         DataSet dsdpr1 = new DataSet();
 
                                         SSQL = "select distinct rowid ,readDate from dpr,student where  dpr.sId = student.sid "
-                                            + " and student.divId = " + CommonObj.checknullint(ds.Tables[0].Rows[0]["divId"]) + ""
+                                            + " and student.divId = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[1].Value) + ""
                                             + " and dpr.readdate = "+dprRow["readDate"].ToString()+"";
                                         dsdpr1 = DbConnectObj.GetDataSet(SSQL);
                                         if (dsdpr1.Tables[0].Rows.Count > 0)
                                         {
-                                            // This update has no date condition, so it sets the
-                                            // rowid on every dpr row of the student, not only the
-                                            // matching date.
+                                            // This update is limited to the matching date, so it
+                                            // sets the rowid only on the student's dpr row for
+                                            // that date.
                                             SSQL = " Update dpr set rowId = " + dsdpr1.Tables[0].Rows[0]["rowid"];
                                             SSQL = SSQL + " where sid = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[0].Value);
+                                            SSQL = SSQL + " and readDate = " + dprRow["readDate"].ToString();
                                             DbConnectObj.GetDataSet(SSQL);
 
                                         }
@@ -660,6 +683,7 @@ namespace VidyalayaWin
                                         {
                                             SSQL = " Update dpr set rowId = " + DbConnectObj.GetMaxId("rowId", "dpr", "");
                                             SSQL = SSQL + " where sid = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[0].Value);
+                                            SSQL = SSQL + " and readDate = " + dprRow["readDate"].ToString();
                                             DbConnectObj.GetDataSet(SSQL);
 
                                         }
@@ -676,30 +700,6 @@ namespace VidyalayaWin
                                 clsEventManager.Skip = true;
                                 return;
                             }
-
-                            // Compares this row with the rows after it only, so each pair is
-                            // checked once. A register or roll number of 0 counts as not yet given
-                            // and never clashes.
-                            for (int j = i + 1; j < DetailGridView.Rows.Count; j++)
-                            {
-                                if (CommonObj.checknullint(DetailGridView.Rows[i].Cells[3].Value) == CommonObj.checknullint(DetailGridView.Rows[j].Cells[3].Value) && CommonObj.checknullint(DetailGridView.Rows[i].Cells[3].Value) != 0)
-                                {
-                                    MessageBox.Show("Duplicate GrNo. !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    clsEventManager.Cancel = true;
-                                    clsEventManager.Handled = true;
-                                    clsEventManager.Skip = true;
-                                    return;
-                                }
-                                if (CommonObj.checknullint(DetailGridView.Rows[i].Cells[4].Value) == CommonObj.checknullint(DetailGridView.Rows[j].Cells[4].Value) && CommonObj.checknullint(DetailGridView.Rows[i].Cells[4].Value) != 0)
-                                {
-                                    MessageBox.Show("Duplicate RollNo !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    clsEventManager.Cancel = true;
-                                    clsEventManager.Handled = true;
-                                    clsEventManager.Skip = true;
-                                    return;
-                                }
-                            }
-
 
                             DataSet dsRet = new DataSet();
 

@@ -382,9 +382,8 @@ namespace VidyalayaWin
                     ds.Tables[0].Rows[0]["code"] = DbConnectObj.GetMaxId("Code", "mstgroup3", "").ToString();
                     ds.Tables[0].Rows[0]["AddUser"] = AppGlobel.Cache["UserCode"].ToString();
                     ds.Tables[0].Rows[0]["AddDate"] = DateTime.Now.ToString("yyyyMMdd");
-                    // This assignment overwrites the "code" value set a few lines above, so code
-                    // ends up holding the GetMaxId result for OrderIndex.
-                    ds.Tables[0].Rows[0]["code"] = DbConnectObj.GetMaxId("OrderIndex", "mstgroup3", "").ToString();
+                    // OrderIndex takes the GetMaxId result for OrderIndex.
+                    ds.Tables[0].Rows[0]["OrderIndex"] = DbConnectObj.GetMaxId("OrderIndex", "mstgroup3", "").ToString();
                     ds.Tables[0].Rows[0]["lngId"] = AppGlobel.Cache["LngId"].ToString();
 
                     if (cmbStandard.SelectedIndex > 0)

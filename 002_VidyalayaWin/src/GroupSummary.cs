@@ -88,13 +88,13 @@ namespace VidyalayaWin
                 this.KeyPreview = true;
 
                 // Runs on every activation, so returning from the monthly summary restores this
-                // form's toolbar mode and buttons and rebuilds the grid's columns.
+                // form's toolbar mode and buttons, and builds the grid's columns if none exist yet.
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("Print,Exit,Help");
-                // This clears the grid, so rows filled earlier are gone after activation until
-                // Apply runs again.
-                ArrangeDetailGrid();
+                // Columns are built only when the grid has none, so rows filled earlier are kept
+                // after activation.
+                if (DetailGridView.Columns.Count == 0) ArrangeDetailGrid();
                 txtfromdate.SelectAll();
                 txttodate.SelectAll();
             }
@@ -442,9 +442,7 @@ namespace VidyalayaWin
                         {
                             SSQL += " And tblTran.tDate >= " + VbFunction.DateToNumber(txtfromdate.Text);
                         }
-                        // Trim never returns null, so this upper-bound clause is always added,
-                        // whatever the to-date text holds.
-                        if (txttodate.Text.Trim() != null)
+                        if (txttodate.Text != "  /  /" && VbFunction.IsDate(txttodate.Text))
                         {
                             SSQL += " And tblTran.tDate <= " + VbFunction.DateToNumber(txttodate.Text); 
                         }
@@ -501,7 +499,7 @@ namespace VidyalayaWin
 
                         totalRmonth += Rmonth;
                         totalTmonth += Tmonth;
-                        totalOpening += monthbalance;
+                        totalOpening += CommonObj.checknullDecimal(ds.Tables[0].Rows[iLedger]["Temp_Op_Balance"]);
                   
                     }
                 }
@@ -518,8 +516,7 @@ namespace VidyalayaWin
                     DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[1].Value = "Total : ";
                 }
               
-                // The opening total sums the computed openings from line 378, not the stored
-                // values shown in column 2.
+                // The opening total sums the stored openings shown in column 2.
                 DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[2].Value = totalOpening;
                 DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[3].Value = totalRmonth;
                 DetailGridView.Rows[DetailGridView.Rows.Count - 1].Cells[4].Value = totalTmonth;

@@ -1141,9 +1141,9 @@ namespace VidyalayaWin
                                 dsInsert.Tables[0].Rows[0]["JanuaryAd"] = VbFunction.CheckNull(dr["JanuaryAd"], true, "").ToString();
 
                                 // The remaining eleven months and the show flag are filled only
-                                // when CmbMonth has no selection (index -1). This matches the
-                                // condition used at 1076 for choosing the twelve-month report.
-                                if (CmbMonth.SelectedIndex < 0)
+                                // when CmbMonth has no month chosen (index -1 or the blank item).
+                                // This matches the condition used for choosing the twelve-month report.
+                                if (CmbMonth.SelectedIndex <= 0)
                                 {
                                     dsInsert.Tables[0].Rows[0]["February"] = VbFunction.CheckNull(dr["February"], true, "").ToString();
                                     dsInsert.Tables[0].Rows[0]["March"] = VbFunction.CheckNull(dr["March"], true, "").ToString();
@@ -1189,6 +1189,10 @@ namespace VidyalayaWin
                                         dsInsert.Tables[0].Rows[0]["show"] = 1;
                                     }
                                 }
+                                else if (CommonObj.checknullint(VbFunction.CheckNull(dr["January"], true, "").ToString()) > 0)
+                                {
+                                    dsInsert.Tables[0].Rows[0]["show"] = 1;
+                                }
 
                                 dsInsert.Tables[0].AcceptChanges();
                                 DbConnectObj.InsertDT(dsInsert, "pyTempAnnualSalary");
@@ -1198,10 +1202,10 @@ namespace VidyalayaWin
 
 
 
-                        // The twelve-month layout is used only when CmbMonth has no item selected
-                        // at all (index -1). Any selected item, including the blank one, picks the
+                        // The twelve-month layout is used when CmbMonth has no month chosen
+                        // (index -1 or the blank item). Any selected month picks the
                         // single-month report.
-                        if (CmbMonth.SelectedIndex < 0)
+                        if (CmbMonth.SelectedIndex <= 0)
                         {
                             strPath = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + AppGlobel.Cache["Lng"].ToString().ToUpper() + "\\pb_HeadwiseSal.rpt";
                         }
@@ -1784,15 +1788,15 @@ namespace VidyalayaWin
                             vquater = "Q4";
 
                             // When the year starts in April (vfrom 4), the fourth quarter is
-                            // months 1, 2 and 3. For any other start month this branch always
-                            // reads months 12, 1 and 2, whatever vfrom is.
+                            // months 1, 2 and 3. For any other start month this branch reads
+                            // the last three months counted from vfrom, wrapping past 12.
                             if (vfrom == 4)
                             {
                                 SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 1  and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 2 and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 3 and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
                             }
                             else
                             {
-                                SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 12  and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 1 and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = 2 and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
+                                SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 8) % 12 + 1) + "  and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 9) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 10) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
                             }
                         }
                         else if (CommonObj.checknullint(CmbHead.SelectedValue.ToString()) == (int)enuHeadwiseAnnualSalary.enuQ1EarningDeduction)
@@ -1801,17 +1805,17 @@ namespace VidyalayaWin
                             // Quarters are counted from the configured first month. With vfrom =
                             // 4, Q1 reads months 4, 5 and 6, Q2 (vfrom+3..vfrom+5) reads 7, 8 and
                             // 9, and Q3 (vfrom+6..vfrom+8) reads 10, 11 and 12.
-                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + vfrom + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 2) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3  from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
+                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + vfrom + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 1) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3  from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
                         }
                         else if (CommonObj.checknullint(CmbHead.SelectedValue.ToString()) == (int)enuHeadwiseAnnualSalary.enuQ2EarningDeduction)
                         {
                             vquater = "Q2";
-                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 3) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 4) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 5) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
+                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 2) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 3) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 4) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
                         }
                         else if (CommonObj.checknullint(CmbHead.SelectedValue.ToString()) == (int)enuHeadwiseAnnualSalary.enuQ3EarningDeduction)
                         {
                             vquater = "Q3";
-                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 6) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 7) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + (vfrom + 8) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
+                            SSQL = " select Id,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 5) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month1 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 6) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month2 ,  (select " + vColunm + " from pyPaybill where pyPaybill.kEmpId = emp.Id and iMonth = " + ((vfrom + 7) % 12 + 1) + " and pyPaybill.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' ) as Month3   from emp   where emp.deptid = " + AppGlobel.Cache["DeptId"].ToString() + " and emp.id  = " + drSel["id"].ToString();
                         }
 
                         ds = DbConnectObj.GetDataSet(SSQL);

@@ -64,7 +64,8 @@ namespace VidyalayaWin
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Exit,Print,Help");
 
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
             }
             catch (Exception e1)
             {

@@ -377,7 +377,15 @@ namespace VidyalayaWin
                         {
                             if(CommonObj.checknullstring(DetailGridView.Rows[i].Cells[2].Value) != "")
                             {
-                                DbConnectObj.GetDataSet("Delete from mstHetu where id =" +CommonObj.checknullstring(DetailGridView.Rows[i].Cells[2].Value));
+                                foreach (object item in lststandard.CheckedItems)
+                                {
+                                    System.Data.DataRowView dd = item as System.Data.DataRowView;
+                                    foreach (object item1 in lstterm.CheckedItems)
+                                    {
+                                        ddlclass term = (ddlclass)item1;
+                                        DbConnectObj.GetDataSet("Delete from mstHetu where stdid =" + dd["stdId"].ToString() + " and subid=" + cmbSubject.SelectedValue + " and termid =" + term.value + " and Codeno =" + DetailGridView.Rows[i].Cells[0].Value.ToString());
+                                    }
+                                }
                             }
                         }
 

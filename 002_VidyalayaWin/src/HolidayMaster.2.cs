@@ -284,7 +284,7 @@ namespace VidyalayaWin
 								return ;
 							}
 
-							if (Convert.ToInt64(VbFunction.DateToNumber (ToDateTextBox.Text.ToString ())) >= Convert.ToInt64( dr["fromdate"].ToString()) && Convert.ToInt64(VbFunction.DateToNumber(ToDateTextBox.Text.ToString ())) <= Convert.ToInt64 (dr["ToDate"].ToString ()))
+							if (Convert.ToInt64(VbFunction.DateToNumber (ToDateTextBox.Text.ToString ())) >= Convert.ToInt64( dr["fromdate"].ToString()) && Convert.ToInt64(VbFunction.DateToNumber(FromdateTextBox.Text.ToString ())) <= Convert.ToInt64 (dr["ToDate"].ToString ()))
 							{
 								MessageBox.Show("Holiday Date Conflict With The Other Holiday !!!", "Vidyalaya", MessageBoxButtons.OK , MessageBoxIcon.Warning );
 								clsEventManager.Cancel = true;

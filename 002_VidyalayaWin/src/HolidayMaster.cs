@@ -278,10 +278,14 @@ namespace VidyalayaWin
                 if (DsTemp != null)
                     foreach (DataRow holidayRow in DsTemp.Tables[0].Rows)
                     {
-                        if (Convert.ToInt64(VbFunction.DateToNumber(FromdateTextBox.Text.ToString())) >=
+                        if ((Convert.ToInt64(VbFunction.DateToNumber(FromdateTextBox.Text.ToString())) >=
                             Convert.ToInt64(holidayRow["fromdate"].ToString()) &&
                             Convert.ToInt64(VbFunction.DateToNumber(FromdateTextBox.Text.ToString())) <=
-                            Convert.ToInt64(holidayRow["ToDate"].ToString()))
+                            Convert.ToInt64(holidayRow["ToDate"].ToString())) ||
+                            (Convert.ToInt64(VbFunction.DateToNumber(FromdateTextBox.Text.ToString())) <=
+                            Convert.ToInt64(holidayRow["fromdate"].ToString()) &&
+                            Convert.ToInt64(VbFunction.DateToNumber(ToDateTextBox.Text.ToString())) >=
+                            Convert.ToInt64(holidayRow["ToDate"].ToString())))
                         {
                             MessageBox.Show("Holiday Date Conflict With The Other Holiday !!!", "Vidyalaya",
                                 MessageBoxButtons.OK,
@@ -755,8 +759,9 @@ namespace VidyalayaWin
                     MessageBox.Show("No Record Found For Add Or Update.", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AuditHelperObj.ErrorLog(Name, MethodBase.GetCurrentMethod().ToString(), ex);
             }
         }
     }

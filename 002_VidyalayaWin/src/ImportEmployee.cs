@@ -496,7 +496,10 @@ namespace VidyalayaWin
                             {
                                 if (ds.Tables[0].Columns[j].ToString().ToUpper() != "ID" && ds.Tables[0].Columns[j].ToString().ToUpper() != "ORGID" && ds.Tables[0].Columns[j].ToString().ToUpper() != "DEPTID" && ds.Tables[0].Columns[j].ToString().ToUpper() != "TEMPBIRTHDATE")
                                 {
-                                    SSQL = SSQL + "'" + CommonObj.SetQuote(CommonObj.checknullstring(ds.Tables[0].Rows[0][j].ToString())) + "',";
+                                    if (ds.Tables[0].Rows[0][j] == DBNull.Value)
+                                        SSQL = SSQL + "NULL,";
+                                    else
+                                        SSQL = SSQL + "'" + CommonObj.SetQuote(CommonObj.checknullstring(ds.Tables[0].Rows[0][j].ToString())) + "',";
                                 }
                             }
                             if (ds.Tables[0].Columns["TEMPBIRTHDATE"].ToString().ToUpper() == "TEMPBIRTHDATE")

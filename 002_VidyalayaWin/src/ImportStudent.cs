@@ -113,7 +113,10 @@ namespace VidyalayaWin
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
 
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                {
+                    ArrangeDetailGrid();
+                }
                 setLableCaption();
             }
 
@@ -881,7 +884,7 @@ namespace VidyalayaWin
                                 resultSet = DbConnectObj.GetDataSet(resultQuery);
                                 if (CommonObj.Checknullds(resultSet) == true)
                                 {
-                                    SSQL = SSQL + " ,lastExamYear ='" + CommonObj.SetQuote(cmbyear.Text) + "' ,lastExam = '" + cmbcurrentstandard.Text + "' ,lastExamResult = '" + VbFunction.CheckNull(resultSet.Tables[0].Rows[0]["status"], true, "").ToString() + "' ,lastExamObtainMark = '" + resultSet.Tables[0].Rows[0]["TotalObtain"].ToString() + "' ,lastExamTotalMark = '" + resultSet.Tables[0].Rows[0]["TotalMark"].ToString() + "' ,lastExamPercentage = '" + resultSet.Tables[0].Rows[0]["percentage"].ToString() + "'";
+                                    SSQL = SSQL + " ,lastExamYear ='" + CommonObj.SetQuote(cmbyear.Text) + "' ,lastExam = '" + CommonObj.SetQuote(CmbStandard.Text) + "' ,lastExamResult = '" + VbFunction.CheckNull(resultSet.Tables[0].Rows[0]["status"], true, "").ToString() + "' ,lastExamObtainMark = '" + resultSet.Tables[0].Rows[0]["TotalObtain"].ToString() + "' ,lastExamTotalMark = '" + resultSet.Tables[0].Rows[0]["TotalMark"].ToString() + "' ,lastExamPercentage = '" + resultSet.Tables[0].Rows[0]["percentage"].ToString() + "'";
                                 }
                             }
 
@@ -900,7 +903,7 @@ namespace VidyalayaWin
                                 DataSet ActiveSet;
                                 ActiveSet = new DataSet();
                                 string updateactive = "";
-                                updateactive = " Select  active,bLeft,inActiveDate from" + SourceDb() + ".dbo. student where active=0 and bleft=0 and sid=" + xSid;
+                                updateactive = " Select  active,bLeft,inActiveDate from" + SourceDb() + ".dbo. student where active=0 and bleft=0 and sid=" + DetailGridView.Rows[i].Cells[1].Value.ToString();
                                 ActiveSet = DbConnectObj.GetDataSet(updateactive);
                                 if (CommonObj.Checknullds(ActiveSet) == true)
                                 {

@@ -93,10 +93,13 @@ namespace VidyalayaWin
                 this.KeyPreview = true;
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
-                // Columns are rebuilt before FillGrid binds the data. AutoGenerateColumns is
-                // false, so only the columns named here are shown.
-                ArrangeDetailGrid();
-                FillGrid();
+                // Columns are built on the first activation, before FillGrid binds the data.
+                // AutoGenerateColumns is false, so only the columns named here are shown.
+                if (DetailGridView.Columns.Count == 0)
+                {
+                    ArrangeDetailGrid();
+                    FillGrid();
+                }
                 setLableCaption();
             }
             catch 
@@ -821,7 +824,7 @@ namespace VidyalayaWin
                             if (!(dsDept.Tables[0].Rows.Count > 0))
                             {
                                 dsDept = new DataSet();
-                                dsDept = DbConnectObj.GetDataSet("select * from Standard where Id=" + dr1["StdId"].ToString());
+                                dsDept = DbConnectObj.GetDataSet("select * from Standard where stdId=" + dr1["StdId"].ToString());
                                 if (dsDept.Tables[0].Rows.Count > 0)
                                 {
                                     stdId = CommonObj.checknullint(DbConnectObj.GetMaxId("stdId", "Standard", ""));
@@ -1066,9 +1069,8 @@ namespace VidyalayaWin
                                 iStudentId = CommonObj.checknullint(dr["Sid"].ToString());
                                 dsCheck = new DataSet();
                                 // A student counts as already imported when its GRNo exists in the
-                                // current department. The else branch below then breaks out of the
-                                // foreach, so this division's remaining students are not copied
-                                // either, not just this one.
+                                // current department. The else branch below then skips only this
+                                // student and moves on to the next one in the division.
                                 dsCheck = DbConnectObj.GetDataSet("Select 1 From Student Where GRNo=" + dr["GRNO"].ToString() + " AND DeptId=" + AppGlobel.Cache["DeptId"].ToString());
                                 if (dsCheck.Tables[0].Rows.Count == 0)
                                 {
@@ -1114,7 +1116,7 @@ namespace VidyalayaWin
 
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
 
                                 // A row is added to the template table for each student, but every

@@ -608,7 +608,7 @@ namespace VidyalayaWin
                      clsEventManager.Cancel = true;
                      clsEventManager.Handled = true;
                      clsEventManager.Skip = true;
-
+                     return;
                 }
                 DataSet ds = new DataSet();
                 

@@ -119,10 +119,9 @@ namespace VidyalayaWin
             try
             {
                 lstEmployee.DataSource = null;
-                // The base query already keeps only ACTIVE = 1 rows. So choosing status index 2
-                // (active = 0) returns an empty list here, even though the report formula in
-                // btnok_Click applies the status filter on its own.
-                SSQL = " Select Id,Surname + ' ' + Name + ' ' + Father as empName  from emp where OrgId = " + AppGlobel.Cache["OrgId"].ToString() + " AND ACTIVE = 1 ";
+                // The base query keeps no status condition. The status filter is added below,
+                // as the report formula in btnok_Click applies it on its own.
+                SSQL = " Select Id,Surname + ' ' + Name + ' ' + Father as empName  from emp where OrgId = " + AppGlobel.Cache["OrgId"].ToString() + " ";
                 // Index 0 of the type and department combos means no filter. SelectedValue is used
                 // only when a real entry is chosen.
                 if (CmbEmpType.SelectedIndex > 0)
@@ -311,10 +310,9 @@ namespace VidyalayaWin
                             SQLSTR = SQLSTR + " {emp.Id} =  -1 ) ";
                         }
 
-                        // Index 0 is January in CmbMonth, so January can never be added as a
-                        // filter. Leaving the month unset or choosing January both give every
+                        // Index 0 is January in CmbMonth. Leaving the month unset gives every
                         // month.
-                        if (CmbMonth.SelectedIndex > 0)
+                        if (CmbMonth.SelectedIndex >= 0)
                         {
                             SQLSTR = SQLSTR + " and {challanentry.imonth}=" + Common.getmonthid(CmbMonth.Text, "0");
                         }

@@ -779,7 +779,7 @@ namespace VidyalayaWin
 			try
 			{
 
-				SSQL = " select M.Code,M.codeNo,M.cDesc As Indicator from mstIndicator M   Inner join mstActivity A on A.Id=M.ActivityId AND A.BoardId=M.BoardId Where A.LngId =  " + AppGlobel.Cache["LngId"].ToString() + " and A.BoardId="+ ModMain.gBoard;
+				SSQL = " select M.codeNo,M.Code,M.cDesc As Indicator from mstIndicator M   Inner join mstActivity A on A.Id=M.ActivityId AND A.BoardId=M.BoardId Where A.LngId =  " + AppGlobel.Cache["LngId"].ToString() + " and A.BoardId="+ ModMain.gBoard;
 				if (cmbsearchActivity.SelectedIndex > 0)
 				{ SSQL += "  And A.Id = " + cmbsearchActivity.SelectedValue; }
 
@@ -823,8 +823,8 @@ namespace VidyalayaWin
 				worksheet = workbook.Sheets["Sheet1"];
 				worksheet = workbook.ActiveSheet;
 				worksheet.Name = "Indicator";
-				worksheet.Cells[1, 1] = "Code";
-				worksheet.Cells[1, 2] = "CodeName";
+				worksheet.Cells[1, 1] = "CodeName";
+				worksheet.Cells[1, 2] = "Code";
 				worksheet.Cells[1, 3] = "Indicator";
 
 				Microsoft.Office.Interop.Excel.Range rng = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[1, 3];
@@ -837,7 +837,7 @@ namespace VidyalayaWin
 					{
 						for (int i = 0; i < dt.Tables[0].Rows.Count; i++)
 						{
-							// Columns 1 to 3 follow the query's Code, codeNo and Indicator order,
+							// Columns 1 to 3 follow the query's codeNo, Code and Indicator order,
 							// and data rows start at row 2, below the header. So data row i lands
 							// on sheet row i + 2.
 							for (int j = 1; j <= 3; j++)

@@ -835,24 +835,24 @@ namespace VidyalayaWin
                             blankTableDS.Tables[0].Rows[0]["outwardStock"] = VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outQty"], true, "").ToString();
                             blankTableDS.Tables[0].Rows[0]["outwardValue"] = VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outValue"], true, "").ToString();
 
-                            // The two values are joined as strings, not added as numbers.
-                            blankTableDS.Tables[0].Rows[0]["opInwardStock"] = VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opStock"], true, "").ToString()
-                                + VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["inQty"], true, "").ToString();
+                            // The two values are added as numbers.
+                            blankTableDS.Tables[0].Rows[0]["opInwardStock"] = CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opStock"], true, "").ToString())
+                                + CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["inQty"], true, "").ToString());
 
-                            blankTableDS.Tables[0].Rows[0]["opInwardValue"] = VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opValue"], true, "").ToString()
-                                + VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["invalue"], true, "").ToString();
+                            blankTableDS.Tables[0].Rows[0]["opInwardValue"] = CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opValue"], true, "").ToString())
+                                + CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["invalue"], true, "").ToString());
 
                             // This is net stock: opening plus inward minus outward. For example,
                             // 100 + 40 - 30 = 110.
-                            blankTableDS.Tables[0].Rows[0]["netStock"] = CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opStock"], true, "").ToString())
-                                                                         + CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["inQty"], true, "").ToString())
-                                                                         - CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outQty"], true, "").ToString());
+                            blankTableDS.Tables[0].Rows[0]["netStock"] = CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opStock"], true, "").ToString())
+                                                                         + CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["inQty"], true, "").ToString())
+                                                                         - CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outQty"], true, "").ToString());
 
                             // Net value follows the same rule. For example, 5000 + 2000 - 1500 =
                             // 5500.
-                            blankTableDS.Tables[0].Rows[0]["netValue"] = CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opValue"], true, "").ToString())
-                                                                         + CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["invalue"], true, "").ToString())
-                                                                         - CommonObj.checknullint(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outValue"], true, "").ToString());
+                            blankTableDS.Tables[0].Rows[0]["netValue"] = CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["opValue"], true, "").ToString())
+                                                                         + CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["invalue"], true, "").ToString())
+                                                                         - CommonObj.checknullDecimal(VbFunction.CheckNull(itemReportDS.Tables[0].Rows[0]["outValue"], true, "").ToString());
 
                             blankTableDS.Tables[0].Rows[0]["addUser"] = AppGlobel.Cache["UserCode"].ToString();
 
@@ -1113,18 +1113,17 @@ namespace VidyalayaWin
 
                     //Issue
                     SSQL = "select  Im.OpeningStock - Isnull(Sum(ID.qty),0),IM.ItemId from itemMaster IM " +
-                                    " LEFT join itemIssueDetail ID ON ID.itemid = IM.ItemId" +
-                                    " LEFT join itemIssue II ON II.itemIssueId = ID.itemIssueId" +
-                                    " AND IM.ItemId =" + CommonObj.checknullint(dr["ItemId"]) +
-                                    " AND II.itemIssueDate < " + CommonObj.checknullint(dr["StockDate"]) +
+                                    " LEFT join (itemIssueDetail ID" +
+                                    " INNER join itemIssue II ON II.itemIssueId = ID.itemIssueId" +
+                                    " AND II.itemIssueDate < " + CommonObj.checknullint(dr["StockDate"]) + ") ON ID.itemid = IM.ItemId" +
+                                    " WHERE IM.ItemId =" + CommonObj.checknullint(dr["ItemId"]) +
                                     " GRoup by IM.ItemId,Im.OpeningStock";
                     ds = DbConnectObj.GetDataSet(SSQL);
                     if (CommonObj.Checknullds(ds))
                     {
-                        // This stores the sum of the item master opening stock and the issue query
-                        // result. The issue query already starts from OpeningStock minus issues
-                        // before StockDate.
-                        SSQL = "Update InventoryStock Set OpStock =" + (CommonObj.checknullint(dr[2]) + CommonObj.checknullint(ds.Tables[0].Rows[0][0])) + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  and StockDate= " + CommonObj.checknullstring(dr["StockDate"]);
+                        // This stores the issue query result. The issue query already starts from
+                        // OpeningStock minus issues before StockDate.
+                        SSQL = "Update InventoryStock Set OpStock =" + CommonObj.checknullint(ds.Tables[0].Rows[0][0]) + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  and StockDate= " + CommonObj.checknullstring(dr["StockDate"]);
                         DbConnectObj.GetDataSet(SSQL);
                     }
 
@@ -1138,9 +1137,9 @@ namespace VidyalayaWin
                     ds1 = DbConnectObj.GetDataSet(SSQL);
                     if (CommonObj.Checknullds(ds1))
                     {
-                        // This writes OpStock again for the same row. When both queries return a
-                        // row, the value from this inward update is the one that remains.
-                        SSQL = "Update InventoryStock Set OpStock =" + (CommonObj.checknullint(dr[2]) + CommonObj.checknullint(ds1.Tables[0].Rows[0][0])) + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  and StockDate= " + CommonObj.checknullstring(dr["StockDate"]);
+                        // This adds the earlier inward total to the OpStock already stored for the
+                        // same row.
+                        SSQL = "Update InventoryStock Set OpStock = Isnull(OpStock," + CommonObj.checknullint(dr[2]) + ") + " + CommonObj.checknullint(ds1.Tables[0].Rows[0][0]) + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  and StockDate= " + CommonObj.checknullstring(dr["StockDate"]);
                         DbConnectObj.GetDataSet(SSQL);
                     }
                 }
@@ -1170,14 +1169,11 @@ namespace VidyalayaWin
                     ds = DbConnectObj.GetDataSet(SSQL);
                     foreach (DataRow dr1 in ds.Tables[0].Rows)
                     {
-                        // This update targets every row after the earliest date for this item, not
-                        // only the row dr1. After the loop, all of those rows hold the value
-                        // written in the last iteration.
-                        SSQL = "Update InventoryStock Set OpStock =" + IssQty + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  AND StockDate > (Select Min(StockDate) from InventoryStock Where ItemId= " + CommonObj.checknullstring(dr["ItemId"]) + " )";
+                        // This update targets only the row dr1 for this item.
+                        SSQL = "Update InventoryStock Set OpStock =" + IssQty + " Where ItemID=" + CommonObj.checknullstring(dr["ItemId"]) + "  AND StockDate = " + CommonObj.checknullstring(dr1["StockDate"]);
                         DbConnectObj.GetDataSet(SSQL);
-                        // The carry is taken from dr1 as it was read before the update above. Its
-                        // OpStock is the value stored when this query ran.
-                        IssQty = CommonObj.checknullint(dr1["OpStock"]) - CommonObj.checknullint(dr1["IssueQty"]) + CommonObj.checknullint(dr1["InwardQty"]);
+                        // The carry starts from the OpStock just written for dr1.
+                        IssQty = IssQty - CommonObj.checknullint(dr1["IssueQty"]) + CommonObj.checknullint(dr1["InwardQty"]);
                     }
                 }
 

@@ -677,9 +677,9 @@ namespace VidyalayaWin
         {
             try
             {
-                // Reads ItemIssueNO from iteminward whatever mvarInOutName is, and puts the result
+                // Reads itemIssueId from the table that matches mvarInOutName, and puts the result
                 // in the id box.
-                IdTextBox.Text = DbConnectObj.GetMaxId("ItemIssueNO", "iteminward", "").ToString();
+                IdTextBox.Text = DbConnectObj.GetMaxId("itemIssueId", mvarInOutName == enuInOut.enuOutward ? "itemOutward" : "iteminward", "").ToString();
             }
             catch (Exception Ex)
             {
@@ -1654,8 +1654,8 @@ namespace VidyalayaWin
         }
         /// <summary>
         /// Whenever the hidden id changes, for example after a search selection or a new max id,
-        /// the grid reloads from the database. Qty here comes from the stock column and RATE from
-        /// itemMaster, not from the detail row. The location is found through itemMaster's
+        /// the grid reloads from the database. Qty and RATE here come from the detail row.
+        /// The location is found through itemMaster's
         /// locationId.
         /// </summary>
         private void IdTextBox_TextChanged(object sender, EventArgs e)
@@ -1665,7 +1665,7 @@ namespace VidyalayaWin
                 switch (mvarInOutName)
                 {
                     case enuInOut.enuInward:
-                        SSQL = " select IW.itemIssueId,itemIssueDetailId,IW.itemIssueNo,IM.itemid,  IM.ItemCode,IM.itemname,stock as Qty,IM.RATE,IL.cDesc as ToLocation,(IM.RATE * Qty)AS Amount ,IW.REMARK "
+                        SSQL = " select IW.itemIssueId,itemIssueDetailId,IW.itemIssueNo,IM.itemid,  IM.ItemCode,IM.itemname,ID.Qty,ID.RATE,IL.cDesc as ToLocation,(ID.RATE * ID.Qty)AS Amount ,IW.REMARK "
                             + "  from itemInward IW "
                             + "  inner join itemInwardDetail ID on IW.itemIssueId = ID.itemIssueId "
                             + "  inner join itemMaster IM on ID.itemId = IM.ItemId "
@@ -1676,7 +1676,7 @@ namespace VidyalayaWin
                         break;
 
                     case enuInOut.enuOutward:
-                        SSQL = "select IW.itemIssueId,itemIssueDetailId,IW.itemIssueNo,IM.itemid, IM.ItemCode,IM.itemname,stock as Qty,IM.RATE,IL.cDesc as ToLocation,(IM.RATE * Qty)AS Amount ,IW.REMARK "
+                        SSQL = "select IW.itemIssueId,itemIssueDetailId,IW.itemIssueNo,IM.itemid, IM.ItemCode,IM.itemname,ID.Qty,ID.RATE,IL.cDesc as ToLocation,(ID.RATE * ID.Qty)AS Amount ,IW.REMARK "
                             + "  from itemOutward IW "
                             + "  inner join itemOutwardDetail ID on IW.itemIssueId = ID.itemIssueId "
                             + "  inner join itemMaster IM on ID.itemId = IM.ItemId "
@@ -1696,8 +1696,8 @@ namespace VidyalayaWin
         {
             try
             {
-                // The last clicked cell is remembered. The overlay combo and the key filter use it
-                // instead of CurrentCell.
+                // The last clicked cell is remembered. The overlay combo uses it instead of
+                // CurrentCell.
                 rowid = e.RowIndex;
                 columnid = e.ColumnIndex;
             }
@@ -1933,10 +1933,10 @@ namespace VidyalayaWin
                 {
                     e.KeyChar = VidyalayaNetWin.CommonFunctionWin.sulekhKeyBoard(e.KeyChar);
                 }
-                // columnid is the column last clicked, not necessarily the column being edited.
+                // The column checked is the one being edited.
                 // For Qty and Rate only digits and control keys pass through, so decimals and
                 // minus signs cannot be typed.
-                if (columnid == 6 || columnid == 7)
+                if (DetailGridView.CurrentCell.ColumnIndex == 6 || DetailGridView.CurrentCell.ColumnIndex == 7)
                 {
                     if (!char.IsControl(e.KeyChar)
                     && !char.IsDigit(e.KeyChar))

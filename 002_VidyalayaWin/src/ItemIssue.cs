@@ -456,7 +456,7 @@ namespace VidyalayaWin
                                     }
                                 }
 
-                                string qtyEnter = DetailGridView.CurrentCell.GetEditedFormattedValue(DetailGridView.CurrentCell.RowIndex, DataGridViewDataErrorContexts.Display).ToString();
+                                string qtyEnter = CommonObj.checknullstring(DetailGridView.Rows[Rcount].Cells[2].Value);
                                 
                                 int StockAvail = 0;
 
@@ -1359,9 +1359,9 @@ namespace VidyalayaWin
                 {
                     for (int item = 0; item <= DetailGridView.Rows.Count - 1; item++)
                     {
-                        if (CommonObj.checknullstring(DetailGridView.Rows[item].Cells[0].Value) != "" && CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value) != "")
+                        if (CommonObj.checknullstring(DetailGridView.Rows[item].Cells[0].Value) != "" && CommonObj.checknullstring(e.FormattedValue) != "")
                         {
-                            if (DetailGridView.Rows[item].Cells[0].Value.ToString() == DetailGridView.Rows[e.RowIndex].Cells[0].Value.ToString() && item != e.RowIndex)
+                            if (DetailGridView.Rows[item].Cells[0].Value.ToString() == CommonObj.checknullstring(e.FormattedValue) && item != e.RowIndex)
                             {
                                 MessageBox.Show("Item Already Added !!! ", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 DetailGridView.Rows[e.RowIndex].Cells[0].Value = "";
@@ -1478,7 +1478,7 @@ namespace VidyalayaWin
                 {
                     e.KeyChar = CommonFunctionWin.sulekhKeyBoard(e.KeyChar);
                 }
-                if (columnid == 2)
+                if (DetailGridView.CurrentCell.ColumnIndex == 2)
                 {
                     if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)

@@ -881,7 +881,7 @@ namespace VidyalayaWin
                         {
                             string Stock = Ds2.Tables[0].Rows[0]["Stock"].ToString();
 
-                            string AVG = DetailGridView.CurrentCell.GetEditedFormattedValue(DetailGridView.CurrentCell.RowIndex, DataGridViewDataErrorContexts.Display).ToString();
+                            string AVG = CommonObj.checknullstring(DetailGridView.Rows[Row].Cells[3].Value);
 
 
                             if (AVG != "")
@@ -972,7 +972,7 @@ namespace VidyalayaWin
                     Row = 0;
                     while (Row < DetailGridView.Rows.Count - 1)
                     {
-                        if (CommonObj.checknullstring(DetailGridView.Rows[Row].Cells[1].Value) == "")
+                        if (CommonObj.checknullstring(DetailGridView.Rows[Row].Cells[1].Value) == "" || DetailGridView.Rows[Row].DefaultCellStyle.ForeColor == Color.Red)
                         { }
                         else
                         {
@@ -1788,11 +1788,11 @@ namespace VidyalayaWin
                     DataSet ds2 = new DataSet();
                     if (ModMain.gVarInventoryCommonForAllDept == 1)
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value)) + "')";
                     }
                     else
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value)) + "')";
                     }
 
                     ds2 = DbConnectObj.GetDataSet(SSQL);
@@ -2108,11 +2108,11 @@ namespace VidyalayaWin
                     DataSet ds2 = new DataSet();
                     if (ModMain.gVarInventoryCommonForAllDept == 1)
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[rowid].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[rowid].Cells[0].Value)) + "')";
                     }
                     else
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[rowid].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[rowid].Cells[0].Value)) + "')";
                     }
 
                     ds2 = DbConnectObj.GetDataSet(SSQL);
@@ -2158,7 +2158,7 @@ namespace VidyalayaWin
                 {
                     e.KeyChar = VidyalayaNetWin.CommonFunctionWin.sulekhKeyBoard(e.KeyChar);
                 }
-                if (columnid == 3)
+                if (DetailGridView.CurrentCell.ColumnIndex == 3)
                 {
                     if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
                     {
@@ -2352,11 +2352,11 @@ namespace VidyalayaWin
                     DataSet ds2 = new DataSet();
                     if (ModMain.gVarInventoryCommonForAllDept == 1)
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value)) + "')";
                     }
                     else
                     {
-                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value) + "')";
+                        SSQL = " Select ItemCode,ItemCode as cDesc FROM itemMaster  where DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + " and StockTypeId = 2 and ItemGroupID= (select id from mstItemGroup where cdesc = '" + SqlText(CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[0].Value)) + "')";
                     }
 
                     ds2 = DbConnectObj.GetDataSet(SSQL);

@@ -35,6 +35,7 @@ namespace VidyalayaWin
         Common CommonObj = new Common();
         clsEventManager EventMng = new clsEventManager();
         AuditHelper AuditHelperObj = new AuditHelper();
+        bool mvarGridInitialised = false;
 
         #endregion
 
@@ -63,8 +64,12 @@ namespace VidyalayaWin
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("Print");
 
-                ArrangeDetailGrid();
-                FillCombo();
+                if (!mvarGridInitialised)
+                {
+                    ArrangeDetailGrid();
+                    FillCombo();
+                    mvarGridInitialised = true;
+                }
             }
 
             catch (Exception ex)
@@ -427,7 +432,7 @@ namespace VidyalayaWin
 
                     objPro.Progressupdate();
 
-                    DetailGridView.Rows[joinint1].Cells[7].Value = op_balanceAmt;
+                    DetailGridView.Rows[joinint1].Cells[7].Value = Math.Abs(op_balanceAmt);
                     DetailGridView.Rows[joinint1].Cells[8].Value = txtfromdate.Text;
                     DetailGridView.Rows[joinint1].Cells[7].Style.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
                     DetailGridView.Rows[joinint1].Cells[8].Style.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
@@ -482,7 +487,7 @@ namespace VidyalayaWin
 
                     objPro.Progressupdate();
 
-                    DetailGridView.Rows[joinint2].Cells[16].Value = op_balanceAmt;
+                    DetailGridView.Rows[joinint2].Cells[16].Value = Math.Abs(op_balanceAmt);
                     DetailGridView.Rows[joinint2].Cells[DR_PARTICULARS].Value = txtfromdate.Text;
                     DetailGridView.Rows[joinint2].Cells[16].Style.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);
                     DetailGridView.Rows[joinint2].Cells[DR_PARTICULARS].Style.Font = new Font(ModMain.gVarDefaultFontName, ModMain.gVarDefaultFontSize, FontStyle.Bold);

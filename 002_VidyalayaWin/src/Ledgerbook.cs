@@ -103,7 +103,8 @@ namespace VidyalayaWin
 				MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
 				this.MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
 				this.MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-				this.ArrangeDetailGrid();
+				if (this.DetailGridView.Columns.Count == 0)
+					this.ArrangeDetailGrid();
 				this.txtFromDate.SelectAll();
 				this.txtToDate.SelectAll();
 			}
@@ -160,7 +161,7 @@ namespace VidyalayaWin
 				this.DbConnectObj.LoadDropDownListValuesWithQuery(this.cmbgroup, this.SSQL, "Gr_No", "Name", "", 0, "", true);
 				if (this.cmbgroup.SelectedIndex >= 0)
 				{
-					this.SSQL = " Select Ledgers.Name As LName + ' ' +  Ledgers.L_No + ' ' +  Groups.Name As GrName, Ledgers.L_No as L_No  From Ledgers,Groups  Where Ledgers.Gr_No = Groups.Gr_No  And Ledgers.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + this.CommonObj.gVarAccountYear + " and Groups.lngId = " + AppGlobel.Cache["LngId"].ToString() + " Order By Ledgers.Name ";
+					this.SSQL = " Select Ledgers.Name + ' ' +  cast(Ledgers.L_No as nvarchar) + ' ' +  Groups.Name As GrName, Ledgers.L_No as L_No  From Ledgers,Groups  Where Ledgers.Gr_No = Groups.Gr_No  And Ledgers.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + this.CommonObj.gVarAccountYear + "' and Groups.lngId = " + AppGlobel.Cache["LngId"].ToString() + " Order By Ledgers.Name ";
 					this.DbConnectObj.LoadDropDownListValuesWithQuery(this.cmbLedger, this.SSQL, "L_No", "GrName", "", 0, "", true);
 				}
 				if (this.cmbLedger.Items.Count > 0)
@@ -752,6 +753,10 @@ namespace VidyalayaWin
 						{
 							mvarVoucherContra = "Pu";
 						}
+						if (this.DetailGridView.Rows[this.DetailGridView.CurrentCell.RowIndex].Cells[3].Value.ToString() == AppGlobel.Cache["mvarVoucherSales"].ToString())
+						{
+							mvarVoucherContra = "Sa";
+						}
 						ContraVoucher contraVoucher = new ContraVoucher();
 						ContraVoucher.mvarVoucherType = mvarVoucherContra;
 						ModMain.RemainOpen = true;
@@ -1069,7 +1074,7 @@ namespace VidyalayaWin
 													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherJournal"].ToString();
 													break;
 												case "Sa":
-													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherContra"].ToString();
+													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherSales"].ToString();
 													this.DetailGridView.Rows[rowIndex].Cells[5].Value = VbFunction.CheckNull(tranSet.Tables[0].Rows[j]["PBill_No"], true, "").ToString().Replace("<Select>", "");
 													break;
 												case "Pu":
@@ -1122,7 +1127,7 @@ namespace VidyalayaWin
 													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherJournal"].ToString();
 													break;
 												case "Sa":
-													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherContra"].ToString();
+													this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherSales"].ToString();
 													this.DetailGridView.Rows[rowIndex].Cells[5].Value = VbFunction.CheckNull(tranSet.Tables[0].Rows[j]["PBill_No"], true, "").ToString().Replace("<Select>", "");
 													break;
 												case "Pu":
@@ -1172,7 +1177,7 @@ namespace VidyalayaWin
 												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherJournal"].ToString();
 												break;
 											case "Sa":
-												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherContra"].ToString();
+												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherSales"].ToString();
 												this.DetailGridView.Rows[rowIndex].Cells[5].Value = VbFunction.CheckNull(tranSet.Tables[0].Rows[j]["PBill_No"], true, "").ToString().Replace("<Select>", "");
 												break;
 											case "Pu":
@@ -1218,7 +1223,7 @@ namespace VidyalayaWin
 												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherJournal"].ToString();
 												break;
 											case "Sa":
-												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherContra"].ToString();
+												this.DetailGridView.Rows[rowIndex].Cells[3].Value = AppGlobel.Cache["mvarVoucherSales"].ToString();
 												this.DetailGridView.Rows[rowIndex].Cells[5].Value = VbFunction.CheckNull(tranSet.Tables[0].Rows[j]["PBill_No"], true, "").ToString().Replace("<Select>", "");
 												break;
 											case "Pu":

@@ -534,9 +534,9 @@ namespace VidyalayaWin
             {
                 if (cmbAuthor.SelectedIndex > 0)
                 {
-                    SSQL = "select stdId,stdName from standard where deptId = "
-                           + cmbAuthor.SelectedValue + " order by stdGrpNo ";
-                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbBook, SSQL, "stdId", "stdName");
+                    SSQL = "Select BookName,BookId from lIbBookMaster where LngId = " + AppGlobel.Cache["LngId"].ToString()
+                           + " and AuthorId = " + cmbAuthor.SelectedValue;
+                    DbConnectObj.LoadDropDownListValuesWithQuery(cmbBook, SSQL, "BookId", "BookName");
                 }
             }
             catch (Exception ex)

@@ -113,11 +113,14 @@ namespace VidyalayaWin
                         }
                         break;
                     case Keys.PageUp:
-                        // Unlike the other shortcuts, PageUp does not check whether EditRevert is
-                        // enabled or what its caption is.
-                        ModMain.IsShortcutPressed = true;
-                        ClickButton.Name = "EditRevert";
-                        toolStrip1_ItemClicked(ClickButton, null);
+                        // PageUp fires EditRevert whichever caption it has, as long as the button
+                        // is enabled.
+                        if (toolStrip1.Items["EditRevert"].Enabled == true)
+                        {
+                            ModMain.IsShortcutPressed = true;
+                            ClickButton.Name = "EditRevert";
+                            toolStrip1_ItemClicked(ClickButton, null);
+                        }
                         break;
                     case Keys.Control | Keys.E:
                         // EditRevert toggles between "Edit" and "Revert". Ctrl+E fires it only in

@@ -631,8 +631,8 @@ namespace VidyalayaWin
                     string strParaName = string.Empty;
                     if (EventMng.MenuName.IndexOf("(",1) > 0)
                     {
-                        strFormName = EventMng.MenuName.Substring(1, EventMng.MenuName.IndexOf("(") - 1);
-                        strParaName = EventMng.MenuName.Substring(EventMng.MenuName.IndexOf("(") + 1, EventMng.MenuName.IndexOf(")") - 1);
+                        strFormName = EventMng.MenuName.Substring(0, EventMng.MenuName.IndexOf("("));
+                        strParaName = EventMng.MenuName.Substring(EventMng.MenuName.IndexOf("(") + 1, EventMng.MenuName.IndexOf(")") - EventMng.MenuName.IndexOf("(") - 1);
                         this.Controls[strFormName].Visible = true;
                         this.Controls[strFormName].Enabled = true;
                     }

@@ -767,7 +767,7 @@ namespace VidyalayaWin
 				{
 	
 					Ssql = "select O.ObjectName,O.ObjectDescription,O.ObjectDescription_Guj from Object O inner join Rights R on R.ObjectCode = O.ObjectCode " +
-	"Where R.Rolecode=" + CommonObj.checknullint(AppGlobel.Cache["RoleCode"].ToString()) + " AND objectname like '%" + (MenuName ?? string.Empty).Replace("'", "''") + "%' Order by OrderIndex asc";
+	"Where R.Rolecode=" + CommonObj.checknullint(AppGlobel.Cache["RoleCode"].ToString()) + " AND (objectname like '%" + (MenuName ?? string.Empty).Replace("'", "''") + "' OR objectname like '%" + (MenuName ?? string.Empty).Replace("'", "''") + ")') Order by OrderIndex asc";
 	
 					ds1 = DbConnectObj.GetDataSet(Ssql);
 					if (ds1.Tables[0].Rows.Count == 0)

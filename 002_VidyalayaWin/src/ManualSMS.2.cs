@@ -484,16 +484,12 @@ namespace VidyalayaWin
                                 xmlString += "<sms>" + "<mobile>" + mobileNumber + "</mobile><message>" + msgText + "</message>" + "</sms>";
 
                                 Int64 grNo = 0;
-                                // Cells[3] is compared with "&nbsp;", not with an empty string. In
-                                // a grid cell an empty GR number does not match that value, so it
-                                // reaches Convert.ToInt64 and throws, which ends the send through
-                                // the outer catch.
-                                if (CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells[3].Value) != "&nbsp;")
+                                // An empty GR number is skipped and grNo stays 0.
+                                if (CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells["grno"].Value) != "" && CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells["grno"].Value) != "&nbsp;")
                                     grNo = Convert.ToInt64(grdStudentDetail.Rows[i].Cells["grno"].Value.ToString());
-                                // History is written as successful (1) while the batch is being
-                                // built, which is before the credit check and before the post. If
-                                // credit is refused or the post fails, the records still say sent.
-                                InsertToHistory(studentid, grNo, msgText, mobileNumber, 1, "", ddlSMSType.Text);
+                                // History is written as not sent (0) while the batch is being
+                                // built, which is before the credit check and before the post.
+                                InsertToHistory(studentid, grNo, msgText, mobileNumber, 0, "", ddlSMSType.Text);
                             }
                         }
 

@@ -529,6 +529,50 @@ namespace VidyalayaWin.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToInt32(r[1]) % 10000 + " " + r[2]));
         }
 
+        // A group's edit is saved under its own name and order index.
+        [Fact]
+        public void AccountGroup_Edit_IsSavedKeepingItsNameAndOrderIndex()
+        {
+            string name = "Rent" + dept;
+            AccountGroup group = Open(new AccountGroup());
+            Add();
+            Find<TextBox>(group, "NameTextBox").Text = name;
+            Find<ComboBox>(group, "MGroupComboBox").SelectedValue = 4;
+            Save();
+            clsEventManager.Handled = clsEventManager.Cancel = false;
+            main.FormEvent(MDIMain.enuToolbarButtons.btnEdit);
+            MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
+            Find<ComboBox>(group, "MGroupComboBox").SelectedValue = 3;
+            using (EmployeeTests.Answer("OK"))
+                Save();
+            Assert.Empty(EmployeeTests.Said);
+            Assert.Equal(3, Convert.ToInt32(Rows("Select MGroup From Groups Where Name = '" + name + "'").Rows[0][0]));
+        }
+
+        // A voucher of paise whose sides balance is saved.
+        [Fact]
+        public void Voucher_OfPaiseThatBalance_IsSaved()
+        {
+            int capital = Ledger("Capital", 6, "CR", 0), fees = Ledger("Fees", Group("Fees", 3, 0), "CR", 0), salary = Ledger("Salary", Group("Salary", 4, 0), "DR", 0);
+            using (EmployeeTests.Answer("OK"))
+                Voucher("Jo", "10/06/" + year.Substring(0, 4), (salary, 0.10m, 0), (fees, 0.20m, 0), (capital, 0, 0.30m));
+            Assert.Empty(EmployeeTests.Said);
+            Assert.Single(Rows("Select 1 From tblTran Where deptId = " + dept).Rows);
+        }
+
+        // From mid-year, the cash book and the group summary open with the cash brought forward.
+        [Fact]
+        public void CashBookAndGroupSummary_FromMidYear_OpenWithTheCashBroughtForward()
+        {
+            TwoVouchers();
+            string from = "15/06/" + year.Substring(0, 4);
+            Assert.Equal(new[] { "Cash|15000.00|2000|0|-|13000.00" }, Apply(Open(new FrmCashandbankbook()), from, To).Select(r => string.Join("|", r.Skip(1).Take(6))));
+            GroupSummary summary = Open(new GroupSummary());
+            summary.cmbgroup.SelectedValue = 7;
+            Assert.Equal(new[] { "Cash|15000.00|2000|0|-|13000.00", "Total : |15000|2000|0|0|13000" },
+                Apply(summary, from, To).Where(r => r[1] != "").Select(r => string.Join("|", r.Skip(1).Take(6))));
+        }
+
         // A group is deleted only when no ledger of the year uses it and it is not one the program keeps.
         [Theory]
         [InlineData(false, false, 0)]

@@ -1074,7 +1074,7 @@ namespace VidyalayaWin.Tests
                         Field<ComboBox>(form, "cmbPaymentType").SelectedIndex = 0;
                     }, "Yes", "OK");
                 Assert.Contains("Amount must greater then 0  !!!", Said);
-                Assert.Equal(new[] { "2000.00", "1500.00" }, Rows("Select FeeDiscountAmt From DepositeFeeReceipt Where Sid = " + p.Sid + " Order By ReceiptId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
+                Assert.Equal(new[] { "2000.00", "1500.00" }, Rows("Select ReceiptAmount From DepositeFeeReceipt Where Sid = " + p.Sid + " Order By ReceiptId").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")));
                 // Copy Deposite: the fee paid becomes the payer's deposit, with how it was paid.
                 Pick(Field<ComboBox>(form, "cmbFee"), q.Fee1);
                 Click(form, "btnCopyDeposite");

@@ -329,6 +329,45 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FeeReceiptAllInOne_FE8_ATypedAmountSpreadOverTwoBooksNoFurther()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // A second book holding a third fee of 800 for the student.
+            int book2 = Next("FeeStructure", "feeStructureId"), fee3 = Next("mstFee", "Id"), setting3 = Next("FeeSetting", "feeSettingId");
+            Exec("Insert Into FeeStructure (feeStructureId, LngId, orderIndex, stCode) Values (" + book2 + ", 1, " + book2 + ", 'Bus" + p.Tick + "')");
+            Exec("Insert Into mstFee (Id, codeNo, code, cDesc, LngId, orderIndex, feeHeadId) Values (" + fee3 + ", " + fee3 + ", " + fee3 + ", 'Bus" + p.Tick + "', 1, 3, " + p.Head + ")");
+            Exec("Insert Into FeeSetting (feeSettingId, deptId, orgId, stdId, feeId, FeeStructureId, Amount, compulsory, feeLedgerId) Values ("
+                + setting3 + ", 1, 1, " + p.Std + ", " + fee3 + ", " + book2 + ", 800, 1, " + p.FeeLedger + ")");
+            Exec("Insert Into feeChoice (feeChoiceId, feeSettingId, sId, stdId, deptId, amount, exemption, paid, choice) Values ("
+                + Next("feeChoice", "feeChoiceId") + ", " + setting3 + ", " + p.Sid + ", " + p.Std + ", 1, 800, 0, 0, 1)");
+            FeeReceipt_AllInOne form = Session.Open(new FeeReceipt_AllInOne());
+            try
+            {
+                // 1600 typed: the first book's 1500 in full, the 100 left on the second book.
+                AddAndSave(form, () =>
+                {
+                    Pick(Field<ComboBox>(form, "CBOORG"), 1);
+                    Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                    Set(form, "txtReceiptDate", Today);
+                    Set(form, "txtGrNo", p.Card.ToString());
+                    Call(form, "txtGrNo_Leave", null, EventArgs.Empty);
+                    Set(form, "txtAmount", "1600");
+                    Call(form, "txtAmount_Leave", null, EventArgs.Empty);
+                    Field<ComboBox>(form, "cboPaymentType").SelectedIndex = 1;
+                    Pick(Field<ComboBox>(form, "cboLedger"), p.Ledger);
+                }, "OK");
+                Assert.Equal(new[] { p.Book + ":1500.00", book2 + ":100.00" }, Rows("Select feeStructureId, ReceiptAmount From FeeReceipt Where sId = " + p.Sid + " Order By feeStructureId")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0.00")));
+                Assert.Equal(new[] { 0m, 0m, 700m }, p.Dues());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FeeMaster_FE1_FeesSavedUnderTheirHeadOnce()
         {
             Session.Login();
@@ -707,6 +746,36 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(new[] { 1000m, 500m }, p.Dues());
                 Assert.Equal(new[] { 800m, 500m }, p.Dues(sid2));
                 Assert.Equal("500.00", Rows("Select ReceiptAmount From FeeReceiptDelete Where FeeReceiptId = " + deleted).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.00")).Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DeleteFeeReceipt_FE10_TheTickedStudentsReceiptsGoFromAGridSortedByName()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            foreach (int sid in new[] { p.Sid, sid2 })
+                Exec("Insert Into FeeReceipt (FeeReceiptId, deptId, orgId, feeStructureId, sId, stdId, FeeReceiptNo, FeeReceiptDate, ReceiptAmount, payType) Values ("
+                    + Next("FeeReceipt", "FeeReceiptId") + ", 1, 1, " + p.Book + ", " + sid + ", " + p.Std + ", " + sid + ", " + VbFunction.DateToNumber(Today) + ", 200, 'Cash')");
+            DeleteFeeReceipt form = Session.Open(new DeleteFeeReceipt());
+            try
+            {
+                Pick(Field<ComboBox>(form, "CmbStandard"), p.Std.ToString());
+                Pick(Field<ComboBox>(form, "CmbDivision"), p.Div.ToString());
+                Pick(Field<ComboBox>(form, "CmbFeeReceiptBook"), p.Book);
+                // The user sorts the list by name, last first, then ticks the first student.
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                grid.Sort(grid.Columns["Name"], System.ComponentModel.ListSortDirection.Descending);
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["sid"].Value.ToString() == p.Sid.ToString()).Cells["Choice"].Value = true;
+                Click(form, "btnDeleteReceipt", "Yes", "OK");
+                Assert.Equal("Receipt Deleted  !!!", Said.Last());
+                Assert.Equal(new[] { sid2 }, Rows("Select sId From FeeReceipt Where feeStructureId = " + p.Book).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
             }
             finally
             {
@@ -1663,6 +1732,34 @@ namespace VidyalayaWin.Tests
             finally
             {
                 ModMain.gVarPromptFeeSaveMessage = 0;
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FeeReceiptbyhead_FE8_SavedWithoutTheSaveQuestion()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // SysPara promptFeeSaveMessage off: Save saves the receipt without asking.
+            FeeReceiptbyhead form = Session.Open(new FeeReceiptbyhead());
+            try
+            {
+                AddAndSave(form, () =>
+                {
+                    Pick(Field<ComboBox>(form, "CmbDept"), 1);
+                    Pick(Field<ComboBox>(form, "Cmbrebk"), p.Book);
+                    Set(form, "txtReceiptDate", Today);
+                    Set(form, "txtFeeCardno", p.Card.ToString());
+                    Call(form, "txtFeeCardno_Leave", null, EventArgs.Empty);
+                    StudentRow(Field<DataGridView>(form, "DetailGridview1"), p.Head, "FeeChoiceId").Cells[9].Value = 1200;
+                    Field<ComboBox>(form, "cmbPayType2").SelectedIndex = 1;
+                    Pick(Field<ComboBox>(form, "cmbPayType"), p.Ledger);
+                }, "No", "OK");
+                Assert.Equal(new[] { 0m, 300m }, p.Dues());
+            }
+            finally
+            {
                 form.Close();
             }
         }

@@ -253,6 +253,36 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FeeReceipt_FE8_ACardChargeByTheReceiptAmountWithItsTax()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // Credit card (pay type 5): 2% from 1000 up, none below; the card service tax 18%.
+            Exec("Delete From MstSwipeCharge Where PayTypeId = 5");
+            Exec("Insert Into MstSwipeCharge (PayTypeId, sFormula) Values (5, 'FM >= 1000,2;0')");
+            double tax = ModMain.gvarCardServiceTax;
+            ModMain.gvarCardServiceTax = 18;
+            FeeReceipt form = Session.Open(new FeeReceipt());
+            try
+            {
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(Field<ComboBox>(form, "CBOORG"), 1);
+                Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                Set(form, "txtReceiptNo", "1");
+                Set(form, "txtReceiptAmount", "1500.00");
+                Pick(Field<ComboBox>(form, "cboPaymentType"), 5);
+                // 2% of 1500 is 30, its tax 5.40: 35 in all.
+                Assert.Equal("35", Field<Control>(form, "txtCardCharge").Text);
+            }
+            finally
+            {
+                ModMain.gvarCardServiceTax = tax;
+                Exec("Delete From MstSwipeCharge Where PayTypeId = 5");
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FeeReceiptPrint_FE8_TheSavedReceiptsHeadsForItsReport()
         {
             Session.Login();

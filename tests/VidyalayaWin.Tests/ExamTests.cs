@@ -702,6 +702,34 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void CoScholasticEvaluationCBSE_EX22_GradesSavedWithNoIndicatorTicked()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int result = Id();
+            Sql("insert into mstResult (Id, cDesc, LngId, orderIndex, codeNo) values (" + result + ", 'Term " + result + "', 1, 1, 2001)");
+            int[] act = Activities();
+            Sql("insert into ActivityMapping (ActivityMappingId, RowID, stdId, ActivityTypeId, ActivityId, orgid, deptId) values (" + Id() + ", 1, " + school[0] + ", " + act[0] + ", " + act[1] + ", 1, 1)");
+            Form form = Activated(Session.Open(new CoScholasticEvaluationCBSE()));
+            try
+            {
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "cmbDivision", school[1]);
+                Pick(form, "cmbResult", result);
+                Pick(form, "cmbStudent", school[2]);
+                Click(form, "btnSearch");
+                // Only the grade typed; no indicator of the activity ticked.
+                Get<DataGridView>(form, "DetailGridView").Rows[0].Cells["ActivityGrade"].Value = "B";
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { act[1] + ":B" }, Col("select concat(ActivityId, ':', grade) from CoScholasticEvaluationGrade where ResultId = " + result + " and sId = " + school[2]));
+        }
+
+        [Fact]
         public void ResultMerge_EX10_ResultsMergedIntoTheMainResult()
         {
             Session.Login();

@@ -203,6 +203,38 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void DeleteResult_OfOneDivisionKeepsTheOtherDivisionsPrimaryMarksheet()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int divB = Id(), pupilB = Id();
+            Sql("insert into Division (divId, divName, stdId, deptId, orgId, divOrder) values (" + divB + ", 'B', " + school[0] + ", 1, 1, 2)");
+            Sql("insert into Student (sId, name, rollno, stdId, divId, deptId, orgId, active) values (" + pupilB + ", 'Pupil B', 1, " + school[0] + ", " + divB + ", 1, 1, 1)");
+            int result = ResultFor(school[0], new[] { school[2], pupilB }, Subjects(1), new[,] { { 0 }, { 0 } }, false)[0];
+            Sql("update mstResult set codeNo = 3001 where Id = " + result);
+            foreach (int sid in new[] { school[2], pupilB })
+                Sql("insert into ExamPrimaryMarksheet (sid, stdid, TermId) values (" + sid + ", " + school[0] + ", " + result + ")");
+            // The system parameter that shows the delete button (read at login).
+            int keep = ModMain.gvarshowDeleteOption;
+            ModMain.gvarshowDeleteOption = 1;
+            Form form = Session.Open(new GenerateResult());
+            try
+            {
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbResult", result);
+                Click(form, "cmdDeleteResult", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+                ModMain.gvarshowDeleteOption = keep;
+            }
+            // The result deleted for division A: division B's primary marksheet stays.
+            Assert.Equal(new[] { pupilB.ToString() }, Col("select sid from ExamPrimaryMarksheet where TermId = " + result));
+        }
+
+        [Fact]
         public void ExamParameterSetting_EX4_ExamFlagsSavedAndReadBack()
         {
             Session.Login();

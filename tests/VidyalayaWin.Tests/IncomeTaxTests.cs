@@ -137,6 +137,50 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        // January is the first month of the list: its report holds January's challans alone, not December's.
+        [Fact]
+        public void IncomeTaxReport_IT4_PrintsJanuarysTaxPaidAlone()
+        {
+            Session.Login();
+            long[] emp = Challans(12, 500, 600);
+            new DbConnect().GetDataSet("Insert Into ChallanEntry (ID, BsrCode, ChallanNo, deptId, empId, iMonth, iYear, orgId, TAXAMT, TaxDepositedDate) Select ID + 100000, BsrCode, ChallanNo, deptId, empId, 1, iYear + 1, orgId, TAXAMT - 200, 20270107 From ChallanEntry Where iMonth = 12 And empId In (" + emp[0] + "," + emp[1] + ")");
+            IncomeTaxReport form = Session.Open(new IncomeTaxReport());
+            try
+            {
+                Field<ComboBox>(form, "CmbSelectReport").SelectedIndex = 2;
+                Field<ComboBox>(form, "CmbMonth").SelectedIndex = 0;
+                Click(form, "btnok");
+                DataRow[] report = PayrollTests.ReportRows().Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 300, 400 }, report.Where(r => emp.Contains(Convert.ToInt64(r["empId"])))
+                    .OrderBy(r => Convert.ToInt64(r["empId"])).Select(r => Convert.ToInt32(r["TAXAMT"])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        // A year's taxable income of 280000 (basic 200000, DA 50%, less the GPF) is taxed 5% above 250000.
+        [Fact]
+        public void EmployeeDetailEntry_IT2_TaxesTheIncomeAbove250000AtFivePercent()
+        {
+            Session.Login();
+            long[] emp = PayrollTests.Bill("June", 200000, 32000);
+            EmployeeDetailEntry form = Child(new EmployeeDetailEntry());
+            try
+            {
+                Field<ComboBox>(form, "CmbEmployee").SelectedValue = (int)emp[0];
+                Click(form, "btnimportdata", "OK");
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");
+                DataRow row = Rows("select * from empTaxEntry where empId=" + emp[0]).Rows[0];
+                Assert.Equal(new[] { 280000.0, 1500.0 }, new[] { "T_netTaxableIncome", "T_TitalIncomeTax" }.Select(c => Convert.ToDouble(row[c])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     
         [Fact]
         public void EmployeeDetailEntry_IT2_ImportsTheYearsSalaryFromThePaybill()

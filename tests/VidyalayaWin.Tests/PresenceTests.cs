@@ -266,6 +266,34 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // An employee's punch (source type 2002) marks no student present, though its source id is a student's.
+        [Fact]
+        public void PR3_DailyPresence_TakesNoEmployeesPunchForAStudent()
+        {
+            int[] d = Division(1, 2);
+            Db.GetDataSet("Insert Into PayTime.dbo.EmpMaster (EmpCode, SourceId, DeptCode, SourceTypeId) Values (" + d[2] + ", " + d[2] + ", 1, 2001), (" + (d[3] + 1) + ", " + d[3] + ", 1, 2002)");
+            Db.GetDataSet("Insert Into PayTime.dbo.AllDataSub (EmpCode, Attn_Dt) Values (" + d[2] + ", '2026-07-17'), (" + (d[3] + 1) + ", '2026-07-17')");
+            Db.GetDataSet("Update SysPara Set BiomatricsDBName = 'PayTime'");
+            Db.GetDataSet("Update Department Set IsBioMatrics = 1 Where deptId = 1");
+            try
+            {
+                DailyPresence form = Session.Open(new DailyPresence());
+                Add(form);
+                Pick(form, "StandardComboBox", d[0]);
+                Pick(form, "DivisionComboBox", d[1]);
+                Find<DateTimePicker>(form, "txtdate").Value = new DateTime(2026, 7, 17);
+                using (new UiAnswer("Yes", "OK"))
+                    Find<Button>(form, "btnPresence").PerformClick();
+                Assert.Equal(new[] { "1:1", "2:0" }, Dpr(d[1], 20260717).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+                form.Close();
+            }
+            finally
+            {
+                Db.GetDataSet("Update SysPara Set BiomatricsDBName = Null");
+                Db.GetDataSet("Update Department Set IsBioMatrics = 0 Where deptId = 1");
+            }
+        }
+
         [Fact]
         public void PR4_QuickPresenceEntry_MarksTheRollNumbersTypedAbsentAndTheRestPresent()
         {
@@ -478,6 +506,7 @@ namespace VidyalayaWin.Tests
         [Theory]
         [InlineData("02/12/2026", "05/12/2026", false)]
         [InlineData("07/12/2026", "09/12/2026", false)]
+        [InlineData("30/11/2026", "04/12/2026", false)]
         [InlineData("16/12/2026", "14/12/2026", false)]
         [InlineData("14/12/2026", "15/12/2026", true)]
         public void HolidayMaster_RefusesOverlapsDaysWithPresenceAndReversedDates(string from, string to, bool saved)

@@ -286,6 +286,53 @@ namespace VidyalayaWin.Tests
                 report.Close();
             }
         }
+
+        // A leave that took the whole balance (3 of 3 days), found and saved again with its days unchanged.
+        [Fact]
+        public void EmployeeLeave_HR3_SavesTheEditOfALeaveThatTookTheWholeBalance()
+        {
+            Session.Login();
+            long emp = Employee("Whole" + Tick, 20000);
+            int type = Convert.ToInt32(Rows("select isnull(max(Id),0)+1 from LeaveMaster").Rows[0][0]);
+            Sql("insert into LeaveMaster (Id,cDesc,deptId,ORDERINDEX,MaxforperTeaching,MaxforAdTeaching,MaxfoPerrNonTeaching,MaxforAdNonTeaching) values (" + type + ",'Earned" + Tick + "',1,9,3,3,3,3)");
+            EmployeeLeaveEntry entry = Child(new EmployeeLeaveEntry());
+            try
+            {
+                AddAndSave(entry, () =>
+                {
+                    Field<ComboBox>(entry, "EmpcomboBox").SelectedValue = (int)emp;
+                    Field<ComboBox>(entry, "LeaveTypecomboBox").SelectedValue = type;
+                    Set(entry, "leaveReportNoTextBox", "W" + Tick);
+                    Field<ComboBox>(entry, "HalfFullcomboBox").SelectedIndex = 0;
+                    Set(entry, "reportdateTextBox", "01/08/2026");
+                    Set(entry, "FromdateTextBox", "03/08/2026");
+                    Set(entry, "TodateTextBox", "05/08/2026");
+                });
+            }
+            finally
+            {
+                entry.Close();
+            }
+            entry = Child(new EmployeeLeaveEntry());
+            try
+            {
+                Toolbar(entry, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                Set(entry, "txtQEmpSurname", "Whole" + Tick);
+                Click(entry, "Searchbutton");
+                DataGridView grid = Field<DataGridView>(entry, "FindGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Click(entry, "OkSearchButton");
+                Toolbar(entry, MDIMain.enuToolbarButtons.btnEdit, MDIMain.enuFormMode.fmViewPrintMode);
+                Set(entry, "ReasontextBox", "Edited");
+                Toolbar(entry, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Empty(Said);
+                Assert.Equal("Edited 3", Rows("select LeaveReason,LeaveDaysCount from LeaveEntry where empId=" + emp).Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDouble(r[1])).Single());
+            }
+            finally
+            {
+                entry.Close();
+            }
+        }
     
         // A post advertised (mnuEmployee_AdvertiseEntry) and its applications (mnuEmployee_ApplicationEntry):
         // Amit 20+25+15, Bina 10+12+8, and one without a name, which is refused.

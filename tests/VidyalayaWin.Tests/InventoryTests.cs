@@ -330,6 +330,31 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void InventoryReport_IN5_AuditPatrakAddsEachGroupsOpeningInwardAndOutward()
+        {
+            Session.Login();
+            Items();
+            // The groups in their order, as the group master files them.
+            Run("Update mstItemGroup Set orderIndex = id Where orderIndex Is Null");
+            Run("Update itemMaster Set openingValue = OpeningStock * 10, inwardqty = 20.25, inwardValue = 205.5, outwardQty = 30, outwardValue = 300 Where ItemCode In ('SH" + T + "', 'RI" + T + "')");
+            InventoryReport report = Session.Open(new InventoryReport());
+            try
+            {
+                Pick(report, "CmbSelectReport", "Audit patrak 12");
+                Assert.Empty(Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+            }
+            LibraryTests.ReportRows();
+            // Shirt 40 and rice 100 in hand, 40.5 in and 60 out: 140 + 40.5 = 180.5, 180.5 - 60 = 120.5.
+            DataTable rows = Rows("Select OpeningStock, inwardStock, opInwardStock, netStock, opInwardValue, netValue From tempDeadStock Where itemName = 'Uniform " + T + "'");
+            Assert.Equal(new[] { "140|40.5|180.5|120.5|1811|1211" }, rows.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+        }
+
+        [Fact]
         public void ItemIssueStudent_IN4_IssuesToAStudentWithinTheStock()
         {
             Session.Login();

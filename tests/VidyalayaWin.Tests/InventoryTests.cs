@@ -355,6 +355,42 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void InventoryReport_IN5_StockDateWiseCarriesTheItemsBalanceFromDayToDay()
+        {
+            Session.Login();
+            Items();
+            // Shirt (40 in hand): 10 issued and 5 in before the 10th, then 20 issued, 30 in and 7 issued.
+            Action<string, int, int, int> move = (table, id, date, qty) =>
+            {
+                Run("Insert Into " + table + " (itemIssueId, itemIssueCode, itemIssueDate, orgId, DEPTId) Values (" + id + ", 'M" + T + "', " + date + ", 1, 1)");
+                Run("Insert Into " + table + "Detail (itemIssueId, itemId, Qty) Select " + id + ", ItemId, " + qty + " From itemMaster Where ItemCode = 'SH" + T + "'");
+            };
+            move("itemIssue", Id(1870000), 20350105, 10);
+            move("itemInward", Id(1880000), 20350106, 5);
+            move("itemIssue", Id(1890000), 20350110, 20);
+            move("itemInward", Id(1900000), 20350112, 30);
+            move("itemIssue", Id(1910000), 20350115, 7);
+            InventoryReport report = Session.Open(new InventoryReport());
+            try
+            {
+                Pick(report, "CmbSelectReport", "Item stock date wise");
+                Set(report, "txtFromDate", "10/01/2035");
+                Set(report, "txtToDate", "20/01/2035");
+                Assert.Empty(Said(() => Field<Button>(report, "btnok").PerformClick()));
+                Application.DoEvents();
+            }
+            finally
+            {
+                report.Close();
+                foreach (Form viewer in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    viewer.Close();
+            }
+            // Each day opens with the last day's balance: 40 - 10 + 5 = 35, 35 - 20 = 15, 15 + 30 = 45.
+            DataTable rows = Rows("Select s.StockDate, s.OpStock, s.IssueQty, s.InwardQty From InventoryStock s, itemMaster i Where i.ItemId = s.ItemId And i.ItemCode = 'SH" + T + "' Order By s.StockDate");
+            Assert.Equal(new[] { "20350110 35 20 ", "20350112 15  30", "20350115 45 7 " }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
         public void ItemIssueStudent_IN4_IssuesToAStudentWithinTheStock()
         {
             Session.Login();

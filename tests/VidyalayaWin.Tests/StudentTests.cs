@@ -282,6 +282,37 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void GrnoRollnoDivisionAllotment_ST5_MovesAStudentWithoutAGrNoWithTheDaysPresence()
+        {
+            Login();
+            int std = Std + 9, divA = Std + 9, divB = Std + 10;
+            Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdNo, stdGrpNo, stdOrder) Values ({0}, 'Std{0}', 1, 1, 7, 7, 7)", std);
+            Exec("Insert Into Division (divId, orgId, deptId, stdId, divName, divOrder) Values ({0}, 1, 1, {2}, 'A', 1), ({1}, 1, 1, {2}, 'B', 2)", divA, divB, std);
+            // Two admissions not given a GR number yet, and a pupil of B present on two days.
+            int[] ids = Students(std, divA, "NoGr1" + Tick, "NoGr2" + Tick);
+            int b = Students(std, divB, "InB" + Tick)[0];
+            Exec("Update Student Set grno = 0 Where sId In ({0}, {1})", ids[0], ids[1]);
+            Exec("Update Student Set rollno = 3 Where sId = {0}", b);
+            Exec("Insert Into dpr (RowId, sid, ReadDate) Values (11, {0}, 20260801), (12, {0}, 20260802), (71, {1}, 20260801), (72, {1}, 20260802)", ids[0], b);
+            GrnoRollnoDivisionAllotmentForm form = Open(new GrnoRollnoDivisionAllotmentForm());
+            try
+            {
+                Set(form, "StandardComboBox", std);
+                Click(form, "ApplyButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    if (Convert.ToInt32(row.Cells[0].Value) == ids[0]) row.Cells[1].Value = divB;
+                Save(form, "Yes", "OK");
+                Assert.Equal(divB + "," + divA, Names("Select divId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+                // Each day's presence joins B's row of that day.
+                Assert.Equal("20260801 71,20260802 72", Names("Select ReadDate, RowId From dpr Where sid = {0} Order By ReadDate", ids[0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ChangeDivision_ST6_MovesTheStudentToTheChosenDivision()
         {
             Login();

@@ -205,6 +205,27 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void CityMaster_MS6_SearchListsTheCityOfTheCodeTyped()
+        {
+            Session.Login();
+            int id = 720000 + int.Parse(Tick) % 99999;
+            Run("Insert Into mstCity (Id, Code, codeNo, cDesc, LngId) Values (" + id + ", 'X" + Tick + "', " + id + ", 'Unjha" + Tick + "', 1), (" + (id + 1) + ", 'Y" + Tick + "', " + (id + 1) + ", 'Sidhpur" + Tick + "', 1)");
+            CityMaster city = Session.Open(new CityMaster { Text = "City" });
+            try
+            {
+                Set(city, "CitySearchCodeTextBox", "Y" + Tick);
+                // The find panel's Search (the panel is shown by the toolbar's View).
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Button>(city, "SearchButton"), new object[] { EventArgs.Empty });
+                DataTable found = (DataTable)Field<DataGridView>(city, "FindGridView").DataSource;
+                Assert.Equal(new[] { "Sidhpur" + Tick }, found.Rows.Cast<DataRow>().Select(r => r["cDesc"].ToString()));
+            }
+            finally
+            {
+                city.Close();
+            }
+        }
+
+        [Fact]
         public void PickUpPointAndBusMasters_MS7_SaveTheStopsFareAndTheBus()
         {
             Session.Login();

@@ -195,6 +195,46 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { no + " 2 20260601 20260608 1", (no + 1) + " 2 20260601 20260608 0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToInt64(v)))));
         }
 
+        [Fact]
+        public void BookIssueReturn_LB3_GivesAnIssueAnIdNoOtherDepartmentsIssueHas()
+        {
+            Session.Login();
+            AddAuthors("Narmad " + Tick, "Dalpat " + Tick);
+            int no = 800000 + int.Parse(Tick) % 99999;
+            BookMaster books = Session.Open(new BookMaster { Text = "Book" });
+            try
+            {
+                AddBook(books, no.ToString(), "Narmagadya", "Narmad " + Tick, "95");
+            }
+            finally
+            {
+                books.Close();
+            }
+            int emp = 930000 + int.Parse(Tick) % 99999;
+            Run("Insert Into emp (Id, iCodeNo, surname, name, father, active, orgId, deptId) Values (" + emp + ", " + emp + ", 'Dave', 'Hari" + Tick + "', 'K', 1, 1, 1)");
+            // The newest issue of the register belongs to another department.
+            Run("Insert Into libBookIssue (bookIssueId, bookId, readerCode, readerId, isReturn, issueDate, deptId) Select Isnull(Max(bookIssueId), 0) + 1, 1, 2, 1, 0, 20260601, 2 From libBookIssue");
+            BookIssueReturn form = Session.Open(new BookIssueReturn { Text = "Issue" });
+            try
+            {
+                Activate(form);
+                ComboBox dept = Field<ComboBox>(form, "CBOORG");
+                dept.SelectedIndex = Enumerable.Range(1, dept.Items.Count - 1).First(i => { dept.SelectedIndex = i; return dept.SelectedValue.ToString() == "1"; });
+                Field<ComboBox>(form, "cboReaderType").SelectedIndex = 1;
+                Leave(form, "txtGrNo", emp.ToString());
+                Leave(form, "txtBookCode", no.ToString());
+                Set(form, "txtIssueDate", "01/06/2026");
+                Set(form, "txtIssueToDate", "08/06/2026");
+                using (new UiAnswer("Yes", "OK"))
+                    Field<Button>(form, "cmdIssue").PerformClick();
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(1L, Convert.ToInt64(Rows("Select Count(*) From libBookIssue Where bookIssueId = (Select bookIssueId From libBookIssue Where readerId = " + emp + ")").Rows[0][0]));
+        }
+
         // A late return's fine days: the days past the due date, less Sundays and the holidays'
         // other days (a Sunday inside a holiday counted once).
         [Theory]

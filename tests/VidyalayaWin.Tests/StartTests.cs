@@ -112,6 +112,34 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void Menu_RightToALongerNamedItem_DoesNotOpenTheItemWhoseNameItBeginsWith()
+        {
+            // A role holding Paybill Reports alone: its handler, as a shortcut reaches it, doesn't open Paybill.
+            DbConnect db = new DbConnect();
+            db.MakeDSN();
+            long role = db.GetMaxId("RoleCode", "Roles"), user = db.GetMaxId("UserCode", "Users"), rights = db.GetMaxId("RightsCode", "Rights");
+            string name = "role" + role + "u" + user;
+            db.GetDataSet("Insert Into Roles (RoleCode, RoleDescription) Values (" + role + ", '" + name + "');" +
+                "Insert Into Rights (RightsCode, RoleCode, ObjectCode, View_Access) Select " + rights + ", " + role + ", ObjectCode, 1 From Object Where ObjectName = 'mnuEmployee_PaybillReports';" +
+                "Insert Into Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActive) Select " + user + ", '" + name + "', Password, " + role + ", 1, 1, 0 From Users Where UserCode = 1");
+            MDIMain main = LogIn(name, "admin123");
+            try
+            {
+                Assert.NotNull(main);
+                using (new UiAnswer("OK"))
+                    typeof(MDIMain).GetMethod("EmployeeToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new ToolStripMenuItem("Paybill") { Name = "mnuEmployee_Paybill" }, EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Empty(main.MdiChildren.Where(f => !f.IsDisposed));
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
+                db.GetDataSet("Delete From Users Where UserCode = " + user + "; Delete From Rights Where RoleCode = " + role + "; Delete From Roles Where RoleCode = " + role);
+            }
+        }
+
         // One item of each category menu the seed's version switches on, and the screen it opens in the window.
         // ICard: its category row names "ICardToolStripMenuItem", which Mono's case-sensitive Items[key] doesn't find
         // on "iCardToolStripMenuItem", so it gets no Object items; its designer item opens the screen.

@@ -301,6 +301,38 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void DeleteOrganization_UT9_DeletesAStandardsStudentIssuesButNotAnEmployeesWithTheSameId()
+        {
+            Session.Login();
+            int dept = Department("Issues " + Tick), std = dept + 1, sId = dept * 10 + 1;
+            Rows("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (@p0, 'Std', @p1, 1, 1)", std, dept);
+            Student(sId, dept, sId, "Shah", "Anil");
+            Rows("Update Student Set stdId = @p0 Where sId = @p1", std, sId);
+            // A student's issue (reader code 1) and an employee's (2) whose id happens to be the student's sId.
+            Rows("Insert Into libBookIssue (bookIssueId, deptId, readerCode, readerId, bookId, isReturn) Values (@p0, @p1, 1, @p2, 1, 0), (@p0 + 1, @p1, 2, @p2, 1, 0)", sId, dept, sId);
+            var option = ModMain.gvarshowDeleteOption;
+            bool changeYear = ModMain.gvarChangeYear;
+            ModMain.gvarshowDeleteOption = 1;
+            ModMain.gvarChangeYear = true;
+            DeleteOrganization form = Open(new DeleteOrganization { Text = "Delete Organization" });
+            try
+            {
+                Pick(form, "cmborganzation", 1);
+                Pick(form, "cmbdept", dept);
+                Pick(form, "cmbstandard", std);
+                Field<RadioButton>(form, "optStandard").Checked = true;
+                Click(form, "btndel_lib", "Yes", "OK");
+                Assert.Equal(new[] { "2" }, Rows("Select readerCode From libBookIssue Where readerId = @p0", sId).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                ModMain.gvarshowDeleteOption = option;
+                ModMain.gvarChangeYear = changeYear;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Rights_UT5_GrantsTheTickedRightsOfACategoryToTheRole()
         {
             Session.Login();

@@ -333,6 +333,39 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void DeleteOrganization_UT9_KeepDivisionForListedStudentsAsksToConfirm()
+        {
+            Session.Login();
+            int dept = Department("Keep div " + Tick), std = dept + 1, div = dept + 2, sId = dept * 10 + 1;
+            Rows("Insert Into Standard (stdId, stdName, deptId, orgId, stdGrpNo) Values (@p0, 'Std', @p1, 1, 1)", std, dept);
+            Rows("Insert Into Division (divId, divName, deptId, orgId, stdId) Values (@p0, 'A', @p1, 1, @p2)", div, dept, std);
+            Student(sId, dept, sId, "Shah", "Anil");
+            Rows("Update Student Set stdId = @p0, divId = @p1 Where sId = @p2", std, div, sId);
+            var option = ModMain.gvarshowDeleteOption;
+            bool changeYear = ModMain.gvarChangeYear;
+            ModMain.gvarshowDeleteOption = 1;
+            ModMain.gvarChangeYear = true;
+            DeleteOrganization form = Open(new DeleteOrganization { Text = "Delete Organization" });
+            try
+            {
+                Pick(form, "cmborganzation", 1);
+                Pick(form, "cmbdept", dept);
+                Pick(form, "cmbstandard", std);
+                Pick(form, "cmbdivision", div);
+                Field<RadioButton>(form, "optStudent").Checked = true;
+                Click(form, "btnkeepdiv", "No", "OK");
+                Assert.Equal(new[] { "Delete The All Data ??" }, Said);
+                Assert.NotNull(Value("Select sId From Student Where sId = @p0", sId));
+            }
+            finally
+            {
+                ModMain.gvarshowDeleteOption = option;
+                ModMain.gvarChangeYear = changeYear;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Rights_UT5_GrantsTheTickedRightsOfACategoryToTheRole()
         {
             Session.Login();

@@ -1787,7 +1787,7 @@ namespace VidyalayaWin
                     }
 
                 }
-                if (!(CAmount == DAmount))
+                if (!(Math.Round(CAmount, 2) == Math.Round(DAmount, 2)))
                 {
                     MessageBox.Show("Balance Not Matched !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

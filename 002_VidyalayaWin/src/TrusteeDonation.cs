@@ -60,7 +60,7 @@ namespace VidyalayaWin
                 // The find panel is sized from the form each time it is activated: half the form's
                 // width, centred, 25 from the top, 50 shorter than the form. It starts hidden.
                 FindPanel.Top = 25;
-                FindPanel.Width = int.Parse((this.Width * 0.50).ToString());
+                FindPanel.Width = (int)(this.Width * 0.50);
                 FindPanel.Left = this.Width / 2 - FindPanel.Width / 2;
                 FindPanel.Height = this.Height - 50;
                 FindPanel.Visible = false;

@@ -50,7 +50,7 @@ namespace VidyalayaWin
                 MainPanel.BorderStyle = BorderStyle.FixedSingle;
 
                 FindPanel.Top = 25;
-                FindPanel.Width = int.Parse((this.Width * 0.50).ToString());
+                FindPanel.Width = (int)(this.Width * 0.50);
                 FindPanel.Left = (this.Width / 2) - (FindPanel.Width / 2);
                 FindPanel.Height = this.Height - 50;
                 FindPanel.Visible = false;

@@ -69,7 +69,8 @@ namespace VidyalayaWin
                 FindGridView.Width = FindPanel.Width-(40);
                 FindGridView.Height = OkSearchButton.Top - FindGridView.Top - 10;
                 ArrangeFindGrid();
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
                 AppGlobel.Cache.Insert("EventMng", EventMng);
             }
             catch (Exception Ex)

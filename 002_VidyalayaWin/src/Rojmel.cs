@@ -154,7 +154,8 @@ namespace VidyalayaWin
 				MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
 				MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
 
-				ArrangeDetailGrid();
+				if (DetailGridView.Columns.Count == 0)
+					ArrangeDetailGrid();
 
 				txtFromDate.SelectAll();
 			}

@@ -110,7 +110,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("Print,Exit,Help");
-                this.ArrangeDetailGrid();
+                if (this.DetailGridView.Columns.Count == 0)
+                    this.ArrangeDetailGrid();
             }
             catch (Exception ex)
             {

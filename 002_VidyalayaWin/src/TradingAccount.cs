@@ -110,9 +110,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                // Rebuilding the columns on activation clears any rows shown, so the report must
-                // be applied again after the form regains focus.
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
                 txtfromdate.SelectAll();
                 txttodate.SelectAll();
             }

@@ -78,9 +78,8 @@ namespace VidyalayaWin
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
-                // Rebuilding the columns here also clears any rows shown, every time the form is
-                // activated.
-                ArrangeDetailGrid();
+                if (DetailGridView.Columns.Count == 0)
+                    ArrangeDetailGrid();
                 txtfromdate.SelectAll();
                 txttodate.SelectAll();
             }

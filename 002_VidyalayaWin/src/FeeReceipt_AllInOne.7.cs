@@ -821,11 +821,11 @@ namespace VidyalayaWin
 				set = this.DbConnectObj.GetDataSet("Select sFormula From MstSwipeCharge Where PayTypeId =" + this.cboPaymentType.SelectedValue);
 				if (this.CommonObj.Checknullds(set))
 				{
-					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullint(this.txtReceiptNo.Text)));
+					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
 					totalCardService = ModMain.gvarCardServiceTax;
 					num2 = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * num3) / 100.0;
 					num = (num2 * totalCardService) / 100.0;
-					this.txtCardCharge.Text = Math.Round((double)(num2 * num)).ToString();
+					this.txtCardCharge.Text = Math.Round((double)(num2 + num)).ToString();
 					this.txtCardCharge_TextChanged(null, null);
 				}
 			}

@@ -240,7 +240,7 @@ namespace VidyalayaWin
 
                 MDIMain MDIObj = new MDIMain();
                 MDIObj.passList(DCObj);
-                txtIssueDate.Text = DateTime.Now.ToString();
+                txtIssueDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch(Exception Exc)
 			{
@@ -1229,7 +1229,7 @@ namespace VidyalayaWin
                                 else
                                 {
                                
-                                    txtReturnDate.Text = DateTime.Now.ToString();
+                                    txtReturnDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                                     if (txtReturnDate.MaskFull && txtIssueToDate.MaskFull)
                                     {
@@ -1740,7 +1740,7 @@ namespace VidyalayaWin
                 tempOrgID= CommonObj.checknullint(CBOORG.SelectedValue);
                 txtGrNo.Focus();
 				clearContent();
-                txtIssueDate.Text = DateTime.Now.ToString();
+                txtIssueDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -2185,7 +2185,7 @@ namespace VidyalayaWin
 
                             txtBookName.Text = dt.Tables[0].Rows[0]["bookName"].ToString();
                             txtBookid.Text = dt.Tables[0].Rows[0]["bookId"].ToString();
-                            txtIssueDate.Text = DateTime.Now.ToString();
+                            txtIssueDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                             DateTime factApvDtNew;
                             factApvDtNew = DateTime.Now;
@@ -2284,7 +2284,7 @@ namespace VidyalayaWin
                                         txtReturnRemark.Text = "";
                                     }
 
-                                    txtReturnDate.Text = DateTime.Now.ToString();
+                                    txtReturnDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                                     txtReturnDate.Focus();
                                     if(txtReturnDate.MaskFull && txtIssueToDate.MaskFull)

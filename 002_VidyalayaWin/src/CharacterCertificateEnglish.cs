@@ -207,9 +207,9 @@ namespace VidyalayaWin
             {
                 txtCertiNo.Text = DbConnectObj.GetMaxId("CharacterNO", "CharacterEng", "deptId = " + AppGlobel.Cache["DeptId"].ToString()).ToString();
                 IdTextBox.Text = DbConnectObj.GetMaxId("CharacterId", "CharacterEng", "").ToString();
-                // The date is filled with the current time as default text. The masked box
-                // (00/00/0000) then keeps only what fits its mask.
-                txtCertiDate.Text = System.DateTime.Now.ToString();
+                // The current date is written as day, month and year digits into the masked box
+                // (00/00/0000), so each digit lands in its own position.
+                txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (System.Exception ex)
             {

@@ -739,10 +739,9 @@ namespace VidyalayaWin
                 TXTSID.Text = "";
                 txtCentre.Text = "";
                 txtCenterNo.Text = "";
-                // DateTime.Now.ToString follows the machine's culture. The 00/00/0000 mask only
-                // reads it correctly when that culture writes the day and month as two digits each
-                // and the year as four.
-                txtCertiDate.Text = DateTime.Now.ToString();
+                // The current date is written as day, month and year digits, whatever the machine's
+                // culture, so the 00/00/0000 mask reads it correctly.
+                txtCertiDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 switch (mvarMasterName)
                 {
                     

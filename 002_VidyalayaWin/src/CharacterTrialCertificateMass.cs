@@ -643,27 +643,27 @@ namespace VidyalayaWin
                {
                    case enuMasterName.enuFirstTrial:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("FirstTrialNo", "FirstTrial", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                    case enuMasterName.enuCharacter:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("CharacterNo", "Character", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                    case enuMasterName.enuBonafied:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("BonafiedNo", "Bonafied", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                    case enuMasterName.enuBirth:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("BirthNo", "Birth", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                    case enuMasterName.enuCaste_Certi:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("CasteNo", "Caste", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                    case enuMasterName.enuTravelPass:
                        txtCertiNo.Text = DbConnectObj.GetMaxId("TravelPassNo", "TravelPass", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                       txtCertiDate.Text = System.DateTime.Now.ToString();
+                       txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                        break;
                }
                 
@@ -1100,27 +1100,27 @@ namespace VidyalayaWin
                 {
                     case enuMasterName.enuFirstTrial:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("FirstTrialNo", "FirstTrial", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuCharacter:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("CharacterNo", "Character", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuBonafied:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("BonafiedNo", "Bonafied", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuBirth:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("BirthNo", "Birth", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuCaste_Certi:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("CasteNo", "Caste", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuTravelPass:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("TravelPassNo", "TravelPass", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                 }
 
@@ -1137,27 +1137,27 @@ namespace VidyalayaWin
                 {
                     case enuMasterName.enuFirstTrial:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("FirstTrialNo", "FirstTrial", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuCharacter:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("CharacterNo", "Character", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuBonafied:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("BonafiedNo", "Bonafied", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuBirth:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("BirthNo", "Birth", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuCaste_Certi:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("CasteNo", "Caste", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case enuMasterName.enuTravelPass:
                         txtCertiNo.Text = DbConnectObj.GetMaxId("TravelPassNo", "TravelPass", ("deptId = " + AppGlobel.Cache["DeptId"].ToString())).ToString();
-                        txtCertiDate.Text = System.DateTime.Now.ToString();
+                        txtCertiDate.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                         break;
                 }
 

@@ -279,8 +279,8 @@ namespace VidyalayaWin
                 {
                     // Both search dates start at today when the system date is used. Otherwise
                     // they start at the last receipt date saved in the registry by EventMng_Save.
-                    txtQReceiptDate1.Text = DateTime.Now.ToString();
-                    txtQReceiptDate2.Text = DateTime.Now.ToString();
+                    txtQReceiptDate1.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    txtQReceiptDate2.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {

@@ -301,8 +301,8 @@ namespace VidyalayaWin
                 // EventMng_Save when the system date is not used.
                 if (ModMain.gVarSystemRecieptDate == 1)
                 {
-                    txtQReceiptDate1.Text = System.DateTime.Now.ToString();
-                    txtQReceiptDate2.Text = System.DateTime.Now.ToString();
+                    txtQReceiptDate1.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    txtQReceiptDate2.Text = System.DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {

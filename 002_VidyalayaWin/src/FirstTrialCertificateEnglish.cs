@@ -239,7 +239,7 @@ namespace VidyalayaWin
                 txtCertiNo.Text = DbConnectObj.GetMaxId("FirstTrialNo", "FirstTrialEng", 
                     "deptId = " + AppGlobel.Cache["DeptId"].ToString()).ToString();
                 IdTextBox.Text = DbConnectObj.GetMaxId("FirstTrialID", "FirstTrialEng", "").ToString();
-                txtCertiDate.Text = DateTime.Now.ToString();
+                txtCertiDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // Proposes an exam year in the form "MARCH " plus the academic year. The user can
                 // still edit it.
                 txtExamYear.Text = "MARCH " + CommonObj.gVarAcademicYear;

@@ -335,8 +335,8 @@ namespace VidyalayaWin
                 IdTextBox.Text = DbConnectObj.GetMaxId("LCID", "LcEngLISH", "").ToString();
                 // A new certificate always starts as copy 1.
                 txtCopyNo.Text = "1";
-                txtLcDate.Text = DateTime.Now.ToString();
-                txtDateOfLeaving.Text = DateTime.Now.ToString();
+                txtLcDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+                txtDateOfLeaving.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception e1)
             {

@@ -382,8 +382,8 @@ namespace VidyalayaWin
                 // A new certificate starts as copy 1, with today as both the certificate date and
                 // the leaving date.
                 txtLcCopyNo.Text = "1";
-                txtLcDate.Text = DateTime.Now.ToString();
-                txtDateOfLeaving.Text = DateTime.Now.ToString();
+                txtLcDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
+                txtDateOfLeaving.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 // Focus goes to the GR number because the certificate number is already filled in.
                 txtGrNo.Focus();

@@ -220,7 +220,7 @@ namespace VidyalayaWin
             try
             {
                 txtYear.Text = DbConnectObj.GetMaxId("LcNo", "LC", "deptId = " + AppGlobel.Cache["DeptId"].ToString()).ToString();
-                txtDate.Text = DateTime.Now.ToString();
+                txtDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
             }
@@ -592,7 +592,7 @@ namespace VidyalayaWin
                     {
                         txtDate.Visible = true;
                         lbldate.Visible = true;
-                        txtDate.Text = DateTime.Now.ToString();
+                        txtDate.Text = DateTime.Now.ToString("ddMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 
             }

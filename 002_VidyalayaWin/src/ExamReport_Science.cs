@@ -918,8 +918,7 @@ namespace VidyalayaWin
 
 				foreach (DataRow drS in dsStud.Tables[0].Rows)
 				{
-					// As in the temp-mark loops, Rows[0] is overwritten each time. FileName is
-					// computed but never stored in STUDENTPHOTO.
+					// As in the temp-mark loops, Rows[0] is overwritten each time.
 					ds2.Tables[0].Rows.Add();
 					ds2.Tables[0].Rows[0]["SID"] = drS["SID"].ToString();
 					ds2.Tables[0].Rows[0]["adduser"] = AppGlobel.Cache["UserCode"].ToString();
@@ -931,6 +930,8 @@ namespace VidyalayaWin
 					{
 						 FileName = System.AppDomain.CurrentDomain.BaseDirectory + "\\NoImage.JPEG";
 					}
+					if (System.IO.File.Exists(FileName))
+						ds2.Tables[0].Rows[0]["STUDENTPHOTO"] = System.IO.File.ReadAllBytes(FileName);
 					ds2.Tables[0].AcceptChanges();
 					DbConnectObj.InsertDT(ds2, "studentTemp");
 				}

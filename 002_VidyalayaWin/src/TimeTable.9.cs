@@ -65,9 +65,8 @@ namespace VidyalayaWin
                     }
 
 
-                    // The loop starts at 0 and runs while i <= regday, so it makes regday + 1
-                    // passes. periodNo and dayOrder use i + 1, giving 1 to regday + 1.
-                    for (int i = 0; i <= regday; i++)
+                    // periodNo and dayOrder use i + 1, giving 1 to regday.
+                    for (int i = 0; i < regday; i++)
                     {
                         ds1.Tables[0].Rows.Add();
                         ds1.Tables[0].Rows[0]["periodNo"] = i + 1;

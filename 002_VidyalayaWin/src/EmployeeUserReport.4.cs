@@ -327,6 +327,7 @@ namespace VidyalayaWin
                         break;
                     case "Increment Amount":
                     case "ån»ÓäÑënÃ":
+                    case "ån»ÓäÑënÃ ÈâÓä¼":
                         if (AppGlobel.Cache["LngId"].ToString() == "2") { TitalName = "ån»ÓäÑënÃ"; } else { TitalName = "Increment Amount"; }
                         FieldName = "iIncrementAmount";
                         break;

@@ -649,10 +649,10 @@ namespace VidyalayaWin
             try
             {
                 SSQL = "Select * From Standard WHERE deptid=" + AppGlobel.Cache["DeptId"].ToString();
-                // The code filter is added only when the text is numeric. Int32.Parse still throws
-                // for numbers outside the int range, and the error is logged.
-                if (VbFunction.IsNumeric(SearchCodeTextBox.Text.ToString()))
-                    SSQL = SSQL + " And stdcode = " + Int32.Parse(SearchCodeTextBox.Text.ToString());
+                // The code is filtered whenever search text is given, and it is compared as text so
+                // that codes containing letters can also be matched.
+                if (!string.IsNullOrEmpty(SearchCodeTextBox.Text.ToString()))
+                    SSQL = SSQL + " And stdcode = '" + SearchCodeTextBox.Text.ToString().Replace("'", "''") + "'";
                 // Single quotes are doubled so the typed text stays inside the LIKE literal. For
                 // example, O'Neil becomes O''Neil.
                 if (!string.IsNullOrEmpty(DescSearchTextBox.Text.ToString()))

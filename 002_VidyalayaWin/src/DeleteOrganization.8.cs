@@ -16,7 +16,7 @@ namespace VidyalayaWin
         {
 
             // Statements run one by one with no transaction, so a failure midway leaves earlier
-            // deletes committed; the error is logged and not rethrown.
+            // deletes committed; the error is logged and passed on to the caller.
             try
             {
                 if (optOrg.Checked)
@@ -57,6 +57,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 
@@ -178,6 +179,7 @@ namespace VidyalayaWin
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 

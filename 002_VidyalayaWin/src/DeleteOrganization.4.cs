@@ -131,7 +131,7 @@ namespace VidyalayaWin
 
 
                     SSQL = "Delete libBookIssue from libBookIssue " +
-                    " where libBookIssue.readerId = 2 " +
+                    " where libBookIssue.readerCode = 1 " +
                     " and libBookIssue.readerId = " + StudId + "";
                     DbConnectObj.GetDataSet(SSQL);
 

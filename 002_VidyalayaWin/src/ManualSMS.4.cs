@@ -525,15 +525,12 @@ namespace VidyalayaWin
                                            + "</mobile><message>" + message + "</message></sms>";
 
                                 long grno = 0;
-                                // Column index 3 is compared with "&nbsp;", which is a web-grid
-                                // placeholder. A blank grno cell that is not exactly "&nbsp;"
-                                // reaches long.Parse and throws.
-                                if (CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells[3].Value) != "&nbsp;")
+                                // An empty GR number is skipped and grno stays 0.
+                                if (CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells["grno"].Value) != "" && CommonObj.checknullstring(grdStudentDetail.Rows[i].Cells["grno"].Value) != "&nbsp;")
                                     grno = long.Parse(grdStudentDetail.Rows[i].Cells["grno"].Value.ToString());
-                                // History is written with status 1 before the credit check and
-                                // before the request. A refused or failed batch is still recorded
-                                // as sent.
-                                InsertToHistory(sid, grno, message, MobileNo, 1, "", ddlSMSType.Text);
+                                // History is written as not sent (0) before the credit check and
+                                // before the request.
+                                InsertToHistory(sid, grno, message, MobileNo, 0, "", ddlSMSType.Text);
                             }
                         }
                         FateStr = FateStr + "</smses></cil>";

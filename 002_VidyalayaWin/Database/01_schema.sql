@@ -637,7 +637,7 @@ CREATE TABLE `Emp` (
   `sexId` int DEFAULT NULL,
   `sortName` varchar(100) DEFAULT NULL,
   `surname` varchar(100) DEFAULT NULL,
-  `tempBirthdate` int DEFAULT NULL,
+  `tempBirthdate` varchar(255) DEFAULT NULL,
   `tempDay` varchar(255) DEFAULT NULL,
   `tempMonth` varchar(255) DEFAULT NULL,
   `TypeId` int DEFAULT NULL,

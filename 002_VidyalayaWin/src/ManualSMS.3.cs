@@ -18,7 +18,7 @@ namespace VidyalayaWin
                 Cursor.Current = Cursors.WaitCursor;
                 // The header text doubles as the toggle state, so a click on any other header
                 // falls through without changing the ticks.
-                if (grdStudentDetail.Columns["Choice"].HeaderText == "Select All" || grdStudentDetail.Columns["Choice"].HeaderText == "DeSelect All")
+                if (e.ColumnIndex == grdStudentDetail.Columns["Choice"].Index && (grdStudentDetail.Columns["Choice"].HeaderText == "Select All" || grdStudentDetail.Columns["Choice"].HeaderText == "DeSelect All"))
                 {
                     
                     if (grdStudentDetail.Columns["Choice"].HeaderText == "Select All")

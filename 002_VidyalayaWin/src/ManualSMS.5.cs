@@ -112,7 +112,8 @@ namespace VidyalayaWin
                     SMSCredit = GetSMSCredit();
                     // The credit is compared with the number of gateway configuration rows, not
                     // with the number of recipients. With 1 configuration row, a credit of 1 is
-                    // refused and a credit of 2 goes ahead whatever the recipient count.
+                    // refused and a credit of 2 passes this check; the recipient count is checked
+                    // against the credit before posting.
                     if (SMSCredit > 0 && SMSCredit > SenderIdPassDS.Tables[0].Rows.Count)
                     {
                         Int64 SmsHistoryId = 0;
@@ -133,6 +134,7 @@ namespace VidyalayaWin
                             SmsHistoryId = Convert.ToInt64(DbConnectObj.GetExecuteScalar(SmsHQry));
                         }
 
+                        Int64 FirstSmsId = SmsHistoryId;
                         Flag = false;
 
                         // The "mobi" vendor carries the sender id and PEID once on USER, and each
@@ -287,6 +289,12 @@ namespace VidyalayaWin
                             return;
                         }
                         
+                        if (SmsHistoryId - FirstSmsId > SMSCredit)
+                        {
+                            MessageBox.Show("You have no sufficient SMS credit, to recharge your SMS credit please contact Brightline Systems !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+
                         string strJSon = string.Empty;
                         // A single gateway response covers the whole batch. Every history row
                         // below stores this same response text.
@@ -359,9 +367,9 @@ namespace VidyalayaWin
                         {
                             MessageBox.Show("You have no sufficient SMS credit, to recharge your SMS credit please contact Brightline Systems !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
+                        return;
                     }
-                    // This point is reached from both the send branch and the insufficient-credit
-                    // branch.
+                    // This point is reached only from the send branch.
                     UpdateHistory();
                     MobileNoTextBox1.Text = "";
                     MessageBox.Show("Message Sent Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -644,6 +644,8 @@ namespace VidyalayaWin
 
                 if (CommonObj.checknullstring(ddlResultStatus.SelectedValue) != "0" && ddlResultStatus.SelectedValue != null)
                     ResultType = ddlResultStatus.SelectedValue.ToString();
+                else if (ddlResultStatus.DataSource == null)
+                    ResultType = CommonObj.checknullstring(ddlResultStatus.SelectedItem);
 
                 // The subject filter is applied only when a real id is chosen: the blank row's 0
                 // and an empty value are both skipped.

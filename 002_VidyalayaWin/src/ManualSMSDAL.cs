@@ -1128,7 +1128,7 @@ namespace VidyalayaWin
                 string StrQry;
                 DataSet dsResult = null;
 
-                StrQry = "Select a.Id,a.GrNo,Message,std.stdName,d.DivName, S.GrNo,S.RollNo,a.mobileno,a.AddDate,StatusDesc =CASE status WHEN  '0' THEN 'InProcess'  WHEN '1' THEN 'Delivrd' WHEN '2' then 'Absent subscriber' WHEN '3' THEN 'Mobile error' WHEN '4' THEN 'Memory Exceeded' WHEN '5' THEN 'Network Error' WHEN '6' THEN 'Network timeout' WHEN '7' THEN 'SMS timeout' WHEN '8' THEN 'Delivrd' WHEN '9' THEN 'Invalid No.' WHEN '10' THEN 'Blacklist' WHEN '11' THEN 'NDNC' else status END ,b.UserName,SMSType,o.lngId  From SMSHistory a, Users b,Student s,Standard std,Division d,Organization o  Where b.usercode = a.AddUser  and S.stdId = std.StdID AND a.SmsTYpe not in ('Employee Birthday','Custom Employee') and S.divID = D.DivID  and (s.SID = a.SID OR a.SID=0)  and o.OrgId = s.OrgId";
+                StrQry = "Select a.Id,a.GrNo,Message,std.stdName,d.DivName, S.GrNo,S.RollNo,a.mobileno,a.AddDate,StatusDesc =CASE status WHEN  '0' THEN 'InProcess'  WHEN '1' THEN 'Delivrd' WHEN '2' then 'Absent subscriber' WHEN '3' THEN 'Mobile error' WHEN '4' THEN 'Memory Exceeded' WHEN '5' THEN 'Network Error' WHEN '6' THEN 'Network timeout' WHEN '7' THEN 'SMS timeout' WHEN '8' THEN 'Delivrd' WHEN '9' THEN 'Invalid No.' WHEN '10' THEN 'Blacklist' WHEN '11' THEN 'NDNC' else status END ,b.UserName,SMSType,o.lngId  From SMSHistory a, Users b,Student s,Standard std,Division d,Organization o  Where b.usercode = a.AddUser  and S.stdId = std.StdID AND a.SmsTYpe not in ('Employee Birthday','Custom Employee') and S.divID = D.DivID  and (s.SID = a.SID)  and o.OrgId = s.OrgId";
 
 
 
@@ -1451,7 +1451,7 @@ namespace VidyalayaWin
 
                 if (!CommonObj.Checknullds(_ds))
                 {
-                    StrQry = "Insert into SMSTemplate (SMSTypeId,SMSParameter,SMSText,TEMPID) values (" + SMSTypeId + ",'','" + EscapeSql(SMSMessage) + "','" + EscapeSql(TEMPID) + "')";
+                    StrQry = "Insert into SMSTemplate (SMSTypeId,SMSParameter,SMSText,TEMPID) values (" + SMSTypeId + ",'',N'" + EscapeSql(SMSMessage) + "',N'" + EscapeSql(TEMPID) + "')";
                     DbConnectObj.GetDataSet(StrQry);
                 }
                 else

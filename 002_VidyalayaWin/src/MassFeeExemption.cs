@@ -135,7 +135,7 @@ namespace VidyalayaWin
         {
             try
             {
-                if (TxtFeeCardNo.Text != "")
+                if (TxtFeeCardNo.Text.Trim() == "")
                 {
                     MessageBox.Show("Enter Fee Card No. !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     clsEventManager.Cancel = true;

@@ -587,8 +587,8 @@ namespace VidyalayaWin
 
   /// <summary>
   /// Reads configuration item 26 for the current organization, using the setup value if one exists
-  /// and the master default otherwise. Because the WHERE clause filters on CS.SourceId, rows with
-  /// no setup drop out, so an organization with no setup row gets 0 rather than the default.
+  /// and the master default otherwise. The setup row is matched on CS.SourceId in the join, so an
+  /// organization with no setup row gets the master default.
   /// </summary>
   public void GetInventoryCommonFlag()
   {
@@ -599,8 +599,8 @@ namespace VidyalayaWin
                     " from ConfigurationMaster C " +
                     " INNER JOIN ObjectCategory O ON O.CategoryCode = C.CategoryId " +
                     " INNER JOIN ConfigurationLevelMaster CM ON CM.Id = C.ConfigurationLevelId " +
-                    " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id " +
-                    " WHERE  C.Id = 26 and CS.SourceId = " + AppGlobel.Cache["OrgId"].ToString();
+                    " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id and CS.SourceId = " + AppGlobel.Cache["OrgId"].ToString() +
+                    " WHERE  C.Id = 26 ";
 
     InvComFlag = DbConnectObj.GetDataSet(SQUERY);
     // Tables[0] assumes GetDataSet returns at least one table whenever it is not null.

@@ -231,10 +231,10 @@ namespace VidyalayaWin
                             break;
                         case "4 Week Month":
                             DetailGridView.Rows.Add();
-                            // The "4 Week Month" option moves forward 8 days per row, and the row
+                            // The "4 Week Month" option moves forward 28 days per row, and the row
                             // label ends on the start date of the next period.
-                            DetailGridView.Rows[i].Cells[2].Value = "   " + Sdate.ToString("dd/MM/yyyy") + " - " + dtsdate.AddDays(8).ToString("dd/MM/yyyy");
-                            dtsdate = dtsdate.AddDays(8);
+                            DetailGridView.Rows[i].Cells[2].Value = "   " + Sdate.ToString("dd/MM/yyyy") + " - " + dtsdate.AddDays(28).ToString("dd/MM/yyyy");
+                            dtsdate = dtsdate.AddDays(28);
                             break;
                         case "Daily":
                             DetailGridView.Rows.Add();

@@ -90,10 +90,10 @@ namespace VidyalayaWin
                 // "VIDYALAYA" is removed, and the first four characters become the start year. For
                 // example, "Vidyalaya2023-2024" becomes "2023-2024", which gives a start of
                 // 01/04/2023.
-                mDatSdate = System.DateTime.Parse("01/04/" + DbConnect.CurrentDBName.ToUpper().Replace("VIDYALAYA", "").Substring(0, 4).ToString());
+                mDatSdate = System.DateTime.ParseExact("01/04/" + DbConnect.CurrentDBName.ToUpper().Replace("VIDYALAYA", "").Substring(0, 4).ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // Characters 5 to 8 of the same cut name give the end year. With "2023-2024" the
                 // end is 31/03/2024, so the name must keep the "yyyy?yyyy" shape.
-                mDatEDate = System.DateTime.Parse("31/03/" + DbConnect.CurrentDBName.ToUpper().Replace("VIDYALAYA", "").Substring(5, 4).ToString());
+                mDatEDate = System.DateTime.ParseExact("31/03/" + DbConnect.CurrentDBName.ToUpper().Replace("VIDYALAYA", "").Substring(5, 4).ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
                 txtfromdate.Text = mDatSdate.ToString("dd/MM/yyyy");
                 txttodate.Text = mDatEDate.ToString("dd/MM/yyyy");

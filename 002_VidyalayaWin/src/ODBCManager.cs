@@ -34,7 +34,7 @@ namespace VidyalayaWin
                 RemoveDSN("Vidyalaya");
                 // The keyword=value pairs are separated by null characters, the separator
                 // SQLConfigDataSource expects.
-                string attrib = ("DSN=" + DbConnect.DSNName + "\0" + "Database=" + DbConnect.CurrentDBName + "\0" + "Server=" + DbConnect.ServerName);
+                string attrib = ("DSN=" + DbConnect.DSNName + "\0" + "Database=" + DbConnect.CurrentDBName + "\0" + "Server=" + DbConnect.ServerName + "\0");
                 Result = ODBCManager.SQLConfigDataSource(IntPtr.Zero, ODBC_ADD_DSN, Driver, attrib);
                 // SQLConfigDataSource returns nonzero on success and zero on failure.
                 if (Result > 0)
@@ -64,7 +64,7 @@ namespace VidyalayaWin
         public static int CheckForDSN(string strDSNName)
         {
             int i;
-            string sBuffer = "";
+            string sBuffer = new string(' ', 200);
             // Get the value of DSN.
             i = ODBCManager.SQLGetPrivateProfileString("ODBC Data Sources", strDSNName, "", sBuffer, 200, "odbc.ini");
             return (i);

@@ -98,7 +98,8 @@ namespace VidyalayaWin
                 MDIMainObj.EnableToolbarButtons("AddSave,Print");
                 // ArrangeDetailGrid clears and re-adds every column, and a grid already bound at
                 // that point loses the column layout FillGrid wrote into it.
-                ArrangeDetailGrid();
+                if (DetailGridView.DataSource == null)
+                    ArrangeDetailGrid();
                 CommonObj.ApplyColorScheme(this);
             }
             catch
@@ -343,8 +344,8 @@ namespace VidyalayaWin
                 // fullname.
                 DetailGridView.Columns["RollNo"].ReadOnly = true;
                 DetailGridView.Columns["FullName"].ReadOnly = true;
-                // Choice is made read-only together with the display columns.
-                DetailGridView.Columns["Choice"].ReadOnly = true;
+                // Choice stays editable so that attendance can be marked.
+                DetailGridView.Columns["Choice"].ReadOnly = false;
 
                 DetailGridView.ScrollBars = ScrollBars.Both;
             }
@@ -509,10 +510,10 @@ namespace VidyalayaWin
                             }
                         }
                     }
+                    // This message and the grid clear follow only when the user answered Yes.
+                    MessageBox.Show("OMRPaperSetting Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DetailGridView.DataSource = null;
                 }
-                // This message and the grid clear follow whether the user answered Yes or No.
-                MessageBox.Show("OMRPaperSetting Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                DetailGridView.DataSource = null;
                 clsEventManager.Cancel = true; clsEventManager.Handled = true; clsEventManager.Skip = true;
             }
             catch (Exception Ex)

@@ -177,13 +177,14 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Normalises a number typed in a text box into an invariant-culture literal that can be
-        /// placed directly in the SQL text. For example, "1,000.5" becomes "1000.5" and "0.25"
+        /// placed directly in the SQL text. The entry is read in the machine's culture, as the box
+        /// shows it; for example, on an English machine "1,000.5" becomes "1000.5" and "0.25"
         /// stays "0.25". An empty or non-numeric entry throws FormatException, so the caller's
         /// catch logs it and nothing is saved.
         /// </summary>
         private static string ToSqlNumber(string value)
         {
-            return decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            return decimal.Parse(value, NumberStyles.Number, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

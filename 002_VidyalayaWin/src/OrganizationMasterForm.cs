@@ -1229,9 +1229,9 @@ namespace VidyalayaWin
                 TypeOfSchoolComboBox.Items.Clear();
 
                 // The Tag 0 item lists are rebuilt only when both the chosen language and the
-                // session language are 2; if only the chosen language is 2 the two combos stay
-                // empty, and the Count checks below avoid setting SelectedIndex on an empty list.
-                if (SoftwareLanguageComboBox.SelectedIndex == 2)
+                // session language are 2; otherwise the English lists are loaded, and the Count
+                // checks below avoid setting SelectedIndex on an empty list.
+                if (SoftwareLanguageComboBox.SelectedIndex == 2 && AppGlobel.Cache["LngId"].ToString() == "2")
                 {
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {

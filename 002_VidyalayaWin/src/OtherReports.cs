@@ -55,7 +55,8 @@ namespace VidyalayaWin
                 CommonObj.CenterMainFrame(MainPanel, this);
                 MainPanel.Top = 35;
 
-                ArrangeFindGrid();
+                if (FindGridView.Columns.Count == 0)
+                    ArrangeFindGrid();
 
                 AppGlobel.Cache.Insert("EventMng", EventMng);
 
@@ -543,6 +544,8 @@ namespace VidyalayaWin
 
                     LBLYEAR.Enabled = true;
                     txtYear.Enabled = true;
+                    lbldate.Enabled = true;
+                    txtDate.Enabled = true;
                     cboPreviousSchool.Enabled = true;
                     cboPreviousSchool.Visible = true;
                     lblPreviousSchool.Enabled = true;

@@ -399,9 +399,10 @@ namespace VidyalayaWin
 		{
 			try
 			{
-				// This post-save flow runs only when AccessFrom is empty and quick entry mode is
-				// on. Otherwise the event manager's default behaviour applies.
-				if (this.AccessFrom == "" && ModMain.gVarQuickEntryMode)
+				// This post-save flow runs only when AccessFrom is empty. The toolbar steps at its
+				// end need quick entry mode on; otherwise the event manager's default behaviour
+				// applies.
+				if (this.AccessFrom == "")
 				{
 					// The attachment must be uploaded before lblFilePath is cleared, because
 					// FileUpload reads the chosen path from that label. An empty label means no
@@ -422,6 +423,10 @@ namespace VidyalayaWin
 						Cmd.Parameters.AddWithValue("@InwardId", this.CommonObj.checknullstring(this.PendingInwardComboBox.SelectedValue));
 						Cmd.CommandText = strSQL;
 						dbConnect.GetDataSetWithCommand(Cmd);
+						if (!ModMain.gVarQuickEntryMode)
+						{
+							return;
+						}
 						// After an add in quick entry mode, the form is reset to blank and a click
 						// on "AddSave" is simulated on the main toolbar so a fresh entry starts
 						// straight away. Cancel then stops the event manager's own post-save
@@ -435,7 +440,7 @@ namespace VidyalayaWin
 					}
 					else
 					{
-						if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
+						if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode && ModMain.gVarQuickEntryMode)
 						{
 							// In edit mode the quick entry flow moves on by simulating the "Next"
 							// toolbar button instead of starting a new record.

@@ -112,8 +112,8 @@ namespace VidyalayaWin
                 MainPanel.Top = 25;
                 
 
-                ArrangeDetailGrid();
-                ArrangeRemarkGrid();
+                if (DetailGridView.Columns.Count == 0) ArrangeDetailGrid();
+                if (Remarkdetailgrid.Columns.Count == 0) ArrangeRemarkGrid();
                 AppGlobel.Cache.Insert("EventMng", EventMng);
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmEditMode;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);
@@ -121,7 +121,7 @@ namespace VidyalayaWin
 
                 CommonObj.ApplyColorScheme(this);
 
-                txtdate.Text = DateTime.Now.ToString("dd/MM/yyyy");
+                if (VbFunction.IsDate(txtdate.Text) == false) txtdate.Text = DateTime.Now.ToString("dd/MM/yyyy");
             }
             catch (Exception ex)
             {

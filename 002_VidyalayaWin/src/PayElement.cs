@@ -31,6 +31,7 @@ namespace VidyalayaWin
         private Button btnSave;
         private Button btnsearch;
         private static bool selectedrec = false;
+        private bool gridArranged = false;
         string sErrorText = string.Empty;
         string sErrorTextGuj = string.Empty;
         public string mvarMenuName = string.Empty;
@@ -80,7 +81,12 @@ namespace VidyalayaWin
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert");
                 MDIMainObj.DisableAllMenu();
 
-                ArrangeDetailGrid();
+                if (!gridArranged)
+                {
+                    gridArranged = true;
+                    ArrangeDetailGrid();
+                    FillGrid();
+                }
                 CommonObj.ApplyColorScheme(this);
             }
             catch (Exception ex)
@@ -147,9 +153,12 @@ namespace VidyalayaWin
                     for (int i = 0; i <= DetailGridView.Rows.Count - 1; i++)
                     {
                             
-                        if (CommonObj.checknullstring(DetailGridView.Rows[i].Cells[s_Select].Value) != "1")
+                        if (CommonObj.checknullstring(DetailGridView.Rows[i].Cells[s_Select].Value) != "1" &&
+                            CommonObj.checknullstring(DetailGridView.Rows[i].Cells[s_Select].Value).ToUpper() != "TRUE")
                         {
-                            if (selectedrec == true)
+                            // With the filter off, only an element the department has (its PayElement
+                            // values joined in as loaded) is checked, as only that one is deleted.
+                            if (selectedrec == true || !Convert.IsDBNull(((DataRowView)DetailGridView.Rows[i].DataBoundItem).Row["Param", DataRowVersion.Original]))
                             {
                                 SSQL = "SELECT PAYBILLFIELDNAME FROM mstPayBillFieldMapping WHERE id =" +
                                        DetailGridView.Rows[i].Cells[S_ID].Value;

@@ -1541,9 +1541,9 @@ namespace VidyalayaWin
 
                         // Year text, month id and "01" are joined into one number that is compared
                         // with fromDate. Day "31" is used for lastdat whatever the month's length.
-                        var frstdat = System.Convert.ToInt64(CmbYear.Text + string.Format("{00}", Common.getmonthid(CmbMonth.Text, "0").ToString()) + "01");
+                        var frstdat = System.Convert.ToInt64(CmbYear.Text + string.Format("{00}", Common.getmonthid(CmbMonth.Text, "0").ToString().PadLeft(2, '0')) + "01");
 
-                        var lastdat = System.Convert.ToInt64(CmbYear.Text + string.Format("{00}", Common.getmonthid(CmbMonth.Text, "0").ToString()) + "31");
+                        var lastdat = System.Convert.ToInt64(CmbYear.Text + string.Format("{00}", Common.getmonthid(CmbMonth.Text, "0").ToString().PadLeft(2, '0')) + "31");
 
 
                         tempNonGrantedPaybill = DbConnectObj.GetDataSet("Select distinct EmpId from tempNonGrantedPaybill");
@@ -1592,7 +1592,7 @@ namespace VidyalayaWin
 
                                 // UsedCL sums leave of code 1001 starting before frstdat, the
                                 // first day of the chosen month.
-                                SSQL = "select sum(LeaveDaysCount) from LeaveEntry WHERE EmpId= " + dtrow["EmpId"].ToString() + "  AND LeaveNo in " + " (select LeaveNo from LeaveMaster where codeNo=1001 and deptId=" + AppGlobel.Cache["DeptId"].ToString() + ") and fromDate < " + frstdat;
+                                SSQL = "select isnull(sum(LeaveDaysCount),0) from LeaveEntry WHERE EmpId= " + dtrow["EmpId"].ToString() + "  AND LeaveNo in " + " (select LeaveNo from LeaveMaster where codeNo=1001 and deptId=" + AppGlobel.Cache["DeptId"].ToString() + ") and fromDate < " + frstdat;
 
                                 ds2 = new DataSet();
                                 ds2 = DbConnectObj.GetDataSet(SSQL);
@@ -1604,9 +1604,9 @@ namespace VidyalayaWin
 
 
 
-                                // CurrentMonthCL narrows the same sum to leave that also ends by
-                                // lastdat.
-                                SSQL = "select sum(LeaveDaysCount) from LeaveEntry WHERE EmpId= " + dtrow["EmpId"].ToString() + "  AND LeaveNo in " + " (select LeaveNo from LeaveMaster where codeNo=1001 and deptId=" + AppGlobel.Cache["DeptId"].ToString() + ") and fromDate < " + frstdat + " and Todate<=" + lastdat;
+                                // CurrentMonthCL sums the same leave code starting within the
+                                // chosen month, from frstdat to lastdat.
+                                SSQL = "select isnull(sum(LeaveDaysCount),0) from LeaveEntry WHERE EmpId= " + dtrow["EmpId"].ToString() + "  AND LeaveNo in " + " (select LeaveNo from LeaveMaster where codeNo=1001 and deptId=" + AppGlobel.Cache["DeptId"].ToString() + ") and fromDate >= " + frstdat + " and fromDate<=" + lastdat;
 
                                 ds2 = new DataSet();
                                 ds2 = DbConnectObj.GetDataSet(SSQL);

@@ -171,8 +171,6 @@ namespace VidyalayaWin
 
                     SSQL = " Select MF.Id AS FeeId,MF.cDesc AS FeeName From MstFee MF Inner join MstFeeHead MHF ON MHF.Id = MF.FeeHeadId AND MHF.Codeno = 1001 AND MHF.Lngid= " + AppGlobel.Cache["LngId"].ToString();
                     DbOldConnectObj.LoadDropDownListValuesWithQuery(CmbTTransfee, SSQL, "FeeId", "FeeName", "", 0, "", false);
-
-                    ExistingTransportYear = CmbTYear.Text;
                 }
             }
 
@@ -323,20 +321,19 @@ namespace VidyalayaWin
                                 " inner join Student S on s.sId = FC.sId " +
                                 " inner join mstfee MF ON MF.Id = FS.FeeId " +
                                 " inner join mstFeeHead MFH ON MFH.Id = MF.feeHeadId " +
-                                " Where MFH.CodeNo = 1001 AND FC.choice = 1 AND S.Sid = " + dsStudent.Tables[0].Rows[0]["Sid"].ToString() + " and MF.Id=" + CmbTTransfee.SelectedValue;
+                                " Where MFH.CodeNo = 1001 AND FC.choice = 1 AND S.Sid = " + dsStudent.Tables[0].Rows[j]["Sid"].ToString() + " and MF.Id=" + CmbTTransfee.SelectedValue;
 
                     ds = DbOldConnectObj.GetDataSet(SSQL);
 
                     if (ds.Tables[0].Rows.Count <= 0)
                     {
-                        MessageBox.Show("Sucessfully Done!!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
+                        continue;
                     }
 
                     for (int i = 0; i <= dsStudent.Tables[0].Rows.Count - 1; i++)
                     {
                         SSQL = " SELECT FC.amount,choice,MF.Codeno from feeChoice FC inner join FeeSetting FS ON FS.FeesettingId = FC.FeesettingId " +
-                              "INNER JOIN Student S on FC.sId = S.Sid AND S.Deptid = " + AppGlobel.Cache["DeptId"].ToString() + " AND S.Grno =" + dsStudent.Tables[0].Rows[0]["GrNo"].ToString() +
+                              "INNER JOIN Student S on FC.sId = S.Sid AND S.Deptid = " + AppGlobel.Cache["DeptId"].ToString() + " AND S.Grno =" + dsStudent.Tables[0].Rows[i]["GrNo"].ToString() +
                               " Inner join MstFee MF ON MF.Id=FS.FeeId Inner Join MstFeeHead MHF ON MHF.Id=MF.FeeHeadId AND MHF.Codeno = 1001 AND MF.Id= " + CmbTCurrenttransfee.SelectedValue;
 
                         DataSet dsFeeChoice = new DataSet();
@@ -344,12 +341,12 @@ namespace VidyalayaWin
 
                         if (dsFeeChoice.Tables[0].Rows.Count > 0)
                         {
-                            SSQL = "Update feechoice set Amount = " + ds.Tables[0].Rows[0]["Amount"].ToString() + " ,choice = 1 where sid =  (Select top 1 Sid From Student where deptId= " + AppGlobel.Cache["DeptId"].ToString() + " And GRNo = " + ds.Tables[0].Rows[j]["GrNo"].ToString() + ") and feesettingid in (select FeesettingId from FeeSetting where feeid in (select feeid from feesetting where feeid = " + CmbTCurrenttransfee.SelectedValue + ")";
+                            SSQL = "Update feechoice set Amount = " + ds.Tables[0].Rows[0]["Amount"].ToString() + " ,choice = 1 where sid =  (Select top 1 Sid From Student where deptId= " + AppGlobel.Cache["DeptId"].ToString() + " And GRNo = " + ds.Tables[0].Rows[0]["GrNo"].ToString() + ") and feesettingid in (select FeesettingId from FeeSetting where feeid in (select feeid from feesetting where feeid = " + CmbTCurrenttransfee.SelectedValue + "))";
                             DbConnectObj.GetDataSet(SSQL);
                         }
                     }
-                    MessageBox.Show("Sucessfully Done!!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
+                MessageBox.Show("Sucessfully Done!!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             catch (Exception ex)

@@ -725,7 +725,7 @@ namespace VidyalayaWin
                     {
                         if (e.KeyCode == Keys.Delete)
                         {
-                            SSQL = " Select resultEntryId from ResultEntry  where stdId = " + CmbStandard.SelectedValue + " and resultId = " + CmbResult.SelectedValue + " and SubId=" + CommonObj.checknullint(DGExam_Details.Rows[ci].Cells[2].Value) + "";
+                            SSQL = " Select resultEntryId from ResultEntry  where stdId = " + CmbStandard.SelectedValue + " and resultId = " + CmbResult.SelectedValue + " and SubId=" + CommonObj.checknullint(DGExam_Details.Rows[ci].Cells["sid"].Value) + "";
                             ds = DbConnectObj.GetDataSet(SSQL);
                             if (CommonObj.Checknullds(ds))
                             {

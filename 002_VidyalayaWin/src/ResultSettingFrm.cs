@@ -59,15 +59,15 @@ namespace VidyalayaWin
                     ds.Tables[0].Rows[0]["KrupaMaxi"] = Common.Val(txtMaxKrupa.Text);
                     // A flag cell counts as set when it reads "TRUE" in any case or "1". Any other
                     // value saves as 0.
-                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[5].Value).ToUpper() == "TRUE" || DGExam_Details.Rows[i].Cells[5].Value.ToString() == "1")
+                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[5].Value).ToUpper() == "TRUE" || CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[5].Value) == "1")
                         ds.Tables[0].Rows[0]["Include"] = 1;
                     else
                         ds.Tables[0].Rows[0]["Include"] = 0;
-                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[6].Value).ToUpper() == "TRUE" || DGExam_Details.Rows[i].Cells[6].Value.ToString() == "1")
+                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[6].Value).ToUpper() == "TRUE" || CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[6].Value) == "1")
                         ds.Tables[0].Rows[0]["showInMarksheet"] = 1;
                     else
                         ds.Tables[0].Rows[0]["showInMarksheet"] = 0;
-                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[7].Value).ToUpper() == "TRUE" || DGExam_Details.Rows[i].Cells[7].Value.ToString() == "1")
+                    if (CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[7].Value).ToUpper() == "TRUE" || CommonObj.checknullstring(DGExam_Details.Rows[i].Cells[7].Value) == "1")
                         ds.Tables[0].Rows[0]["ShowSubGrade"] = 1;
                     else
                         ds.Tables[0].Rows[0]["ShowSubGrade"] = 0;

@@ -826,7 +826,7 @@ namespace VidyalayaWin
                     {
                         SSQL = " Update ResultStatasticDetail set resultId = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[ResultID].Value) + ", subId = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[subid].Value) + 
                             ", empId = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[empid].Value) +", AppearStudentInSubject = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[appearStudent].Value) + 
-                            ", PassStudentInSubject = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[passStudent].Value) + ", PercentageInSubject = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[PERCENTAGE].Value) +
+                            ", PassStudentInSubject = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[passStudent].Value) + ", PercentageInSubject = " + decimal.Parse(DetailGridView.Rows[i].Cells[PERCENTAGE].Value.ToString(), NumberStyles.Number, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture) +
                             ", Remark = '" + TxtRemark.Text.Replace("'", "''") + "', ORGID = " + AppGlobel.Cache["OrgId"].ToString() + 
                             ", DEPTID = " + AppGlobel.Cache["DeptId"].ToString() + ", EditUser = " + AppGlobel.Cache["UserCode"].ToString() + ", EditDate = " + DateTime.Now.ToString("yyyyMMdd") + 
                             " where resultStatasticDetailId = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[RESULTSTATASTICDETAIL_ID].Value);

@@ -570,12 +570,12 @@ namespace VidyalayaWin
                 string rolename=SecurityRoleInst.RoleText;
                 if (CommonObj.checknullstring(rolename) != "")
                 {
-                    // The insert below runs only when Checknullds accepts the result of this
+                    // The insert below runs only when Checknullds rejects the result of this
                     // query.
-                    SSQL = "Select * from Roles Where RoleDescription not like '" + rolename.Replace("'", "''") + "'";
+                    SSQL = "Select * from Roles Where RoleDescription like '" + rolename.Replace("'", "''") + "'";
                     ds = DbConnectObj.GetDataSet(SSQL);
 
-                    if (CommonObj.Checknullds(ds))
+                    if (!CommonObj.Checknullds(ds))
                     {
                         SSQL = "insert into Roles (RoleDescription) Values ('" + rolename.Replace("'", "''") + "')";
                         ds = DbConnectObj.GetDataSet(SSQL);
@@ -901,7 +901,7 @@ namespace VidyalayaWin
                     // A Rights row is written only when this sum is above zero. A row whose summed
                     // flags are all 0 gets no insert, so after the delete above it reads as no
                     // access.
-                    SumAccess = Add_Access + Certify_Access + Edit_Access + Delete_Access + View_Access + Export_Access;
+                    SumAccess = Add_Access + Certify_Access + Edit_Access + Check_Access + Delete_Access + View_Access + Print_Access + Export_Access;
                     if (SumAccess > 0)
                     {
                         this.SSQL = "insert into Rights (RoleCode,ObjectCode,Add_Access,Edit_Access,Delete_Access,Check_Access,Certify_Access,View_Access,Print_Access,Export_Access)";

@@ -690,6 +690,7 @@ namespace VidyalayaWin
 					// Receipts start again at row 2, on the same rows the payments used, so they
 					// fill the left-hand columns beside them.
 					intRow = 2;
+					LedgerName = "";
 					dblCreditTotal = 0;
 					
 					LobjFrmProgBarObj.Progressupdate();
@@ -741,7 +742,7 @@ namespace VidyalayaWin
 							}
 
 
-							rs = DbConnectObj.GetDataSet("Select * From tblTran_Detail Where T_No = " + dr["T_No"].ToString() + " And L_No = 2 And deptId = " + AppGlobel.Cache["DeptId"] + "");
+							rs = DbConnectObj.GetDataSet("Select * From tblTran_Detail Where T_No = " + dr["T_No"].ToString() + " And L_No = 2 And deptId = " + AppGlobel.Cache["DeptId"] + " and tblTran_DETAIL.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "'");
 
 
 

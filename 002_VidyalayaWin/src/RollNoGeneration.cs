@@ -603,15 +603,15 @@ namespace VidyalayaWin
                         foreach (DataRow dr in ds1.Tables[0].Rows)
                         {
                             squery = "select * from Student S inner join FinalResult f on S.sId=f.sid and f.resultId=" + CommonObj.checknullint(ExamComboBox.SelectedValue);
-                            squery = squery + " S.divId =" + CommonObj.checknullint(dr["divId"]) + " and S.active =1 order by f.percentage desc";
+                            squery = squery + " and S.divId =" + CommonObj.checknullint(dr["divId"]) + " and S.active =1 order by f.percentage desc";
 
                             ds = DbConnectObj.GetDataSet(squery);
                             foreach (DataRow dr1 in ds.Tables[0].Rows)
                             {
-                                squery = "UPdate Student SetROLLNO=" + RollnoFrom;
+                                squery = "UPdate Student Set ROLLNO=" + RollnoFrom;
 
 
-                                squery = squery + " divId =" + CommonObj.checknullint(dr1["divId"]) + " and active =1 ";
+                                squery = squery + " where sId =" + CommonObj.checknullint(dr1["sId"]);
                                 DbConnectObj.GetDataSet(squery);
                                 RollnoFrom++;
                             }
@@ -669,6 +669,7 @@ namespace VidyalayaWin
 
 
 
+                    return;
                 }
 
 
@@ -917,9 +918,9 @@ namespace VidyalayaWin
                         squery += "order by sexId desc,UID asc";
                     }
                     ds = DbConnectObj.GetDataSet(squery);
-                    // Writes into grid rows by index. This relies on the grid already holding at
-                    // least as many rows as the query returns, which FillGrid provides when it
-                    // loaded the same division's active students.
+                    FillGrid();
+                    // Writes into grid rows by index. FillGrid has just loaded the same division's
+                    // active students, so the grid holds a row for each row the query returns.
                     for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
                     {
                         if (Common.Val(txtrollnofrom.Text) == 0)

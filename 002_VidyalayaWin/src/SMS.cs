@@ -518,7 +518,7 @@ namespace VidyalayaWin
                 if ((short)chrRet == 221) chrRet = 'Ý';
                 if ((short)chrRet == 222) chrRet = 'Þ';
                 if ((short)chrRet == 223) chrRet = 'ß';
-                if ((short)chrRet == 224) chrRet = 'ä';
+                if ((short)chrRet == 224) chrRet = 'à';
                 if ((short)chrRet == 225) chrRet = 'á';
                 if ((short)chrRet == 226) chrRet = 'â';
                 if ((short)chrRet == 227) chrRet = 'ã';

@@ -1380,6 +1380,7 @@ namespace VidyalayaWin
                     {
                             SSQL = " select  sscSubChoice.*  from sscSubChoice  where sscSubChoice.SID  = " + DetailGridView.Rows[i].Cells[COL_SID].Value.ToString() + " and sscSubChoice.deptId = " + AppGlobel.Cache["DeptId"].ToString();
                   
+                        bool deleteOld = false;
                         dsCheck = DbConnectObj.GetDataSet(SSQL);
                         if (CommonObj.Checknullds(dsCheck))
                         {
@@ -1389,7 +1390,7 @@ namespace VidyalayaWin
                                 // department, so rows for the same sId under another department
                                 // remain.
                                 SSQL = " Delete from sscSubChoice  where sscSubChoice.SID  = " + DetailGridView.Rows[i].Cells[COL_SID].Value.ToString() + " and sscSubChoice.deptId = " + AppGlobel.Cache["DeptId"].ToString();
-                                DbConnectObj.GetDataSet(SSQL);
+                                deleteOld = true;
                             }
                         }
 
@@ -1505,7 +1506,23 @@ namespace VidyalayaWin
                              // The row is marked unchanged before being handed to InsertDT, which
                              // receives the whole DataSet and the table name.
                              dsInsert.Tables[0].AcceptChanges();
-                             DbConnectObj.InsertDT(dsInsert, "sscSubChoice");
+                             if (deleteOld)
+                             {
+                                 DbConnectObj.GetDataSet(SSQL);
+                             }
+                             try
+                             {
+                                 DbConnectObj.InsertDT(dsInsert, "sscSubChoice");
+                             }
+                             catch
+                             {
+                                 if (deleteOld)
+                                 {
+                                     dsCheck.Tables[0].AcceptChanges();
+                                     DbConnectObj.InsertDT(dsCheck, "sscSubChoice");
+                                 }
+                                 throw;
+                             }
                     }
                 }
 

@@ -312,20 +312,22 @@ namespace VidyalayaWin
                   dsSyllabusName = DbConnectObj.GetDataSet(SSQL);
                 
                 
+                string sPrevSubject = "";
                 int flag = 1;
                 foreach (DataRow dr in dsSyllabusName.Tables[0].Rows)
                 {
                     if(flag==1)
                     {
-                    if (sname != dr["Subject"].ToString())
+                    if (sPrevSubject != dr["Subject"].ToString())
                     {
                         sname = dr["Subject"].ToString();
+                        sPrevSubject = sname;
                         flag = 1;
                     }
                     else
                     {
                         sname = "";
-                        flag = 0;
+                        flag = 1;
                     }
                     }
                     

@@ -236,7 +236,7 @@ namespace VidyalayaWin
                 // All Edit Records... Check Shift Name Should not already exist
                 if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
                 {
-                    SSQL = "select shiftname from mstShift Where shiftname = '" + TxtName.Text.Replace("'", "''") + "'";
+                    SSQL = "select shiftname from mstShift Where shiftname = '" + TxtName.Text.Replace("'", "''") + "' and shiftno <> " + CommonObj.checknullint(IdTextBox.Text);
                     DsTemp = DbConnectObj.GetDataSet(SSQL);
                     if (DsTemp != null)
                     {

@@ -571,6 +571,13 @@ namespace VidyalayaWin
                                 }
                             }
 
+                            SSQL = "select feeSettingId from feeSetting where feeId = " + feeId + " and stdId = " + stdId + " and deptId = " + deptId + "";
+                            ds = DbConnectObj.GetDataSet(SSQL);
+                            if (CommonObj.Checknullds(ds))
+                            {
+                                continue;
+                            }
+
                             SSQL = "insert into feeSetting(feesettingid,stdId,FeeId,compulsory,Amount,orgId,deptId,AddUser,AddDate,feeLedgerId,isPosting,feeStructureId)" +
                                         " values ('" + maxid + "','" + stdId + "','" + feeId + "','" + compunull + "','" + Amount + "','" + orgId + "','" + deptId + "','" + AddUser + "','" + AddDate + "','" + ledgerId + "','" + ispost + "','" + receiptId + "')";
                             DbConnectObj.GetDataSet(SSQL);

@@ -1180,7 +1180,7 @@ namespace VidyalayaWin {
 
                 sErrorText = "Please Enter the Proper FollowUp Date !!!";
                 DCMObj = new clsDataManager();
-                DCMObj.Add(txtFollowUpDate, "FollowUpDate", "", false, sErrorText, true, "", sErrorTextGuj);
+                DCMObj.Add(txtFollowUpDate, "FollowUpDate", "D", false, sErrorText, true, "", sErrorTextGuj);
                 DCObj.Add(DCMObj);
 
                 sErrorText = "Please Enter the Counselor Name !!!";

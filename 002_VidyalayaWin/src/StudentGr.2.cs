@@ -564,9 +564,10 @@ namespace VidyalayaWin
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;
+                return;
 
-                // The delete is always refused, yet the record's table and Sid are still written
-                // to DeleteRecord. The row is logged even though the pupil stays in the register.
+                // The delete is always refused, so the record's table and Sid are not written
+                // to DeleteRecord. No row is logged, since the pupil stays in the register.
                 DbConnectObj.GetDataSet("insert into DeleteRecord values ('" + EventMng.DataControls.MainTable + "'," + CommonObj.checknullBigint(txtId.Text) + ")");
             }
             catch (Exception ex)

@@ -54,9 +54,9 @@ namespace VidyalayaWin
                 {
 
                     string wh = string.Empty;
-                    // Realignment only goes on when the division combo sits on its first entry or
-                    // has nothing selected; any later choice ends the save here.
-                    if (CurrentDivComboBox.SelectedIndex > 0)
+                    // Realignment only goes on when the division combo has a division selected;
+                    // with the blank entry or nothing selected the save ends here.
+                    if (CurrentDivComboBox.SelectedIndex <= 0)
                     {
                         return;
                     }
@@ -72,9 +72,9 @@ namespace VidyalayaWin
 
                     if (CommonObj.Checknullds(ds) == true)
                     {
-                        // The shift filter is built only when the chosen division id is greater
-                        // than the stored one, comparing both through checknullint.
-                        if (CommonObj.checknullint(CurrentDivComboBox.SelectedValue.ToString()) > CommonObj.checknullint(ds.Tables[0].Rows[0]["divid"].ToString()))
+                        // The shift filter is built only when the chosen division id differs
+                        // from the stored one, comparing both through checknullint.
+                        if (CommonObj.checknullint(CurrentDivComboBox.SelectedValue.ToString()) != CommonObj.checknullint(ds.Tables[0].Rows[0]["divid"].ToString()))
                         {
                             // The language id held in the cache picks the shift: "1" matches shift
                             // 1, anything else shift 2. Rows with a null or zero shift match
@@ -91,6 +91,10 @@ namespace VidyalayaWin
 
                         }
 
+                        if (wh.Length == 0)
+                        {
+                            return;
+                        }
                         SSQL = SSQL = "select rowid,readDate from dpr where " + wh + " and sid = " + sId;
                         ds = DbConnectObj.GetDataSet(SSQL);
                         if (CommonObj.Checknullds(ds) == true)
@@ -105,10 +109,9 @@ namespace VidyalayaWin
                                 ds1 = DbConnectObj.GetDataSet(SSQL);
                                 if (CommonObj.Checknullds(ds1) == true)
                                 {
-                                    // The update sets RowId on every matching row of the student,
-                                    // not only the row for the current date, so each pass of the
-                                    // loop replaces the previous one.
-                                    SSQL = "Update DPR Set RowId= " + ds1.Tables[0].Rows[0]["RowId"].ToString() + " Where " + wh + " and sid = " + sId + "";
+                                    // The update sets RowId only on the student's rows for the
+                                    // current date.
+                                    SSQL = "Update DPR Set RowId= " + ds1.Tables[0].Rows[0]["RowId"].ToString() + " Where " + wh + " and sid = " + sId + " and dpr.readdate = " + ds.Tables[0].Rows[i]["readDate"].ToString() + "";
                                 }
                                 else
                                 {
@@ -116,7 +119,7 @@ namespace VidyalayaWin
                                     // GetMaxId for rowId in dpr is used instead.
                                     long vRowId = 0;
                                     vRowId = long.Parse(DbConnectObj.GetMaxId("rowId", "dpr", "").ToString());
-                                    SSQL = "Update DPR Set RowId= " + vRowId + " Where " + wh + " and sid = " + sId + "";
+                                    SSQL = "Update DPR Set RowId= " + vRowId + " Where " + wh + " and sid = " + sId + " and dpr.readdate = " + ds.Tables[0].Rows[i]["readDate"].ToString() + "";
                                 }
                                 // GetDataSet also runs the update; its result is not read.
                                 DbConnectObj.GetDataSet(SSQL);

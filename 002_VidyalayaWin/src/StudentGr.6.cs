@@ -586,11 +586,11 @@ namespace VidyalayaWin
                     if (!long.TryParse(txtId.Text, out sid)) return;
                     SSQL = "Select rollno From student Where deptId =" + AppGlobel.Cache["DeptId"].ToString() +
                         " and divId=" + CurrentDivComboBox.SelectedValue + " and rollno =" + rollNo +
-                        " and sid=" + sid + "  and Active = 1";
+                        " and sid<>" + sid + "  and Active = 1";
   
                 }
                 ds = DbConnectObj.GetDataSet(SSQL);
-                if (ds != null)
+                if (CommonObj.Checknullds(ds))
                 {
                     MessageBox.Show("Roll No Already Exist !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     clsEventManager.Cancel = true;

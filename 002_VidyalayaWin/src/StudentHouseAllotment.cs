@@ -176,15 +176,14 @@ namespace VidyalayaWin
                     // earlier house or from the copy just above.
                     if (DetailGridView.Rows[i].Cells["Choice"].Value.ToString() == "1" && DetailGridView.Rows[i].Cells["sField"].Value!=null)
                     {
-                        // The house is looked up by description with a leading wildcard, so any
-                        // house whose cDesc ends with the combo text matches. Only the first row
-                        // returned is used.
-                        SSQL = "select id from mstHouse where cDesc like '%" + HouseComboBox.Text.Replace("'", "''") + "'";
+                        // The house is looked up by exact description in the current language.
+                        // Only the first row returned is used.
+                        SSQL = "select id from mstHouse where cDesc = '" + HouseComboBox.Text.Replace("'", "''") + "' and lngId=" + AppGlobel.Cache["LngId"].ToString();
                         ds = DbConnectObj.GetDataSet(SSQL);
                         if (ds.Tables[0].Rows.Count != 0)
                         {
-                            // The update is keyed on grno alone, not on SID or deptId.
-                            SSQL = "Update student set HouseId = " + Convert.ToInt32(ds.Tables[0].Rows[0]["id"]) + " where grno = " + Convert.ToInt32(DetailGridView.Rows[i].Cells["GrNo"].Value);
+                            // The update is keyed on grno within the current deptId.
+                            SSQL = "Update student set HouseId = " + Convert.ToInt32(ds.Tables[0].Rows[0]["id"]) + " where grno = " + Convert.ToInt32(DetailGridView.Rows[i].Cells["GrNo"].Value) + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                             ds = DbConnectObj.GetDataSet(SSQL);
                             a=true;
                         }
@@ -374,7 +373,10 @@ namespace VidyalayaWin
                 // this list. FillCombo fills it with DIVNAME as both text and value.
                 if (DivisionComboBox.SelectedIndex > 0)
                 {
-                    SSQL = SSQL + " and Student.divId = " + Convert.ToInt32(DivisionComboBox.SelectedValue);
+                    if (StandardComboBox.SelectedIndex > 0)
+                        SSQL = SSQL + " and Student.divId = " + Convert.ToInt32(DivisionComboBox.SelectedValue);
+                    else
+                        SSQL = SSQL + " and Division.divName = '" + DivisionComboBox.Text.Replace("'", "''") + "'";
                 }
 
                 if (OrderByComboBox.SelectedIndex == 1)
@@ -711,13 +713,12 @@ namespace VidyalayaWin
                 {
                     if (DetailGridView.Rows[i].Cells["Choice"].Value.ToString() == "1")
                     {
-                        // This uses the same suffix match on cDesc as ApplyAllButton_Click, taking
-                        // the first matching house id.
-                        SSQL = "select id from mstHouse where cDesc like '%" + HouseComboBox.Text.Replace("'", "''") + "'";
+                        // This uses the same exact match on cDesc as ApplyAllButton_Click.
+                        SSQL = "select id from mstHouse where cDesc = '" + HouseComboBox.Text.Replace("'", "''") + "' and lngId=" + AppGlobel.Cache["LngId"].ToString();
                         ds = DbConnectObj.GetDataSet(SSQL);
                         if (ds.Tables[0].Rows.Count != 0)
                         {
-                            SSQL = "Update student set HouseId = " + Convert.ToInt32(ds.Tables[0].Rows[0]["id"]) + " where grno = " + Convert.ToInt32(DetailGridView.Rows[i].Cells["GrNo"].Value);
+                            SSQL = "Update student set HouseId = " + Convert.ToInt32(ds.Tables[0].Rows[0]["id"]) + " where grno = " + Convert.ToInt32(DetailGridView.Rows[i].Cells["GrNo"].Value) + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                             ds = DbConnectObj.GetDataSet(SSQL);
                         }
                     

@@ -314,10 +314,12 @@ namespace VidyalayaWin
                     else
                     {
                         // On not-found the header boxes are cleared and Cancel is set. The grid
-                        // keeps whatever rows it already had.
+                        // is reset to empty.
                         MessageBox.Show("Gr No Not Found !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         clsEventManager.Cancel = true;
                         txtgrno.Focus();
+                        TXTSID.Text = "";
+                        ArrangeDetailGrid();
                         txtgrno.Text = "";
                         NametextBox.Text = "";
                         StandardtextBox.Text = "";

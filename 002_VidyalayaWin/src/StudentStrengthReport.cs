@@ -882,7 +882,7 @@ namespace VidyalayaWin
                 // When categories are chosen, the department filter is used for every report
                 // except sex-school, which already added it. Otherwise the filter falls back to
                 // the organisation.
-                if(cmbdept.SelectedIndex > 0 && CommonObj.checknullint(cmbSelectReport.SelectedValue.ToString()) != (int)enuPatrakReport.enuCountSexSchool && lstGroup.SelectedItems.Count>0)
+                if(cmbdept.SelectedIndex > 0 && CommonObj.checknullint(cmbSelectReport.SelectedValue.ToString()) != (int)enuPatrakReport.enuCountSexSchool && lstGroup.CheckedItems.Count>0)
                 {
                     rFormula = rFormula + "and {STUDENT.DEPTID}=" + cmbdept.SelectedValue;
                 }

@@ -55,7 +55,7 @@ namespace VidyalayaWin
 
         /// <summary>
         /// This runs each time the form gains focus. It repositions the panels, hides the find
-        /// panel and rebuilds both grids.
+        /// panel, builds the detail grid once and rebuilds the find grid.
         /// </summary>
         private void StudentTerm_Activated(object sender, EventArgs e)
         {
@@ -72,9 +72,9 @@ namespace VidyalayaWin
                 this.MainPanel.Top = 25;
                 this.FindPanel.Top = 25;
                
-                // Rebuilding the detail grid clears its columns, so the rows are dropped on every
-                // activation until FillGrid runs again.
-                ArrangeDetailGrid();
+                // Rebuilding the detail grid clears its columns and drops the rows, so it is only
+                // built here when it has no columns yet.
+                if (DetailGridView.Columns.Count == 0) ArrangeDetailGrid();
                 ArrangeFindGrid();
 
                 //Every Form have to insert it's eventManager object before any activity
@@ -372,9 +372,11 @@ namespace VidyalayaWin
                         return;
                     }
 
+                    int BatchRowId = CommonObj.checknullint(DSCheck.Tables[0].Rows[0]["RowId"].ToString());
+
                     // In this branch each student's row is matched on Sid, month and shift, and
                     // only its working days are rewritten. A student who has no row yet for this
-                    // month and shift is passed over here.
+                    // month and shift is inserted into the existing batch.
                     for (int i = 0; i < DetailGridView.Rows.Count; i++)
                     {                        
                         // Cell 2 holds the SID and cell 5 holds the working days. These indices
@@ -390,6 +392,12 @@ namespace VidyalayaWin
                             " where Sid = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[2].Value) +
                             " and imonth=" + (CommonObj.checknullint(cmbMonth.SelectedIndex.ToString()) + 1) + " And ShiftId =" + cmbShift.SelectedValue;
                             DbConnectObj.GetDataSet(SSQL);
+                        }
+                        else
+                        {
+                            modExam.ExamData("Insert into Studentterm (stdId, DivId, RowId, Sid, iMonth, WorkingDay, AddUser, AddDate, WebUpdateFlg, ShiftId) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, 1, @p8)",
+                                Cmbstandard.SelectedValue, cmbDivision.SelectedValue, BatchRowId, CommonObj.checknullint(DetailGridView.Rows[i].Cells[2].Value), CommonObj.checknullint(cmbMonth.SelectedIndex.ToString()) + 1,
+                                CommonObj.checknullint(DetailGridView.Rows[i].Cells[5].Value), AppGlobel.Cache["UserCode"], VbFunction.DateToNumber(DateTime.Now.ToString()), cmbShift.SelectedValue);
                         }
                     }
                 }
@@ -1165,17 +1173,19 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Setting txtid, for example after a record is chosen in the find grid, loads the standard
-        /// and division of that batch from its first row. Changing the division selection then
+        /// division, month and shift of that batch from its first row. Changing the division selection then
         /// refills the grid through cmbDivision_SelectedIndexChanged.
         /// </summary>
         private void txtid_TextChanged(object sender, EventArgs e)
         {
             try
             {
-                SSQL = " select top 1 stdid,divid from Studentterm where rowid = " + CommonObj.checknullint(txtid.Text);
+                SSQL = " select top 1 stdid,divid,imonth,shiftid from Studentterm where rowid = " + CommonObj.checknullint(txtid.Text);
                 ds = DbConnectObj.GetDataSet(SSQL);
                 if (CommonObj.Checknullds(ds))
                 {
+                    cmbShift.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["shiftid"]);
+                    cmbMonth.SelectedIndex = CommonObj.checknullint(ds.Tables[0].Rows[0]["imonth"]) - 1;
                     Cmbstandard.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["stdid"]);
                     cmbDivision.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["divid"]);
                 }

@@ -563,17 +563,17 @@ namespace VidyalayaWin
         }
 
         /// <summary>
-        /// The index is captured before the selection is set to the first item. The item moved back
-        /// to lstorderbyfrom is therefore whichever item is selected after that assignment.
+        /// The index is captured and the selection is kept on the clicked item. The item moved back
+        /// to lstorderbyfrom is therefore the one that was double-clicked.
         /// </summary>
         private void lstorderbyto_DoubleClick(object sender, EventArgs e)
         {
             try
             {
                 int indexnumber = lstorderbyto.SelectedIndex;
-                // Setting SelectedIndex to 0 on an empty list throws, so double-clicking an empty
-                // sort list changes nothing.
-                lstorderbyto.SelectedIndex = 0;
+                // On an empty list nothing is selected and the Add below throws, so double-clicking
+                // an empty sort list changes nothing.
+                lstorderbyto.SelectedIndex = indexnumber;
                 lstorderbyfrom.Items.Add(lstorderbyto.SelectedItem);
                 lstorderbyto.Items.Remove(lstorderbyto.SelectedItem);
                 lstorderbyto.SelectedIndex = indexnumber;

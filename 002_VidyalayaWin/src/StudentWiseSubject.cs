@@ -455,12 +455,15 @@ namespace VidyalayaWin
                 // still shows the success message.
                 for (int i = 0; i <= DetailGridView.Rows.Count - 1; i++)
                 {
-                    // Every listed student's mark entry for the chosen subject is reset to present
-                    // with zero marks, whether or not the box is ticked. This runs before the
-                    // choice update for each row, so a save always clears any marks already
-                    // entered for this subject.
-                    SSQL = "Update markEntry set present = 1,obtain = 0 where sid = " + Convert.ToInt64(DetailGridView.Rows[i].Cells["sid"].Value) + " and subId = " + Convert.ToInt64(ddl_Optionalsub.SelectedValue);
-                    DbConnectObj.GetDataSet(SSQL);
+                    // A listed student's mark entry for the chosen subject is reset to present
+                    // with zero marks only when that student's choice has changed since loading.
+                    // This runs before the choice update for each row.
+                    DataRowView drvChoice = DetailGridView.Rows[i].DataBoundItem as DataRowView;
+                    if (drvChoice == null || drvChoice.Row.RowState == DataRowState.Added || !Equals(drvChoice.Row["choice", DataRowVersion.Original], drvChoice.Row["choice"]))
+                    {
+                        SSQL = "Update markEntry set present = 1,obtain = 0 where sid = " + Convert.ToInt64(DetailGridView.Rows[i].Cells["sid"].Value) + " and subId = " + Convert.ToInt64(ddl_Optionalsub.SelectedValue);
+                        DbConnectObj.GetDataSet(SSQL);
+                    }
 
                     // The choice is written from the cell's text form, so the bound value must
                     // convert to something SQL Server accepts for the choice column. A null cell

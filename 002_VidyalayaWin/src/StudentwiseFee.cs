@@ -37,8 +37,8 @@ namespace VidyalayaWin
         /// </summary>
         private bool blnExit = false;
         /// <summary>
-        /// Hidden holder for the sId of the student last loaded by txtFeeCardNo_Leave. The receipt
-        /// queries take the student id from here, so it must be filled before any receipt lookup
+        /// Hidden holder for the sId of the student last loaded by txtFeeCardNo_Leave. The screen's
+        /// receipt query takes the student id from here, so it must be filled before that lookup
         /// runs.
         /// </summary>
         private TextBox TXTSID;
@@ -719,7 +719,7 @@ namespace VidyalayaWin
                         DataSet ds2 = new DataSet();
                         string strSQL1 = "select feeReceiptNo,FeeReceiptDate from FeeReceipt ,FeeReceiptDetail" +
                             " where FeeReceipt.FeeReceiptId = FeeReceiptDetail.FeeReceiptId " +
-                            " and feeReceipt.sId = " + TXTSID.Text + " and FeeReceiptDetail.feeChoiceId = " + feeChoiceId + " and feeReceipt.deptid = " + AppGlobel.Cache["DeptId"].ToString() + "";
+                            " and feeReceipt.sId = " + sId + " and FeeReceiptDetail.feeChoiceId = " + feeChoiceId + " and feeReceipt.deptid = " + AppGlobel.Cache["DeptId"].ToString() + "";
                         ds2 = DbConnectObj.GetDataSet(strSQL1);
                         string feeReceiptNo = string.Empty;
                         string FeeReceiptDate = string.Empty;

@@ -467,34 +467,37 @@ namespace VidyalayaWin
             try
             {
                 DataSet iv_EventDataset = new DataSet();
-                SSQL = "Select * from EventsConfiguration Where DeptId=" + AppGlobel.Cache["DeptId"].ToString();
+                foreach (DataGridViewRow iv_Row in DetailGridView2.Rows)
+                {
+                SSQL = "Select * from EventsConfiguration Where DeptId=" + AppGlobel.Cache["DeptId"].ToString() + " And EventsId=" + iv_Row.Cells["Id"].Value.ToString();
                 iv_EventDataset = DbConnectObj.GetDataSet(SSQL);
                 if (iv_EventDataset != null && iv_EventDataset.Tables[0].Rows.Count <= 0)
                 {
                     int iv_Flag = 0;
-                    bool iv_sms = Convert.ToBoolean(DetailGridView2.Rows[0].Cells["IsSMS"].Value.ToString());
+                    bool iv_sms = Convert.ToBoolean(iv_Row.Cells["IsSMS"].Value.ToString());
                     if (iv_sms)
                     { iv_Flag = 1; }
                     else { iv_Flag = 0; }
 
                     SSQL = " Insert into EventsConfiguration (id,EventsId,DeptId,IsSMSEnable) values(" +
                           DbConnectObj.GetMaxId("id", "EventsConfiguration", "").ToString() + "," +
-                          DetailGridView2.Rows[0].Cells["Id"].Value.ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," +
+                          iv_Row.Cells["Id"].Value.ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," +
                           iv_Flag + ")";
                     DbConnectObj.GetDataSet(SSQL);
                 }
                 else
                 {
                     int iv_Flag = 0;
-                    bool iv_sms = Convert.ToBoolean(DetailGridView2.Rows[0].Cells["IsSMS"].Value.ToString());
+                    bool iv_sms = Convert.ToBoolean(iv_Row.Cells["IsSMS"].Value.ToString());
                     if (iv_sms)
                     { iv_Flag = 1; }
                     else { iv_Flag = 0; }
 
-                    SSQL = "Update EventsConfiguration set  EventsId = '" + DetailGridView2.Rows[0].Cells["Id"].Value.ToString() + "' ,DeptId = " +
+                    SSQL = "Update EventsConfiguration set  EventsId = '" + iv_Row.Cells["Id"].Value.ToString() + "' ,DeptId = " +
                         AppGlobel.Cache["DeptId"].ToString() + " ,IsSMSEnable = " + iv_Flag +
-                        " Where DeptId=" + AppGlobel.Cache["DeptId"].ToString();
+                        " Where DeptId=" + AppGlobel.Cache["DeptId"].ToString() + " And EventsId=" + iv_Row.Cells["Id"].Value.ToString();
                     DbConnectObj.GetDataSet(SSQL);
+                }
                 }
                 MessageBox.Show("SystemConfiguration Updated !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 

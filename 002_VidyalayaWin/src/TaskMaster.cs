@@ -372,7 +372,7 @@ namespace VidyalayaWin
 
         public void EventMng_GetAllMaxValue()
         {
-            IdTextBox.Text = DbConnectObj.GetMaxId("Id", mvarMainTable, "").ToString();
+            IdTextBox.Text = DbConnectObj.GetMaxId("TaskId", EventMng.DataControls.MainTable, "").ToString();
         }
 
         public void EventMng_Save()

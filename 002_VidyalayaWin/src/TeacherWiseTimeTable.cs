@@ -280,9 +280,9 @@ namespace VidyalayaWin
                 dsmax = DbConnectObj.GetDataSet(strsql);
                 if (CommonObj.Checknullds(dsmax) == true)
                 {
-                    // If either maximum is zero, mintperiod stays 0 and no print rows are
+                    // If both maximums are zero, mintperiod stays 0 and no print rows are
                     // generated for any teacher.
-                    if (CommonObj.checknullint(dsmax.Tables[0].Rows[0]["rday"]) != 0 && CommonObj.checknullint(dsmax.Tables[0].Rows[0]["hDay"]) != 0)
+                    if (CommonObj.checknullint(dsmax.Tables[0].Rows[0]["rday"]) != 0 || CommonObj.checknullint(dsmax.Tables[0].Rows[0]["hDay"]) != 0)
                     {
                         if (CommonObj.checknullint(dsmax.Tables[0].Rows[0]["rday"]) > CommonObj.checknullint(dsmax.Tables[0].Rows[0]["hDay"]))
                         {

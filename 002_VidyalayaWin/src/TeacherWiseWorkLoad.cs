@@ -426,7 +426,22 @@ namespace VidyalayaWin
                     }
                 }
 
-                if (CommonObj.checknullint(NoOfLecttextBox.Text.ToString()) > CommonObj.checknullint(lblTotalReming.Text.ToString()))
+                int pendingLecture = CommonObj.checknullint(lblTotalReming.Text.ToString());
+                if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
+                {
+                    // The pending count already leaves out this row's own lectures when it is for
+                    // the same division and subject, so they are added back.
+                    using (System.Data.SqlClient.SqlConnection Con = new System.Data.SqlClient.SqlConnection(DbConnect.sConnStr))
+                    using (System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand("Select noOfLecture From ttTeacherwiseWorkLoad Where teacherwiseWorkloadId = @Id and divId = @DivId and subId = @SubId", Con))
+                    {
+                        Cmd.Parameters.AddWithValue("@Id", CommonObj.checknullint(IdTextBox.Text));
+                        Cmd.Parameters.AddWithValue("@DivId", CommonObj.checknullint(DivisioncomboBox.SelectedValue));
+                        Cmd.Parameters.AddWithValue("@SubId", CommonObj.checknullint(SubjectComboBox.SelectedValue));
+                        Con.Open();
+                        pendingLecture = pendingLecture + CommonObj.checknullint(Cmd.ExecuteScalar());
+                    }
+                }
+                if (CommonObj.checknullint(NoOfLecttextBox.Text.ToString()) > pendingLecture)
                 {
                     MessageBox.Show("Given Lecture Is More Than Pending Lecture !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     clsEventManager.Cancel = true;

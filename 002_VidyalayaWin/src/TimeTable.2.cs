@@ -211,8 +211,7 @@ namespace VidyalayaWin
                     if (long.Parse(dtTimeTableTemp.Rows[i]["EmpId"].ToString()) != 0)
                     {
                         // A per-day teacher count that is a multiple of three, such as 3 or 6, is
-                        // reset to 0. The break then leaves the period loop, which ends the
-                        // current pass rather than skipping only this period.
+                        // reset to 0, and only this period is skipped.
                         List<DataRow> lstdtTimeTableDEmpCountTemp = (from dr1 in dtTimeTableDEmpCountTemp.AsEnumerable()
                                                                      where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
                                                                      where dr1.Field<long>("EmpId") == long.Parse(dtTimeTableTemp.Rows[i]["EmpId"].ToString())
@@ -221,13 +220,13 @@ namespace VidyalayaWin
                         if (lstdtTimeTableDEmpCountTemp.Count > 0)
                         {
                             lstdtTimeTableDEmpCountTemp[0]["Cnt"] = 0;
-                            break;
+                            continue;
                         }
                     }
                     if (long.Parse(dtTimeTableTemp.Rows[i]["SubId"].ToString()) != 0)
                     {
                         // If this subject is already counted more than once for this division on
-                        // this day, the break ends the current pass. Otherwise a count row
+                        // this day, only this period is skipped. Otherwise a count row
                         // starting at 1 is added for the subject already in this period.
                         List<DataRow> lstdtTimeTableDivLessCountTemp = (from dr1 in dtTimeTableDivisionCountTemp.AsEnumerable()
                                                                         where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
@@ -238,7 +237,7 @@ namespace VidyalayaWin
                         if (lstdtTimeTableDivLessCountTemp.Count > 0)
                         {
                             division = 1;
-                            break;
+                            continue;
                         }
 
                         dr = dtTimeTableDivisionCountTemp.NewRow();
@@ -341,13 +340,12 @@ namespace VidyalayaWin
                                             dtTemp = rows3.CopyToDataTable();
                                         if (dtTemp.Rows.Count == 0)
                                         {
-                                            // This lookup compares DivId with the subject id and
-                                            // SubId with the subject already in the period. In an
-                                            // empty period that subject is 0.
+                                            // This lookup checks the candidate subject's count for
+                                            // this division on this day.
                                             List<DataRow> lstdtTimeTableDivCountTemp = (from dr1 in dtTimeTableDivisionCountTemp.AsEnumerable()
                                                                                         where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
-                                                                                        where dr1.Field<long>("SubId") == long.Parse(dtTimeTableTemp.Rows[i]["SubId"].ToString())
-                                                                                        where dr1.Field<long>("DivId") == long.Parse(dtDivisionWorkLoad.Rows[k]["SubId"].ToString())
+                                                                                        where dr1.Field<long>("SubId") == long.Parse(dtDivisionWorkLoad.Rows[k]["SubId"].ToString())
+                                                                                        where dr1.Field<long>("DivId") == long.Parse(dtTimeTableTemp.Rows[i]["DivId"].ToString())
                                                                                         where dr1.Field<int>("Cnt") > 1
                                                                                         select dr1).ToList<DataRow>();
                                             if (lstdtTimeTableDivCountTemp.Count > 0)

@@ -41,7 +41,7 @@ namespace VidyalayaWin
                     // Column 0 holds the highest DayOrder already saved for a day, and column 1
                     // holds that DayNo. The loops below read these columns by position, so the
                     // select list order matters.
-                    dtDayOrd = DbConnectObj.GetDataSet("Select Max(DayOrder),T.DayNo From ttTimeTable t, Division D Where t.DivId= D.DivId And T.TimeTableCode="+AppGlobel.Cache["TimeTableSchemaId"].ToString()+" Group By T.DayNo").Tables[0];
+                    dtDayOrd = DbConnectObj.GetDataSet("Select Max(DayOrder),T.DayNo From ttTimeTable t, Division D Where t.DivId= D.DivId And T.TimeTableCode="+AppGlobel.Cache["TimeTableSchemaId"].ToString()+" And T.DeptId = "+AppGlobel.Cache["DeptId"].ToString()+" Group By T.DayNo").Tables[0];
                     ds = AppGlobel.Cache["TimeTableDivision"] as DataSet;
                     dtDiv = ds.Tables[0];
 
@@ -359,6 +359,7 @@ namespace VidyalayaWin
                                         cc[0]["SubId"] = dtData.Rows[z]["SubId"];
                                     }
                                     dtTimeTable.AcceptChanges();
+                                    break;
                                 }
                             }
                         }

@@ -40,7 +40,7 @@ namespace VidyalayaWin
 
                 // dtTimeTableTeacher starts as the same table object as dtTimeTable. It becomes a
                 // separate copy only when the filter below matches rows. When nothing matches, it
-                // stays unfiltered.
+                // becomes an empty copy.
                 dtTimeTableTeacher = dtTimeTable;
 
                 ds = ((System.Data.DataSet)AppGlobel.Cache["TimeTableDivision"]);
@@ -59,6 +59,8 @@ namespace VidyalayaWin
 
                 if (Result.Length > 0)
                     dtTimeTableTeacher = Result.CopyToDataTable();
+                else
+                    dtTimeTableTeacher = dtTimeTable.Clone();
 
 
                 ds = ((System.Data.DataSet)AppGlobel.Cache["TimeTableDivisionWorkLoad"]);
@@ -161,6 +163,10 @@ namespace VidyalayaWin
                                                x => x.Field<long>("DivId") == long.Parse(dtTimeTableTeacher.Rows[TimeTableTeacherCount]["DivId"].ToString())
                                                && x.Field<long>("LockNo") == 0
                                                && x.Field<long>("SubId") == 0
+                                               && !dtTimeTable.AsEnumerable().Any(y =>
+                                                   long.Parse(y["EmpId"].ToString()) == ClassTeacherId
+                                                   && y["DayNo"].ToString() == x["DayNo"].ToString()
+                                                   && y["DayOrder"].ToString() == x["DayOrder"].ToString())
                                                 ).ToList();
 
                                             if (query.Count > 0)

@@ -238,10 +238,10 @@ namespace VidyalayaWin
                 {
                     for (int j = 1; j < RemainDivisiondataGridView.Columns.Count; j++)
                     {
-                        // The string concatenation appends a literal "1" to the Tag text rather
-                        // than adding 1. A row tagged "2" produces "DayNo=21".
+                        // The row Tag holds the day number as stored in the timetable, so it is
+                        // used as it is. A row tagged "2" produces "DayNo=2".
                         dr = dt.Select("DivId = " + RemainDivisiondataGridView.Columns[j].Tag + " AND DayNo=" +
-                            RemainDivisiondataGridView.Rows[i].Tag + 1 + " And DayOrder=" + Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Cells[0].Tag));
+                            RemainDivisiondataGridView.Rows[i].Tag + " And DayOrder=" + Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Cells[0].Tag));
                         if (dr.Length > 0)
                         {
                             dt2 = dr.CopyToDataTable();
@@ -447,10 +447,9 @@ namespace VidyalayaWin
                 {
                     for (int j = 1; j < RemainTeacherdataGridView.Columns.Count; j++)
                     {
-                        // Here Tag is parsed to a long before the + 1, but string concatenation
-                        // still puts "1" on the end of the number text.
+                        // Here Tag is parsed to a long and used as the day number.
                         dr = dt.Select("DivId = " + RemainTeacherdataGridView.Columns[j].Tag + " AND DayNo=" +
-                        long.Parse(RemainTeacherdataGridView.Rows[i].Tag.ToString()) + 1 + " And DayOrder=" + long.Parse(RemainTeacherdataGridView.Rows[i].Cells[0].Tag.ToString()));
+                        long.Parse(RemainTeacherdataGridView.Rows[i].Tag.ToString()) + " And DayOrder=" + long.Parse(RemainTeacherdataGridView.Rows[i].Cells[0].Tag.ToString()));
                         if (dr.Length > 0)
                         {
                             dt2 = dr.CopyToDataTable();

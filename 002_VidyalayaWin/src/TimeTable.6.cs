@@ -567,11 +567,11 @@ namespace VidyalayaWin
         {
             try
             {
-                // This toggle is overwritten two lines below, so the item always ends unchecked.
+                // This toggle is overwritten two lines below, so the item always ends checked.
                 // Normal mode is checked as it is for set colour.
                 UnsetColorToolStripMenuItem.Checked = !UnsetColorToolStripMenuItem.Checked;
                 setColorToolStripMenuItem.Checked = false;
-                UnsetColorToolStripMenuItem.Checked = false;
+                UnsetColorToolStripMenuItem.Checked = true;
                 normalModeToolStripMenuItem.Checked = true;
                 eraseModeToolStripMenuItem.Checked = false;
                 drageAndDropModeToolStripMenuItem.Checked = false;

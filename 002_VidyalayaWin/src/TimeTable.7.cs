@@ -255,12 +255,12 @@ namespace VidyalayaWin
                                     return;
                                 }
                             }
-                            // The target row is looked up with DragDay + 1 and DragDayOrder. Rows
-                            // with LockNo 1 are then dropped.
+                            // The target row is looked up from the clicked cell's day and period.
+                            // Rows with LockNo 1 are then dropped.
                             var query = (from x in dtTimeTable.AsEnumerable()
                                          where x.Field<long>("DivId") == long.Parse(MainDataGridView.Columns[e.ColumnIndex].Tag.ToString())
-                              && x.Field<long>("DayNo") == long.Parse(DragDay) + 1
-                              && x.Field<long>("DayOrder") == long.Parse(DragDayOrder)
+                              && x.Field<long>("DayNo") == long.Parse(MainDataGridView.Rows[e.RowIndex].Tag.ToString()) + 1
+                              && x.Field<long>("DayOrder") == long.Parse(MainDataGridView.Rows[e.RowIndex].Cells[0].Tag.ToString())
                                          select x).ToList();
 
                             //remove the lock periods

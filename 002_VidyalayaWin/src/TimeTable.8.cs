@@ -174,6 +174,11 @@ namespace VidyalayaWin
                         empid = replaceEmpId;
                         subId = replaceSubId;
                     }
+                    else
+                    {
+                        MessageBox.Show("Lecture Is Locked !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                 }
                 // RemainReplace applies to one replace only, so it is reset whatever branch ran.
                 RemainReplace = false;
@@ -186,8 +191,8 @@ namespace VidyalayaWin
 
                 if (lstw.Count > 0)
                 {
-                    // empid/subId keep their starting 0 when the source slot was locked and
-                    // RemainReplace was off, so the target slot is then cleared.
+                    // A locked source slot with RemainReplace off has already returned above,
+                    // so empid/subId here come from the source slot.
                     lstw[0]["EmpId"] = empid;
                     lstw[0]["SubId"] = subId;
                     dtTimeTable.AcceptChanges();
@@ -262,6 +267,7 @@ namespace VidyalayaWin
                 {
                     // EmpId >= 0 skips blocked slots (-1), so only free or assigned unlocked
                     // periods of the selected division are checked.
+                    dw = new DataTable();
                     DataRow[] dr = dtTimeTable.Select("DivId=" + DivisionComboBox.SelectedValue.ToString() + " AND DayNo=" + dtP.Rows[i][0].ToString() + " And DayOrder=" + dtP.Rows[i][1].ToString() + " And EmpId" + " >=0" + " And " + "LockNo" + "=0");
                     if (dr.Length > 0)
                         dw = dr.CopyToDataTable();

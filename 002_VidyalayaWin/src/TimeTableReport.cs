@@ -394,9 +394,9 @@ namespace VidyalayaWin
             {
                 if (cmbstdgrp.SelectedIndex > 0)
                 {
-                    // The standard list is filtered by the department in the global cache, not by
-                    // cmbdept.
-                    SSQL = "select stdId,stdName from standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdGrpNo ";
+                    // The standard list is filtered by the department chosen in cmbdept and by
+                    // the chosen standard group.
+                    SSQL = "select stdId,stdName from standard where deptId = " + cmbdept.SelectedValue + " and stdGrpNo = " + cmbstdgrp.SelectedValue + " order by stdGrpNo ";
                     DbConnectObj.LoadDropDownListValuesWithQuery(cmbstandard, SSQL, "stdId", "stdName", "", 0, "", false);
                 }
             }
@@ -930,10 +930,10 @@ namespace VidyalayaWin
                     }
 
                 }
-                // ADDUSER is reused to hold the count of free-period characters across the six day
-                // columns once commas are removed. For example, Mon "1,3,4" and Tue "2,6" give 3 +
+                // ADDUSER is reused to hold the count of free periods across the six day
+                // columns, counting the items in each list; an empty day counts 0. For example, Mon "1,3,4" and Tue "2,6" give 3 +
                 // 2 = 5. This runs once, after the loop, over every row in the table.
-                SQL = "Update ttTimeTablePrint Set ADDUSER = LEN(replace(Mon,',','')) + LEN(replace(Tue,',','')) +  LEN(replace(Wed,',','')) + LEN(replace(Thu,',','')) + LEN(replace(Fri,',','')) + LEN(replace(Sat,',',''))";
+                SQL = "Update ttTimeTablePrint Set ADDUSER = ISNULL(LEN(Mon) - LEN(replace(Mon,',','')) + 1, 0) + ISNULL(LEN(Tue) - LEN(replace(Tue,',','')) + 1, 0) + ISNULL(LEN(Wed) - LEN(replace(Wed,',','')) + 1, 0) + ISNULL(LEN(Thu) - LEN(replace(Thu,',','')) + 1, 0) + ISNULL(LEN(Fri) - LEN(replace(Fri,',','')) + 1, 0) + ISNULL(LEN(Sat) - LEN(replace(Sat,',','')) + 1, 0)";
                 DbConnectObj.GetDataSet(SQL);
             }
             catch (Exception ex)

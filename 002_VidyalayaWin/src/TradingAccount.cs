@@ -536,10 +536,9 @@ namespace VidyalayaWin
                                 DetailGridView.Rows.Add();
                                 DetailGridView.Rows[i].Cells[3].Value = DtRow["Name"].ToString();
                                 DetailGridView.Rows[i].Cells[6].Value = DtRow["Gr_No"].ToString();
-                                // The shown amount is negated here, but mDblBalance still adds the
-                                // unnegated value. The footer total therefore keeps the sign as
-                                // stored.
-                                DetailGridView.Rows[i].Cells[5].Value = -1 * CommonObj.checknullDecimal(DtRow["Amt"].ToString());
+                                // The shown amount is the value as stored, the same value that
+                                // mDblBalance adds, so the footer total keeps the sign as stored.
+                                DetailGridView.Rows[i].Cells[5].Value = CommonObj.checknullDecimal(DtRow["Amt"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Amt"].ToString());
                                 i = i + 1;
@@ -601,8 +600,8 @@ namespace VidyalayaWin
                     rs = DbConnectObj.GetDataSet(SSQL);
 
                     // This writes into row i without adding one. It relies on the income side
-                    // having already created row 1. It also reads Rows[0] of the result, so the
-                    // closing-stock group is expected to return a row.
+                    // having already created row 1. It reads Rows[0] of the result only when the
+                    // closing-stock group returns a row.
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
                         DetailGridView.Rows[i].Cells[0].Value = "é½ÅÈä ãÖÔ»";
@@ -613,10 +612,13 @@ namespace VidyalayaWin
                     }
                     // The group number goes into hidden column 7 so a double-click on the expense
                     // side can drill down by group.
-                    DetailGridView.Rows[i].Cells[7].Value = rs.Tables[0].Rows[0]["Gr_No"].ToString();
-                    DetailGridView.Rows[i].Cells[2].Value = rs.Tables[0].Rows[0]["Amt"].ToString();
-                    DetailGridView.Rows[i].Cells[mark].Value = 1;
-                    mDblBalance = mDblBalance + CommonObj.checknullDecimal(rs.Tables[0].Rows[0]["Amt"]);
+                    if (CommonObj.Checknullds(rs))
+                    {
+                        DetailGridView.Rows[i].Cells[7].Value = rs.Tables[0].Rows[0]["Gr_No"].ToString();
+                        DetailGridView.Rows[i].Cells[2].Value = rs.Tables[0].Rows[0]["Amt"].ToString();
+                        DetailGridView.Rows[i].Cells[mark].Value = 1;
+                        mDblBalance = mDblBalance + CommonObj.checknullDecimal(rs.Tables[0].Rows[0]["Amt"]);
+                    }
                     i = i + 1;
 
 
@@ -642,7 +644,7 @@ namespace VidyalayaWin
                                 DetailGridView.Rows.Add();
                                 DetailGridView.Rows[i].Cells[0].Value = DtRow["Name"].ToString();
                                 DetailGridView.Rows[i].Cells[7].Value = DtRow["Gr_No"].ToString();
-                                DetailGridView.Rows[i].Cells[2].Value = -1 * CommonObj.checknullDecimal(DtRow["Amt"].ToString());
+                                DetailGridView.Rows[i].Cells[2].Value = CommonObj.checknullDecimal(DtRow["Amt"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Amt"].ToString());
                                 i = i + 1;
@@ -1082,7 +1084,10 @@ namespace VidyalayaWin
                 }
                 else if (CommonObj.checknullDecimal(lblIncomeTotal.Text) < CommonObj.checknullDecimal(LblExpencesTotal.Text))
                 {
-                    DetailGridView.Rows.Add();
+                    // The loss goes on the income side, below its last filled row.
+                    while (i < DetailGridView.Rows.Count && (CommonObj.checknullstring(DetailGridView.Rows[i].Cells[3].Value) != "" || CommonObj.checknullstring(DetailGridView.Rows[i].Cells[5].Value) != ""))
+                        i = i + 1;
+                    Common.Insertgridrow(DetailGridView, i);
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
                         DetailGridView.Rows[i].Cells[3].Value = "»çÔ Ìç»ÖâÌ ð";
@@ -1154,7 +1159,7 @@ namespace VidyalayaWin
         /// <summary>
         /// Opens a related report for a double-clicked amount. Detail mode decides by ledger number
         /// (columns 8 and 9), and summary mode by group number (columns 6 and 7). Only a positive
-        /// amount with a non-zero key in the listed row indexes triggers a drill-down.
+        /// amount with a non-zero key in the listed columns triggers a drill-down.
         /// </summary>
         private void DetailGridView_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
@@ -1164,7 +1169,7 @@ namespace VidyalayaWin
                 Ledgerbook olf;
                 if (this.chkwithdetail.Checked == true)
                 {
-                    if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[5].Value) > 0 && (e.RowIndex == 5 || e.RowIndex == 4) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[8].Value) != 0)
+                    if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[5].Value) > 0 && (e.ColumnIndex == 5 || e.ColumnIndex == 4) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[8].Value) != 0)
                     {
 
                         // This checks whether the clicked ledger belongs to the closing stock
@@ -1215,13 +1220,13 @@ namespace VidyalayaWin
                                 ((MDIMain)MdiParent).CurrentUILabel.Text = "Ledger Book";
                             }
                             olf.Show();
-                            // The ledger box is matched against the text of the hidden ledger
-                            // number cell. If nothing matches, the ledger book keeps its default
-                            // selection.
+                            // The ledger number of each item in the ledger box is matched against
+                            // the hidden ledger number cell. If nothing matches, the ledger book
+                            // keeps its default selection.
                             for (int Indx = 0; Indx < olf.cmbLedger.Items.Count; Indx++)
                             {
-                                string abc = olf.cmbLedger.GetItemText(olf.cmbLedger.Items[Indx]);
-                                if (abc == DetailGridView.Rows[e.RowIndex].Cells[8].ToString())
+                                string abc = CommonObj.checknullstring(((DataRowView)olf.cmbLedger.Items[Indx])["L_No"]);
+                                if (abc == CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[8].Value))
                                 {
                                     olf.cmbLedger.SelectedIndex = Indx;
                                     break;
@@ -1236,7 +1241,7 @@ namespace VidyalayaWin
 
 
                     }
-                    else if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[2].Value) > 0 && (e.RowIndex == 2 || e.RowIndex == 1) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[9].Value) != 0)
+                    else if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[2].Value) > 0 && (e.ColumnIndex == 2 || e.ColumnIndex == 1) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[9].Value) != 0)
                     {
 
                         // The expense side works the same way, using the expense ledger number in
@@ -1284,8 +1289,8 @@ namespace VidyalayaWin
                             olf.Show();
                             for (int Indx = 0; Indx < olf.cmbLedger.Items.Count; Indx++)
                             {
-                                string abc = olf.cmbLedger.GetItemText(olf.cmbLedger.Items[Indx]);
-                                if (abc == DetailGridView.Rows[e.RowIndex].Cells[9].ToString())
+                                string abc = CommonObj.checknullstring(((DataRowView)olf.cmbLedger.Items[Indx])["L_No"]);
+                                if (abc == CommonObj.checknullstring(DetailGridView.Rows[e.RowIndex].Cells[9].Value))
                                 {
                                     olf.cmbLedger.SelectedIndex = Indx;
                                     break;
@@ -1301,12 +1306,12 @@ namespace VidyalayaWin
                 {
 
                     // Summary mode checks the group number in hidden column 6 of the income side.
-                    if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[5].Value) > 0 && (e.RowIndex == 5 || e.RowIndex == 4 || e.RowIndex == 3) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[6].Value) != 0)
+                    if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[5].Value) > 0 && (e.ColumnIndex == 5 || e.ColumnIndex == 4 || e.ColumnIndex == 3) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[6].Value) != 0)
                     {
                         // The group number is compared with the closing stock group, and one
                         // branch opens the Closing Stock form while the other opens the group
                         // summary for the same range.
-                        if (!(CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[6].Value) == modAccount.ClosingStockGrNo))
+                        if (CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[6].Value) == modAccount.ClosingStockGrNo)
                         {
 
                             ocs = new ClosingStock();
@@ -1363,9 +1368,9 @@ namespace VidyalayaWin
 
                         }
                     }
-                    else if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[2].Value) > 0 && (e.RowIndex == 2 || e.RowIndex == 1 || e.RowIndex == 0) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[7].Value) != 0)
+                    else if (CommonObj.checknullDecimal(DetailGridView.Rows[e.RowIndex].Cells[2].Value) > 0 && (e.ColumnIndex == 2 || e.ColumnIndex == 1 || e.ColumnIndex == 0) && CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[7].Value) != 0)
                     {
-                        if (!(CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[7].Value) == modAccount.ClosingStockGrNo))
+                        if (CommonObj.checknullint(DetailGridView.Rows[e.RowIndex].Cells[7].Value) == modAccount.ClosingStockGrNo)
                         {
 
                             ocs = new ClosingStock();

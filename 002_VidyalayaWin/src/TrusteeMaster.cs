@@ -287,7 +287,7 @@ namespace VidyalayaWin
                 }
                 if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmEditMode)
                 {
-                    SSQL = "Select * From TrusteeMaster Where Name = '" + TrustNameComboBox.Text.Replace("'", "''") + "' and TrusteeId <> " + IdTextBox.Text + " and LngId =" + AppGlobel.Cache["LngId"];
+                    SSQL = "Select * From TrusteeMaster Where Name = '" + NameTextBox.Text.Replace("'", "''") + "' and TrusteeId <> " + IdTextBox.Text + " and LngId =" + AppGlobel.Cache["LngId"];
                     RecordFoundDataSet = DbConnectObj.GetDataSet(SSQL);
                     if (CommonObj.Checknullds(RecordFoundDataSet) == true)
                     {
@@ -408,7 +408,7 @@ namespace VidyalayaWin
 
         public void EventMng_GetAllMaxValue()
         {
-            IdTextBox.Text = this.DbConnectObj.GetMaxId("Id", mvarMainTable, "").ToString();
+            IdTextBox.Text = this.DbConnectObj.GetMaxId("TrusteeId", mvarMainTable, "").ToString();
         }
 
        
@@ -449,7 +449,6 @@ namespace VidyalayaWin
                 }
 
                 DataSet Tds;
-                Tds = DbConnectObj.GetDataSet("insert into DeleteRecord values ('TrustMaster'," + IdTextBox.Text + ")");
                 SSQL = "Select 1 From TrusteeDonation Where TrusteeId=" + IdTextBox.Text;
                 DataSet TransDataset = DbConnectObj.GetDataSet(SSQL);
                 if (CommonObj.Checknullds(TransDataset) == true)
@@ -458,6 +457,10 @@ namespace VidyalayaWin
                     clsEventManager.Cancel = true;
                     clsEventManager.Handled = true;
                     clsEventManager.Skip = true;
+                }
+                else
+                {
+                    Tds = DbConnectObj.GetDataSet("insert into DeleteRecord values ('TrusteeMaster'," + IdTextBox.Text + ")");
                 }
             }
             catch (Exception ex)
@@ -474,9 +477,9 @@ namespace VidyalayaWin
                 if (SearchTrustComboBox.SelectedIndex > 0)
                     SSQL = SSQL + " And tm.TrustId=" + SearchTrustComboBox.SelectedValue;
                 if (VbFunction.IsNumeric(SearchDonation1TextBox.Text.ToString()))
-                    SSQL = SSQL + " And trm.TOTALDonation >=" + int.Parse(SearchDonation1TextBox.Text.ToString());
+                    SSQL = SSQL + " And (select sum(donationAmount) from trusteeDonation  where trusteeId = trm.TrusteeId) >=" + int.Parse(SearchDonation1TextBox.Text.ToString());
                 if (VbFunction.IsNumeric(SearchDonation2TextBox.Text.ToString()))
-                    SSQL = SSQL + " And trm.TOTALDonation <=" + int.Parse(SearchDonation2TextBox.Text.ToString());
+                    SSQL = SSQL + " And (select sum(donationAmount) from trusteeDonation  where trusteeId = trm.TrusteeId) <=" + int.Parse(SearchDonation2TextBox.Text.ToString());
                 DataTable Ds = new DataTable();
                 Ds = DbConnectObj.GetDataSet(SSQL).Tables[0];
                 FindGridView.DataSource = Ds;

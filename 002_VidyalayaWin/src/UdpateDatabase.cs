@@ -238,13 +238,13 @@ namespace VidyalayaWin
 
                 if (MessageBox.Show("Permanent Update The Category??", "Vidyalaya", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
 
-                SSQL = " update student set catagoryId = " + cmbsetcat.SelectedValue + " where caTagoryId = " + cmbsetcatas.SelectedValue + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
+                SSQL = " update student set catagoryId = " + cmbsetcatas.SelectedValue + " where caTagoryId = " + cmbsetcat.SelectedValue + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                 DbConnectObj.GetDataSet(SSQL);
 
-                SSQL = " update mstSurname set categoryId = " + cmbsetcat.SelectedValue + " where categoryId = " + cmbsetcatas.SelectedValue + " and lngId = " + AppGlobel.Cache["LngId"].ToString();
+                SSQL = " update mstSurname set categoryId = " + cmbsetcatas.SelectedValue + " where categoryId = " + cmbsetcat.SelectedValue + " and lngId = " + AppGlobel.Cache["LngId"].ToString();
                 DbConnectObj.GetDataSet(SSQL);
 
-                SSQL = " update emp set kCategoryId = " + cmbsetcat.SelectedValue + " where kCategoryId = " + cmbsetcatas.SelectedValue + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
+                SSQL = " update emp set kCategoryId = " + cmbsetcatas.SelectedValue + " where kCategoryId = " + cmbsetcat.SelectedValue + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                 DbConnectObj.GetDataSet(SSQL);
 
                 MessageBox.Show("Category Updated !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

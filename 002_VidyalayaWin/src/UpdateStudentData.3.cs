@@ -79,7 +79,7 @@ namespace VidyalayaWin
                         SSQL = " select sId , STUDENT.leftStandard AS fID, rollno ,grno, St.stdName + ' ' + division.divName as stdDiv ,  " + ModMain.gVarFullNameFormatString + " as studentName , AST.STDNAME  as sField  from Student , Standard ST ,Standard AST , Division  where  student.divId = division.divId  AND STUDENT.leftStandard = ast.stdid  and Division.stdid = St.stdId  and Student.deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
                         break;
                     case "Fee Category":
-                        SSQL = " select  sId ,religionId as fid , rollno ,grno, Standard.stdName + ' ' + division.divName as stdDiv ,  " + ModMain.gVarFullNameFormatString + " as studentName ,mstFeeCategory.cDesc  as sField  from Student Inner join Standard ON Standard.StdId=Student.StdId Inner join Division ON Division.DivId=Student.DivId Left Join mstFeeCategory ON student.feeCategoryId = mstFeeCategory.Id where Student.deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
+                        SSQL = " select  sId ,feeCategoryId as fid , rollno ,grno, Standard.stdName + ' ' + division.divName as stdDiv ,  " + ModMain.gVarFullNameFormatString + " as studentName ,mstFeeCategory.cDesc  as sField  from Student Inner join Standard ON Standard.StdId=Student.StdId Inner join Division ON Division.DivId=Student.DivId Left Join mstFeeCategory ON student.feeCategoryId = mstFeeCategory.Id where Student.deptId = " + AppGlobel.Cache["DeptId"].ToString() + "";
                         break;
 
                     case "Sticky Notes":
@@ -379,7 +379,7 @@ namespace VidyalayaWin
                 // and before the ORDER BY below, or the SQL will not parse. The grouped name
                 // expression has to match what ModMain.gVarFullNameFormatString yields for that
                 // query to be valid.
-                if (ModMain.gPresenceStudentTerm == 1 && chkPresence.Checked == true)
+                if (ModMain.gPresenceStudentTerm == 1 && chkPresence.Checked == true && CmbField.Text == "Attadance Out Of")
                 {                    
                     // The grouped columns repeat the non-aggregated select list of line 192: sId,
                     // rollno, grno, the standard/division label and the name. If any of those

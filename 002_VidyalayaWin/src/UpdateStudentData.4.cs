@@ -225,7 +225,7 @@ namespace VidyalayaWin
                         dgcolumn.Name = "sField";
                         dgcolumn.DataPropertyName = dgcolumn.Name;
                         dgcolumn.HeaderText = sCaption;
-                        dgcolumn.ValueType = System.Type.GetType("System.Int32");
+                        dgcolumn.ValueType = System.Type.GetType("System.Int64");
                         DetailGridView.Columns.Add(dgcolumn);
                         ((DataGridViewTextBoxColumn)DetailGridView.Columns["sField"]).MaxInputLength = 12;
                         break;

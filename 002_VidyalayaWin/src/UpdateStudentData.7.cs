@@ -619,6 +619,11 @@ namespace VidyalayaWin
                 {
                     // The first video input device is always used. With no device, indexing throws
                     // and the outer catch logs the error, so the preview never starts.
+                    if ((this.videoSource != null) && this.videoSource.IsRunning)
+                    {
+                        this.videoSource.NewFrame -= new NewFrameEventHandler(this.videoSource_NewFrame);
+                        this.videoSource.SignalToStop();
+                    }
                     this.videoSource = new VideoCaptureDevice(videoDevices[0].MonikerString);
                     try
                     {
@@ -775,8 +780,24 @@ namespace VidyalayaWin
         private void videoSource_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             // The frame is cloned because the frame in the event arguments belongs to the capture
-            // source. This handler runs on the capture thread, not the UI thread.
-            this.ImgPic.BackgroundImage = (Bitmap)eventArgs.Frame.Clone();
+            // source. This handler runs on the capture thread, so the image is set on the UI thread.
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    Image old = this.ImgPic.BackgroundImage;
+                    this.ImgPic.BackgroundImage = frame;
+                    if ((old != null) && (old != this.ReturnImage))
+                    {
+                        old.Dispose();
+                    }
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                frame.Dispose();
+            }
         }
 
         public byte[] ImageToByteArray(Image img)

@@ -64,11 +64,10 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstReligion Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
-                                        // Rows[0] assumes the text matched a lookup entry. When
-                                        // nothing matches, this throws, the catch logs the error,
-                                        // later rows are left as they were, and the success
-                                        // message is not shown.
+                                        // Rows[0] is read only once the text has matched a lookup
+                                        // entry; a value with no match leaves that grid row as it was.
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
 
@@ -77,6 +76,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstCatagory Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -86,6 +86,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstScholarshipcatagory Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -95,6 +96,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstSex Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -104,6 +106,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstResanCardHolder Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -115,6 +118,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(OrgName,'') as cdesc FROM Organization Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND OrgName ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -124,6 +128,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstSchoolType Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -133,6 +138,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstBloodGroup Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -146,6 +152,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(stdName,'') as cdesc FROM STANDARD Where deptid="
                                                 + AppGlobel.Cache["DeptId"].ToString() + " AND stdName ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -155,6 +162,7 @@ namespace VidyalayaWin
                                         SSQL = "Select isnull(ID,0) as ID, isnull(cdesc,'') as cdesc FROM mstFeeCategory Where lngid="
                                                 + AppGlobel.Cache["LngId"].ToString() + " AND cDesc ='" + EscapeSqlText(CommonObj.checknullstring(dr[4].ToString())) + "'";
                                         DtSet = this.DbConnectObj.GetDataSet(SSQL);
+                                        if (DtSet.Tables[0].Rows.Count == 0) break;
 
                                         DetailGridView.Rows[i].Cells["fid"].Value = DtSet.Tables[0].Rows[0]["ID"].ToString();
                                         DetailGridView.Rows[i].Cells["sField"].Value = DtSet.Tables[0].Rows[0]["cdesc"].ToString();
@@ -321,7 +329,7 @@ namespace VidyalayaWin
                             Ignore_file_not_found = true;
                         }
                         frmProgressBar.Progressupdate();
-                        modPhotoObj.GetPhoto_StudentImage(strphotopath, "STUDENTPHOTO", "Sid", "" + VbFunction.CheckNull(ds1.Tables[0].Rows[0]["sid"].ToString(), false, "") + "", "StudentImage");
+                        modPhotoObj.GetPhoto_StudentImage(strPath, "STUDENTPHOTO", "Sid", "" + VbFunction.CheckNull(ds1.Tables[0].Rows[0]["sid"].ToString(), false, "") + "", "StudentImage");
                         frmProgressBar.Progressupdate();
                         #endregion----Get Student Photo from the Path
                     }

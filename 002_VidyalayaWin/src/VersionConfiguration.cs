@@ -21,6 +21,7 @@ namespace VidyalayaWin
         const int s_Choice = 3;
 
         bool selectedRec = false;
+        bool gridArranged = false;
 
         private Panel HeadingPanel;
         private ComboBox cmbVersion;
@@ -77,10 +78,14 @@ namespace VidyalayaWin
 
                 MDIMainObj.EnableToolbarButtons("AddSave,Print,EditRevert"); 
                
-                // Columns are rebuilt and data refetched on every activation, so ticks not yet
-                // saved are lost when the form regains focus.
-                ArrangeDetailGrid();
-                FillGrid();
+                // Columns are built and data fetched on the first activation only, so ticks not
+                // yet saved are kept when the form regains focus.
+                if (!gridArranged)
+                {
+                    ArrangeDetailGrid();
+                    FillGrid();
+                    gridArranged = true;
+                }
                 setLableCaption();
 
                 CommonObj.ApplyColorScheme(this);

@@ -130,16 +130,17 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "<" + RootNode + " ";
                         StrXmlDoc = StrXmlDoc + "Id = '" + ds.Tables[0].Rows[q]["Id"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "Code = '" + ds.Tables[0].Rows[q]["Code"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "Title = '" + ds.Tables[0].Rows[q]["cDesc"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "Title = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[q]["cDesc"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "OrgId = '" + WebOrgId + "' ";
                         StrXmlDoc = StrXmlDoc + "/>\r\n";
-                        // Designations are flagged as uploaded row by row while the document is
-                        // built, before the portal call below runs. The other masters in this
-                        // method leave WebUpdateFlg at 0, so they are selected again on every run.
-                        CF.GetDataSet("update mstDesignation set WebUpdateFlg= 1 where Id=" + CommonObj.checknullint(ds.Tables[0].Rows[q]["Id"]));
                     }
                     StrXmlDoc = StrXmlDoc + "</Table>";
                     ServiceObj.WindowPortalDesignationMasterAdd(StrXmlDoc, WebOrgId);
+                    // Designations are flagged as uploaded only after the portal call above
+                    // returns. The other masters in this method leave WebUpdateFlg at 0, so they
+                    // are selected again on every run.
+                    for (int q = 0; q < CommonObj.checknullint(ds.Tables[0].Rows.Count.ToString()); q++)
+                        CF.GetDataSet("update mstDesignation set WebUpdateFlg= 1 where Id=" + CommonObj.checknullint(ds.Tables[0].Rows[q]["Id"]));
 
                     // Class-subject settings carry no WebUpdateFlg filter, so every row for the
                     // department is sent each time.
@@ -154,7 +155,7 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "subId = '" + ds.Tables[0].Rows[q]["subId"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "compulsory = '" + ds.Tables[0].Rows[q]["compulsory"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "OrgId = '" + WebOrgId + "' ";
-                        StrXmlDoc = StrXmlDoc + "suborder = '" + ds.Tables[0].Rows[q]["compulsory"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "suborder = '" + ds.Tables[0].Rows[q]["suborder"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "Practical_sub = '" + ds.Tables[0].Rows[q]["Practical_sub"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "/>\r\n";
                     }
@@ -174,7 +175,7 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "Id = '" + ds.Tables[0].Rows[q]["HolidayId"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "FromDate = '" + ds.Tables[0].Rows[q]["FromDate"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "ToDate = '" + ds.Tables[0].Rows[q]["ToDate"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "Title = '" + ds.Tables[0].Rows[q]["Name"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "Title = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[q]["Name"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "BatchId = '" + BatchComboBox.SelectedValue + "' ";
                         StrXmlDoc = StrXmlDoc + "/>\r\n";
                     }

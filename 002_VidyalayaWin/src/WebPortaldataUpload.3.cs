@@ -66,7 +66,7 @@ namespace VidyalayaWin
                         StudentFlg = false;
                         if (StandardCoboBox.SelectedIndex > 0 && DivisionComboBox.SelectedIndex > 0)
                             MskeStudentXML(CommonObj.checknullint(dss.Tables[0].Rows[j]["DivId"]), CommonObj.checknullint(dss.Tables[0].Rows[j]["StdId"]));
-                        else if (StandardCoboBox.SelectedIndex > 0)
+                        else if (StandardCoboBox.SelectedIndex > 0 || DivisionComboBox.SelectedIndex > 0)
                             MskeStudentXML(CommonObj.checknullint(dss.Tables[0].Rows[j]["DivId"]), CommonObj.checknullint(dss.Tables[0].Rows[j]["StdId"]));
                         else if (StandardCoboBox.SelectedIndex <= 0 && DivisionComboBox.SelectedIndex <= 0)
                         {
@@ -126,11 +126,11 @@ namespace VidyalayaWin
                         #region Loop..                       
                         StrXmlDoc = StrXmlDoc + "Id = '" + ds.Tables[0].Rows[i]["Id"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "Code = '" + ds.Tables[0].Rows[i]["Code"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "FirstName = '" + ds.Tables[0].Rows[i]["cNameEng"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "LastName = '" + ds.Tables[0].Rows[i]["csurnameEng"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "MiddleName = '" + ds.Tables[0].Rows[i]["cFatherEng"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "FirstName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cNameEng"].ToString()) + "' ";
+                        StrXmlDoc = StrXmlDoc + "LastName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["csurnameEng"].ToString()) + "' ";
+                        StrXmlDoc = StrXmlDoc + "MiddleName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cFatherEng"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "MobileNumber = '" + ds.Tables[0].Rows[i]["MobileNo"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "PersonalEmail = '" + ds.Tables[0].Rows[i]["EmpEmail"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "PersonalEmail = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["EmpEmail"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "StatusId = '" + ds.Tables[0].Rows[i]["active"].ToString() + "' ";
                         // Every row is tagged with the portal organisation id, not the local
                         // department id.
@@ -148,7 +148,7 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "MaritalStatusId = '" + ds.Tables[0].Rows[i]["bMerriage"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "BloodGroupId = '" + ds.Tables[0].Rows[i]["kBloodGroupId"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "DateOfJoining = '" + ds.Tables[0].Rows[i]["ijobjoindate"].ToString() + "' ";
-                        // Only the free-text address and city fields go through ReplaceXMLSymbols;
+                        // The free-text name, email, address and city fields go through ReplaceXMLSymbols;
                         // the other values are inserted exactly as they come from the database.
                         StrXmlDoc = StrXmlDoc + "PermanentStreetOne = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cAddress1_p"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "PermanentStreetTwo = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cAddress2_p"].ToString()) + "' ";

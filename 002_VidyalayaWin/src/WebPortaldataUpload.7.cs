@@ -108,7 +108,7 @@ namespace VidyalayaWin
                         // One query per student, so the number of round trips grows with class
                         // size.
                         StudentResultDs = CF.GetDataSet(sQuery);
-                        if (StudentResultDs.Tables[0].Rows.Count > 0)
+                        if (StudentResultDs.Tables[0].Rows.Count > 0 && StudentDs.Tables[0].Rows[i]["AcademicId"] != DBNull.Value)
                         {
                             MarkSubjectForEmailandSMS = string.Empty;
                             NotificationText = string.Empty;
@@ -126,8 +126,8 @@ namespace VidyalayaWin
                             #region NotificationCode
                             NotificationList NotificationObj = new NotificationList();
                             // SourceId comes from the student row, not from the ISNULL column of
-                            // the result query. A null AcademicId turns into an empty string and
-                            // long.Parse throws, which ends the whole run in the catch below.
+                            // the result query. A student with a null AcademicId is skipped above,
+                            // so the run continues with the remaining students.
                             NotificationObj.SourceId = long.Parse(StudentDs.Tables[0].Rows[i]["AcademicId"].ToString());
                             NotificationObj.SourceTypeId = 2001;
                             NotificationObj.NotificationText = NotificationText;

@@ -54,7 +54,7 @@ namespace VidyalayaWin
                 CF.GetDataSet("Delete From StudentPortalTemp");
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    CF.GetDataSet("Insert into StudentPortalTemp values (" + ds.Tables[0].Rows[i][0].ToString() + "," + ds.Tables[0].Rows[i][1].ToString() + "," + WebOrgId + ")");
+                    CF.GetDataSet("Insert into StudentPortalTemp values (" + ds.Tables[0].Rows[i][0].ToString() + ",'" + ds.Tables[0].Rows[i][1].ToString().Replace("'", "''") + "'," + WebOrgId + ")");
                 }
 
 
@@ -163,7 +163,7 @@ namespace VidyalayaWin
                 ServiceObj.WindowPortalStudentMasterAdd(StrXmlDoc, WebOrgId);
 
                 sQuery = "select sId,StudentId,address1,address2,city,Dist,CASE WHEN ISNUMERIC(pincode)=1 THEN pincode ELSE 0 END as pincode,StudentEmail, MobileNo,Isnull(WebUpdateFlg,0) as WebUpdateFlg from Student " +
-                    "where " + strGrNo + " 1=1 And Active = 1 and bleft = 0";
+                    "where " + strGrNo + " 1=1 And deptId = " + OrganizationComboBox.SelectedValue + " And Active = 1 and bleft = 0";
                 if (StandardCoboBox.SelectedIndex > 0)
                 {
                     sQuery += " And stdId = " + StdId;
@@ -197,7 +197,8 @@ namespace VidyalayaWin
                 sQuery = " select Student.StudentId,Student.birthdate,Student.sexId,Student.height,Student.weight,Student.fatherName,Student.MotherName," +
                     " Student.StudentEmail,Student.MobileNo,Student.caste,Student.subcaste,Student.birthDateWord," +
                     " Student.fatherOccupationId,Isnull(Student.WebUpdateFlg,0) as WebUpdateFlg,mstBloodGroup.cDesc " +
-                    "from Student,mstBloodGroup where " + strGrNo + "  mstBloodGroup.Id=Student.bloodgroupId  And Student.Active = 1 and Student.bleft = 0";
+                    "from Student,mstBloodGroup where " + strGrNo + "  mstBloodGroup.Id=Student.bloodgroupId  And Student.Active = 1 and Student.bleft = 0" +
+                    " And Student.deptId = " + OrganizationComboBox.SelectedValue;
                 if (StandardCoboBox.SelectedIndex > 0)
                 {
                     sQuery += " And student.stdId = " + StdId;

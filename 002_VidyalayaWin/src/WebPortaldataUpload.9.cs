@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Collections.Generic;
 
 
 namespace VidyalayaWin
@@ -10,7 +11,7 @@ namespace VidyalayaWin
      /// <summary>
      /// Builds one StudentMaster element per active student in the chosen class and division and
      /// sends them to the portal as a single batch. Students with no AcademicId get a new one, and
-     /// each local row gets it back as it is read.
+     /// each local row gets it back once the batch has been sent.
      /// </summary>
      private void MakeStudentAcademicXML(int DivId,int StdId)
         {
@@ -21,6 +22,7 @@ namespace VidyalayaWin
                 long AcdId = 0;
                 int Index = 1;
                 string sQuery1 =string.Empty;
+                List<string> LocalUpdates = new List<string>();
 
                 // New academic ids continue from the highest portal id for this org, or start from
                 // WebOrgId followed by nine zeros, e.g. 12 gives 12000000000.
@@ -35,7 +37,7 @@ namespace VidyalayaWin
                 else
                     sImageData1 = WebOrgId.ToString() + "000000000";
 
-                sQuery = "select sId,GrNo,stdId,divId,orgid,Rollno,surNameEng,NameEng,FatherEng, StudentPhoto,photopath,attandance,attandanceOutOf,active, bleft,Isnull(WebUpdateFlg,0) as WebUpdateFlg,IsNull(StudentId,0) AS StudentId,Isnull(AcademicId,0) As AcademicId from Student WHERE " + sQuery1 + " deptId = " + OrganizationComboBox.SelectedValue + "  and  Active = 1 And StudentId >  0";
+                sQuery = "select sId,GrNo,stdId,divId,orgid,Rollno,surNameEng,NameEng,FatherEng, StudentPhoto,photopath,attandance,attandanceOutOf,active, bleft,Isnull(WebUpdateFlg,0) as WebUpdateFlg,IsNull(StudentId,0) AS StudentId,Isnull(AcademicId,0) As AcademicId from Student WHERE " + sQuery1 + " deptId = " + OrganizationComboBox.SelectedValue + "  and  Active = 1 And IsNull(StudentId,0) >= 0";
                 // Index 0 applies no class filter, so every class in the department is included.
                 if (StandardCoboBox.SelectedIndex > 0)
                 {
@@ -82,13 +84,14 @@ namespace VidyalayaWin
                     StrXmlDoc = StrXmlDoc + " ClassId = '" + EscapeXmlAttributeValue(ds.Tables[0].Rows[i]["stdId"]) + "' ";
                     StrXmlDoc = StrXmlDoc + " RollNo = '" + EscapeXmlAttributeValue(ds.Tables[0].Rows[i]["Rollno"]) + "' ";
                     StrXmlDoc = StrXmlDoc + "/>";
-                    // Each local row is updated before the batch is sent. If the send at the end
-                    // throws, these rows already hold the new AcademicId and a cleared
-                    // WebUpdateFlg.
-                    CF.GetDataSet("Update Student Set WebUpdateFlg=0, AcademicId=" + AcdId + ",StudentId=" + StudId + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
+                    // Each local row is updated only after the batch has been sent. If the send
+                    // throws, the rows keep their AcademicId and WebUpdateFlg.
+                    LocalUpdates.Add("Update Student Set WebUpdateFlg=0, AcademicId=" + AcdId + ",StudentId=" + StudId + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
                 }
                 StrXmlDoc = StrXmlDoc + "</Table>";
                 ServiceObj.WindowPortalStudentAcademicAdd(StrXmlDoc, WebOrgId);
+                foreach (string UpdateQuery in LocalUpdates)
+                    CF.GetDataSet(UpdateQuery);
             }
             catch (System.Exception ex)
             {

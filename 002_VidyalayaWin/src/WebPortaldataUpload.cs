@@ -163,6 +163,7 @@ namespace VidyalayaWin
 
         public WebPortaldataUpload()
         {
+            InitializeComponent();
             try
             {
                 // Set before any data access, since the shared helpers read Utils.PlatForm.
@@ -180,10 +181,10 @@ namespace VidyalayaWin
                     OrgGroupIDVidyalaya = CommonObj.checknullint(ds.Tables[0].Rows[0]["OrgGrpId"]);
                     VidyalayaNetWin.Utils.OrgGroupId = OrgGroupIDVidyalaya;
                 }
-                InitializeComponent();
             }
-            catch
+            catch (Exception exp)
             {
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), exp, true);
             }
         }
 

@@ -274,6 +274,10 @@ namespace VidyalayaWin
                     SSQL = "select divId,divCode as divName from Division where stdId = " + cmbStandard.SelectedValue + " order by divOrder ";
                     DbConnectObj.LoadDropDownListValuesWithQuery(cmbDivision, SSQL, "divId", "divName");
                 }
+                else
+                {
+                    cmbDivision.DataSource = null;
+                }
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace VidyalayaWin
 
                 Microsoft.Office.Interop.Excel.Application ExcelObj;
                 string s1 = "";
-                ExcelObj = new Microsoft.Office.Interop.Excel.Application();
+                ExcelObj = null;
                 if (IsSameExcelName == true)
                     s1 = OgTitle + ".xls";
                 else

@@ -222,7 +222,7 @@ namespace VidyalayaWin
 				{
 					// Single quotes are doubled so a type containing an apostrophe still forms a
 					// valid string literal.
-					SSQL = SSQL + " and MessageType >= '" + cmbMsgType.Text.Trim().Replace("'", "''") + "'";
+					SSQL = SSQL + " and MessageType = '" + cmbMsgType.Text.Trim().Replace("'", "''") + "'";
 				}
 				// "  /  /" is the text of an untouched date box, so a blank box adds no bound to
 				// the range.

@@ -107,6 +107,8 @@ namespace VidyalayaWin
                 {
                     for (int j = 0; j < vDS.Tables[0].Rows.Count; j++)
                     {
+                        desc1 = string.Empty;
+                        grd = "";
                         if (ResultCodeNo == 2001 || ResultCodeNo == 2002)
                         {
                             vSql = " select I.cDesc from CoScholasticEvaluation SE, mstIndicator I " +

@@ -107,6 +107,8 @@ namespace VidyalayaWin
 
                     for (int j = 0; j < MyDataSet1.Tables[0].Rows.Count; j++)
                     {
+                        strIndicatorName = String.Empty;
+                        strAns2 = String.Empty;
                         if (ResultCodeNo == 2001 || ResultCodeNo == 2002)
                         {
                             Query = " select I.cDesc from CoScholasticEvaluation SE, mstIndicator I " +

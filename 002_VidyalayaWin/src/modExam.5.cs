@@ -123,7 +123,7 @@ namespace VidyalayaWin
                     // above sort after every unflagged student whatever their percentage. Only
                     // passing, non-pending, non-retest rows with includeInRank = 1 are ranked, and
                     // this branch ranks the whole standard.
-                    strSQLQuery = "select finalResultId, rankNO, Percentage,sid from finalResult where isnull(IsReTest,0) = 0  AND deptId = " + AppGlobel.Cache["DeptId"].ToString() + " AND resultId = " + Resultid + " and pending <> 1 and includeInRank = 1 AND STATUS = '" + SqlStringLiteral(Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(ModMain.mVarResultPass, true, "")) + "' and FinalResult.Stdid = " + stdid + " order by IsSiddhiMark, PERCENTAGE DESC ";
+                    strSQLQuery = "select finalResultId, rankNO, Percentage,sid from finalResult where isnull(IsReTest,0) = 0  AND deptId = " + AppGlobel.Cache["DeptId"].ToString() + " AND resultId = " + Resultid + " and pending <> 1 and includeInRank = 1 AND STATUS = '" + SqlStringLiteral(Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(ModMain.mVarResultPass, true, "")) + "' and FinalResult.Stdid = " + stdid + " and sid in (select sid from student where student.active = 1 ) order by IsSiddhiMark, PERCENTAGE DESC ";
                 }
                 else
                 {

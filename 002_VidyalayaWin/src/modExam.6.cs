@@ -111,7 +111,7 @@ namespace VidyalayaWin
                                     }
                                     else
                                     {
-                                        Total = Total + Convert.ToInt32(objCommon.checknullDecimal(dsResult.Tables[0].Rows[0]["Obtain"]));
+                                        Total = Total + objCommon.checknullDecimal(dsResult.Tables[0].Rows[0]["Obtain"]);
                                     }
                                     // rankno holds the sum of term maxima here, not a rank. For
                                     // example, Maxi 50 + 50 gives TermMax 100.
@@ -139,7 +139,7 @@ namespace VidyalayaWin
                                     }
                                     else
                                     {
-                                        Total = Total + Convert.ToInt32(objCommon.checknullDecimal(dsResult.Tables[0].Rows[0]["Obtain"]));
+                                        Total = Total + objCommon.checknullDecimal(dsResult.Tables[0].Rows[0]["Obtain"]);
                                     }
                                     rankno = rankno + Convert.ToInt32(objCommon.checknullDecimal(dsResult.Tables[0].Rows[0]["Maxi"]));
                                 }
@@ -200,18 +200,17 @@ namespace VidyalayaWin
                                     }
 
                                 }
-                                // The subject grade comes from TermTotal as read before this
-                                // update, not from the Total computed above. A subject with no
-                                // bands gets an empty grade.
+                                // The subject grade comes from the total computed above. A
+                                // subject with no bands gets an empty grade.
                                 if (subGradeString.Length > 0)
                                 {
                                     if (ModMain.gvarMarkinDecimal == 1 && !chkFlq)
                                     {
-                                        stdgrade = GetSubjectGrade(K, Grd, objCommon.checknullDecimal(objCommon.checknullint((dsResult1.Tables[0].Rows[i]["TermTotal"]))));
+                                        stdgrade = GetSubjectGrade(K, Grd, gobtain);
                                     }
                                     else
                                     {
-                                        stdgrade = GetSubjectGrade(K, Grd, objCommon.RoundingNumber(objCommon.checknullDecimal(objCommon.checknullint((dsResult1.Tables[0].Rows[i]["TermTotal"]))), 0));
+                                        stdgrade = GetSubjectGrade(K, Grd, objCommon.RoundingNumber(gobtain, 0));
                                     }
                                 }
                                 else

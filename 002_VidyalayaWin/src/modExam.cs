@@ -72,6 +72,7 @@ namespace VidyalayaWin
 
                         TemSubMark = 0;
                         STemSubMark = 0;
+                        Present = 0;
                         SubI = 0;
                         ary = new int[7];
                         arry = new string[7];

@@ -49,7 +49,7 @@ namespace VidyalayaWin
         [DllImport("avicap32.dll")]
         public static extern bool capGetDriverDescriptionA(long wDriver, string lpszName, Int32 cbName, string lpszVer, Int32 cbVer);
 
-        [DllImport("user32", EntryPoint = "sendmessage")]
+        [DllImport("user32", EntryPoint = "SendMessage")]
         public static extern long sendmessage(long hwnd, long wMsg, long wParam, ref object lParam);
 
         [DllImport("kernel32", EntryPoint = "GetTempFileName")]

@@ -234,7 +234,7 @@ namespace VidyalayaWin {
 					}
 
 				}
-			}catch{}
+			}catch{throw;}
 
 		}
 		public static string GetSidMax()

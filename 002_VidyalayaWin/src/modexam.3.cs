@@ -82,9 +82,9 @@ namespace VidyalayaWin
                                 ds1 = dbCon.GetDataSet(strSql);
                 if (ds1 != null&& ds1.Tables[0] != null && ds1.Tables[0].Rows.Count > 0)
                 {
-                    // A NULL IsTermWiseResult reads as an empty string and skips the merge. Any
-                    // stored value, including 0, enters it.
-                    if (ds1.Tables[0].Rows[0][0].ToString() != string.Empty)                        
+                    // Only a set IsTermWiseResult (1, read as True) enters the merge. NULL or 0
+                    // skips it.
+                    if (ds1.Tables[0].Rows[0][0].ToString() == "1" || ds1.Tables[0].Rows[0][0].ToString().ToUpper() == "TRUE")                        
                     {
                         strSql = "select * from resultentry where Sid =" + Sid + " AND resultid=" + RESULTD;
                         ds2 = dbCon.GetDataSet(strSql);
@@ -253,11 +253,11 @@ namespace VidyalayaWin
                                 {
                                     if (ModMain.gvarMarkinDecimal == 1 && IsTotalAsTermTotal == false)
                                     {
-                                        termGrade = GetSubjectGrade(numArray, strArray2, objCommon.checknullDecimal(objCommon.checknullint(ds2.Tables[0].Rows[i]["TermTotal"])));
+                                        termGrade = GetSubjectGrade(numArray, strArray2, term1Forsubj);
                                     }
                                     else
                                     {
-                                        termGrade = GetSubjectGrade(numArray, strArray2, objCommon.RoundingNumber(objCommon.checknullDecimal(objCommon.checknullint(ds2.Tables[0].Rows[i]["TermTotal"])), 0));
+                                        termGrade = GetSubjectGrade(numArray, strArray2, objCommon.RoundingNumber(term1Forsubj, 0));
                                     }
                                 }
                                 else

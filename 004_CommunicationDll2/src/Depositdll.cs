@@ -173,18 +173,19 @@ namespace CommunicationDll2
                             blnLineError = true;
                             blnXml = false;
                             String tmpStr = "";
+                            int iScan = istr;
 
                             while (Operators.CompareString(Conversions.ToString(chrChar), ">", TextCompare: false) != 0)
                             {
                                 if (Operators.CompareString(Conversions.ToString(chrChar), "R", TextCompare: false) == 0)
                                 {
                                     tmpStr = "";
-                                    chrChar = Conversions.ToChar(strResponseStr.Substring(istr + 1, 1));
+                                    chrChar = Conversions.ToChar(strResponseStr.Substring(++iScan, 1));
                                 }
                                 else
                                 {
                                     tmpStr += Conversions.ToString(chrChar);
-                                    chrChar = Conversions.ToChar(strResponseStr.Substring(istr + 1, 1));
+                                    chrChar = Conversions.ToChar(strResponseStr.Substring(++iScan, 1));
                                 }
                             }
 
@@ -265,17 +266,17 @@ namespace CommunicationDll2
                                 }
                             }
 
-                            // strChar is cleared only after RESPONSE; other complete tags keep
-                            // their text in strChar.
+                            // strChar is cleared here after RESPONSE; other complete tags clear
+                            // it further below.
                             strChar = "";
                         }
 
                         if (Operators.CompareString(strChar, "<CREATED>", TextCompare: false) == 0)
                         {
-                            // Only the single character right after the tag is read, so
-                            // "<CREATED>1</CREATED>" gives "1" and only the first digit of a
-                            // longer count is seen.
-                            strCreatedChk = strResponseStr.Substring(istr + 1, 1);
+                            // The text right after the tag up to the next '<' is read, so
+                            // "<CREATED>1</CREATED>" gives "1" and a longer count is read
+                            // whole.
+                            strCreatedChk = strResponseStr.Substring(istr + 1, strResponseStr.IndexOf('<', istr + 1) - istr - 1);
                             blnXml = false;
                             blnCreated = true;
                         }
@@ -283,20 +284,21 @@ namespace CommunicationDll2
                         if (Operators.CompareString(strChar, "<ALTERED>", TextCompare: false) == 0)
                         {
                             blnXml = false;
-                            // As with CREATED, only the first character of the ALTERED value is
+                            // Unlike CREATED, only the first character of the ALTERED value is
                             // kept.
                             strAltered = strResponseStr.Substring(istr + 1, 1);
                         }
 
                         if ((Operators.CompareString(strChar, "<RESPONSE>", TextCompare: false) != 0) && (Operators.CompareString(strChar, "<CREATED>", TextCompare: false) != 0) && (Operators.CompareString(strChar, "<ALTERED>", TextCompare: false) != 0))
                             blnXml = false;
+                        strChar = "";
 
 
                         // Status is worked out again on every closing '>', so the last tag seen
                         // decides the final value.
                         if (blnCreated)
                         {
-                            if (Operators.CompareString(strCreatedChk, "1", TextCompare: false) == 0)
+                            if (Conversion.Val(strCreatedChk) >= 1)
                                 TR.CreatedStatus = true;
 
                             // With nothing created, an alteration of "1" still counts as success.

@@ -83,7 +83,7 @@ namespace DalsaLix
                         SmtpServer.EnableSsl = true;
                     else
                         SmtpServer.EnableSsl = false;
-                    SmtpServer.Credentials = new System.Net.NetworkCredential(DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["FromMail"].ToString()),
+                    SmtpServer.Credentials = new System.Net.NetworkCredential(DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["SendUserName"].ToString()),
                         DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["SendPassword"].ToString()));
                     SmtpServer.Send(mail);
                     
@@ -152,7 +152,7 @@ namespace DalsaLix
                     SmtpServer.EnableSsl = true;
                 else
                     SmtpServer.EnableSsl = false;
-                SmtpServer.Credentials = new System.Net.NetworkCredential(DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["FromMail"].ToString()),
+                SmtpServer.Credentials = new System.Net.NetworkCredential(DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["SendUserName"].ToString()),
                     DecryptURL(dsSmsConfiguration.Tables[0].Rows[0]["SendPassword"].ToString()));
                 SmtpServer.Send(mail);
 

@@ -1010,7 +1010,7 @@ namespace DalsaLix
 		                  From SMSHistory a, Users b,Student s,Standard std,Division d,Organization o 
 		                  Where b.usercode = a.AddUser 
 		                   and S.stdId = std.StdID AND a.SmsTYpe not in ('Employee Birthday','Custom Employee') and S.divID = D.DivID 
-                           and (s.SID = a.SID OR a.SID=0) 
+                           and (s.SID = a.SID) 
                            and o.OrgId = s.OrgId";
 			if (orgId != 0)
 			{

@@ -30,6 +30,7 @@ namespace VidyalayaWin
                 lblErrorMsg.Text = string.Empty;
                 long smsCredit = 0;
                 int sendstatus = 0;
+                bool messagesSent = false;
 
                 // MultiType stays 0 unless the first configuration row has MultiSingle equal to 1.
                 // That value decides between the per-number URL path and the batched vendor paths,
@@ -195,6 +196,7 @@ namespace VidyalayaWin
                                     // the message. sendstatus and the raw response text record the
                                     // outcome.
                                     InsertToHistory(sid, grno, message, MobileNo, sendstatus, responseText, ddlSMSType.Text);
+                                    messagesSent = true;
                                 }
                                 else
                                 {
@@ -473,6 +475,7 @@ namespace VidyalayaWin
                             }
 
                             lblSMSCredit.Text = currentcr.ToString();
+                            messagesSent = true;
                         }
                         else
                         {
@@ -568,6 +571,7 @@ namespace VidyalayaWin
                                     responseText = responseText + responseStr;
                                     count = sr.Read(read, 0, 256);
                                 }
+                                messagesSent = true;
 
                                 // long.Parse throws on an empty or non-numeric label, unlike the
                                 // checknullint used on the other paths. The exception is logged by
@@ -661,18 +665,17 @@ namespace VidyalayaWin
 
                                 int sid = CommonObj.checknullint(grdStudentDetail.Rows[ii].Cells["sid"].Value.ToString());
 
-                                // The raw grid message is sent without checkSymbol. History stores
-                                // the checkSymbol form, so the two can differ.
-                                string messagetxt = grdStudentDetail.Rows[ii].Cells["message"].Value.ToString();
+                                // The grid message is sent XML-escaped and without checkSymbol.
+                                // History stores the checkSymbol form, so the two can differ.
+                                string messagetxt = System.Security.SecurityElement.Escape(grdStudentDetail.Rows[ii].Cells["message"].Value.ToString());
                                 if (checkItem.Checked == true)
                                 {
                                     if (PrimaryCheckBox.Checked == true && TextBoxa.Text.Trim().Length == 10)
                                     {
                                         Dlrno = Dlrno + 1;
                                         string MobileNo = TextBoxa.Text;
-                                        // Message text and numbers go into XML attributes
-                                        // unescaped. A double quote or "<" in the message breaks
-                                        // the request.
+                                        // Message text goes into the XML attribute escaped.
+                                        // The numbers are inserted as they are.
                                         XmlStr += "<SMS TEXT=\"" + messagetxt + "\" ID=\"1\">";
                                         XmlStr += "<ADDRESS FROM =\"" + LoginSenderId + "\" TO=\"" + MobileNo + "\" SEQ=\"" + Dlrno + "\"/>";
                                         XmlStr += "</SMS>";
@@ -779,6 +782,7 @@ namespace VidyalayaWin
                             }
 
                             lblSMSCredit.Text = currentcr.ToString();
+                            messagesSent = true;
                         }
                         else
                         {
@@ -796,11 +800,12 @@ namespace VidyalayaWin
                 }
 
                 // This runs after every path that did not return early, including a credit
-                // refusal. The success message that follows is shown even when nothing was sent.
+                // refusal. The success message that follows is shown only when a send was made.
                 UpdateHistory();
 
                 MobileNoTextBox1.Text = ("");
-                MessageBox.Show("Message Sent Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (messagesSent)
+                    MessageBox.Show("Message Sent Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 long cr = GetSMSCredit();
                 // A negative credit value from GetSMSCredit is shown as 0.

@@ -38,6 +38,9 @@ namespace VidyalayaWin.Tests
                     Ldgr.TallyResponse created = new Ldgr().TallyImport(Message("<LEDGER NAME=\"Tuition Fees\" ACTION=\"Create\"><PARENT>Indirect Incomes</PARENT></LEDGER>"));
                     Assert.True(created.CreatedStatus);
                     Assert.Equal("", created.ErrorDescription);
+                    // Two ledgers created at once, and a ledger already there altered: both succeed.
+                    Assert.True(new Ldgr().TallyImport(Message("<LEDGER NAME=\"Bus Fees\"/><LEDGER NAME=\"Lab Fees\"/>")).CreatedStatus);
+                    Assert.True(new Ldgr().TallyImport(Message("<LEDGER NAME=\"Tuition Fees\"/>")).CreatedStatus);
 
                     Ldgr.TallyResponse refused = new Ldgr().TallyImport(Message("<LEDGER ACTION=\"Create\"><PARENT>Indirect Incomes</PARENT></LEDGER>"));
                     Assert.False(refused.CreatedStatus);

@@ -51,6 +51,10 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnSearch");
                 DataGridView grid = Field<DataGridView>(form, "grdStudentDetail");
                 Assert.Equal(2, grid.Rows.Count);
+                // A click on another column's header (to sort) ticks nothing.
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(grid.Columns["mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(Convert.ToBoolean(r.Cells["Choice"].Value)));
                 // Ticked as a click ticks: an edit of the cell, the last one still open at Send.
                 foreach (DataGridViewRow row in grid.Rows)
                 {

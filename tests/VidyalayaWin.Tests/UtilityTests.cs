@@ -598,6 +598,12 @@ namespace VidyalayaWin.Tests
                 level.SelectedIndex = 1;
                 level.SelectedIndex = 2;
                 Assert.Equal(new object[] { true, false }, events.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IsSMS"].Value));
+                // The second event's SMS switched on as well: each event keeps its own.
+                events.Rows[1].Cells["IsSMS"].Value = true;
+                Click(config, "BtnSave");
+                level.SelectedIndex = 1;
+                level.SelectedIndex = 2;
+                Assert.Equal(new object[] { true, true }, events.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IsSMS"].Value));
             }
             finally
             {

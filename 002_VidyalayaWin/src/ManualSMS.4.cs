@@ -634,6 +634,7 @@ namespace VidyalayaWin
                             {
                                 Dlrno = Convert.ToInt64(DbConnectObj.GetExecuteScalar(setId));
                             }
+                            long FirstDlrno = Dlrno;
                             SendSmsOk = false;
                             // The body is form-style action and data parameters, with a space
                             // after "&". The USER element carries the credentials, and DLR is
@@ -713,6 +714,11 @@ namespace VidyalayaWin
                             if (SendSmsOk == false)
                             {
                                 MobileNoTextBox1.Text = ("");
+                                return;
+                            }
+                            if (Dlrno - FirstDlrno > smsCredit)
+                            {
+                                MessageBox.Show("You have no sufficient SMS credit, to recharge your SMS credit please contact Brightline Support !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
                             string responseText = string.Empty;

@@ -694,7 +694,7 @@ namespace VidyalayaWin
                         ds1 = DbConnectObj.GetDataSetWithConnectionString(SSQL, DB_Connection);
                         if (CommonObj.Checknullds(ds1))
                         {
-                            UserCode = CommonObj.checknullint(RecordSet.Tables[0].Rows[0]["UserCode"]);
+                            UserCode = CommonObj.checknullint(ds1.Tables[0].Rows[0]["UserCode"]);
                             SSQL = "Update Users Set Password='" + CommonObj.checknullstring(RecordSet.Tables[0].Rows[0]["PassWord"]).Replace("'", "''") + "',RoleCode=" + CommonObj.checknullint(RecordSet.Tables[0].Rows[0]["RoleCode"]) + " where UserName='" + CommonObj.checknullstring(RecordSet.Tables[0].Rows[0]["UserName"]).Replace("'", "''") + "'";
                         }
                         else
@@ -723,7 +723,7 @@ namespace VidyalayaWin
                         ds1 = DbConnectObj.GetDataSet(SSQL);
                         for (int cnt1 = 0; cnt1 < ds1.Tables[0].Rows.Count; cnt1++)
                         {
-                            SSQL = "Select * from UserMapping Where UserId=" + UserCode + " And Deptid=" + AppGlobel.Cache["DeptId"].ToString();
+                            SSQL = "Select * from UserMapping Where UserId=" + UserCode + " And Deptid=" + ds1.Tables[0].Rows[cnt1]["DeptID"].ToString();
                             dsUser = DbConnectObj.GetDataSetWithConnectionString(SSQL, DB_Connection);
                             if (dsUser.Tables[0] != null && dsUser.Tables[0].Rows.Count == 0)
                             {

@@ -22,6 +22,7 @@ namespace VidyalayaWin
                 string AcademicId = string.Empty;
                 Int64 StudentCode = 0;
                 Int64 AcademicCode = 0;
+                System.Collections.Generic.List<string> LocalUpdates = new System.Collections.Generic.List<string>();
                 int iCounter = 1;
                 string strGrNo = string.Empty;
 
@@ -154,13 +155,15 @@ namespace VidyalayaWin
                     StrXmlDoc += " AdmissionCategoryId = '" + WebOrgId + "00001' ";
                     StrXmlDoc += "/>";
 
-                    CF.GetDataSet("Update Student Set WebUpdateFlg=0, AcademicId=" + AcademicCode + ",StudentId=" + StudentCode + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
+                    LocalUpdates.Add("Update Student Set WebUpdateFlg=0, AcademicId=" + AcademicCode + ",StudentId=" + StudentCode + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
 
                 }
 
                 StrXmlDoc += "</Table>";
 
                 ServiceObj.WindowPortalStudentMasterAdd(StrXmlDoc, WebOrgId);
+                foreach (string UpdateQuery in LocalUpdates)
+                    CF.GetDataSet(UpdateQuery);
 
                 sQuery = "select sId,StudentId,address1,address2,city,Dist,CASE WHEN ISNUMERIC(pincode)=1 THEN pincode ELSE 0 END as pincode,StudentEmail, MobileNo,Isnull(WebUpdateFlg,0) as WebUpdateFlg from Student " +
                     "where " + strGrNo + " 1=1 And deptId = " + OrganizationComboBox.SelectedValue + " And Active = 1 and bleft = 0";

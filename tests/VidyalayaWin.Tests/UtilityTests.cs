@@ -390,8 +390,8 @@ namespace VidyalayaWin.Tests
                 grid.Rows[2].Cells["VIEW_Access"].Value = "true";
                 int Code(int row) => Convert.ToInt32(grid.Rows[row].Cells["ObjectCode"].Value);
                 Click(form, "SaveButton");
-                // A print right alone is no right: that screen gets no row.
-                Assert.Equal(new[] { (Code(0), "1 1 0"), (Code(2), "0 1 0") }.OrderBy(c => c.Item1).Select(c => c.Item2), Rows("Select Add_Access, View_Access, Print_Access From Rights Where RoleCode = @p0 Order By ObjectCode", role).Rows.Cast<DataRow>()
+                // A print right alone is kept too: that screen gets its row.
+                Assert.Equal(new[] { (Code(0), "1 1 0"), (Code(1), "0 0 1"), (Code(2), "0 1 0") }.OrderBy(c => c.Item1).Select(c => c.Item2), Rows("Select Add_Access, View_Access, Print_Access From Rights Where RoleCode = @p0 Order By ObjectCode", role).Rows.Cast<DataRow>()
                     .Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToInt32))));
             }
             finally

@@ -537,6 +537,30 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void UdpateDatabase_UT10_MovesTheOldCategorysStudentsToTheNewOne()
+        {
+            Session.Login();
+            int dept = Department("Category " + Tick);
+            Rows("Insert Into mstCatagory (Id, cDesc, lngId) Values (@p0, 'Old', @p1), (@p0 + 1, 'New', @p1)", dept, AppGlobel.Cache["LngId"].ToString());
+            Student(dept * 10 + 1, dept, 1, "Shah", "Asha");
+            Rows("Update Student Set catagoryId = @p0 Where deptId = @p0", dept);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            UdpateDatabase form = Open(new UdpateDatabase());
+            try
+            {
+                Pick(form, "cmbsetcat", dept);
+                Pick(form, "cmbsetcatas", dept + 1);
+                Click(form, "btnupdateCategory", "Yes", "Yes", "Yes", "OK");
+                Assert.Equal(dept + 1, Convert.ToInt32(Value("Select catagoryId From Student Where deptId = @p0", dept)));
+            }
+            finally
+            {
+                AppGlobel.Cache.Insert("DeptId", "1");
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void SystemParameter_UT11_SavesChangedValuesAndRefusesTextInANumber()
         {
             Session.Login();

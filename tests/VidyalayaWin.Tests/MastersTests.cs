@@ -383,6 +383,32 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void OrganizationMaster_MS1_AddsASchoolInTheSecondLanguageFromAnEnglishSession()
+        {
+            Session.Login();
+            int trust = 970000 + int.Parse(Tick) % 99999 + 1;
+            Run("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (" + trust + ", 'Guj Trust " + Tick + "', 2)");
+            OrganizationMasterForm form = Session.Open(new OrganizationMasterForm { Text = "Organization" });
+            try
+            {
+                AddAndSave(form, () =>
+                {
+                    Pick(form, "SoftwareLanguageComboBox", "Gujarati");
+                    Set(form, "EnglsihOrgNameTextBox", "Gujarati Vidyalaya G" + Tick);
+                    Set(form, "OrganizationNameTextBox", "Gujarati Vidyalaya G" + Tick);
+                    Pick(form, "TrustNameComboBox", "Guj Trust " + Tick);
+                    Field<ComboBox>(form, "SchoolBoardComboBox").SelectedIndex = 1;
+                    Set(form, "CityTextBox", "Anand");
+                });
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal("2", Rows("Select lngId From Organization Where orgNameEng = 'Gujarati Vidyalaya G" + Tick + "'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void DepartmentMaster_MS2_AddsSectionsWithAFourDigitCode()
         {
             Session.Login();

@@ -143,15 +143,13 @@ namespace VidyalayaWin
                                     if (ModMain.gvarMarkinDecimal == 0 || IsTotalAsTermTotal==true )
                                     {
                                         // Convert.ToInt32 rounds to the nearest whole number, with
-                                        // halves going to the even number. GTermtot therefore
-                                        // stays whole even in the decimal branch, where obtain1
-                                        // keeps its decimals. For example, 44.5 adds 44 and 45.5
-                                        // adds 46.
+                                        // halves going to the even number. For example, 44.5 adds
+                                        // 44 and 45.5 adds 46.
                                         GTermtot += Convert.ToInt32(objCommon.RoundingNumber(objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Obtain"]), 0));                                       
                                     }
                                     else
                                     {
-                                        GTermtot += Convert.ToInt32(objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Obtain"]));
+                                        GTermtot += objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Obtain"]);
                                     }
                                    
                                      // The maximum marks are summed as whole numbers in the same
@@ -184,7 +182,7 @@ namespace VidyalayaWin
                                     }
                                     else
                                     {
-                                        GTermtot += Convert.ToInt32(objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Obtain"]));                                        
+                                        GTermtot += objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Obtain"]);                                        
                                     }
                                     
                                     termtot += Convert.ToInt32(objCommon.checknullDecimal(ds3.Tables[0].Rows[0]["Maxi"]));

@@ -70,9 +70,9 @@ namespace VidyalayaWin
                 dsGetdata = objDbConnect.GetDataSet(sqlStr);
                 if (dsGetdata != null && dsGetdata.Tables[0] != null && dsGetdata.Tables[0].Rows.Count > 0)
                 {
-                    // Term merging runs only when IsTermWiseResult is not null. Otherwise only the
-                    // final chkFlq block can run.
-                    if (dsGetdata.Tables[0].Rows[0][0].ToString() != string.Empty)
+                    // Term merging runs only when IsTermWiseResult is set (1, read as True).
+                    // Otherwise only the final chkFlq block can run.
+                    if (dsGetdata.Tables[0].Rows[0][0].ToString() == "1" || dsGetdata.Tables[0].Rows[0][0].ToString().ToUpper() == "TRUE")
                     { 
                         sqlStr = "select * from resultentry where Sid ="
                         + Sid + " AND resultid=" + RESULTD + "";

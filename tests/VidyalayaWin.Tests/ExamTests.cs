@@ -561,6 +561,32 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StudentWiseSubject_EX2_MarksKeptWhereTheChoiceStays()
+        {
+            Session.Login();
+            int[] school = School(2);
+            int[] subs = Subjects(1);
+            ResultFor(school[0], school.Skip(2).ToArray(), subs, new[,] { { 70 }, { 60 } });
+            Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[0] + ", 0, 1, 1)");
+            Sql("update subChoice set choice = 0 where sId = " + school[3]);
+            Form form = Session.Open(new StudentWiseSubject());
+            try
+            {
+                Pick(form, "cmb_standard", school[0].ToString());
+                Pick(form, "cmb_division", school[1].ToString());
+                Pick(form, "ddl_Optionalsub", subs[0]);
+                Click(form, "btnSelectAll");
+                Save(form, "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            // The first pupil kept the subject and its mark; the second took it anew, from 0.
+            Assert.Equal(new[] { "70", "0" }, Col("select obtain from markEntry where subId = " + subs[0] + " order by sid").Select(v => Convert.ToDecimal(v).ToString("0")));
+        }
+
+        [Fact]
         public void SelfAwarenessMaster_EX24_StatementsAddedOrderOnce()
         {
             Session.Login();

@@ -460,6 +460,20 @@ namespace VidyalayaWin.Tests
             Assert.Equal(ranks, string.Join(",", Col("select isnull(F.rankno, 0) from finalResult F, Student S where S.sId = F.sid and F.resultId = " + result + " order by S.rollno")));
         }
 
+        // A result merged from its terms (here both its own) only when set term-wise.
+        [Theory]
+        [InlineData(0, "")]
+        [InlineData(1, "160")]
+        public void UpdateTermResult_OnlyATermWiseResultSumsItsTerms(int termWise, string total)
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            Sql("insert into ResultSettingDetail (StdId, ResultId, IsTermWiseResult, Term1ResultId, Term2ResultId) values (" + school[0] + ", " + result + ", " + termWise + ", " + result + ", " + result + ")");
+            modExam.updateTermResult(school[2], result, school[0]);
+            Assert.Equal(total, Col("select TermTotal from resultEntry where resultId = " + result + " and sid = " + school[2] + " order by subOrder")[0]);
+        }
+
         [Theory]
         [InlineData("1", "0.00,0.00/5.00,3.00")]
         [InlineData("0", "4.00,2.00/5.00,3.00")]

@@ -339,6 +339,24 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void PR5_StudentTerm_ANewStudentsDaysJoinTheMonthSavedBefore()
+        {
+            int[] d = Division(1, 2);
+            int shift = Shift();
+            Db.GetDataSet("Insert Into studentTerm (stdId, DivId, RowId, Sid, iMonth, WorkingDay, ShiftId) Values (" + d[0] + ", " + d[1] + ", " + d[0] + ", " + d[2] + ", 7, 22, " + shift + ")");
+            StudentTerm form = Session.Open(new StudentTerm());
+            Add(form);
+            Pick(form, "Cmbstandard", d[0]);
+            Find<ComboBox>(form, "cmbMonth").SelectedIndex = 6;
+            Pick(form, "cmbDivision", d[1]);
+            Pick(form, "cmbShift", shift);
+            Find<DataGridView>(form, "DetailGridView").Rows[1].Cells[5].Value = "20";
+            Save(form);
+            Assert.Equal(new[] { d[2] + ":22:" + d[0], d[3] + ":20:" + d[0] }, Rows("Select Sid, WorkingDay, RowId From studentTerm Where DivId = " + d[1] + " And imonth = 7 And ShiftId = " + shift + " Order By Sid").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2]).ToArray());
+            form.Close();
+        }
+
+        [Fact]
         public void PR6_PresenceMaintanance_CorrectsTheDaysPresence()
         {
             int[] d = Division(1, 2);

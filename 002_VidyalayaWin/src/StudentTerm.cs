@@ -1186,7 +1186,7 @@ namespace VidyalayaWin
                 {
                     cmbShift.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["shiftid"]);
                     cmbMonth.SelectedIndex = CommonObj.checknullint(ds.Tables[0].Rows[0]["imonth"]) - 1;
-                    Cmbstandard.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["stdid"]);
+                    Cmbstandard.SelectedValue = ds.Tables[0].Rows[0]["stdid"].ToString();
                     cmbDivision.SelectedValue = CommonObj.checknullint(ds.Tables[0].Rows[0]["divid"]);
                 }
             }

@@ -177,11 +177,11 @@ namespace VidyalayaWin
 
                 if (CommonObj.Checknullds(ds2))
                 {
-                    // maxday stays 0 unless both maxima are nonzero. When it is 0 no rows are
+                    // maxday stays 0 when both maxima are 0. When it is 0 no rows are
                     // built, but the report still opens for whatever ttTimetablePrint holds for
                     // this user.
                     if (CommonObj.checknullint(ds2.Tables[0].Rows[0]["rday"]) != 0
-                        && CommonObj.checknullint(ds2.Tables[0].Rows[0]["hDay"]) != 0)
+                        || CommonObj.checknullint(ds2.Tables[0].Rows[0]["hDay"]) != 0)
                     {
                         if (CommonObj.checknullint(ds2.Tables[0].Rows[0]["rday"])
                             > CommonObj.checknullint(ds2.Tables[0].Rows[0]["hDay"]))
@@ -357,17 +357,17 @@ namespace VidyalayaWin
                     sCondition = sCondition + " and left({ttTimetable.DayName},3) = '" + CommonObj.Left(DayComboBox.Text.Trim(), 3) + "'";
                 }
 
-                // The period range filters on dayNo. A blank, non-numeric or zero entry gives no
+                // The period range filters on dayOrder. A blank, non-numeric or zero entry gives no
                 // value above 0 from checknullint, so that bound is left off. Both bounds are
-                // inclusive: 3 and 5 keep dayNo 3, 4 and 5.
+                // inclusive: 3 and 5 keep periods 3, 4 and 5.
                 if (CommonObj.checknullint(PeriodFromTextBox.Text) > 0)
                 {
-                    sCondition = sCondition + " and {ttTimetable.dayNo} >= " + CommonObj.checknullint(PeriodFromTextBox.Text);
+                    sCondition = sCondition + " and {ttTimetable.dayOrder} >= " + CommonObj.checknullint(PeriodFromTextBox.Text);
                 }
 
                 if (CommonObj.checknullint(PeriodToTextBox.Text) > 0)
                 {
-                    sCondition = sCondition + " and {ttTimetable.dayNo} <= " + CommonObj.checknullint(PeriodToTextBox.Text);
+                    sCondition = sCondition + " and {ttTimetable.dayOrder} <= " + CommonObj.checknullint(PeriodToTextBox.Text);
                 }                               
 
                 CrystalReportForm a = new CrystalReportForm();

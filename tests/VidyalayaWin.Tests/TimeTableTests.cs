@@ -269,6 +269,40 @@ namespace VidyalayaWin.Tests
             Assert.Equal(4, Periods(" And empId > 0"));
         }
 
+        // Arranging by class teacher: Dave teaches both of his divisions, never two at once, and
+        // only in the periods asked for.
+        [Fact]
+        public void TimeTable_SetByClassTeacherGivesTheTeacherOneDivisionAPeriod()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 2);
+            WorkLoad(Id(61000), Id(7000), Id(9000), 2);
+            TimeTable table = Open();
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+                    // A period range with no periods arranges nothing.
+                    Set(table, "PeriodFromTextBox", "9");
+                    Set(table, "PeriodToTextBox", "9");
+                    Menu(table, "SetByClassTeacherMenuItem").PerformClick();
+                    Assert.Equal(0, Periods(" And empId > 0"));
+                    Set(table, "PeriodFromTextBox", "");
+                    Set(table, "PeriodToTextBox", "");
+                    Menu(table, "SetByClassTeacherMenuItem").PerformClick();
+                }
+            }
+            finally
+            {
+                table.Close();
+            }
+            DataTable given = Rows("Select dayno, dayOrder From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId = " + Id(9000));
+            Assert.Equal(4, given.Rows.Count);
+            Assert.Equal(4, given.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Distinct().Count());
+        }
+
         // Arranging by teacher gives only the chosen teacher's periods, as many as the workload.
         [Fact]
         public void TimeTable_SetByTeacherArrangesOnlyThatTeachersWorkload()

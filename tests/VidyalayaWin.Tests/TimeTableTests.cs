@@ -96,6 +96,33 @@ namespace VidyalayaWin.Tests
                 Rows("Select empId, subId, NOOFLECTURE From ttTeacherwiseWorkLoad Where deptId = " + dept + " Order By empId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
 
+        // A teacher's workload that gives all of the division's lectures, found and edited down.
+        [Fact]
+        public void WorkLoads_EditingATeachersWorkloadWithinTheDivisionsLecturesIsSaved()
+        {
+            School();
+            WorkLoad(Id(60000), Id(8000), Id(10000), 3);
+            TeacherWiseWorkLoad teacher = Session.Open(new TeacherWiseWorkLoad());
+            try
+            {
+                Activate(teacher);
+                EmployeeTests.Toolbar(teacher, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                StudentTests.Click(teacher, "SearchButton");
+                DataGridView grid = Field<DataGridView>(teacher, "FindGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                StudentTests.Click(teacher, "OkSearchButton");
+                EmployeeTests.Toolbar(teacher, MDIMain.enuToolbarButtons.btnEdit, MDIMain.enuFormMode.fmViewPrintMode);
+                Set(teacher, "NoOfLecttextBox", "2");
+                EmployeeTests.Toolbar(teacher, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+                Assert.Empty(EmployeeTests.Said);
+            }
+            finally
+            {
+                teacher.Close();
+            }
+            Assert.Equal("2", Rows("Select NOOFLECTURE From ttTeacherwiseWorkLoad Where deptId = " + dept).Rows[0][0].ToString());
+        }
+
         // mnuTimeTable_Setup_5: the code is picked, then the time table screen opens.
         TimeTable Open()
         {

@@ -228,6 +228,28 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Printed for divisions with no half day (no Saturday): a row for each of Dave's periods.
+        [Fact]
+        public void TeacherWiseTimeTable_PrintsThePeriodsOfAWeekWithoutHalfDays()
+        {
+            Arranged();
+            Run("Update Division Set halfday = '0' Where deptId = " + dept);
+            TeacherWiseTimeTable teacher = Session.Open(new TeacherWiseTimeTable());
+            try
+            {
+                Pick(teacher, "cmbcode", "Regular " + dept);
+                Pick(teacher, "cmbemployee", "Dave Nita" + dept + " K");
+                MDIMain.ChildForm = teacher;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnPrint);
+                Application.DoEvents();
+            }
+            finally
+            {
+                teacher.Close();
+            }
+            Assert.Equal(new[] { "1 A" + dept + "-MA ", "2  A" + dept + "-MA", "3  " }, LibraryTests.ReportRows().Rows.Cast<DataRow>().Select(r => r["periodNo"] + " " + r["mon"] + " " + r["wen"]).OrderBy(p => p));
+        }
+
         [Fact]
         public void TimeTableReport_TT4_DivisionWiseReportHoldsTheTeachersPeriods()
         {

@@ -646,6 +646,30 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // The chosen department's strength, every category ticked as the screen opens: a student of
+        // another department of the organisation is not counted.
+        [Fact]
+        public void StudentStrengthReport_CountsOnlyTheChosenDepartment()
+        {
+            Login();
+            Students(Std2, Div3, "Dep1" + Tick);
+            Exec("Insert Into Standard (stdId, stdName, deptId, orgId, stdNo, stdGrpNo, stdOrder) Values ({0}, 'Std{0}', 2, 1, 7, 7, 7)", Std + 5);
+            Exec("Insert Into Division (divId, orgId, deptId, stdId, divName, divOrder) Values ({0}, 1, 2, {0}, 'A', 1)", Std + 5);
+            Exec("Update Student Set deptId = 2 Where sId = {0}", Students(Std + 5, Std + 5, "Dep2" + Tick)[0]);
+            StudentStrengthReport form = Open(new StudentStrengthReport());
+            try
+            {
+                Set(form, "cmbSelectReport", 201); Set(form, "cmbGender", Sex); Set(form, "cmbdept", 1);
+                Set(form, "txtDate1", "01/07/2026");
+                Click(form, "btnOk");
+                Assert.Equal("Dep1" + Tick, string.Join(",", ReportRows().Rows.Cast<DataRow>().Select(r => r["name"].ToString()).Where(n => n.StartsWith("Dep") && n.EndsWith(Tick.ToString()))));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void StudentUserReport_ST12_ListsTheChosenFieldsOfTheFilteredStudentsInOrder()
         {

@@ -341,12 +341,13 @@ namespace VidyalayaWin
                             {
 
                                 // Skips the slot if the table already has a row for this division,
-                                // day and period with a matching SubId.
+                                // day and period with a matching SubId, or the teacher already
+                                // teaches at this day and period in any division.
                                 dr1 = dtTimeTable.Select("DivId = " + dtTimeTableTemp.Rows[i]["DivId"].ToString() + " AND SubId= " + dtData.Rows[z]["EmpId"].ToString() + " AND DayNo=" + int.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString()) + " AND DayOrder=" + CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString()));
                                 dt = new DataTable();
                                 if ( dr1.Length > 0)
                                 dt = dr1.CopyToDataTable();
-                                if(dt.Rows.Count==0)
+                                if(dt.Rows.Count==0 && dtTimeTable.Select("EmpId = " + dtData.Rows[z]["EmpId"] + " AND DayNo=" + int.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString()) + " AND DayOrder=" + CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString())).Length == 0)
                                 {
                                     // Finds the real row in dtTimeTable by day, period and
                                     // division, because the temp table only holds copies.
@@ -500,12 +501,13 @@ namespace VidyalayaWin
                                 {
                                  
                                     // Skips the slot if this division already has the chosen
-                                    // subject at the same day and period.
+                                    // subject at the same day and period, or the teacher already
+                                    // teaches at this day and period in any division.
                                     dr1 = dtTimeTable.Select("DivId = " + dtTimeTableTemp.Rows[i]["DivId"].ToString() + " AND SubId= " + SubjectComboBox.SelectedValue + " AND DayNo=" + int.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString()) + " AND DayOrder=" + CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString()));
                                     dt = new DataTable();
                                     if(dr1.Length > 0)
                                     dt = dr1.CopyToDataTable();
-                                    if(dt.Rows.Count==0)
+                                    if(dt.Rows.Count==0 && dtTimeTable.Select("EmpId = " + dtData.Rows[z]["EmpId"] + " AND DayNo=" + int.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString()) + " AND DayOrder=" + CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString())).Length == 0)
                                     {
                                         var cc = dtTimeTable.AsEnumerable().Where(r => r.Field<long>("Dayno") == dtTimeTableTemp.Rows[i]["Dayno"].AsInt()).
                                        Where(r => r.Field<long>("DayOrder") == CommonObj.checknullint(dtTimeTableTemp.Rows[i]["DayOrder"].ToString())).

@@ -382,5 +382,37 @@ namespace VidyalayaWin.Tests
             }
             Assert.Equal(new[] { Id(9000) + " " + Id(7000) + " 4" }, Rows("Select empId, subId, Count(*) From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId > 0 Group By empId, subId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
         }
+
+        // Arranging by teacher for Dave's lectures in both divisions: never two at once.
+        [Fact]
+        public void TimeTable_SetByTeacherGivesTheTeacherOneDivisionAPeriod()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 2);
+            WorkLoad(Id(61000), Id(7000), Id(9000), 2);
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            table = Open();
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Menu(table, "ShowTimeTableMenuItem").PerformClick();
+                    Pick(table, "OrganizationcomboBox", "TT " + dept);
+                    Pick(table, "TeacherComboBox", "Dave Nita" + dept + " K");
+                    Menu(table, "SetByTeacherMenuItem").PerformClick();
+                }
+            }
+            finally
+            {
+                table.Close();
+            }
+            DataTable given = Rows("Select dayno, dayOrder From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId = " + Id(9000));
+            Assert.Equal(4, given.Rows.Count);
+            Assert.Equal(4, given.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Distinct().Count());
+        }
     }
 }

@@ -352,6 +352,28 @@ namespace VidyalayaWin.Tests
             Assert.Equal(4, given.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).Distinct().Count());
         }
 
+        // Generating again after the divisions get a fourth regular period adds it, though another
+        // department's time table of the same code already has a fourth period every day.
+        [Fact]
+        public void TimeTable_RegeneratingAddsThePeriodsAnotherDepartmentAlreadyHas()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            Run("Insert Into Division (Id, divId, orgId, deptId, stdId, divName, regularday, halfday, divOrder) Values (" + Id(62000) + ", " + Id(62000) + ", 1, " + (dept + 5) + ", " + Id(5000) + ", 'C', '4', '4', 1)");
+            for (int day = 2; day <= 7; day++)
+                Run("Insert Into ttTimeTable (TimeTableCode, divId, stdId, subId, empId, dayno, dayOrder, lockno, orgId, deptId) Values (" + Id(11000) + ", " + Id(62000) + ", " + Id(5000) + ", 0, 0, " + day + ", 4, 0, 1, " + (dept + 5) + ")");
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            Run("Update Division Set regularday = '4' Where deptId = " + dept);
+            table = Open();
+            using (new UiAnswer("Yes", "OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            Assert.Equal(34 + 2 * 5, Periods());
+        }
+
         // Arranging by teacher gives only the chosen teacher's periods, as many as the workload.
         [Fact]
         public void TimeTable_SetByTeacherArrangesOnlyThatTeachersWorkload()

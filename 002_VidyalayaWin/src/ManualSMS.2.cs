@@ -581,6 +581,7 @@ namespace VidyalayaWin
                                 MsgId = 1;
                             else
                                 MsgId = Convert.ToInt64(DbConnectObj.GetExecuteScalar(maxid));
+                            Int64 FirstMsgId = MsgId;
 
                             xmlStringTextFlag = false;
                             // The request is form-encoded as "action=send" followed by a "data"
@@ -610,11 +611,10 @@ namespace VidyalayaWin
                                 motherMobile.Text = grdStudentDetail.Rows[i].Cells["mothermobileno"].Value.ToString();
                                 int studentid = CommonObj.checknullint(grdStudentDetail.Rows[i].Cells["sid"].Value.ToString());
                                 string retSts = string.Empty;
-                                // In this loop msgText is not passed through checkSymbol, so the
-                                // raw grid text goes into the TEXT attribute. A double quote in
-                                // the text would break the XML. The history records below store
-                                // the checkSymbol version.
-                                string msgText = grdStudentDetail.Rows[i].Cells["message"].Value.ToString();
+                                // In this loop msgText is not passed through checkSymbol; the
+                                // grid text goes into the TEXT attribute XML-escaped. The history
+                                // records below store the checkSymbol version.
+                                string msgText = System.Security.SecurityElement.Escape(grdStudentDetail.Rows[i].Cells["message"].Value.ToString());
 
                                 if (choice.Checked)
                                 {
@@ -673,6 +673,11 @@ namespace VidyalayaWin
                                     }
                                 }
                                 MobileNoTextBox1.Text = "";
+                                return;
+                            }
+                            if (MsgId - FirstMsgId > newSMSCredit)
+                            {
+                                MessageBox.Show("You have no sufficient SMS credit, to recharge your SMS credit please contact Contoso Systems !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
                             string retSts1 = string.Empty;                           

@@ -440,9 +440,10 @@ INSERT INTO Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActi
 INSERT INTO UserMapping (Id, UserId, orgid, deptid) VALUES (1, 1, 1, 1);
 
 -- System parameters GetSystemPara (ModMain.4.cs) and the start read. "0"/"1" flags read as on when NULL, so those
--- are given; dId is not the licensed value, so the program shows "Demo Version". Other columns stay NULL (0).
-INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, dId, printPreview, PrinterSetup, DefaultPaperSize, leftMargin, RightMargin, TopMargin, BottomMargin, QuickEntryMode, controlHelpLng, ShowTask, showBirthdateStudent, examOrderBy, FullNameFormat, FeeReceiptPrintCopy, CardServiceTax, BookPenaltyRate, bookDefaultDays, isSameDeptAdmissionAllowed)
-  VALUES ('Vidyalaya2026-2027', 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 1, 1, 0, 0, 7, 0);
+-- are given, and examlocking, which OMR Paper Setting converts to a number; dId is not the licensed value, so the
+-- program shows "Demo Version". Other columns stay NULL (0).
+INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, dId, printPreview, PrinterSetup, DefaultPaperSize, leftMargin, RightMargin, TopMargin, BottomMargin, QuickEntryMode, controlHelpLng, ShowTask, showBirthdateStudent, examOrderBy, FullNameFormat, FeeReceiptPrintCopy, CardServiceTax, BookPenaltyRate, bookDefaultDays, isSameDeptAdmissionAllowed, examlocking)
+  VALUES ('Vidyalaya2026-2027', 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 1, 1, 0, 0, 7, 0, 0);
 
 -- The one OMRParameter row OMR Parameter Setting reads (Convert.ToBoolean on each flag) and changes; it never inserts it.
 INSERT INTO OMRParameter (GSEBPattern, AutoPaperSettingEnable, NegativeMarkDeductEnable, NonAttemptMarkDeducationEnable, MultiAttempDeductEnable, EnableMultiTrue, IsOverwrite, DoubleScanning, StandardWiseScanning, AutoCrop, AutoPaperSettingStudentCode, NegativeMarkDeduct, NonAttemptMarkDeduct, MultiAttempDeductMark)

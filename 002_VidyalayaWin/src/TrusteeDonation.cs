@@ -82,10 +82,12 @@ namespace VidyalayaWin
                 // Switching between MDI children would otherwise leave the cache pointing at
                 // another form's manager.
                 AppGlobel.Cache.Insert("EventMng", EventMng);
-                if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode)
+                if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode && TrustComboBox.SelectedIndex > 0)
                 {
+                    object TrusteeValue = TrusteeNameComboBox.SelectedValue;
                     SSQL = " select Name,TrusteeId from TrusteeMaster where LNGID=" + AppGlobel.Cache["LngId"].ToString() + " and TrustId=" + TrustComboBox.SelectedValue + " order by TrusteeId DESC";
-                       DbConnectObj.LoadDropDownListValuesWithQuery(TrustComboBox, SSQL, "TrusteeId", "Name", "", 0, "", true);
+                       DbConnectObj.LoadDropDownListValuesWithQuery(TrusteeNameComboBox, SSQL, "TrusteeId", "Name", "", 0, "", true);
+                       if (TrusteeValue != null) TrusteeNameComboBox.SelectedValue = TrusteeValue;
                        if (TrustComboBox.SelectedIndex > 0)
                     {
                         if (TrustComboBox.SelectedIndex == 1)
@@ -603,7 +605,7 @@ namespace VidyalayaWin
                 if (this.FindGridView.Rows.Count > 0)
                 {
                     int I = FindGridView.SelectedCells[0].RowIndex;
-                    swRow = long.Parse(FindGridView.Rows[I].Cells[0].Value.ToString());
+                    swRow = long.Parse(((DataRowView)FindGridView.Rows[I].DataBoundItem)["DonationId"].ToString());
                 }
                 else
                 {

@@ -398,6 +398,7 @@ namespace VidyalayaWin.Tests
                 Sql("insert into pyPaybill (kEmpId,deptId,orgId,iMonth,iYear,ieSPPay) values (0,1,1,5,1999,750)");
                 Field<CheckBox>(form, "chkselect").Checked = true;
                 Assert.Subset(new System.Collections.Generic.HashSet<int>(Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["ID"].Value))), new System.Collections.Generic.HashSet<int> { 5, 54 });
+                Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == 5).Cells["Choice"].Value = false;
                 Click(form, "btnSave", "Yes", "OK");
                 Sql("delete from pyPaybill where iYear=1999");
                 Assert.Equal(new[] { "R U SURE TO SAVE PayElement ??", "This Pay Element is Used in Paybill !!!" }, Said);
@@ -411,6 +412,30 @@ namespace VidyalayaWin.Tests
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]));
         }
     
+        [Fact]
+        public void PayElement_HR5_KeepsAnElementAPaybillPays_WithTheFilterOff()
+        {
+            Session.Login();
+            PayElement form = Child(new PayElement());
+            try
+            {
+                Func<DataGridViewRow> spPay = () => Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID"].Value) == 5);
+                spPay().Cells["Choice"].Value = 1;
+                spPay().Cells["Param"].Value = "Fix Value";
+                Click(form, "btnSave", "Yes", "OK");
+                Sql("insert into pyPaybill (kEmpId,deptId,orgId,iMonth,iYear,ieSPPay) values (0,1,1,5,1998,750)");
+                spPay().Cells["Choice"].Value = 0;
+                Click(form, "btnSave", "Yes", "OK");
+                Sql("delete from pyPaybill where iYear=1998");
+                Assert.Equal(new[] { "R U SURE TO SAVE PayElement ??", "This Pay Element is Used in Paybill !!!" }, Said);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Single(Rows("select 1 from PayElement where deptid=1 and PaybillFieldMappingId=5").Rows);
+        }
+
         [Fact]
         public void GroupInsuranceCategory_HR5_KeepsEachCategoryOnceWithItsAmount()
         {

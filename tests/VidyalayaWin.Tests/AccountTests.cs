@@ -459,6 +459,21 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void AC12_TradingAccount_WithoutAStockLedger_StillShowsTheExpensesAndTheGrossProfit()
+        {
+            Ledger("Capital", 6, "CR", 10000);
+            int cash = Ledger("Cash", 7, "DR", 10000);
+            int sales = Ledger("Book sales", Group("Sales", 3, 1), "CR", 0), purchase = Ledger("Books bought", Group("Purchases", 4, 1), "DR", 0);
+            Voucher("Pa", "25/06/" + year.Substring(0, 4), (purchase, 800, 0), (cash, 0, 800));
+            Voucher("Re", "28/06/" + year.Substring(0, 4), (cash, 1200, 0), (sales, 0, 1200));
+            string[][] trading;
+            using (EmployeeTests.Answer("OK"))
+                trading = Apply(Open(new TradingAccount()), From, To);
+            Assert.Equal(new[] { "Opening Balance |Sales" + dept + " 1200", "Purchases" + dept + " 800| ", "Gross Profit : 400.00| " },
+                trading.Skip(1).Take(3).Select(r => r[0] + " " + r[2] + "|" + r[3] + " " + r[5]));
+        }
+
+        [Fact]
         public void AC13_AccountVerification_ListsTheVouchersThatSpoilTheBooks()
         {
             var l = TwoVouchers();

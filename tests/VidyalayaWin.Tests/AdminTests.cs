@@ -103,6 +103,36 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void OutwardRegister_AD3_OutOfQuickEntryMode_KeepsTheReplysFileAndAnswersItsLetter()
+        {
+            Session.Login();
+            Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(840000) + ", 'F', 'Reply file " + Tick + "', 1)");
+            Run("Insert Into InwardRegister (Id, receivedDate, ByParty, letterNo, deptId, OrgId, answerPending) Values (" + Id(850000) + ", 20260605, 'Board " + Tick + "', 'IN-" + Tick + "', 1, 1, 1)");
+            string reply = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reply" + Tick + ".txt");
+            System.IO.File.WriteAllText(reply, "Reply " + Tick);
+            OutwardRegister outward = Session.Open(new OutwardRegister { Text = "Outward" });
+            try
+            {
+                AddAndSave(outward, () =>
+                {
+                    Set(outward, "SendDatemaskedTextBox", "12/06/2026");
+                    Set(outward, "SendToComboBox", "Board " + Tick);
+                    Set(outward, "NoTextBox", "C-OUT-" + Tick);
+                    Set(outward, "PostExpenseTextBox", "25");
+                    Pick(outward, "FeildNoComboBox", "Reply file " + Tick);
+                    Pick(outward, "PendingInwardComboBox", "Board " + Tick);
+                    Set(outward, "lblFilePath", reply);
+                });
+            }
+            finally
+            {
+                outward.Close();
+            }
+            Assert.Equal("reply" + Tick + ".txt", Rows("Select OutwardFileName From OutwardRegister Where letterNo = 'C-OUT-" + Tick + "'").Rows[0][0]);
+            Assert.Equal("12/06/2026 C-OUT-" + Tick + "|0", string.Join("|", Rows("Select outwardDateNo, answerPending From InwardRegister Where Id = " + Id(850000)).Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void AdminReport_AD6_PrintsTheInwardRegisterOfThePeriod()
         {
             Session.Login();

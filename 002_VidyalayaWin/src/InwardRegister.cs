@@ -303,10 +303,10 @@ namespace VidyalayaWin
 
                 if (AccessFrom == "")
                 {
+                    FileUpload();
+                    lblFilePath.Text = "";
                     if (ModMain.gVarQuickEntryMode == true)
                     {
-                        FileUpload();
-                        lblFilePath.Text = "";
                         if (MDIMain.mvarActiveFormMode == MDIMain.enuFormMode.fmAddMode)
                         {
                             MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;

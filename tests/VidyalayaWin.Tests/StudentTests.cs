@@ -282,6 +282,31 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void RollNoGeneration_ST5_NumbersEveryDivisionByTheResult()
+        {
+            Login();
+            int[] ids = Students(Std2, Div3, "Roll1" + Tick, "Roll2" + Tick);
+            Exec("Insert Into mstResult (Id, cDESC, LngId, orderIndex) Values ({0}, 'Final{0}', 1, 1)", Std2);
+            Exec("Insert Into ResultSetting (resultId, stdId) Values ({0}, {0})", Std2);
+            Exec("Insert Into FinalResult (finalResultId, sid, resultId, percentage) Values ({0}, {0}, {2}, 60), ({1}, {1}, {2}, 90)", ids[0], ids[1], Std2);
+            RollNoGeneration form = Open(new RollNoGeneration());
+            try
+            {
+                // Result order, the standard's every division, Generate: the higher percentage is numbered first.
+                Set(form, "StandardComboBox", Std2);
+                Field<RadioButton>(form, "rbResult").Checked = true;
+                Set(form, "ExamComboBox", Std2);
+                Field<CheckBox>(form, "AllDivisionCheckBox").Checked = true;
+                using (new UiAnswer("Yes")) Click(form, "btnGenerate");
+                Assert.Equal("2,1", Names("Select rollno From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GrnoRollnoDivisionAllotment_ST5_MovesAStudentWithoutAGrNoWithTheDaysPresence()
         {
             Login();
@@ -506,6 +531,31 @@ namespace VidyalayaWin.Tests
                 Assert.Equal(house + "," + house, Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
                 using (new UiAnswer("Yes")) Click(form, "DeleteButton");
                 Assert.Equal(house + ",0", Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", ids[0], ids[1]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentHouseAllotment_ST7_LeavesTheSameGrNoOfAnotherDepartment()
+        {
+            Login();
+            int house = Std + 5;
+            Exec("Insert Into mstHouse (Id, Code, CodeNo, cDesc, lngId, OrderIndex) Values ({0}, 'B', {0}, 'Blue{0}', 1, 1)", house);
+            int sid = Students(Std2, Div3, "HouseDept" + Tick)[0], other = sid + 1;
+            Exec("Insert Into Student (sId, grno, name, deptId, HouseId) Select {1}, grno, name, 2, 0 From Student Where sId = {0}", sid, other);
+            StudentHouseAllotment form = Open(new StudentHouseAllotment());
+            try
+            {
+                Set(form, "StandardComboBox", Std2);
+                Click(form, "SearchButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    row.Cells["Choice"].Value = Convert.ToInt32(row.Cells["sId"].Value) == sid ? 1 : 0;
+                Set(form, "HouseComboBox", house);
+                Click(form, "ApplyAllButton");
+                Assert.Equal(house + ",0", Names("Select HouseId From Student Where sId In ({0}, {1}) Order By sId", sid, other));
             }
             finally
             {

@@ -179,6 +179,30 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StudentGr_ST3_TakesARollNoFreeInTheDivision()
+        {
+            Login();
+            StudentGr form = Open(new StudentGr());
+            try
+            {
+                // Add: a division, then a roll no. no student of it has, and the box left.
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Set(form, "CurrentStdComboBox", Std); Application.DoEvents(); Set(form, "CurrentDivComboBox", Div);
+                Set(form, "RollNoTextBox", 9000 + Tick % 1000);
+                int shown = Shown.Count;
+                using (new UiAnswer("OK"))
+                    typeof(StudentGr).GetMethod("RollNoTextBox_Validated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Application.DoEvents();
+                Assert.Equal(shown, Shown.Count);
+            }
+            finally
+            {
+                using (new UiAnswer("OK", "No"))
+                    form.Close();
+            }
+        }
+
+        [Fact]
         public void StudentEnquiryForm_ST1_KeepsEachEnquiryWithItsNumber()
         {
             Login();

@@ -981,8 +981,12 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnwebcam");
                 Click(form, "StartButton");
                 PictureBox picture = Field<PictureBox>(form, "ImgPic");
+                // The frames reach the picture through the screen's message loop.
                 for (int wait = 0; camera && picture.BackgroundImage == null && wait < 50; wait++)
+                {
                     System.Threading.Thread.Sleep(100);
+                    Application.DoEvents();
+                }
                 Set(form, "txtcamgrno", gr); Set(form, "txtcamstandard", "Std" + Std2);
                 Click(form, "CaptureButton");
                 // A captured photo is saved under the register number and the screen closes.

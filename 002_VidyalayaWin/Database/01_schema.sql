@@ -5198,7 +5198,7 @@ CREATE TABLE AllDataSub (
   Attn_Dt datetime DEFAULT NULL
 );
 
--- VersionUtility (UT17): the new version's schemas, as far as its employee update reads and writes them.
+-- VersionUtility: the new version's schemas, as far as its employee update reads and writes them.
 DROP DATABASE IF EXISTS sCommon;
 CREATE DATABASE sCommon;
 CREATE TABLE sCommon.tOrganizationMaster (

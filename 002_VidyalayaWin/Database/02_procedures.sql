@@ -789,7 +789,7 @@ BEGIN
     SELECT '1' AS Result;
 END $$
 
--- VersionUtility's employee update (UT17): each <EmployeeMaster Id .../> of @rXmlDoc rewrites its employee's
+-- VersionUtility's employee update: each <EmployeeMaster Id .../> of @rXmlDoc rewrites its employee's
 -- row of sStudent.tEmployeeMaster (the attributes name the columns).
 DROP PROCEDURE IF EXISTS pEmployeeMasterUpdate $$
 CREATE PROCEDURE pEmployeeMasterUpdate(rXmlDoc LONGTEXT)
@@ -812,7 +812,7 @@ BEGIN
     END WHILE;
 END $$
 
--- VersionUtility's employee update (UT17): each <EmployeeProfile EmployeeId .../> of @rXmlDoc rewrites that
+-- VersionUtility's employee update: each <EmployeeProfile EmployeeId .../> of @rXmlDoc rewrites that
 -- employee's row of sHrm.tEmployeeProfile (the attributes name the columns).
 DROP PROCEDURE IF EXISTS pEmployeeProfileUpdate $$
 CREATE PROCEDURE pEmployeeProfileUpdate(rXmlDoc LONGTEXT)

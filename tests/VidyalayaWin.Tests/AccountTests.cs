@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // The accounts module (jobs AC1-AC13): each screen opened as MDIMain's handler opens it, in a
+    // The accounts module: each screen opened as MDIMain's handler opens it, in a
     // department of its own so that the books each test keeps are its own.
     public class AccountTests : IDisposable
     {

@@ -8,7 +8,7 @@ using static VidyalayaWin.Tests.MastersTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Admin, the front office (AD1-AD7): trusts and donations, the correspondence registers,
+    // Admin, the front office: trusts and donations, the correspondence registers,
     // tasks, thoughts, the address book and the admin reports.
     public class AdminTests
     {
@@ -18,7 +18,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PartyAndFileMasters_AD7_KeepEachPartyOnce()
+        public void PartyAndFileMasters_KeepEachPartyOnce()
         {
             Session.Login();
             foreach (string table in new[] { "mstparty", "mstFile" })
@@ -39,7 +39,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void InwardAndOutwardRegisters_AD3_RecordLettersWithTheirFile()
+        public void InwardAndOutwardRegisters_RecordLettersWithTheirFile()
         {
             Session.Login();
             Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(800000) + ", 'F', 'Grant file " + Tick + "', 1)");
@@ -103,7 +103,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OutwardRegister_AD3_OutOfQuickEntryMode_KeepsTheReplysFileAndAnswersItsLetter()
+        public void OutwardRegister_OutOfQuickEntryMode_KeepsTheReplysFileAndAnswersItsLetter()
         {
             Session.Login();
             Run("Insert Into mstFile (Id, Code, cDesc, LngId) Values (" + Id(840000) + ", 'F', 'Reply file " + Tick + "', 1)");
@@ -133,7 +133,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AdminReport_AD6_PrintsTheInwardRegisterOfThePeriod()
+        public void AdminReport_PrintsTheInwardRegisterOfThePeriod()
         {
             Session.Login();
             for (int i = 0; i < 3; i++)
@@ -159,7 +159,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void TrusteeDonation_AD2_SavesTheDonationAndPrintsItsReceipt()
+        public void TrusteeDonation_SavesTheDonationAndPrintsItsReceipt()
         {
             Session.Login();
             Run("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (" + Id(820000) + ", 'Seva Trust " + Tick + "', 1)");
@@ -194,7 +194,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void TaskMasterAndShowTask_AD4_ListTheTasksDueAndNotDone()
+        public void TaskMasterAndShowTask_ListTheTasksDueAndNotDone()
         {
             Session.Login();
             TaskMaster form = Session.Open(new TaskMaster { Text = "Task" });
@@ -238,7 +238,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void TrustAndTrusteeMasters_AD1_SaveTheTrustAndItsTrustees()
+        public void TrustAndTrusteeMasters_SaveTheTrustAndItsTrustees()
         {
             Session.Login();
             Run("Insert Into mstDesignation (Id, Code, cDesc, LngId) Values (" + Id(960000) + ", 'P', 'President " + Tick + "', 1)");
@@ -279,7 +279,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ThoughtMaster_AD5_SavesTheThoughtsOfTheDay()
+        public void ThoughtMaster_SavesTheThoughtsOfTheDay()
         {
             Session.Login();
             ThoughtMaster form = Session.Open(new ThoughtMaster { Text = "Thought" });
@@ -298,7 +298,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AddressBookAndLabels_AD6_PrintTheCitysContacts()
+        public void AddressBookAndLabels_PrintTheCitysContacts()
         {
             Session.Login();
             AddressBook book = Session.Open(new AddressBook { Text = "Address Book" });

@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.PresenceTests;
 
 namespace VidyalayaWin.Tests
 {
-    // The Certificate menu's jobs (CE1-CE7) through their screens as MDIMain opens them: each test
+    // The Certificate menu's jobs through their screens as MDIMain opens them: each test
     // puts in its own students, saves or generates, and reads the rows and the printed report's rows.
     public class CertificateTests
     {

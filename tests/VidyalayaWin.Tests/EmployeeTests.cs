@@ -7,7 +7,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Employee (HR1-HR5, HR8-HR10): each screen opened as MDIMain's handler opens it, rows put in
+    // Employee: each screen opened as MDIMain's handler opens it, rows put in
     // through the toolbar or the screen's own buttons, and what the tables then hold.
     public class EmployeeTests
     {
@@ -131,7 +131,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void EmployeeMaster_HR1_SavesEmployeesWithNextCodeAndRefusesAMissingNameOrATakenOrder()
+        public void EmployeeMaster_SavesEmployeesWithNextCodeAndRefusesAMissingNameOrATakenOrder()
         {
             Session.Login();
             long first = Employee("Shah" + Tick, 25000);
@@ -163,7 +163,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void EmployeeMaster_HR1_OpenedInTheMainWindowItsFieldsLieInsideTheirPanel()
+        public void EmployeeMaster_OpenedInTheMainWindowItsFieldsLieInsideTheirPanel()
         {
             Session.Login();
             MDIMain main;
@@ -194,7 +194,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeLeave_HR3_KeepsLeaveTypesAndEntriesWithinTheBalance()
+        public void EmployeeLeave_KeepsLeaveTypesAndEntriesWithinTheBalance()
         {
             Session.Login();
             // mnuEmployee_LeaveMaster: two leave types typed in the grid, then a name again.
@@ -289,7 +289,7 @@ namespace VidyalayaWin.Tests
 
         // A leave that took the whole balance (3 of 3 days), found and saved again with its days unchanged.
         [Fact]
-        public void EmployeeLeave_HR3_SavesTheEditOfALeaveThatTookTheWholeBalance()
+        public void EmployeeLeave_SavesTheEditOfALeaveThatTookTheWholeBalance()
         {
             Session.Login();
             long emp = Employee("Whole" + Tick, 20000);
@@ -371,7 +371,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Recruitment_HR4_AdvertisementApplicationsAndInterviewCallsByMerit()
+        public void Recruitment_AdvertisementApplicationsAndInterviewCallsByMerit()
         {
             Session.Login();
             int adId = Advertisement("Teacher" + Tick);
@@ -414,7 +414,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeUserReport_HR9_ListsTheEmployeesWithTheChosenFields()
+        public void EmployeeUserReport_ListsTheEmployeesWithTheChosenFields()
         {
             Session.Login();
             long first = Employee("Query" + Tick, 21000);
@@ -449,7 +449,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void UpdateEmployeeData_HR2_UpdatesOneFieldOfManyEmployees()
+        public void UpdateEmployeeData_UpdatesOneFieldOfManyEmployees()
         {
             Session.Login();
             long first = Employee("Bulk" + Tick, 21000);
@@ -485,7 +485,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeReport_HR10_ListsTheChosenEmployees()
+        public void EmployeeReport_ListsTheChosenEmployees()
         {
             Session.Login();
             long first = Employee("List" + Tick, 21000);
@@ -522,7 +522,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeBharatiReport_HR4_ListsTheApplicationsFromAMeritMark()
+        public void EmployeeBharatiReport_ListsTheApplicationsFromAMeritMark()
         {
             Session.Login();
             int adId = Advertisement("Clerk" + Tick);
@@ -546,7 +546,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeMaster_HR1_FindsAnEmployeeAndSavesTheEdit()
+        public void EmployeeMaster_FindsAnEmployeeAndSavesTheEdit()
         {
             Session.Login();
             long id = Employee("Find" + Tick, 26000);

@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.ExamTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Exam entry and review screens (EX8, EX9, EX13 ...) as MDIMain's handlers open them.
+    // Exam entry and review screens as MDIMain's handlers open them.
     public class ExamEntryTests
     {
         // The save once the exam's result is generated, with the system's exam locking on (the code refuses it).
@@ -28,7 +28,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamPresentEntry_EX8_AbsentPupilsUntickedAndSaved()
+        public void ExamPresentEntry_AbsentPupilsUntickedAndSaved()
         {
             Session.Login();
             int[] school = School(2);
@@ -60,7 +60,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamWiseMarkEntry_EX9_MarksOfTheDivisionSaved()
+        public void ExamWiseMarkEntry_MarksOfTheDivisionSaved()
         {
             Session.Login();
             int[] school = School(2);
@@ -116,7 +116,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamWiseMultiMarkEntry_EX9_MarksImportedFromTheSheetNotOverTheMaximum()
+        public void ExamWiseMultiMarkEntry_MarksImportedFromTheSheetNotOverTheMaximum()
         {
             Session.Login();
             int[] school = School(2);
@@ -149,7 +149,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamWiseMarkSetting_EX5_MaximumMarksOfTheStandardsSubjectsOnce()
+        public void ExamWiseMarkSetting_MaximumMarksOfTheStandardsSubjectsOnce()
         {
             Session.Login();
             int[] school = School(1);
@@ -186,7 +186,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ResultStatistics_EX15_SubjectPassShareSavedWithItsTeacher()
+        public void ResultStatistics_SubjectPassShareSavedWithItsTeacher()
         {
             Session.Login();
             int[] school;
@@ -226,7 +226,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void HealthPresenceAndOtherDetail_EX23_HealthDetailsWithTheBmiWorkedOutSaved()
+        public void HealthPresenceAndOtherDetail_HealthDetailsWithTheBmiWorkedOutSaved()
         {
             Session.Login();
             int[] school = School(2);
@@ -263,7 +263,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportScience_EX19_EntireResultSummaryTakesEachPupilsMarks()
+        public void ExamReportScience_EntireResultSummaryTakesEachPupilsMarks()
         {
             Session.Login();
             int[] school = School(2);
@@ -307,7 +307,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ResultSetting_EX11_ResultOfAnExamWithItsWeightageAndSubjects()
+        public void ResultSetting_ResultOfAnExamWithItsWeightageAndSubjects()
         {
             Session.Login();
             int[] school = School(1);
@@ -349,7 +349,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DivisionWiseResultInDetail_EX13_ResultShownAndACorrectedMarkSaved()
+        public void DivisionWiseResultInDetail_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();
             int[] school;

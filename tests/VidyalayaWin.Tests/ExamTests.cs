@@ -7,7 +7,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Exam and results (EX1-EX29): each screen opened as MDIMain's handler opens it, its rows put in
+    // Exam and results: each screen opened as MDIMain's handler opens it, its rows put in
     // through its own controls and the toolbar, and what the tables (or the printed report) then hold.
     public class ExamTests
     {
@@ -128,7 +128,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ActivityMasters_EX29_ActivitySubActivityAndIndicatorsUnderIt()
+        public void ActivityMasters_ActivitySubActivityAndIndicatorsUnderIt()
         {
             Session.Login();
             Form form = Session.Open(new VidyalayaWin.Forms.Activity());
@@ -174,7 +174,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SubjectIndicator_EX25_IndicatorsOfASubject()
+        public void SubjectIndicator_IndicatorsOfASubject()
         {
             Session.Login();
             int subject = Subjects(1)[0];
@@ -204,7 +204,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ScholasticEvaluation_EX29_GradesPerIndicatorThenOnTheResult()
+        public void ScholasticEvaluation_GradesPerIndicatorThenOnTheResult()
         {
             Session.Login();
             int[] school = School(2);
@@ -242,7 +242,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void CoscholasticEvaluationCodewise_EX22_GradeCodesOfTheGradeSetOnly()
+        public void CoscholasticEvaluationCodewise_GradeCodesOfTheGradeSetOnly()
         {
             Session.Login();
             int[] school = School(2);
@@ -273,7 +273,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ScholasticMarkEntry_EX29_MarksOfASubjectNotOverTheMaximum()
+        public void ScholasticMarkEntry_MarksOfASubjectNotOverTheMaximum()
         {
             Session.Login();
             int[] school = School(2);
@@ -302,7 +302,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OptionalSubjectChoice_EX2_TheStudentsChoiceAndItsMarkRows()
+        public void OptionalSubjectChoice_TheStudentsChoiceAndItsMarkRows()
         {
             Session.Login();
             int[] school = School(1);
@@ -332,7 +332,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportForm_EX29_PrintsTheResultRowsOfTheDivision()
+        public void ExamReportForm_PrintsTheResultRowsOfTheDivision()
         {
             Session.Login();
             int[] school = School(2);
@@ -365,7 +365,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AnusuchiA_EX26_EvaluationOfEachStudentSavedAndPrinted()
+        public void AnusuchiA_EvaluationOfEachStudentSavedAndPrinted()
         {
             Session.Login();
             int[] school = School(2);
@@ -397,7 +397,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void BoardResult_EX27_MarksAndThePercentageWorkedOut()
+        public void BoardResult_MarksAndThePercentageWorkedOut()
         {
             Session.Login();
             int[] school = School(2);
@@ -441,7 +441,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ActivityIndicatorReport_EX29_PrintsTheIndicatorsOfTheResult()
+        public void ActivityIndicatorReport_PrintsTheIndicatorsOfTheResult()
         {
             Session.Login();
             int[] school = School(2);
@@ -467,7 +467,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SubjectMaster_EX1_AddsSubjectsAndRefusesARepeatedCode()
+        public void SubjectMaster_AddsSubjectsAndRefusesARepeatedCode()
         {
             Session.Login();
             Form form = Session.Open(new SubjectMaster());
@@ -497,7 +497,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateMarkEntry_EX6_ABlankMarkRowPerStudentAndSubjectOnce()
+        public void GenerateMarkEntry_ABlankMarkRowPerStudentAndSubjectOnce()
         {
             Session.Login();
             int[] school = School(2);
@@ -521,7 +521,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateSubjectChoice_EX2_AChoiceRowPerStudentAndSubjectOnce()
+        public void GenerateSubjectChoice_AChoiceRowPerStudentAndSubjectOnce()
         {
             Session.Login();
             int[] school = School(2);
@@ -561,7 +561,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentWiseSubject_EX2_MarksKeptWhereTheChoiceStays()
+        public void StudentWiseSubject_MarksKeptWhereTheChoiceStays()
         {
             Session.Login();
             int[] school = School(2);
@@ -587,7 +587,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SelfAwarenessMaster_EX24_StatementsAddedOrderOnce()
+        public void SelfAwarenessMaster_StatementsAddedOrderOnce()
         {
             Session.Login();
             Form form = Session.Open(new SelfAwarenessMaster());
@@ -615,7 +615,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentSelfAwareness_EX24_EachPupilsStatementsSaved()
+        public void StudentSelfAwareness_EachPupilsStatementsSaved()
         {
             Session.Login();
             int[] school = School(2);
@@ -649,7 +649,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StandardWiseActivity_EX25_EachTickedActivityMappedToTheStandard()
+        public void StandardWiseActivity_EachTickedActivityMappedToTheStandard()
         {
             Session.Login();
             int[] school = School(1);
@@ -677,7 +677,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void EvaluationCBSE_EX22_ScholasticIndicatorAndCoScholasticActivityGradesOfAPupil()
+        public void EvaluationCBSE_ScholasticIndicatorAndCoScholasticActivityGradesOfAPupil()
         {
             Session.Login();
             int[] school = School(2);
@@ -728,7 +728,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void CoScholasticEvaluationCBSE_EX22_GradesSavedWithNoIndicatorTicked()
+        public void CoScholasticEvaluationCBSE_GradesSavedWithNoIndicatorTicked()
         {
             Session.Login();
             int[] school = School(1);
@@ -756,7 +756,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ResultMerge_EX10_ResultsMergedIntoTheMainResult()
+        public void ResultMerge_ResultsMergedIntoTheMainResult()
         {
             Session.Login();
             int[] school = School(1);
@@ -786,7 +786,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamSeatNoGeneration_EX7_ContinuousSeatNumbersOfTheDivisionSaved()
+        public void ExamSeatNoGeneration_ContinuousSeatNumbersOfTheDivisionSaved()
         {
             Session.Login();
             int[] school = School(2);
@@ -824,7 +824,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReport_EX17_MarkEntryCheckListOfTheDivisionPrinted()
+        public void ExamReport_MarkEntryCheckListOfTheDivisionPrinted()
         {
             Session.Login();
             int[] school = School(2);
@@ -909,7 +909,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportScience_EX19_TotalsAndMeritRanksShownAndExported()
+        public void ExamReportScience_TotalsAndMeritRanksShownAndExported()
         {
             Form form = ScienceReport(1101, new[,] { { 40, 30, 50 }, { 90, 80, 70 }, { 60, 70, 80 } }, out int[] school, out int[] subs);
             try
@@ -947,7 +947,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportSCE_EX20_OkUsableAgainOnceTheCheckMessageCloses()
+        public void ExamReportSCE_OkUsableAgainOnceTheCheckMessageCloses()
         {
             Session.Login();
             Form form = Session.Open(new ExamReport_SCE());
@@ -979,7 +979,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportScience_EX19_MonthwiseMarksOfThePupilChosenAndDatewiseMarks()
+        public void ExamReportScience_MonthwiseMarksOfThePupilChosenAndDatewiseMarks()
         {
             Form form = ScienceReport(1103, new[,] { { 40, 30 }, { 90, 80 }, { 60, 70 } }, out int[] school, out int[] subs);
             try
@@ -1004,7 +1004,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportScience_EX19_RankReportShownWithRanksByMarks()
+        public void ExamReportScience_RankReportShownWithRanksByMarks()
         {
             Form form = ScienceReport(1106, new[,] { { 40, 70 }, { 90, 70 }, { 60, 50 } }, out int[] school, out int[] subs);
             try
@@ -1025,7 +1025,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamMaster_EX3_ExamsAndResultsDefined()
+        public void ExamMaster_ExamsAndResultsDefined()
         {
             Session.Login();
             foreach (string table in new[] { "MstExam", "MstResult" })
@@ -1056,7 +1056,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GradeSet_EX29_SavesTheGradeCodesAndRefusesARepeatedOne()
+        public void GradeSet_SavesTheGradeCodesAndRefusesARepeatedOne()
         {
             Session.Login();
             Form form = Session.Open(new VidyalayaWin.Forms.GradeSet());

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Fee (FE1-FE17): each screen opened as MDIMain.7.cs's handler opens it, against a student whose
+    // Fee: each screen opened as MDIMain.7.cs's handler opens it, against a student whose
     // fees this class puts in (standard, division, receipt book, two fees and the student's choices).
     public class FeeTests : IDisposable
     {
@@ -226,7 +226,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceipt_FE8_TwoPaymentsLeaveTheRemainingDues()
+        public void FeeReceipt_TwoPaymentsLeaveTheRemainingDues()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -253,7 +253,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceipt_FE8_ACardChargeByTheReceiptAmountWithItsTax()
+        public void FeeReceipt_ACardChargeByTheReceiptAmountWithItsTax()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -283,7 +283,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceiptPrint_FE8_TheSavedReceiptsHeadsForItsReport()
+        public void FeeReceiptPrint_TheSavedReceiptsHeadsForItsReport()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -315,7 +315,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceiptAllInOne_FE8_ATypedAmountSpreadOverTheDuesThenTheRestInFull()
+        public void FeeReceiptAllInOne_ATypedAmountSpreadOverTheDuesThenTheRestInFull()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -359,7 +359,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceiptAllInOne_FE8_ATypedAmountSpreadOverTwoBooksNoFurther()
+        public void FeeReceiptAllInOne_ATypedAmountSpreadOverTwoBooksNoFurther()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -398,7 +398,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeMaster_FE1_FeesSavedUnderTheirHeadOnce()
+        public void FeeMaster_FeesSavedUnderTheirHeadOnce()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -425,7 +425,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeMasterUpdate_FE1_SavesTheGridAndRefusesANameTwice()
+        public void FeeMasterUpdate_SavesTheGridAndRefusesANameTwice()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -452,7 +452,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ReceiptBookMaster_FE2_BooksSavedWithTheirLayoutOnce()
+        public void ReceiptBookMaster_BooksSavedWithTheirLayoutOnce()
         {
             Session.Login();
             string tick = (DateTime.Now.Ticks % 100000000).ToString();
@@ -489,7 +489,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeParameterSettings_FE2_TheNextReceiptNumberShownOnceTicked()
+        public void FeeParameterSettings_TheNextReceiptNumberShownOnceTicked()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -519,7 +519,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeGroup_FE4_AGroupCodeOnceWithItsFees()
+        public void FeeGroup_AGroupCodeOnceWithItsFees()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -547,7 +547,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeMassReceipt_FE9_ADivisionPaysAtOnceFeeByFee()
+        public void FeeMassReceipt_ADivisionPaysAtOnceFeeByFee()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -585,7 +585,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceiptRefund_FE8_AtMostWhatTheReceiptTook()
+        public void FeeReceiptRefund_AtMostWhatTheReceiptTook()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -616,7 +616,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeePostingInAccount_FE14_OneVoucherADayByCashToFees()
+        public void FeePostingInAccount_OneVoucherADayByCashToFees()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -648,7 +648,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeFolioGeneration_FE15_ASlipOfTheDuesOncePerStudent()
+        public void FeeFolioGeneration_ASlipOfTheDuesOncePerStudent()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -679,7 +679,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeHeadReport_FE16_TheLinesCollectedUnderTheHead()
+        public void FeeHeadReport_TheLinesCollectedUnderTheHead()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -709,7 +709,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeCardNoGeneration_FE7_CardsNumberedOnInRollOrder()
+        public void FeeCardNoGeneration_CardsNumberedOnInRollOrder()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -746,7 +746,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DeleteFeeReceipt_FE10_ATickedStudentsReceiptsGoAndTheDuesReturn()
+        public void DeleteFeeReceipt_ATickedStudentsReceiptsGoAndTheDuesReturn()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -784,7 +784,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DeleteFeeReceipt_FE10_TheTickedStudentsReceiptsGoFromAGridSortedByName()
+        public void DeleteFeeReceipt_TheTickedStudentsReceiptsGoFromAGridSortedByName()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -814,7 +814,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ChequeClearingEntry_FE11_TheClearingDateAndStatusOfEachCheque()
+        public void ChequeClearingEntry_TheClearingDateAndStatusOfEachCheque()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -881,7 +881,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StandardwiseFee_FE3_EachFeeOfTheStandardWithItsBookAndLedger()
+        public void StandardwiseFee_EachFeeOfTheStandardWithItsBookAndLedger()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -937,7 +937,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateFee_FE5_ANewStudentGetsTheStandardsFeesOnce()
+        public void GenerateFee_ANewStudentGetsTheStandardsFeesOnce()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -963,7 +963,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateFee_FE5_TheStandardChosenThenReturnIsTheOneGenerated()
+        public void GenerateFee_TheStandardChosenThenReturnIsTheOneGenerated()
         {
             Session.Login();
             Pupil p = new Pupil(), q = new Pupil();
@@ -989,7 +989,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateFee_FE5_UpdateLedgerNoChangesTheFeeSettings()
+        public void GenerateFee_UpdateLedgerNoChangesTheFeeSettings()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1008,7 +1008,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void MassFeeExemption_FE6_TheTickedFeeExemptedForTheCardsGiven()
+        public void MassFeeExemption_TheTickedFeeExemptedForTheCardsGiven()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1039,7 +1039,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void MassFeeExemption_FE6_OpenedInTheMainWindowItsPanelFollowsTheFullWindow()
+        public void MassFeeExemption_OpenedInTheMainWindowItsPanelFollowsTheFullWindow()
         {
             Session.Login();
             MDIMain main;
@@ -1059,7 +1059,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeRegisterReport_FE17_EachStudentsPendingFeesAndTotal()
+        public void FeeRegisterReport_EachStudentsPendingFeesAndTotal()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1113,7 +1113,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeNewAdmission_FE8_ANewStudentAtTheCounterGetsTheNextCardAndTheFees()
+        public void FeeNewAdmission_ANewStudentAtTheCounterGetsTheNextCardAndTheFees()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1143,7 +1143,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DepositeReceipt_FE12_ADepositTakenWithItsNumber()
+        public void DepositeReceipt_ADepositTakenWithItsNumber()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1186,7 +1186,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void RemainFeeForNextYear_FE13_LastYearsDuesBecomeTheChosenFee()
+        public void RemainFeeForNextYear_LastYearsDuesBecomeTheChosenFee()
         {
             Session.Login();
             // Last year's database, made as the new-year job makes it (before this test's student exists):
@@ -1229,7 +1229,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OptionalFee_FE6_TheTickedStudentsTakeTheOptionalFee()
+        public void OptionalFee_TheTickedStudentsTakeTheOptionalFee()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1269,7 +1269,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DivisionWiseFee_FE6_EachStudentsAmountAndExemptionNeverBelowWhatIsPaid()
+        public void DivisionWiseFee_EachStudentsAmountAndExemptionNeverBelowWhatIsPaid()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1305,7 +1305,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void StudentwiseFee_FE6_AnExemptionUpToWhatRemains()
+        public void StudentwiseFee_AnExemptionUpToWhatRemains()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1340,7 +1340,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeSchedule_FE3_EachFeesDueDateForTheStandard()
+        public void FeeSchedule_EachFeesDueDateForTheStandard()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1369,7 +1369,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void FeeSchedule_FE3_ADateTypedIntoEachDateCellClicked()
+        public void FeeSchedule_ADateTypedIntoEachDateCellClicked()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1398,7 +1398,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DefaultFeeGroup_FE4_EachStandardsFeeGroup()
+        public void DefaultFeeGroup_EachStandardsFeeGroup()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1425,7 +1425,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeCategoryWiseSetting_FE6_ANewAmountForTheTickedFeeWhereItCoversWhatIsPaid()
+        public void FeeCategoryWiseSetting_ANewAmountForTheTickedFeeWhereItCoversWhatIsPaid()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1457,7 +1457,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void FolioMaster_FE15_BankFoliosSavedWithTheirBankOnce()
+        public void FolioMaster_BankFoliosSavedWithTheirBankOnce()
         {
             Session.Login();
             string tick = (DateTime.Now.Ticks % 100000000).ToString();
@@ -1502,7 +1502,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FolioDelete_FE15_TheTickedStudentsSlipsOfTheFolioGo()
+        public void FolioDelete_TheTickedStudentsSlipsOfTheFolioGo()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1537,7 +1537,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void FolioImport_FE15_TheBanksPaidListMatchedToItsSlips()
+        public void FolioImport_TheBanksPaidListMatchedToItsSlips()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1590,7 +1590,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DepositeReceipt_FE12_ADepositRefundedOnce()
+        public void DepositeReceipt_ADepositRefundedOnce()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1630,7 +1630,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FolioDeletePrint_FE15_TheTickedStudentsSlipPrinted()
+        public void FolioDeletePrint_TheTickedStudentsSlipPrinted()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1666,7 +1666,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ShowFeeDetail_FE8_TheStudentsFeesCorrectedFromTheReceipt()
+        public void ShowFeeDetail_TheStudentsFeesCorrectedFromTheReceipt()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1698,7 +1698,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void FeeReport_FE16_TheReceiptSummaryOfTheBook()
+        public void FeeReport_TheReceiptSummaryOfTheBook()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1732,7 +1732,7 @@ namespace VidyalayaWin.Tests
     
 
         [Fact]
-        public void FeeReceiptbyhead_FE8_AHeadsAmountPaysItsFeesInOrder()
+        public void FeeReceiptbyhead_AHeadsAmountPaysItsFeesInOrder()
         {
             Session.Login();
             Pupil p = new Pupil();
@@ -1767,7 +1767,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FeeReceiptbyhead_FE8_SavedWithoutTheSaveQuestion()
+        public void FeeReceiptbyhead_SavedWithoutTheSaveQuestion()
         {
             Session.Login();
             Pupil p = new Pupil();

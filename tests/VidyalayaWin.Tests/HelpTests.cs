@@ -8,13 +8,13 @@ using static VidyalayaWin.Tests.UtilityTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Help menu and start-up pop-ups (HP1-HP6), each screen as MDIMain.13's handler opens it.
+    // Help menu and start-up pop-ups, each screen as MDIMain.13's handler opens it.
     public class HelpTests
     {
         static int Today => Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));
 
         [Fact]
-        public void ClientCommunication_HP1_MarksTheTickedMessagesRead()
+        public void ClientCommunication_MarksTheTickedMessagesRead()
         {
             Session.Login();
             for (int i = 0; i < 2; i++)
@@ -39,7 +39,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ModuleManual_HP3_ListsTheModulesAndSaysWhichHaveNoManual()
+        public void ModuleManual_ListsTheModulesAndSaysWhichHaveNoManual()
         {
             Session.Login();
             frmModuleManual form = Open(new frmModuleManual { Text = "Module Manual" });
@@ -82,7 +82,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void HelpScreens_HP5_ReleaseNotesAboutFavouritesAndSupportDetails()
+        public void HelpScreens_ReleaseNotesAboutFavouritesAndSupportDetails()
         {
             Session.Login();
             Rows("Insert Into ClientCommunication (Id, AddDate, MessageDate, MessageType, MessageRemark, ViewStatus) Values (@p0, 20990101, 20990101, 'Version Update', @p1, 1), (@p2, 20990102, 20990102, 'Version Update', @p3, 1)",
@@ -113,7 +113,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UserLogDetails_HP4_ListsTheWeeksUpdatesOfTheYear()
+        public void UserLogDetails_ListsTheWeeksUpdatesOfTheYear()
         {
             Session.Login();
             string screen = "Fee Receipt " + Tick;
@@ -150,7 +150,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ShowStudentBirthday_HP6_ListsTodaysBirthdays()
+        public void ShowStudentBirthday_ListsTodaysBirthdays()
         {
             Session.Login();
             int dept = SmsTests.Class("Birthday " + Tick, out string[] mobiles);

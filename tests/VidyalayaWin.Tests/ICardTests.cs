@@ -10,7 +10,7 @@ using static VidyalayaWin.Tests.PresenceTests;
 
 namespace VidyalayaWin.Tests
 {
-    // The ICard menu's jobs (IC1-IC4) through their screens as MDIMain opens them.
+    // The ICard menu's jobs through their screens as MDIMain opens them.
     public class ICardTests
     {
         public ICardTests()

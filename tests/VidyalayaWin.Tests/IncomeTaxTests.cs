@@ -7,11 +7,11 @@ using static VidyalayaWin.Tests.EmployeeTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Income tax (IT1-IT4): the screens as MDIMain's IncomeTax handler opens them.
+    // Income tax: the screens as MDIMain's IncomeTax handler opens them.
     public class IncomeTaxTests
     {
         [Fact]
-        public void IncomeTaxMaster_IT1_KeepsGroupsAndTheirItemsAndRefusesACodeTwice()
+        public void IncomeTaxMaster_KeepsGroupsAndTheirItemsAndRefusesACodeTwice()
         {
             Session.Login();
             int code = 500 + int.Parse(Tick) % 400;
@@ -80,7 +80,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void IncomeTaxChallanEntry_IT3_GeneratesTheMonthsChallanRowsAndSavesTheTaxPaid()
+        public void IncomeTaxChallanEntry_GeneratesTheMonthsChallanRowsAndSavesTheTaxPaid()
         {
             Session.Login();
             long[] emp = Challans(10, 1200, 1500);
@@ -112,7 +112,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void IncomeTaxReport_IT4_PrintsTheTaxPaidOfTheMonth()
+        public void IncomeTaxReport_PrintsTheTaxPaidOfTheMonth()
         {
             Session.Login();
             long[] emp = Challans(11, 900, 1100);
@@ -140,7 +140,7 @@ namespace VidyalayaWin.Tests
 
         // January is the first month of the list: its report holds January's challans alone, not December's.
         [Fact]
-        public void IncomeTaxReport_IT4_PrintsJanuarysTaxPaidAlone()
+        public void IncomeTaxReport_PrintsJanuarysTaxPaidAlone()
         {
             Session.Login();
             long[] emp = Challans(12, 500, 600);
@@ -163,7 +163,7 @@ namespace VidyalayaWin.Tests
 
         // A year's taxable income of 280000 (basic 200000, DA 50%, less the GPF) is taxed 5% above 250000.
         [Fact]
-        public void EmployeeDetailEntry_IT2_TaxesTheIncomeAbove250000AtFivePercent()
+        public void EmployeeDetailEntry_TaxesTheIncomeAbove250000AtFivePercent()
         {
             Session.Login();
             long[] emp = PayrollTests.Bill("June", 200000, 32000);
@@ -183,7 +183,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void EmployeeDetailEntry_IT2_ImportsTheYearsSalaryFromThePaybill()
+        public void EmployeeDetailEntry_ImportsTheYearsSalaryFromThePaybill()
         {
             Session.Login();
             long[] emp = PayrollTests.Bill("December", 30000, 32000);

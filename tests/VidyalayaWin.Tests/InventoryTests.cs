@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.MastersTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Inventory (IN1-IN5): the masters and items, stock in and out, issues and the stock reports.
+    // Inventory: the masters and items, stock in and out, issues and the stock reports.
     public class InventoryTests
     {
         // Each test files its own items (codes and names end in T), as the stock rules count
@@ -55,7 +55,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UnitAndItemMasters_IN1_SaveItemsUnderTheirUnit()
+        public void UnitAndItemMasters_SaveItemsUnderTheirUnit()
         {
             Session.Login();
             Masters();
@@ -116,7 +116,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ItemInward_IN2_AddsTheVouchersLinesToTheStock()
+        public void ItemInward_AddsTheVouchersLinesToTheStock()
         {
             Session.Login();
             Items();
@@ -177,7 +177,7 @@ namespace VidyalayaWin.Tests
         // Two lines typed as the screen's moves intend: each Return steps one cell right (the screen's
         // queued Up and Right), from a line's last cell to the next line's code.
         [Fact]
-        public void ItemInward_IN2_ReturnStepsAlongEachLine()
+        public void ItemInward_ReturnStepsAlongEachLine()
         {
             Session.Login();
             Items();
@@ -226,7 +226,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ItemIssue_IN3_IssuesWithinTheStockLeft()
+        public void ItemIssue_IssuesWithinTheStockLeft()
         {
             Session.Login();
             Items();
@@ -286,7 +286,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void InventoryReport_IN5_GroupWiseRegisterListsTheGroupsItems()
+        public void InventoryReport_GroupWiseRegisterListsTheGroupsItems()
         {
             Session.Login();
             Items();
@@ -330,7 +330,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void InventoryReport_IN5_AuditPatrakAddsEachGroupsOpeningInwardAndOutward()
+        public void InventoryReport_AuditPatrakAddsEachGroupsOpeningInwardAndOutward()
         {
             Session.Login();
             Items();
@@ -355,7 +355,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void InventoryReport_IN5_StockDateWiseCarriesTheItemsBalanceFromDayToDay()
+        public void InventoryReport_StockDateWiseCarriesTheItemsBalanceFromDayToDay()
         {
             Session.Login();
             Items();
@@ -391,7 +391,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ItemIssueStudent_IN4_IssuesToAStudentWithinTheStock()
+        public void ItemIssueStudent_IssuesToAStudentWithinTheStock()
         {
             Session.Login();
             Items();
@@ -464,7 +464,7 @@ namespace VidyalayaWin.Tests
         // mnuInventory_Form_10 through CallChildForm: the screen, maximized without a control box, puts
         // no system menu, minimize, restore or close box in the main menu (its Exit is the toolbar's).
         [Fact]
-        public void ItemIssueStudent_IN4_ShownWithNoCloseBoxInTheMainMenu()
+        public void ItemIssueStudent_ShownWithNoCloseBoxInTheMainMenu()
         {
             Session.Login();
             MDIMain main;
@@ -483,7 +483,7 @@ namespace VidyalayaWin.Tests
 
         // A sale of two lines, saved and printed: the slip lists each line with its item.
         [Fact]
-        public void ItemIssueStudent_IN4_TheSlipListsTheSalesLines()
+        public void ItemIssueStudent_TheSlipListsTheSalesLines()
         {
             Session.Login();
             Items();

@@ -8,7 +8,7 @@ using static VidyalayaWin.Tests.MastersTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Library (LB1-LB4): the book lists, the accession register, issue/return and the reports.
+    // Library: the book lists, the accession register, issue/return and the reports.
     public class LibraryTests
     {
         // What a report screen shows: the rows of the last report viewer opened.
@@ -59,7 +59,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AuthorAndBookMasters_LB1_LB2_RegisterBooksByAccessionNumber()
+        public void AuthorAndBookMasters_LB2_RegisterBooksByAccessionNumber()
         {
             Session.Login();
             AddAuthors("Meghani " + Tick, "Munshi " + Tick);
@@ -82,7 +82,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void LibraryReport_LB4_AuthorWiseListHoldsTheAuthorsBooks()
+        public void LibraryReport_AuthorWiseListHoldsTheAuthorsBooks()
         {
             Session.Login();
             AddAuthors("Pannalal " + Tick, "Dhumketu " + Tick);
@@ -142,7 +142,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void BookIssueReturn_LB3_IssuesBooksToAReaderOnce()
+        public void BookIssueReturn_IssuesBooksToAReaderOnce()
         {
             Session.Login();
             AddAuthors("Kalapi " + Tick, "Kant " + Tick);
@@ -196,7 +196,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void BookIssueReturn_LB3_GivesAnIssueAnIdNoOtherDepartmentsIssueHas()
+        public void BookIssueReturn_GivesAnIssueAnIdNoOtherDepartmentsIssueHas()
         {
             Session.Login();
             AddAuthors("Narmad " + Tick, "Dalpat " + Tick);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Masters (MS1-MS8): each screen opened as MDIMain's handler opens it, rows put in through the
+    // Masters: each screen opened as MDIMain's handler opens it, rows put in through the
     // toolbar's Add and Save, and what the tables then hold.
     public class MastersTests
     {
@@ -85,7 +85,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void MasterForm_MS4_SavesEachCodeOnceForTheLanguage()
+        public void MasterForm_SavesEachCodeOnceForTheLanguage()
         {
             Session.Login();
             // mnuMaster_Entry_... "Hobby", "Designation" and the library's "Book Category": MDIMain sets the master and
@@ -113,7 +113,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StandardAndDivisionMasters_MS3_SaveStandardsThenADivisionWithItsClassTeacher()
+        public void StandardAndDivisionMasters_SaveStandardsThenADivisionWithItsClassTeacher()
         {
             Session.Login();
             int grp = 800 + int.Parse(Tick) % 99;
@@ -160,7 +160,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void CityBirthPlaceAndPreviousSchoolMasters_MS6_SaveTheirOwnFields()
+        public void CityBirthPlaceAndPreviousSchoolMasters_SaveTheirOwnFields()
         {
             Session.Login();
             Run("Insert Into mstDistrict (Id, Code, cDesc, LngId) Values (" + (710000 + int.Parse(Tick) % 99999) + ", 'M', 'Mehsana " + Tick + "', 1)");
@@ -205,7 +205,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void CityMaster_MS6_SearchListsTheCityOfTheCodeTyped()
+        public void CityMaster_SearchListsTheCityOfTheCodeTyped()
         {
             Session.Login();
             int id = 720000 + int.Parse(Tick) % 99999;
@@ -226,7 +226,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PickUpPointAndBusMasters_MS7_SaveTheStopsFareAndTheBus()
+        public void PickUpPointAndBusMasters_SaveTheStopsFareAndTheBus()
         {
             Session.Login();
             PickUpPointMaster stop = Session.Open(new PickUpPointMaster { Text = "Pick-up point" });
@@ -257,7 +257,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SurnameMaster_MS5_KeepsEachSurnameOnceWithItsDefaults()
+        public void SurnameMaster_KeepsEachSurnameOnceWithItsDefaults()
         {
             Session.Login();
             int id = 940000 + int.Parse(Tick) % 99999;
@@ -287,7 +287,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ActivityAndIndicatorMasters_MS8_SaveActivitiesOfATypeAndTheirIndicators()
+        public void ActivityAndIndicatorMasters_SaveActivitiesOfATypeAndTheirIndicators()
         {
             Session.Login();
             // mnuMaster_Entry_47: the activity types, kept for the school's board.
@@ -348,7 +348,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OrganizationMaster_MS1_AddsTheSchoolWithItsFirstDepartment()
+        public void OrganizationMaster_AddsTheSchoolWithItsFirstDepartment()
         {
             Session.Login();
             int trust = 970000 + int.Parse(Tick) % 99999;
@@ -383,7 +383,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OrganizationMaster_MS1_AddsASchoolInTheSecondLanguageFromAnEnglishSession()
+        public void OrganizationMaster_AddsASchoolInTheSecondLanguageFromAnEnglishSession()
         {
             Session.Login();
             int trust = 970000 + int.Parse(Tick) % 99999 + 1;
@@ -409,7 +409,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DepartmentMaster_MS2_AddsSectionsWithAFourDigitCode()
+        public void DepartmentMaster_AddsSectionsWithAFourDigitCode()
         {
             Session.Login();
             DepartmentMaster form = Session.Open(new DepartmentMaster { Text = "Department" });
@@ -442,7 +442,7 @@ namespace VidyalayaWin.Tests
         [Theory]
         [InlineData(false, "mstHobby")]
         [InlineData(true, "mstSchool")]
-        public void MasterModelPopups_MS4_AddAValueFromTheStudentScreen(bool newPopup, string table)
+        public void MasterModelPopups_AddAValueFromTheStudentScreen(bool newPopup, string table)
         {
             Session.Login();
             Form popup = newPopup ? (Form)new MasterModelPopupNew { mvarMaster = MasterModelPopupNew.enuMaster.enuPreviousSchool, mvarTempTable = table }

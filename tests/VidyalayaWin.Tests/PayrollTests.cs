@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.EmployeeTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Payroll (HR5-HR7, HR11-HR14): the paybill screens as MDIMain opens them, the pay worked out
+    // Payroll: the paybill screens as MDIMain opens them, the pay worked out
     // from the department's pay elements, and the reports' rows.
     public class PayrollTests
     {
@@ -46,7 +46,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PayBill_HR6_GeneratesPayDeductionsAndNetForEachEmployee()
+        public void PayBill_GeneratesPayDeductionsAndNetForEachEmployee()
         {
             Session.Login();
             long first = Employee("Desai" + Tick, 25000);
@@ -95,7 +95,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void WorkingDays_HR5_KeepsEachMonthsDaysAndRefusesMoreThanTheMonthHas()
+        public void WorkingDays_KeepsEachMonthsDaysAndRefusesMoreThanTheMonthHas()
         {
             Session.Login();
             WorkingDays form = Child(new WorkingDays());
@@ -159,7 +159,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PayrollParameterSetting_HR5_SavesCpfAndBiometricDatabaseAndRefusesAPercentOver100()
+        public void PayrollParameterSetting_SavesCpfAndBiometricDatabaseAndRefusesAPercentOver100()
         {
             Session.Login();
             // mnuComputerPaybill_Code_30: Save is the screen's own button.
@@ -222,7 +222,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void RecordType_HR14_MakesTheMonthsTreasuryRecordFromThePaybill()
+        public void RecordType_MakesTheMonthsTreasuryRecordFromThePaybill()
         {
             Session.Login();
             long[] emp = Bill("August", 20000, 22000);
@@ -269,7 +269,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AuditReport_HR12_PrintsTheYearsPaybillRegister()
+        public void AuditReport_PrintsTheYearsPaybillRegister()
         {
             Session.Login();
             long[] emp = Bill("September", 18000, 19000);
@@ -294,7 +294,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void MasterForm_HR13_KeepsTreasuryGradeCodesOnce()
+        public void MasterForm_KeepsTreasuryGradeCodesOnce()
         {
             Session.Login();
             // mnuComputerPaybill_Code_5: MDIMain.9 opens MasterForm for the grade codes.
@@ -314,7 +314,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void MahekamDetail_HR8_UpdatesTheOrganizationsPosts()
+        public void MahekamDetail_UpdatesTheOrganizationsPosts()
         {
             Session.Login();
             // mnuEmployee_MahekamDetail: the organization found, edited and saved.
@@ -336,7 +336,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void MonthlyPaybillReport_HR11_PrintsTheMonthsTreasuryRecord()
+        public void MonthlyPaybillReport_PrintsTheMonthsTreasuryRecord()
         {
             Session.Login();
             Bill("October", 15000, 16000);
@@ -375,7 +375,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void PayElement_HR5_KeepsTheChosenElementsOfTheDepartment()
+        public void PayElement_KeepsTheChosenElementsOfTheDepartment()
         {
             Session.Login();
             // mnuEmployee_PayElement: two of the pay heads the program ships (SP. Pay 5, Society 54) chosen with their rule,
@@ -413,7 +413,7 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
-        public void PayElement_HR5_KeepsAnElementAPaybillPays_WithTheFilterOff()
+        public void PayElement_KeepsAnElementAPaybillPays_WithTheFilterOff()
         {
             Session.Login();
             PayElement form = Child(new PayElement());
@@ -437,7 +437,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GroupInsuranceCategory_HR5_KeepsEachCategoryOnceWithItsAmount()
+        public void GroupInsuranceCategory_KeepsEachCategoryOnceWithItsAmount()
         {
             Session.Login();
             // mnuEmployee_GICategory: two group-insurance categories, then a code again.
@@ -458,7 +458,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PaybillReport_HR11_PrintsTheMonthsPayRegister()
+        public void PaybillReport_PrintsTheMonthsPayRegister()
         {
             Session.Login();
             long[] emp = Bill("January", 17000, 18000);
@@ -486,7 +486,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void NonGrantedPayElement_HR7_GeneratesTheMonthForThePaybillStaff()
+        public void NonGrantedPayElement_GeneratesTheMonthForThePaybillStaff()
         {
             Session.Login();
             long first = Employee("Fix" + Tick, 12000);
@@ -541,7 +541,7 @@ namespace VidyalayaWin.Tests
 
             // With the biometric device: the first one's punches on 16 weekdays, May's 5 Sundays and a half day
             // of the leave coded 1001 make 21.5 present days of the 25.
-            // Biometrics, the leave type, its entry and the holidays are taken away again: HR3's own CL must be the type coded 1001.
+            // Biometrics, the leave type, its entry and the holidays are taken away again: the leave entry's own CL must be the type coded 1001.
             bool ownCl = Rows("select 1 from LeaveMaster where codeNo=1001").Rows.Count == 0;
             try
             {
@@ -567,8 +567,8 @@ namespace VidyalayaWin.Tests
                     Click(form, "btnGenerate");
                     Click(form, "BtnUpdateLeave");
                     double before = present();
-                    Sql("insert into Holiday (HolidayId,Name,FromDate,ToDate,deptId) select coalesce(max(HolidayId),0)+1,'HR7 " + Tick + "',20260630,20260702,1 from Holiday union all "
-                        + "select coalesce(max(HolidayId),0)+2,'HR7 " + Tick + "',20260730,20260802,1 from Holiday");
+                    Sql("insert into Holiday (HolidayId,Name,FromDate,ToDate,deptId) select coalesce(max(HolidayId),0)+1,'Holiday " + Tick + "',20260630,20260702,1 from Holiday union all "
+                        + "select coalesce(max(HolidayId),0)+2,'Holiday " + Tick + "',20260730,20260802,1 from Holiday");
                     Click(form, "BtnUpdateLeave");
                     Assert.Equal(new[] { "Leave Updated !!!" }, Said);
                     Assert.Equal(before + 4, present());
@@ -583,7 +583,7 @@ namespace VidyalayaWin.Tests
                 Sql("update department set IsBioMatrics=0 where deptId=1");
                 Sql("update SysPara set BiomatricsDBName=Null");
                 Sql("delete from LeaveEntry where empId=" + first);
-                Sql("delete from Holiday where Name='HR7 " + Tick + "'");
+                Sql("delete from Holiday where Name='Holiday " + Tick + "'");
                 if (ownCl)
                     Sql("delete from LeaveMaster where codeNo=1001");
             }
@@ -610,7 +610,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void HeadWiseAnnualSalary_HR11_ShowsEachEmployeesHeadMonthByMonth()
+        public void HeadWiseAnnualSalary_ShowsEachEmployeesHeadMonthByMonth()
         {
             Session.Login();
             long[] emp = Bill("February", 10000, 11000);

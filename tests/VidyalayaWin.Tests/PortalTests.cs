@@ -7,12 +7,12 @@ using static VidyalayaWin.Tests.UtilityTests;
 
 namespace VidyalayaWin.Tests
 {
-    // The web portal sync (UT16) and the CRM support tickets (HP2) through the outside-services
+    // The web portal sync and the CRM support tickets through the outside-services
     // stand-in (stubs/WebServices), which keeps what is uploaded in its portal schemas.
     public class PortalTests
     {
         [Fact]
-        public void WebPortaldataUpload_UT16_UploadsTheDepartmentsClassesAndDivisions()
+        public void WebPortaldataUpload_UploadsTheDepartmentsClassesAndDivisions()
         {
             Session.Login();
             int dept = SmsTests.Class("Portal " + Tick, out string[] mobiles);
@@ -50,7 +50,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AdminUtility_HP4_StudentWebExportOpensItsWorkbook()
+        public void AdminUtility_StudentWebExportOpensItsWorkbook()
         {
             Session.Login();
             frmAdminUtility form = Open(new frmAdminUtility { Text = "Admin Utility" });
@@ -68,7 +68,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SupportTicket_HP2_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
+        public void SupportTicket_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
         {
             Session.Login();
             // The organization group the program ships with.

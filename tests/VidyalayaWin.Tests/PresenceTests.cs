@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // The Presence menu's jobs (PR1-PR10) through their screens as MDIMain opens them, against the
+    // The Presence menu's jobs through their screens as MDIMain opens them, against the
     // scripts' database: each test puts in its own standard, division and students.
     public class PresenceTests
     {

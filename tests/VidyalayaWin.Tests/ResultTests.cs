@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.ExamTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Results (EX12-EX16, EX28): generated from the marks through GenerateResult as the menu opens it,
+    // Results: generated from the marks through GenerateResult as the menu opens it,
     // then viewed, locked and administered; and the rules the generation rests on.
     public class ResultTests
     {
@@ -37,7 +37,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GenerateResult_EX12_TotalsPercentageStatusGradeAndRank()
+        public void GenerateResult_TotalsPercentageStatusGradeAndRank()
         {
             Session.Login();
             int[] school;
@@ -75,7 +75,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ConsolidateResultSheet_EX14_OneLineAStudentWithSubjectMarksTotalAndRank()
+        public void ConsolidateResultSheet_OneLineAStudentWithSubjectMarksTotalAndRank()
         {
             Session.Login();
             int[] school;
@@ -101,7 +101,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ResultSheet_EX14_TheDivisionsSheetWithEachSubjectsMarkOrAbsence()
+        public void ResultSheet_TheDivisionsSheetWithEachSubjectsMarkOrAbsence()
         {
             Session.Login();
             int[] school;
@@ -136,7 +136,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamResultLock_EX16_LocksAResultAndExamAdministration_EX28_KeepsItFromDeletion()
+        public void ExamResultLock_LocksAResultAndExamAdministration_EX28_KeepsItFromDeletion()
         {
             Session.Login();
             int[] school;
@@ -178,7 +178,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Exampattern_EX28_PrimaryMarksheetOfTheGeneratedResult()
+        public void Exampattern_PrimaryMarksheetOfTheGeneratedResult()
         {
             Session.Login();
             int[] school;
@@ -235,7 +235,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamParameterSetting_EX4_ExamFlagsSavedAndReadBack()
+        public void ExamParameterSetting_ExamFlagsSavedAndReadBack()
         {
             Session.Login();
             Form form = Session.Open(new ExamParameterSetting());
@@ -311,7 +311,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportSCE_EX20_FinalResultInGradeCountsTheDivisionsGrades()
+        public void ExamReportSCE_FinalResultInGradeCountsTheDivisionsGrades()
         {
             Session.Login();
             int[] school;
@@ -367,7 +367,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReportCBSE_EX21_TermReportCardTakesTheTermsMarksAndPrints()
+        public void ExamReportCBSE_TermReportCardTakesTheTermsMarksAndPrints()
         {
             Session.Login();
             int[] school;
@@ -402,7 +402,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ExamReport_EX17_SceTermResultTakesEachSubjectsMark()
+        public void ExamReport_SceTermResultTakesEachSubjectsMark()
         {
             Session.Login();
             int[] school;

@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.UtilityTests;
 
 namespace VidyalayaWin.Tests
 {
-    // SMS (SM1-SM6) through the SMS gateway stand-in (stubs/WebServices): what the screens send, what
+    // SMS through the SMS gateway stand-in (stubs/WebServices): what the screens send, what
     // SmsHistory keeps and what the gateway took (portal.Sms).
     public class SmsTests
     {
@@ -35,7 +35,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ManualSMS_SM1_SendsTheTickedStudentsMessageAndKeepsItsHistory()
+        public void ManualSMS_SendsTheTickedStudentsMessageAndKeepsItsHistory()
         {
             Session.Login();
             Gateway();
@@ -81,7 +81,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ManualSMS_SM1_OpenedInTheMainWindowItsSendIsInView()
+        public void ManualSMS_OpenedInTheMainWindowItsSendIsInView()
         {
             Session.Login();
             Gateway();
@@ -110,7 +110,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SMSTemplate_SM2_SavesEachTypesMessage()
+        public void SMSTemplate_SavesEachTypesMessage()
         {
             Session.Login();
             SMSTemplate form = Open(new SMSTemplate());
@@ -140,7 +140,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SMSHistory_SM3_ListsTodaysMessagesSentToAMobile()
+        public void SMSHistory_ListsTodaysMessagesSentToAMobile()
         {
             Session.Login();
             int dept = Class("History " + Tick, out string[] mobiles);
@@ -173,7 +173,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SMSCredential_SM4_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
+        public void SMSCredential_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
         {
             Session.Login();
             SMSCredential form = Open(new SMSCredential());
@@ -203,7 +203,7 @@ namespace VidyalayaWin.Tests
         [Theory]
         [InlineData("/sms/credit?username=vidyalaya", 1)]
         [InlineData("", 0)]
-        public void SMS_SM6_EventSmsGoesOutOnlyWithCreditAndIsKept(string creditUrl, int kept)
+        public void SMS_EventSmsGoesOutOnlyWithCreditAndIsKept(string creditUrl, int kept)
         {
             Session.Login();
             Gateway(creditUrl);

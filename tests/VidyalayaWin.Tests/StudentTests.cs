@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Student (ST1-ST20): each screen opened as MDIMain's handler opens it, against a standard with
+    // Student: each screen opened as MDIMain's handler opens it, against a standard with
     // two divisions and the masters a student needs, put in once per run.
     public class StudentTests
     {
@@ -151,7 +151,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentGr_ST3_SavesEachStudentOfTheRegister()
+        public void StudentGr_SavesEachStudentOfTheRegister()
         {
             Login();
             StudentGr form = Open(new StudentGr());
@@ -179,7 +179,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentGr_ST3_TakesARollNoFreeInTheDivision()
+        public void StudentGr_TakesARollNoFreeInTheDivision()
         {
             Login();
             StudentGr form = Open(new StudentGr());
@@ -203,7 +203,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentEnquiryForm_ST1_KeepsEachEnquiryWithItsNumber()
+        public void StudentEnquiryForm_KeepsEachEnquiryWithItsNumber()
         {
             Login();
             StudentEnquiryForm form = Open(new StudentEnquiryForm());
@@ -226,7 +226,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void AdmissionAgeCriteria_ST2_KeepsTheBirthDateRangeOfEachStandard()
+        public void AdmissionAgeCriteria_KeepsTheBirthDateRangeOfEachStandard()
         {
             Login();
             AdmissionAgeCriteria form = Open(new AdmissionAgeCriteria());
@@ -252,7 +252,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentAdmissionForm_ST2_SavesEachAdmissionForm()
+        public void StudentAdmissionForm_SavesEachAdmissionForm()
         {
             Login();
             StudentAdmissionForm form = Open(new StudentAdmissionForm());
@@ -280,7 +280,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GrnoAllotment_ST5_AllotsGrNumbersInOrderToTheTemporaryEntries()
+        public void GrnoAllotment_AllotsGrNumbersInOrderToTheTemporaryEntries()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Temp1" + Tick, "Temp2" + Tick);
@@ -306,7 +306,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void RollNoGeneration_ST5_NumbersEveryDivisionByTheResult()
+        public void RollNoGeneration_NumbersEveryDivisionByTheResult()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Roll1" + Tick, "Roll2" + Tick);
@@ -331,7 +331,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GrnoRollnoDivisionAllotment_ST5_MovesAStudentWithoutAGrNoWithTheDaysPresence()
+        public void GrnoRollnoDivisionAllotment_MovesAStudentWithoutAGrNoWithTheDaysPresence()
         {
             Login();
             int std = Std + 9, divA = Std + 9, divB = Std + 10;
@@ -362,7 +362,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ChangeDivision_ST6_MovesTheStudentToTheChosenDivision()
+        public void ChangeDivision_MovesTheStudentToTheChosenDivision()
         {
             Login();
             int[] ids = Students(Std, Div, "Div1" + Tick, "Div2" + Tick);
@@ -383,7 +383,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ChangeStandard_ST6_MovesTheTickedStudentsUnlessPresenceIsEntered()
+        public void ChangeStandard_MovesTheTickedStudentsUnlessPresenceIsEntered()
         {
             Login();
             int[] ids = Students(Std, Div2, "Up1" + Tick, "Up2" + Tick, "Up3" + Tick);
@@ -409,7 +409,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void VerifyGREntry_ST14_ListsTheEntriesToCorrect()
+        public void VerifyGREntry_ListsTheEntriesToCorrect()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Ok" + Tick, "NoBirth" + Tick, "SameUid" + Tick);
@@ -430,7 +430,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Scholarship_ST15_SettingsSavedAndReported()
+        public void Scholarship_SettingsSavedAndReported()
         {
             Login();
             int cat = Std + 7;
@@ -474,7 +474,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentReports_ST16_PrintTheRegisterAndTheLists()
+        public void StudentReports_PrintTheRegisterAndTheLists()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Reg1" + Tick, "Reg2" + Tick, "Reg3" + Tick);
@@ -508,7 +508,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentDIAS_ST20_ListsTheStudentsDataOfTheDivision()
+        public void StudentDIAS_ListsTheStudentsDataOfTheDivision()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Dias1" + Tick, "Dias2" + Tick);
@@ -531,7 +531,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentHouseAllotment_ST7_AllotsAndClearsTheHouse()
+        public void StudentHouseAllotment_AllotsAndClearsTheHouse()
         {
             Login();
             int house = Std + 3;
@@ -563,7 +563,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentHouseAllotment_ST7_LeavesTheSameGrNoOfAnotherDepartment()
+        public void StudentHouseAllotment_LeavesTheSameGrNoOfAnotherDepartment()
         {
             Login();
             int house = Std + 5;
@@ -588,7 +588,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentActivityDetail_ST8_RecordsTheStudentsActivities()
+        public void StudentActivityDetail_RecordsTheStudentsActivities()
         {
             Login();
             int activity = Std + 4;
@@ -616,7 +616,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SSCSubjectChoice_ST9_AppliesTheChoiceToAllAndSavesIt()
+        public void SSCSubjectChoice_AppliesTheChoiceToAllAndSavesIt()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Ssc1" + Tick, "Ssc2" + Tick);
@@ -640,7 +640,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentMeritReport_ST17_ListsTheAdmissionsWithinTheMeritMarks()
+        public void StudentMeritReport_ListsTheAdmissionsWithinTheMeritMarks()
         {
             Login();
             for (int i = 0; i < 3; i++)
@@ -665,7 +665,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void CategoryGenderWiseSummaryReport_ST19_CountsTheDivisionsStudentsOfTheGender()
+        public void CategoryGenderWiseSummaryReport_CountsTheDivisionsStudentsOfTheGender()
         {
             Login();
             Exec("Insert Into StandardGroup (id, codeNo, code, stdgrpNo, deptId, orgId) Values ({0}, {0}, 6, 6, 1, 1)", Std);
@@ -692,7 +692,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentStrengthReport_ST19_CountsTheStudentsOfTheGenderAdmittedByTheDate()
+        public void StudentStrengthReport_CountsTheStudentsOfTheGenderAdmittedByTheDate()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Str1" + Tick, "Str2" + Tick, "Str3" + Tick);
@@ -745,7 +745,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentUserReport_ST12_ListsTheChosenFieldsOfTheFilteredStudentsInOrder()
+        public void StudentUserReport_ListsTheChosenFieldsOfTheFilteredStudentsInOrder()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Q3" + Tick, "Q1" + Tick, "Q2" + Tick);
@@ -800,7 +800,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentDetailsPeltanex_ST13_SavesTheNamesAndExportsThem()
+        public void StudentDetailsPeltanex_SavesTheNamesAndExportsThem()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Pel1" + Tick, "Pel2" + Tick);
@@ -830,7 +830,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentoldGrReport_ST18_AddressListingEmptiesTheOldGrWorkTable()
+        public void StudentoldGrReport_AddressListingEmptiesTheOldGrWorkTable()
         {
             Login();
             Exec("Insert Into OLDGR (Id) Values ({0}), ({1})", Std, Std + 1);
@@ -847,7 +847,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UpdateStudentData_ST10_UpdatesTheChosenFieldOfEachStudent()
+        public void UpdateStudentData_UpdatesTheChosenFieldOfEachStudent()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Upd1" + Tick, "Upd2" + Tick);
@@ -875,7 +875,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void GrSearch_ST4_FindsTheStudentsInTheYearDatabases()
+        public void GrSearch_FindsTheStudentsInTheYearDatabases()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Find1" + Tick, "Find2" + Tick, "Other" + Tick);
@@ -897,7 +897,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void StudentCard_ST11_ShowsTheDetailsOfTheGrNoTyped()
+        public void StudentCard_ShowsTheDetailsOfTheGrNoTyped()
         {
             Login();
             int[] ids = Students(Std2, Div3, "Card1" + Tick, "Card2" + Tick);
@@ -960,7 +960,7 @@ namespace VidyalayaWin.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void UpdateStudentData_ST10_CapturesAPhotoOnlyFromACamera(bool camera)
+        public void UpdateStudentData_CapturesAPhotoOnlyFromACamera(bool camera)
         {
             Login();
             // The AForge stand-in lists a video device only while the folder WebcamImageFolder names exists.

@@ -7,7 +7,7 @@ using static VidyalayaWin.Tests.MastersTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Time table (TT1-TT4): workloads, the time table generated and arranged from them, its views
+    // Time table: workloads, the time table generated and arranged from them, its views
     // and reports. Each test works in a department of its own (as after Change Department), so
     // the divisions other tests add don't enter its time table.
     public class TimeTableTests
@@ -44,7 +44,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void WorkLoads_TT1_GiveTeachersNoMoreThanTheDivisionsLectures()
+        public void WorkLoads_GiveTeachersNoMoreThanTheDivisionsLectures()
         {
             School();
             DivisionWiseWorkLoad division = Session.Open(new DivisionWiseWorkLoad());
@@ -139,7 +139,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void TimeTable_TT2_GeneratesThePeriodsAndArrangesEachWorkloadWithoutClashes()
+        public void TimeTable_GeneratesThePeriodsAndArrangesEachWorkloadWithoutClashes()
         {
             School();
             Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
@@ -185,7 +185,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DivisionAndTeacherWiseTimeTables_TT3_ShowEachPeriodsTeacherAndTheLecturesLeft()
+        public void DivisionAndTeacherWiseTimeTables_ShowEachPeriodsTeacherAndTheLecturesLeft()
         {
             Arranged();
             DivisionWiseTimeTable view = Session.Open(new DivisionWiseTimeTable());
@@ -251,7 +251,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void TimeTableReport_TT4_DivisionWiseReportHoldsTheTeachersPeriods()
+        public void TimeTableReport_DivisionWiseReportHoldsTheTeachersPeriods()
         {
             Arranged();
             TimeTableReport report = Session.Open(new TimeTableReport());

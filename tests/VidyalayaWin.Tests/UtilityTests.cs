@@ -9,7 +9,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Utilities (UT1-UT19): each screen opened as MDIMain's handler opens it, a user's input, the
+    // Utilities: each screen opened as MDIMain's handler opens it, a user's input, the
     // screen's own button or the toolbar's Save, and what the tables (or files) then hold.
     public class UtilityTests
     {
@@ -150,7 +150,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ChangeOrganizationForm_UT1_MovesTheUserToTheChosenDepartmentAndRefusesWithoutOne()
+        public void ChangeOrganizationForm_MovesTheUserToTheChosenDepartmentAndRefusesWithoutOne()
         {
             Session.Login();
             int dept = Department("Change " + Tick);
@@ -177,7 +177,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ChangeYearForm_UT2_SwitchesTheSessionToTheChosenYearAndRefusesWithoutOne()
+        public void ChangeYearForm_SwitchesTheSessionToTheChosenYearAndRefusesWithoutOne()
         {
             Session.Login();
             string current = DbConnect.CurrentDBName;
@@ -209,7 +209,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Accountingyearsetting_UT3_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
+        public void Accountingyearsetting_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
         {
             Session.Login();
             int dept = Department("Accounts " + Tick);
@@ -237,7 +237,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ColorScheme_UT6_SavesTheOnlyActiveSchemeAndRefusesOneWithoutName()
+        public void ColorScheme_SavesTheOnlyActiveSchemeAndRefusesOneWithoutName()
         {
             Session.Login();
             object active = Value("Select SchemeCode From ColorScheme Where IsActive = 1");
@@ -267,7 +267,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DeleteOrganization_UT9_DeletesOneDepartmentsLibraryOnlyWhenConfirmed()
+        public void DeleteOrganization_DeletesOneDepartmentsLibraryOnlyWhenConfirmed()
         {
             Session.Login();
             int dept = Department("Delete " + Tick), kept = Department("Keep " + Tick);
@@ -301,7 +301,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DeleteOrganization_UT9_DeletesAStandardsStudentIssuesButNotAnEmployeesWithTheSameId()
+        public void DeleteOrganization_DeletesAStandardsStudentIssuesButNotAnEmployeesWithTheSameId()
         {
             Session.Login();
             int dept = Department("Issues " + Tick), std = dept + 1, sId = dept * 10 + 1;
@@ -333,7 +333,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DeleteOrganization_UT9_KeepDivisionForListedStudentsAsksToConfirm()
+        public void DeleteOrganization_KeepDivisionForListedStudentsAsksToConfirm()
         {
             Session.Login();
             int dept = Department("Keep div " + Tick), std = dept + 1, div = dept + 2, sId = dept * 10 + 1;
@@ -366,7 +366,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Rights_UT5_GrantsTheTickedRightsOfACategoryToTheRole()
+        public void Rights_GrantsTheTickedRightsOfACategoryToTheRole()
         {
             Session.Login();
             Rows("Insert Into Roles (RoleDescription) Values (@p0)", "Clerk " + Tick);
@@ -401,7 +401,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void Rights_UT5_ASavedRightShowsTickedAndOneClickTakesItAway()
+        public void Rights_ASavedRightShowsTickedAndOneClickTakesItAway()
         {
             Session.Login();
             Rows("Insert Into Roles (RoleDescription) Values (@p0)", "Typist " + Tick);
@@ -431,7 +431,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UserMapping_UT4_MapsTheTickedDepartmentsAndRefusesWithoutUser()
+        public void UserMapping_MapsTheTickedDepartmentsAndRefusesWithoutUser()
         {
             Session.Login();
             int user = Tick;
@@ -458,7 +458,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void PrepareStudentDatabase_UT7_CopiesThePreviousYearsActiveStudentsOnce()
+        public void PrepareStudentDatabase_CopiesThePreviousYearsActiveStudentsOnce()
         {
             Session.Login();
             int dept = Department("Prepare " + Tick);
@@ -487,7 +487,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void OtherUtility_UT10_ClearsLeftStudentsRollNoAndSpacesInNames()
+        public void OtherUtility_ClearsLeftStudentsRollNoAndSpacesInNames()
         {
             Session.Login();
             int dept = Department("Other " + Tick);
@@ -511,7 +511,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UdpateDatabase_UT10_WritesEachValidBirthDateInWordsOnlyWhenConfirmed()
+        public void UdpateDatabase_WritesEachValidBirthDateInWordsOnlyWhenConfirmed()
         {
             Session.Login();
             int dept = Department("Words " + Tick);
@@ -537,7 +537,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UdpateDatabase_UT10_MovesTheOldCategorysStudentsToTheNewOne()
+        public void UdpateDatabase_MovesTheOldCategorysStudentsToTheNewOne()
         {
             Session.Login();
             int dept = Department("Category " + Tick);
@@ -561,7 +561,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void SystemParameter_UT11_SavesChangedValuesAndRefusesTextInANumber()
+        public void SystemParameter_SavesChangedValuesAndRefusesTextInANumber()
         {
             Session.Login();
             SystemParameter form = Open(new SystemParameter { Text = "System Parameter" });
@@ -637,7 +637,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void UStudentSearch_UT14_FindsStudentsByGrNumbersAndRefusesATrailingComma()
+        public void UStudentSearch_FindsStudentsByGrNumbersAndRefusesATrailingComma()
         {
             Session.Login();
             int dept = SmsTests.Class("Search " + Tick, out string[] mobiles);
@@ -663,7 +663,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void DocumentManagement_UT15_KeepsEachFileOnceUnderTheGrNumber()
+        public void DocumentManagement_KeepsEachFileOnceUnderTheGrNumber()
         {
             Session.Login();
             string dir = Path.Combine(Path.GetTempPath(), "docs" + Tick);
@@ -694,7 +694,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void MergeOrganization_UT8_CopiesTheTickedOrganizationsClassesAndTeachersIntoANewOne()
+        public void MergeOrganization_CopiesTheTickedOrganizationsClassesAndTeachersIntoANewOne()
         {
             Session.Login();
             DbConnect db = new DbConnect();
@@ -733,7 +733,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void ClassSetup_UT12_MakesEachStandardsDivisionsWithATeacherAndRefusesABlankStandard()
+        public void ClassSetup_MakesEachStandardsDivisionsWithATeacherAndRefusesABlankStandard()
         {
             Session.Login();
             int dept = Department("Setup " + Tick);
@@ -773,7 +773,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void NodeRegistration_UT13_RegistersAPcWithinTheLicensedNodesAndRefusesOneOver()
+        public void NodeRegistration_RegistersAPcWithinTheLicensedNodesAndRefusesOneOver()
         {
             Session.Login();
             DataRow saved = Rows("Select NetWorkServre, NoofNode From SysPara").Rows[0];
@@ -803,7 +803,7 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void VersionUtility_UT17_RewritesTheDepartmentsUploadedEmployeesInTheNewVersion()
+        public void VersionUtility_RewritesTheDepartmentsUploadedEmployeesInTheNewVersion()
         {
             Session.Login();
             int dept = Department("Version " + Tick);

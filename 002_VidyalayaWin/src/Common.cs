@@ -1620,8 +1620,8 @@ namespace VidyalayaWin
 
               else
               {
-                dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat((Int32)0, oDataOperator.clsDataObj.DisplayFormat).ToString());
-                Sqlvalues += GetDataWithFormat((Int32)0, sFormat).ToString() + ",";
+                dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat(0, oDataOperator.clsDataObj.DisplayFormat).ToString());
+                Sqlvalues += GetDataWithFormat(0, sFormat).ToString() + ",";
               }
             }
 
@@ -1638,8 +1638,8 @@ namespace VidyalayaWin
             }
             else
             {
-              dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat((Int32)0, sFormat).ToString());
-              Sqlvalues += GetDataWithFormat((Int32)0, sFormat).ToString() + ",";
+              dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat(0, sFormat).ToString());
+              Sqlvalues += GetDataWithFormat(0, sFormat).ToString() + ",";
               Insertfield += oDataOperator.clsDataObj.DataFieldName.ToString() + ",";
             }
             break;

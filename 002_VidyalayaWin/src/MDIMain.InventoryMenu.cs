@@ -96,7 +96,7 @@ namespace VidyalayaWin
                         // Inventory reports open as a modal dialog after all child forms are
                         // closed. The main view is shown again once it returns.
                         this.CloseallChildForm();
-                        frm = (Form)new InventoryReport();
+                        frm = new InventoryReport();
                         frm.Text = "Inventory Reports";
                         frm.ShowDialog();
                         frm.StartPosition = FormStartPosition.CenterScreen;

@@ -546,9 +546,9 @@ namespace VidyalayaWin
             // it is a single digit.
             if (e.KeyChar != 8)
             {
-                int num;
+                int digit;
 
-                if (!int.TryParse(e.KeyChar.ToString(), out num))
+                if (!int.TryParse(e.KeyChar.ToString(), out digit))
                 {
                     e.Handled = true;
                 }

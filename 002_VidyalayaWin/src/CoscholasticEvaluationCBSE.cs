@@ -589,17 +589,17 @@ namespace VidyalayaWin
                             if (CoIndicatorId[Row].ToString() != "")
                             {
                                 
-                                int flag = 0;
+                                int isSubject = 0;
                                 if (DetailGridView.Rows[DRow].Cells[7].Value.ToString() == "0")
                                 {
-                                    flag = 0;
+                                    isSubject = 0;
                                 }
                                 else
                                 {
-                                    flag =1 ;
+                                    isSubject =1 ;
                                 }
 
-                                SSQL = " Insert into CoScholasticEvaluation (CoscholasticEvaluationId,OrgId,deptid,sid,resultid,IndicatorID,issubject,adduser,adddate) values (" + DbConnectObj.GetMaxId("CoscholasticEvaluationId", "CoscholasticEvaluation","").ToString() + "," + AppGlobel.Cache["OrgId"].ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," + cmbStudent.SelectedValue + "," + cmbResult.SelectedValue + "," + CoIndicatorId[Row].ToString() + "," + flag + "," + AppGlobel.Cache["UserCode"].ToString() + "," + System.DateTime.Now.ToString("yyyyMMdd") + ")";
+                                SSQL = " Insert into CoScholasticEvaluation (CoscholasticEvaluationId,OrgId,deptid,sid,resultid,IndicatorID,issubject,adduser,adddate) values (" + DbConnectObj.GetMaxId("CoscholasticEvaluationId", "CoscholasticEvaluation","").ToString() + "," + AppGlobel.Cache["OrgId"].ToString() + "," + AppGlobel.Cache["DeptId"].ToString() + "," + cmbStudent.SelectedValue + "," + cmbResult.SelectedValue + "," + CoIndicatorId[Row].ToString() + "," + isSubject + "," + AppGlobel.Cache["UserCode"].ToString() + "," + System.DateTime.Now.ToString("yyyyMMdd") + ")";
                                 DbConnectObj.GetDataSet(SSQL);
                             }
                         }

@@ -12,7 +12,7 @@ namespace VidyalayaWin
 {
     /// <summary>
     /// The student lookup, amount entry, search and pickup handlers of the all-in-one receipt,
-    /// as FeeReceipt.4.cs and FeeReceipt.5.cs give them to FeeReceipt.
+    /// as FeeReceipt.StudentAndFeeEntry.cs and FeeReceipt.FeeUpdateAndSearch.cs give them to FeeReceipt.
     /// </summary>
     public partial class FeeReceipt_AllInOne
     {

@@ -115,27 +115,27 @@ namespace VidyalayaWin
         private void CalculateCardCharge()
         {
 			try {
-				double num = 0.0;
-				double num2 = 0.0;
-				double num3 = 0.0;
+				double serviceTax = 0.0;
+				double cardCharge = 0.0;
+				double chargeRate = 0.0;
 				double totalCardService = 0.0;
-				DataSet set = new DataSet();
-				set = this.DbConnectObj.GetDataSet("Select sFormula From MstSwipeCharge Where PayTypeId =" + this.cboPaymentType.SelectedValue);
-				if (this.CommonObj.Checknullds(set))
+				DataSet dsSwipeCharge = new DataSet();
+				dsSwipeCharge = this.DbConnectObj.GetDataSet("Select sFormula From MstSwipeCharge Where PayTypeId =" + this.cboPaymentType.SelectedValue);
+				if (this.CommonObj.Checknullds(dsSwipeCharge))
 				{
 					// The swipe-charge formula for the chosen payment type is read as a range
 					// table and looked up with the receipt amount to get a percentage rate.
-					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
+					chargeRate = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(dsSwipeCharge.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
 					totalCardService = ModMain.gvarCardServiceTax;
 					// The charge is a percentage of the receipt amount. For example, 1000 at a
 					// rate of 2 gives 20.
-					num2 = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * num3) / 100.0;
+					cardCharge = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * chargeRate) / 100.0;
 					// Card service tax is taken as a percentage of that charge. For example, 20 at
 					// 18 gives 3.6.
-					num = (num2 * totalCardService) / 100.0;
+					serviceTax = (cardCharge * totalCardService) / 100.0;
 					// The result is rounded to a whole number. With the figures above, 20 + 3.6 =
 					// 23.6, which gives 24.
-					this.txtCardCharge.Text = Math.Round((double)(num2 + num)).ToString();
+					this.txtCardCharge.Text = Math.Round((double)(cardCharge + serviceTax)).ToString();
 					// Called directly so the net amount is refreshed right after the charge is
 					// set.
 					this.txtCardCharge_TextChanged(null, null);
@@ -295,19 +295,19 @@ namespace VidyalayaWin
         {
 			try
 			{
-				long num2;
+				long receiptId;
 				if (this.FindGridView.Rows.Count > 0)
 				{
 					// Only the row of the first selected cell is used.
 					int rowIndex = this.FindGridView.SelectedCells[0].RowIndex;
 					if (this.CommonObj.checknullstring(this.FindGridView.Rows[rowIndex].Cells[0].Value) != "")
 					{
-						num2 = this.CommonObj.checknullBigint(this.FindGridView.Rows[rowIndex].Cells[0].Value);
+						receiptId = this.CommonObj.checknullBigint(this.FindGridView.Rows[rowIndex].Cells[0].Value);
 						// The totals row added by the search has no receipt id, so it can never be
 						// opened.
-						if (num2 != 0L)
+						if (receiptId != 0L)
 						{
-							this.EventMng.DataControls.SearchRowIDValue = ((long)num2).ToString();
+							this.EventMng.DataControls.SearchRowIDValue = ((long)receiptId).ToString();
 							this.MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewOk, false, true);
 						}
 					}
@@ -322,7 +322,7 @@ namespace VidyalayaWin
         private void btnsearch_Click(object sender, EventArgs e)
         {
 			try {
-				DataSet set = new DataSet();
+				DataSet dsReceipts = new DataSet();
 				// An organization is required because every search is limited to one department.
 				if (this.cmbQOrg.SelectedIndex <= 0)
 				{
@@ -377,34 +377,34 @@ namespace VidyalayaWin
 				// Ordering by receipt number keeps the rows in issue order, with the totals row
 				// after them.
 				this.SSQL = this.SSQL + " order by feereceiptNo ";
-				set = new DataSet();
-				set = this.DbConnectObj.GetDataSet(this.SSQL);
+				dsReceipts = new DataSet();
+				dsReceipts = this.DbConnectObj.GetDataSet(this.SSQL);
 				// Language 2 uses its own label text.
 				if (AppGlobel.Cache[("LngId")].ToString() == "2")
 				{
-					this.lblTotalCount.Text = "»çÔ ÖïKÒâ ð- " + this.CommonObj.checknullstring((object)set.Tables[0].Rows.Count);
+					this.lblTotalCount.Text = "»çÔ ÖïKÒâ ð- " + this.CommonObj.checknullstring((object)dsReceipts.Tables[0].Rows.Count);
 				}
 				else
 				{
-					this.lblTotalCount.Text = "Total Count :- " + this.CommonObj.checknullstring((object)set.Tables[0].Rows.Count);
+					this.lblTotalCount.Text = "Total Count :- " + this.CommonObj.checknullstring((object)dsReceipts.Tables[0].Rows.Count);
 				}
-				if (this.CommonObj.Checknullds(set))
+				if (this.CommonObj.Checknullds(dsReceipts))
 				{
-					this.FindGridView.DataSource = set.Tables[0];
+					this.FindGridView.DataSource = dsReceipts.Tables[0];
 				}
 				else
 				{
 					this.FindGridView.DataSource = null;
 				}
-				double num2 = 0.0;
+				double totalAmount = 0.0;
 				for (int i = 0; i < this.FindGridView.Rows.Count; i++)
 				{
-					num2 += this.CommonObj.checknullDecimal(this.FindGridView.Rows[i].Cells[8].Value.ToString());
+					totalAmount += this.CommonObj.checknullDecimal(this.FindGridView.Rows[i].Cells[8].Value.ToString());
 				}
 				// The totals row is added to the bound table itself, so it appears as the last
 				// grid row.
 				DataTable dataSource = this.FindGridView.DataSource as DataTable;
-				if (this.CommonObj.Checknullds(set))
+				if (this.CommonObj.Checknullds(dsReceipts))
 				{
 					DataRow row = dataSource.NewRow();
 					// The new row has every field empty. Only the label and the total are filled
@@ -413,12 +413,12 @@ namespace VidyalayaWin
 					if (AppGlobel.Cache[("LngId")].ToString() == "2")
 					{
 						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[7].Value = "»çÔ ð";
-						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = num2;
+						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = totalAmount;
 					}
 					else
 					{
 						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[7].Value = "Total :";
-						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = num2;
+						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = totalAmount;
 					}
 				}
 			}
@@ -433,8 +433,8 @@ namespace VidyalayaWin
 				// Only digits and backspace are accepted. Other keys are swallowed.
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -449,8 +449,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -465,8 +465,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -481,8 +481,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -497,8 +497,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -513,19 +513,19 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
+					int digit;
 					if (ModMain.gvarActivateMultiFeeCode == 1)
 					{
 						// When multi fee codes are on, a dot is also allowed, as in codes with a
 						// decimal part.
-						if (!int.TryParse(e.KeyChar.ToString(), out num) && e.KeyChar != '.')
+						if (!int.TryParse(e.KeyChar.ToString(), out digit) && e.KeyChar != '.')
 						{
 							e.Handled = true;
 						}
 					}
 					else
 					{
-						if (!int.TryParse(e.KeyChar.ToString(), out num))
+						if (!int.TryParse(e.KeyChar.ToString(), out digit))
 						{
 							e.Handled = true;
 						}
@@ -541,8 +541,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -556,8 +556,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -572,8 +572,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -608,29 +608,29 @@ namespace VidyalayaWin
         public static void updateMonthNameAndPreDefineHead(long feereceiptId)
         {
 			try {
-				DataSet set = new DataSet();
-				DataSet set2 = new DataSet();
+				DataSet dsReceipt = new DataSet();
+				DataSet dsHeadTotals = new DataSet();
 				DbConnect connect = new DbConnect();
 				Common common = new Common();
 				string vAR = "";
 				if (ModMain.gVarPrePrintedHeadReceipt == 1)
 				{
 					vAR = "select feeReceipt.* from feeReceipt where feeReceiptId = " + feereceiptId;
-					set = connect.GetDataSet(vAR);
-					if (common.Checknullds(set))
+					dsReceipt = connect.GetDataSet(vAR);
+					if (common.Checknullds(dsReceipt))
 					{
 						vAR = "select sum(FeeReceiptDetail.feeAmount) as fa,mstFeeHead.codeNo " + " from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " group by mstFeeHead.id ,mstfeehead.codeno ";
-						set2 = connect.GetDataSet(vAR);
+						dsHeadTotals = connect.GetDataSet(vAR);
 						// All twelve head columns are zeroed first, so a head that is no longer on
 						// the receipt does not keep its old amount when only the current heads are
 						// rewritten below.
 						vAR = " Update feeReceipt set fee1=0,fee2=0,fee3=0,fee4=0,fee5=0,fee6=0,fee7=0,fee8=0,fee9=0,fee10=0,fee11=0,fee12=0 where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
-						if (common.Checknullds(set2))
+						if (common.Checknullds(dsHeadTotals))
 						{
 							vAR = " Update  feeReceipt set ";
 
-							foreach (DataRow row in set2.Tables[0].Rows)
+							foreach (DataRow row in dsHeadTotals.Tables[0].Rows)
 							{
 								// The column name is built from the head's codeNo, so each codeNo
 								// used here must be a number from 1 to 12 that matches an existing
@@ -649,39 +649,39 @@ namespace VidyalayaWin
 				if (ModMain.gvarShowMonthNameInReceipt == 1)
 				{
 					DataSet tables = new DataSet();
-					int num = 0;
-					int num2 = 0;
+					int fromOrderIndex = 0;
+					int toOrderIndex = 0;
 					vAR = "select feeReceipt.* from feeReceipt where feeReceiptId = " + feereceiptId;
-					set = connect.GetDataSet(vAR);
-					if (common.Checknullds(set))
+					dsReceipt = connect.GetDataSet(vAR);
+					if (common.Checknullds(dsReceipt))
 					{
 						// Finds the lowest mstFee orderIndex among this receipt's fees under the
 						// monthly head code. The next query turns that index into its description
 						// in the current language, which is stored as FromMonth.
 						vAR = "select min(mstFee.ORDERINDEX) from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " and mstFeeHead.codeNo = " + ModMain.gvarMonthlyFeeHeadCode;
-						string str2 = " select mstFee.orderIndex, mstFee.cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
-						tables = connect.GetDataSet(str2);
+						string monthQuery = " select mstFee.orderIndex, mstFee.cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
+						tables = connect.GetDataSet(monthQuery);
 						if (common.Checknullds(tables))
 						{
 							vAR = " Update feeReceipt  set FromMonth = '" + tables.Tables[0].Rows[0]["cDesc"].ToString() + "' where feeReceiptId = " + feereceiptId;
 							// The index is kept so the month count can be worked out later. If no
 							// row is found, it stays 0.
-							num = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
+							fromOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
 						// Does the same with the highest orderIndex to get ToMonth.
 						vAR = "select max(mstFee.ORDERINDEX) from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " and mstFeeHead.codeNo = " + ModMain.gvarMonthlyFeeHeadCode;
-						str2 = " select mstFee.orderIndex, cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
-						tables = connect.GetDataSet(str2);
+						monthQuery = " select mstFee.orderIndex, cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
+						tables = connect.GetDataSet(monthQuery);
 						if (common.Checknullds(tables))
 						{
 							vAR = " Update feeReceipt  set ToMonth = '" + tables.Tables[0].Rows[0]["cDesc"].ToString() + "' where feeReceiptId = " + feereceiptId;
-							num2 = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
+							toOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
 						// Stores the difference between the two indexes. For example, orderIndex 4
 						// to 7 gives 3. When a lookup finds nothing, that side counts as 0.
-						vAR = " Update feeReceipt  set noOfMonth = " + (num2 - num) + " where feeReceiptId = " + feereceiptId;
+						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex - fromOrderIndex) + " where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
 					}
 				}
@@ -718,21 +718,21 @@ namespace VidyalayaWin
 				this.DetailGrid.Rows.Clear();
 				if (this.CBOORG.SelectedIndex > 0)
 				{
-                    DataSet set = new DataSet();
+                    DataSet dsLookup = new DataSet();
                     SSQL = " SELECT orgNameEng,DEPTNAMEENG from Organization,department  " + " where organization.orgId = Department.orgId " + " and department.deptId = " + this.CBOORG.SelectedValue;
-                    set = this.DbConnectObj.GetDataSet(SSQL);
-					if (this.CommonObj.Checknullds(set))
+                    dsLookup = this.DbConnectObj.GetDataSet(SSQL);
+					if (this.CommonObj.Checknullds(dsLookup))
 					{
-                        this.lblorgName.Text = set.Tables[0].Rows[0]["orgNameEng"].ToString() + " / " + set.Tables[0].Rows[0]["deptNameEng"].ToString();
+                        this.lblorgName.Text = dsLookup.Tables[0].Rows[0]["orgNameEng"].ToString() + " / " + dsLookup.Tables[0].Rows[0]["deptNameEng"].ToString();
 					}
                     // Only ledgers with gr_no 3 or 7 for the current account year are listed. The
                     // "Acc :" prefix is stripped from the stored year text.
                     SSQL = "select orgiD, l_no,name from ledgers " + " where deptId= " + this.CBOORG.SelectedValue + " and ( gr_no = " + 3 + " or gr_no = " + 7 + ") and Ledgers.accYear = '" + this.CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' order by  ledOrder, gr_no desc ";
-                    set = new DataSet();
-                    set = this.DbConnectObj.GetDataSet(SSQL);
-					if (this.CommonObj.Checknullds(set))
+                    dsLookup = new DataSet();
+                    dsLookup = this.DbConnectObj.GetDataSet(SSQL);
+					if (this.CommonObj.Checknullds(dsLookup))
 					{
-                        this.TXTORGID.Text = set.Tables[0].Rows[0]["orgId"].ToString();
+                        this.TXTORGID.Text = dsLookup.Tables[0].Rows[0]["orgId"].ToString();
                     }
                     this.DbConnectObj.LoadDropDownListValuesWithQuery(cboLedger, SSQL, "l_no", "name", "", 0, "", false);
 					// Index 0 is the placeholder, so the first real ledger is selected.

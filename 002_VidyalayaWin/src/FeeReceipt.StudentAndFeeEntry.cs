@@ -711,19 +711,19 @@ namespace VidyalayaWin
 
 
                 CmbFeeName.DropDownStyle = ComboBoxStyle.DropDownList;
-                int num = 0;
-                int num2 = 0;
-                int num3 = 0;
-                int num4 = 0;
+                int left = 0;
+                int top = 0;
+                int width = 0;
+                int height = 0;
                 Rectangle cellDisplayRectangle = default(Rectangle);
                 // The combo is laid over the clicked cell by adding the grid's own position to the
                 // cell rectangle, since both controls sit in the form's coordinates.
                 cellDisplayRectangle = this.DetailGrid.GetCellDisplayRectangle(iColumnIndex, iRowIndex, false);
-                num = (cellDisplayRectangle.X + this.DetailGrid.Left);
-                num2 = (cellDisplayRectangle.Y + this.DetailGrid.Top);
-                num3 = cellDisplayRectangle.Width;
-                num4 = cellDisplayRectangle.Height;
-                this.CmbFeeName.SetBounds(num, num2, num3, num4);
+                left = (cellDisplayRectangle.X + this.DetailGrid.Left);
+                top = (cellDisplayRectangle.Y + this.DetailGrid.Top);
+                width = cellDisplayRectangle.Width;
+                height = cellDisplayRectangle.Height;
+                this.CmbFeeName.SetBounds(left, top, width, height);
                 this.CmbFeeName.Visible = true;
 
                 this.CmbFeeName.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -758,17 +758,17 @@ namespace VidyalayaWin
                     {
                         CmbFeeName.Visible = false;
                     }
-                    double num2 = 0;
+                    double totalAmount = 0;
                     // Every cell click totals the Amount column again, formatted to two decimals.
                     // Blank cells are skipped.
                     for (int i = 0; i < DetailGrid.Rows.Count; i++)
                     {
                         if (DetailGrid.Rows[i].Cells["Amount"].Value != null && Convert.ToString(DetailGrid.Rows[i].Cells["Amount"].Value) != string.Empty)
                         {
-                            num2 += CommonObj.checknullDecimal(DetailGrid.Rows[i].Cells["Amount"].Value);
+                            totalAmount += CommonObj.checknullDecimal(DetailGrid.Rows[i].Cells["Amount"].Value);
                         }
                     }                
-                    txtReceiptAmount.Text = string.Format("{0:0.00}", num2);
+                    txtReceiptAmount.Text = string.Format("{0:0.00}", totalAmount);
                 }
             }
 

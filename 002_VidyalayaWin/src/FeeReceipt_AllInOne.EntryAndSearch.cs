@@ -597,17 +597,17 @@ namespace VidyalayaWin
 
 
                 CmbFeeName.DropDownStyle = ComboBoxStyle.DropDownList;
-                int num = 0;
-                int num2 = 0;
-                int num3 = 0;
-                int num4 = 0;
+                int left = 0;
+                int top = 0;
+                int width = 0;
+                int height = 0;
                 Rectangle cellDisplayRectangle = default(Rectangle);
                 cellDisplayRectangle = this.DetailGrid.GetCellDisplayRectangle(iColumnIndex, iRowIndex, false);
-                num = (cellDisplayRectangle.X + this.DetailGrid.Left);
-                num2 = (cellDisplayRectangle.Y + this.DetailGrid.Top);
-                num3 = cellDisplayRectangle.Width;
-                num4 = cellDisplayRectangle.Height;
-                this.CmbFeeName.SetBounds(num, num2, num3, num4);
+                left = (cellDisplayRectangle.X + this.DetailGrid.Left);
+                top = (cellDisplayRectangle.Y + this.DetailGrid.Top);
+                width = cellDisplayRectangle.Width;
+                height = cellDisplayRectangle.Height;
+                this.CmbFeeName.SetBounds(left, top, width, height);
                 this.CmbFeeName.Visible = true;
 
                 this.CmbFeeName.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -638,15 +638,15 @@ namespace VidyalayaWin
                     {
                         CmbFeeName.Visible = false;
                     }
-                    double num2 = 0;
+                    double totalAmount = 0;
                     for (int i = 0; i < DetailGrid.Rows.Count; i++)
                     {
                         if (DetailGrid.Rows[i].Cells["Amount"].Value != null && Convert.ToString(DetailGrid.Rows[i].Cells["Amount"].Value) != string.Empty)
                         {
-                            num2 += CommonObj.checknullDecimal(DetailGrid.Rows[i].Cells["Amount"].Value);
+                            totalAmount += CommonObj.checknullDecimal(DetailGrid.Rows[i].Cells["Amount"].Value);
                         }
                     }                
-                    txtReceiptAmount.Text = string.Format("{0:0.00}", num2);
+                    txtReceiptAmount.Text = string.Format("{0:0.00}", totalAmount);
                 }
             }
 
@@ -813,19 +813,19 @@ namespace VidyalayaWin
         private void CalculateCardCharge()
         {
 			try {
-				double num = 0.0;
-				double num2 = 0.0;
-				double num3 = 0.0;
+				double serviceTax = 0.0;
+				double cardCharge = 0.0;
+				double chargeRate = 0.0;
 				double totalCardService = 0.0;
-				DataSet set = new DataSet();
-				set = this.DbConnectObj.GetDataSet("Select sFormula From MstSwipeCharge Where PayTypeId =" + this.cboPaymentType.SelectedValue);
-				if (this.CommonObj.Checknullds(set))
+				DataSet dsSwipeCharge = new DataSet();
+				dsSwipeCharge = this.DbConnectObj.GetDataSet("Select sFormula From MstSwipeCharge Where PayTypeId =" + this.cboPaymentType.SelectedValue);
+				if (this.CommonObj.Checknullds(dsSwipeCharge))
 				{
-					num3 = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(set.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
+					chargeRate = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(dsSwipeCharge.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
 					totalCardService = ModMain.gvarCardServiceTax;
-					num2 = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * num3) / 100.0;
-					num = (num2 * totalCardService) / 100.0;
-					this.txtCardCharge.Text = Math.Round((double)(num2 + num)).ToString();
+					cardCharge = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * chargeRate) / 100.0;
+					serviceTax = (cardCharge * totalCardService) / 100.0;
+					this.txtCardCharge.Text = Math.Round((double)(cardCharge + serviceTax)).ToString();
 					this.txtCardCharge_TextChanged(null, null);
 				}
 			}
@@ -970,16 +970,16 @@ namespace VidyalayaWin
         {
 			try
 			{
-				long num2;
+				long receiptId;
 				if (this.FindGridView.Rows.Count > 0)
 				{
 					int rowIndex = this.FindGridView.SelectedCells[0].RowIndex;
 					if (this.CommonObj.checknullstring(this.FindGridView.Rows[rowIndex].Cells[0].Value) != "")
 					{
-						num2 = this.CommonObj.checknullBigint(this.FindGridView.Rows[rowIndex].Cells[0].Value);
-						if (num2 != 0L)
+						receiptId = this.CommonObj.checknullBigint(this.FindGridView.Rows[rowIndex].Cells[0].Value);
+						if (receiptId != 0L)
 						{
-							this.EventMng.DataControls.SearchRowIDValue = ((long)num2).ToString();
+							this.EventMng.DataControls.SearchRowIDValue = ((long)receiptId).ToString();
 							this.MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewOk, false, true);
 						}
 					}
@@ -994,7 +994,7 @@ namespace VidyalayaWin
         private void btnsearch_Click(object sender, EventArgs e)
         {
 			try {
-				DataSet set = new DataSet();
+				DataSet dsReceipts = new DataSet();
 				if (this.cmbQOrg.SelectedIndex <= 0)
 				{
 					MessageBox.Show("Please Select Organization !!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1044,35 +1044,35 @@ namespace VidyalayaWin
 					this.SSQL = this.SSQL + " and student.feeCardNo = " + this.CommonObj.checknullBigint(this.txtQGrNo.Text);
 				}
 				this.SSQL = this.SSQL + " order by feereceiptNo ";
-				set = new DataSet();
-				set = this.DbConnectObj.GetDataSet(this.SSQL);
-				if (this.CommonObj.Checknullds(set))
+				dsReceipts = new DataSet();
+				dsReceipts = this.DbConnectObj.GetDataSet(this.SSQL);
+				if (this.CommonObj.Checknullds(dsReceipts))
 				{
-					this.FindGridView.DataSource = set.Tables[0];
+					this.FindGridView.DataSource = dsReceipts.Tables[0];
 				}
 				else
 				{
 					this.FindGridView.DataSource = null;
 				}
-				double num2 = 0.0;
+				double totalAmount = 0.0;
 				for (int i = 0; i < this.FindGridView.Rows.Count; i++)
 				{
-					num2 += this.CommonObj.checknullDecimal(this.FindGridView.Rows[i].Cells[8].Value.ToString());
+					totalAmount += this.CommonObj.checknullDecimal(this.FindGridView.Rows[i].Cells[8].Value.ToString());
 				}
 				DataTable dataSource = this.FindGridView.DataSource as DataTable;
-				if (this.CommonObj.Checknullds(set))
+				if (this.CommonObj.Checknullds(dsReceipts))
 				{
 					DataRow row = dataSource.NewRow();
 					dataSource.Rows.Add(row);
 					if (AppGlobel.Cache[("LngId")].ToString() == "2")
 					{
 						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[7].Value = "»çÔ ð";
-						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = num2;
+						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = totalAmount;
 					}
 					else
 					{
 						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[7].Value = "Total :";
-						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = num2;
+						this.FindGridView.Rows[this.FindGridView.Rows.Count - 1].Cells[8].Value = totalAmount;
 					}
 				}
 			}
@@ -1086,8 +1086,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1102,8 +1102,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1118,8 +1118,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1134,8 +1134,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1150,8 +1150,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1166,17 +1166,17 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
+					int digit;
 					if (ModMain.gvarActivateMultiFeeCode == 1)
 					{
-						if (!int.TryParse(e.KeyChar.ToString(), out num) && e.KeyChar != '.')
+						if (!int.TryParse(e.KeyChar.ToString(), out digit) && e.KeyChar != '.')
 						{
 							e.Handled = true;
 						}
 					}
 					else
 					{
-						if (!int.TryParse(e.KeyChar.ToString(), out num))
+						if (!int.TryParse(e.KeyChar.ToString(), out digit))
 						{
 							e.Handled = true;
 						}
@@ -1192,8 +1192,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1207,8 +1207,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1223,8 +1223,8 @@ namespace VidyalayaWin
 			try {
 				if (e.KeyChar != '\b')
 				{
-					int num;
-					if (!int.TryParse(e.KeyChar.ToString(), out num))
+					int digit;
+					if (!int.TryParse(e.KeyChar.ToString(), out digit))
 					{
 						e.Handled = true;
 					}
@@ -1257,26 +1257,26 @@ namespace VidyalayaWin
         public static void updateMonthNameAndPreDefineHead(long feereceiptId)
         {
 			try {
-				DataSet set = new DataSet();
-				DataSet set2 = new DataSet();
+				DataSet dsReceipt = new DataSet();
+				DataSet dsHeadTotals = new DataSet();
 				DbConnect connect = new DbConnect();
 				Common common = new Common();
 				string vAR = "";
 				if (ModMain.gVarPrePrintedHeadReceipt == 1)
 				{
 					vAR = "select feeReceipt.* from feeReceipt where feeReceiptId = " + feereceiptId;
-					set = connect.GetDataSet(vAR);
-					if (common.Checknullds(set))
+					dsReceipt = connect.GetDataSet(vAR);
+					if (common.Checknullds(dsReceipt))
 					{
 						vAR = "select sum(FeeReceiptDetail.feeAmount) as fa,mstFeeHead.codeNo " + " from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " group by mstFeeHead.id ,mstfeehead.codeno ";
-						set2 = connect.GetDataSet(vAR);
+						dsHeadTotals = connect.GetDataSet(vAR);
 						vAR = " Update feeReceipt set fee1=0,fee2=0,fee3=0,fee4=0,fee5=0,fee6=0,fee7=0,fee8=0,fee9=0,fee10=0,fee11=0,fee12=0 where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
-						if (common.Checknullds(set2))
+						if (common.Checknullds(dsHeadTotals))
 						{
 							vAR = " Update  feeReceipt set ";
 
-							foreach (DataRow row in set2.Tables[0].Rows)
+							foreach (DataRow row in dsHeadTotals.Tables[0].Rows)
 							{
 								vAR = vAR + "fee" + row["codeno"].ToString() + " = '" + common.checknullDecimal(row["fa"]) + "'," ;
 							}
@@ -1289,31 +1289,31 @@ namespace VidyalayaWin
 				if (ModMain.gvarShowMonthNameInReceipt == 1)
 				{
 					DataSet tables = new DataSet();
-					int num = 0;
-					int num2 = 0;
+					int fromOrderIndex = 0;
+					int toOrderIndex = 0;
 					vAR = "select feeReceipt.* from feeReceipt where feeReceiptId = " + feereceiptId;
-					set = connect.GetDataSet(vAR);
-					if (common.Checknullds(set))
+					dsReceipt = connect.GetDataSet(vAR);
+					if (common.Checknullds(dsReceipt))
 					{
 						vAR = "select min(mstFee.ORDERINDEX) from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " and mstFeeHead.codeNo = " + ModMain.gvarMonthlyFeeHeadCode;
-						string str2 = " select mstFee.orderIndex, mstFee.cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
-						tables = connect.GetDataSet(str2);
+						string monthQuery = " select mstFee.orderIndex, mstFee.cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
+						tables = connect.GetDataSet(monthQuery);
 						if (common.Checknullds(tables))
 						{
 							vAR = " Update feeReceipt  set FromMonth = '" + tables.Tables[0].Rows[0]["cDesc"].ToString() + "' where feeReceiptId = " + feereceiptId;
-							num = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
+							fromOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
 						vAR = "select max(mstFee.ORDERINDEX) from feeReceipt,FeeReceiptDetail,FeeChoice, feeSetting,mstFee,mstFeeHead " + " where feeReceipt.feeReceiptId = feeReceiptDetail.feeReceiptId " + " and feeReceiptDetail.feeChoiceId = feechoice.feeChoiceId " + " and feeChoice.feeSettingId = feeSetting.feeSettingId " + " and feeSetting.feeId = mstFee.id " + " and mstFee.feeHeadId = mstFeeHead.id " + " and feeReceipt.feeReceiptId = " + feereceiptId + " and mstFeeHead.codeNo = " + ModMain.gvarMonthlyFeeHeadCode;
-						str2 = " select mstFee.orderIndex, cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
-						tables = connect.GetDataSet(str2);
+						monthQuery = " select mstFee.orderIndex, cDesc from mstFee where mstFee.orderindex in (" + vAR + ") and mstFee.lngId = " + AppGlobel.Cache[("LngId")].ToString();
+						tables = connect.GetDataSet(monthQuery);
 						if (common.Checknullds(tables))
 						{
 							vAR = " Update feeReceipt  set ToMonth = '" + tables.Tables[0].Rows[0]["cDesc"].ToString() + "' where feeReceiptId = " + feereceiptId;
-							num2 = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
+							toOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
-						vAR = " Update feeReceipt  set noOfMonth = " + (num2 - num) + " where feeReceiptId = " + feereceiptId;
+						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex - fromOrderIndex) + " where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
 					}
 				}
@@ -1346,19 +1346,19 @@ namespace VidyalayaWin
 				this.DetailGrid.Rows.Clear();
 				if (this.CBOORG.SelectedIndex > 0)
 				{
-                    DataSet set = new DataSet();
+                    DataSet dsLookup = new DataSet();
                     SSQL = " SELECT orgNameEng,DEPTNAMEENG from Organization,department  " + " where organization.orgId = Department.orgId " + " and department.deptId = " + this.CBOORG.SelectedValue;
-                    set = this.DbConnectObj.GetDataSet(SSQL);
-					if (this.CommonObj.Checknullds(set))
+                    dsLookup = this.DbConnectObj.GetDataSet(SSQL);
+					if (this.CommonObj.Checknullds(dsLookup))
 					{
-                        this.lblorgName.Text = set.Tables[0].Rows[0]["orgNameEng"].ToString() + " / " + set.Tables[0].Rows[0]["deptNameEng"].ToString();
+                        this.lblorgName.Text = dsLookup.Tables[0].Rows[0]["orgNameEng"].ToString() + " / " + dsLookup.Tables[0].Rows[0]["deptNameEng"].ToString();
 					}
                     SSQL = "select orgiD, l_no,name from ledgers " + " where deptId= " + this.CBOORG.SelectedValue + " and ( gr_no = " + 3 + " or gr_no = " + 7 + ") and Ledgers.accYear = '" + this.CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' order by  ledOrder, gr_no desc ";
-                    set = new DataSet();
-                    set = this.DbConnectObj.GetDataSet(SSQL);
-					if (this.CommonObj.Checknullds(set))
+                    dsLookup = new DataSet();
+                    dsLookup = this.DbConnectObj.GetDataSet(SSQL);
+					if (this.CommonObj.Checknullds(dsLookup))
 					{
-                        this.TXTORGID.Text = set.Tables[0].Rows[0]["orgId"].ToString();
+                        this.TXTORGID.Text = dsLookup.Tables[0].Rows[0]["orgId"].ToString();
                     }
                     this.DbConnectObj.LoadDropDownListValuesWithQuery(cboLedger, SSQL, "l_no", "name", "", 0, "", false);
 					if (this.cboLedger.Items.Count > 1)

@@ -129,13 +129,13 @@ namespace VidyalayaWin
 					totalCardService = ModMain.gvarCardServiceTax;
 					// The charge is a percentage of the receipt amount. For example, 1000 at a
 					// rate of 2 gives 20.
-					cardCharge = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * chargeRate) / 100.0;
+					cardCharge = (this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text) * chargeRate) / 100.0;
 					// Card service tax is taken as a percentage of that charge. For example, 20 at
 					// 18 gives 3.6.
 					serviceTax = (cardCharge * totalCardService) / 100.0;
 					// The result is rounded to a whole number. With the figures above, 20 + 3.6 =
 					// 23.6, which gives 24.
-					this.txtCardCharge.Text = Math.Round((double)(cardCharge + serviceTax)).ToString();
+					this.txtCardCharge.Text = Math.Round(cardCharge + serviceTax).ToString();
 					// Called directly so the net amount is refreshed right after the charge is
 					// set.
 					this.txtCardCharge_TextChanged(null, null);
@@ -307,7 +307,7 @@ namespace VidyalayaWin
 						// opened.
 						if (receiptId != 0L)
 						{
-							this.EventMng.DataControls.SearchRowIDValue = ((long)receiptId).ToString();
+							this.EventMng.DataControls.SearchRowIDValue = receiptId.ToString();
 							this.MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewOk, false, true);
 						}
 					}
@@ -382,11 +382,11 @@ namespace VidyalayaWin
 				// Language 2 uses its own label text.
 				if (AppGlobel.Cache[("LngId")].ToString() == "2")
 				{
-					this.lblTotalCount.Text = "»çÔ ÖïKÒâ ð- " + this.CommonObj.checknullstring((object)dsReceipts.Tables[0].Rows.Count);
+					this.lblTotalCount.Text = "»çÔ ÖïKÒâ ð- " + this.CommonObj.checknullstring(dsReceipts.Tables[0].Rows.Count);
 				}
 				else
 				{
-					this.lblTotalCount.Text = "Total Count :- " + this.CommonObj.checknullstring((object)dsReceipts.Tables[0].Rows.Count);
+					this.lblTotalCount.Text = "Total Count :- " + this.CommonObj.checknullstring(dsReceipts.Tables[0].Rows.Count);
 				}
 				if (this.CommonObj.Checknullds(dsReceipts))
 				{

@@ -37,11 +37,11 @@ namespace VidyalayaWin
 					AppGlobel.Cache.Insert("MenuName", "Fee Refund");
 					if (AppGlobel.Cache["LngId"].ToString() == "2")
 					{
-						((MDIMain)(object)System.Windows.Forms.Application.OpenForms["MDIMain"]).CurrentUILabel.Text = "Îä ÍÓÈ";
+						((MDIMain)System.Windows.Forms.Application.OpenForms["MDIMain"]).CurrentUILabel.Text = "Îä ÍÓÈ";
 					}
 					else
 					{
-						((MDIMain)(object)System.Windows.Forms.Application.OpenForms["MDIMain"]).CurrentUILabel.Text = "Fee Refund";
+						((MDIMain)System.Windows.Forms.Application.OpenForms["MDIMain"]).CurrentUILabel.Text = "Fee Refund";
 					}
 
 					// The receipt id is stored in the shared module field before the refund form

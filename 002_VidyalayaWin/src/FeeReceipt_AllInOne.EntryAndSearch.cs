@@ -823,9 +823,9 @@ namespace VidyalayaWin
 				{
 					chargeRate = this.CommonObj.checknullDecimal(NonGrantedPayElement.GetRangeValue((VbFunction.CheckNull(dsSwipeCharge.Tables[0].Rows[0]["sFormula"], true, ("")).ToString()), "FM >=", this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)));
 					totalCardService = ModMain.gvarCardServiceTax;
-					cardCharge = (((double)this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text)) * chargeRate) / 100.0;
+					cardCharge = (this.CommonObj.checknullDecimal(this.txtReceiptAmount.Text) * chargeRate) / 100.0;
 					serviceTax = (cardCharge * totalCardService) / 100.0;
-					this.txtCardCharge.Text = Math.Round((double)(cardCharge + serviceTax)).ToString();
+					this.txtCardCharge.Text = Math.Round(cardCharge + serviceTax).ToString();
 					this.txtCardCharge_TextChanged(null, null);
 				}
 			}
@@ -979,7 +979,7 @@ namespace VidyalayaWin
 						receiptId = this.CommonObj.checknullBigint(this.FindGridView.Rows[rowIndex].Cells[0].Value);
 						if (receiptId != 0L)
 						{
-							this.EventMng.DataControls.SearchRowIDValue = ((long)receiptId).ToString();
+							this.EventMng.DataControls.SearchRowIDValue = receiptId.ToString();
 							this.MDIMainObj.FormEvent(MDIMain.enuToolbarButtons.btnViewOk, false, true);
 						}
 					}

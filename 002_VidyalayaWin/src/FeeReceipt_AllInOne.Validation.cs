@@ -449,7 +449,7 @@ namespace VidyalayaWin
                                         // This is a partial or exact payment of this line. It uses
                                         // up the remainder, so later lines in this structure are
                                         // skipped.
-                                        SSQL = "Insert into FeeReceiptDetail (FeeReceiptId,FeeChoiceID,FeeAmount,AddUser,AddDate)Values (" + CommonObj.checknullint(txtReceiptId.Text.ToString()) + "," + CommonObj.checknullint(dsDetail.Tables[0].Rows[j]["FeeChoiceID"]) + "," + CommonObj.checknullDecimal((double)Amount_Paid_Edit) + "," + AppGlobel.Cache["UserCode"].ToString() + "," + Brimeria.VidyalayaWinFramework.VbFunction.DateToNumber(System.DateTime.Now.Date.ToString("dd/MM/yyyy")) + ")";
+                                        SSQL = "Insert into FeeReceiptDetail (FeeReceiptId,FeeChoiceID,FeeAmount,AddUser,AddDate)Values (" + CommonObj.checknullint(txtReceiptId.Text.ToString()) + "," + CommonObj.checknullint(dsDetail.Tables[0].Rows[j]["FeeChoiceID"]) + "," + CommonObj.checknullDecimal(Amount_Paid_Edit) + "," + AppGlobel.Cache["UserCode"].ToString() + "," + Brimeria.VidyalayaWinFramework.VbFunction.DateToNumber(System.DateTime.Now.Date.ToString("dd/MM/yyyy")) + ")";
                                         DbConnectObj.GetDataSet(SSQL);
                                         Application.DoEvents();
 

@@ -95,9 +95,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							// The -1 term closes the "or" left after the last checked fee. For
@@ -216,9 +216,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -584,9 +584,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -707,9 +707,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -821,9 +821,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -963,9 +963,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1115,9 +1115,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1224,9 +1224,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1331,9 +1331,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1426,9 +1426,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1521,9 +1521,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1624,9 +1624,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -1717,9 +1717,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -2007,9 +2007,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " mstFee.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " mstFee.iD =  -1 ) ";
@@ -2083,9 +2083,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " MF.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " MF.iD =  -1 ) ";
@@ -2098,9 +2098,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " MF.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " MF.iD =  -1 ) ";
@@ -2113,9 +2113,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " MF.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " MF.iD =  -1 ) ";
@@ -2174,9 +2174,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " mstFee.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " mstFee.iD =  -1 ) ";
@@ -2297,9 +2297,9 @@ namespace VidyalayaWin
 							if (lstFee.CheckedItems.Count > 0)
 							{
 								SSQL = SSQL + " and ( ";
-								foreach (object objloopVariable in lstFee.CheckedItems)
+								foreach (object checkedFee in lstFee.CheckedItems)
 								{
-									var feeRow = (System.Data.DataRowView) objloopVariable;
+									var feeRow = (System.Data.DataRowView) checkedFee;
 									SSQL = SSQL + " mstFee.ID = " + feeRow["id"].ToString() + " or ";
 								}
 								SSQL = SSQL + " mstFee.iD =  -1 ) ";
@@ -2473,9 +2473,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							SSQL = SSQL + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								SSQL = SSQL + " mstFee.ID = " + feeRow["id"].ToString() + " or ";
 							}
 							SSQL = SSQL + " mstFee.iD =  -1 ) ";
@@ -2660,9 +2660,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -2846,9 +2846,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							RSTR = " ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								RSTR = RSTR + feeRow["id"].ToString() + ",";
 							}
 							// The closing 0 ends the comma list after the last id. For example,
@@ -2969,9 +2969,9 @@ namespace VidyalayaWin
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
 							sqlFilter = sqlFilter + " and (";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 								sqlFilter = sqlFilter + " MF.ID = " + feeRow["id"].ToString() + " or ";
 							}
@@ -3114,9 +3114,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							STRFORMULA = STRFORMULA + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								STRFORMULA = STRFORMULA + " {mstFee.ID} = " + feeRow["id"].ToString() + " or ";
 							}
 							STRFORMULA = STRFORMULA + " {mstFee.iD} =  -1 ) ";
@@ -3178,14 +3178,14 @@ namespace VidyalayaWin
 						}
 
 						rsConfig = new DataSet();
-						string str = "";
+						string configQuery = "";
 						string sname = "";
 
 						// Reads the slip report name for the current department. The setup value
 						// wins over the master value, and NULL becomes 0.
-						str = "select isnull(CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue END,0) AS ITEMVALUE" + " from ConfigurationMaster C" + " INNER JOIN ObjectCategory O ON O.CategoryCode = C.CategoryId" + " INNER JOIN ConfigurationLevelMaster CM ON CM.Id = C.ConfigurationLevelId" + " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id AND CS.SOURCEID= " + AppGlobel.Cache["DeptId"] + " WHERE " + " C.ItemKey = 'StudentwisePendingSlipReportName'";
+						configQuery = "select isnull(CASE WHEN CS.ItemValue IS NULL THEN C.ItemValue ELSE CS.ItemValue END,0) AS ITEMVALUE" + " from ConfigurationMaster C" + " INNER JOIN ObjectCategory O ON O.CategoryCode = C.CategoryId" + " INNER JOIN ConfigurationLevelMaster CM ON CM.Id = C.ConfigurationLevelId" + " LEFT JOIN ConfigurationSetup CS ON CS.ConfigurationId = C.Id AND CS.SOURCEID= " + AppGlobel.Cache["DeptId"] + " WHERE " + " C.ItemKey = 'StudentwisePendingSlipReportName'";
 
-                        rsConfig = DbConnectObj.GetDataSet(str);
+                        rsConfig = DbConnectObj.GetDataSet(configQuery);
 						if (CommonObj.Checknullds(rsConfig))
 						{
 							if (CommonObj.checknullstring(rsConfig.Tables[0].Rows[0]["ITEMVALUE"]) != "")
@@ -3233,9 +3233,9 @@ namespace VidyalayaWin
 						if (lstFee.CheckedItems.Count > 0)
 						{
 							SSQL = SSQL + " and ( ";
-							foreach (object objloopVariable in lstFee.CheckedItems)
+							foreach (object checkedFee in lstFee.CheckedItems)
 							{
-								var feeRow = (System.Data.DataRowView) objloopVariable;
+								var feeRow = (System.Data.DataRowView) checkedFee;
 								SSQL = SSQL + " mstFee.ID = " + feeRow["id"].ToString() + " or ";
 							}
 							SSQL = SSQL + " mstFee.iD =  -1 ) ";

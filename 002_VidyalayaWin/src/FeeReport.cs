@@ -217,7 +217,7 @@ namespace VidyalayaWin
 
 		public void fillcombo()
 		{
-			m<string, int>[] obj1;
+			m<string, int>[] comboItems;
 					
 			try {
 				
@@ -260,23 +260,21 @@ namespace VidyalayaWin
 				// value does not depend on which captions are shown. Value 0 is the empty first
 				// item.
 				if (AppGlobel.Cache["LngId"].ToString() == "2") {
-					var _with1 = cmbactivestatus;
-					obj1 = new m<string, int>[] { 
+					comboItems = new m<string, int>[] { 
                         new m<string, int>("", 0), 
                         new m<string, int>("Ö»ýäÒ", 1), 
                         new m<string, int>("ãÌÖ»ýäÒ", 2), 
                         new m<string, int>("×âÛâ ÀíÅä ½¥ëÔ", 3) };
 					
-					_with1.DataSource = obj1;
+					cmbactivestatus.DataSource = comboItems;
 				} else {
-					var _with2 = cmbactivestatus;
-					obj1 = new m<string, int>[] { 
+					comboItems = new m<string, int>[] { 
                         new m<string, int>("", 0), 
                         new m<string, int>("Active", 1), 
                         new m<string, int>("Passive", 2), 
                         new m<string, int>("Left", 3) };
 					
-					_with2.DataSource = obj1;
+					cmbactivestatus.DataSource = comboItems;
 				}
 				SSQL = "Select id,cdesc from mstPayType order by Id";
 				DbConnectObj.LoadDropDownListValuesWithQuery(cmbpaytype, SSQL, "id", "cdesc");
@@ -294,13 +292,12 @@ namespace VidyalayaWin
 				{
 					// The order-by list has no empty item and always uses English captions,
 					// whatever language is active.
-					var _with3 = cmborderby;
-					obj1 = new m<string, int>[] { 
+					comboItems = new m<string, int>[] { 
                         new m<string, int>("Active", 1), 
                         new m<string, int>("Passive", 2),
                         new m<string, int>("Left", 3) };
 					
-					_with3.DataSource = obj1;
+					cmborderby.DataSource = comboItems;
 				}
 				
 				// Only non-empty bus routes are listed, with NULL treated as empty. The value and

@@ -181,9 +181,9 @@ namespace VidyalayaWin
         /// Works like the VB Mid function: a is 1-based, so Mid("3ABC", 1, 1) is "3". It throws if
         /// s has fewer than a + b - 1 characters.
         /// </summary>
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
-            string returnValue = s.Substring(a - 1, b);
+            string returnValue = text.Substring(start - 1, length);
             return returnValue;
         }
         public void EventMng_ExitForm()

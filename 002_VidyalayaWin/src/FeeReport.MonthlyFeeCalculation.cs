@@ -346,13 +346,13 @@ namespace VidyalayaWin
                 AuditHelperObj.ErrorLog(Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), EXP1, false);
             }
         }
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
             // Mid takes a 1-based start and a length, like the VB function of the same name, so
             // Mid("20240315", 5, 2) gives "03". Substring throws if the string is shorter than
             // start plus length, so an empty or short date string fails here.
-            string x = s.Substring(a - 1, b);
-            return x;
+            string result = text.Substring(start - 1, length);
+            return result;
         }
         /// <summary>
         /// Builds StudentTemp with one text summary of pending fees per student, then opens the

@@ -94,9 +94,9 @@ namespace VidyalayaWin
                 {
                     selectfeereceiptsql = selectfeereceiptsql + " and ( ";
 
-                    foreach (var item1 in lstFee.CheckedItems)
+                    foreach (var checkedFee in lstFee.CheckedItems)
                     {
-                        DataRowView drv = item1 as DataRowView;
+                        DataRowView drv = checkedFee as DataRowView;
 
                         selectfeereceiptsql = selectfeereceiptsql + " FS.FeeId = " + drv["id"].ToString() + " or ";
                     }

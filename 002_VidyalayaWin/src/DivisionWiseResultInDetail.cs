@@ -717,7 +717,7 @@ namespace VidyalayaWin
                         DetailGridView.Columns.Add(dgvCol);
                     }
                     // Add Subject Name
-                    string str;
+                    string subjectName;
                     // Item 0 of the subject combo is the blank entry from the loader, so subjects
                     // start at 1.
                     for (Int32 i = 1; i < CmbSubject.Items.Count; i++)
@@ -727,8 +727,8 @@ namespace VidyalayaWin
                         // Otherwise every subject gets a group in combo order.
                         if (CmbSubject.SelectedIndex > 0)
                         {
-                            str = CmbSubject.GetItemText(CmbSubject.Items[i]);
-                            if (CmbSubject.Text == str)
+                            subjectName = CmbSubject.GetItemText(CmbSubject.Items[i]);
+                            if (CmbSubject.Text == subjectName)
                             {
                                 if (AppGlobel.Cache["LngId"].ToString() == "2")
                                 {
@@ -736,9 +736,9 @@ namespace VidyalayaWin
                                     // The subject column is named and headed by the subject text.
                                     // The save routine later finds the subject id by matching this
                                     // header against mstSubject.cDesc.
-                                    dgvCol.Name = str;
+                                    dgvCol.Name = subjectName;
                                     dgvCol.DataPropertyName = dgvCol.Name;
-                                    dgvCol.HeaderText = str;
+                                    dgvCol.HeaderText = subjectName;
                                     dgvCol.ValueType = System.Type.GetType("System.String");
                                     DetailGridView.Columns.Add(dgvCol);
 
@@ -769,9 +769,9 @@ namespace VidyalayaWin
                                 else
                                 {
                                     dgvCol = new DataGridViewTextBoxColumn();
-                                    dgvCol.Name = str;
+                                    dgvCol.Name = subjectName;
                                     dgvCol.DataPropertyName = dgvCol.Name;
-                                    dgvCol.HeaderText = str;
+                                    dgvCol.HeaderText = subjectName;
                                     dgvCol.ValueType = System.Type.GetType("System.String");
                                     DetailGridView.Columns.Add(dgvCol);
 
@@ -801,13 +801,13 @@ namespace VidyalayaWin
                         }
                         else
                         {
-                            str = CmbSubject.GetItemText(CmbSubject.Items[i]);
+                            subjectName = CmbSubject.GetItemText(CmbSubject.Items[i]);
                             if (AppGlobel.Cache["LngId"].ToString() == "2")
                             {
                                 dgvCol = new DataGridViewTextBoxColumn();
-                                dgvCol.Name = str;
+                                dgvCol.Name = subjectName;
                                 dgvCol.DataPropertyName = dgvCol.Name;
-                                dgvCol.HeaderText = str;
+                                dgvCol.HeaderText = subjectName;
                                 dgvCol.ValueType = System.Type.GetType("System.String");
                                 DetailGridView.Columns.Add(dgvCol);
 
@@ -836,9 +836,9 @@ namespace VidyalayaWin
                             else
                             {
                                 dgvCol = new DataGridViewTextBoxColumn();
-                                dgvCol.Name = str;
+                                dgvCol.Name = subjectName;
                                 dgvCol.DataPropertyName = dgvCol.Name;
-                                dgvCol.HeaderText = str;
+                                dgvCol.HeaderText = subjectName;
                                 dgvCol.ValueType = System.Type.GetType("System.String");
                                 DetailGridView.Columns.Add(dgvCol);
 

@@ -877,9 +877,9 @@ namespace VidyalayaWin
                 this.AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex);
             }
         }
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
-            string tempMid = s.Substring(a - 1, Math.Min(b, s.Length - (a - 1)));
+            string tempMid = text.Substring(start - 1, Math.Min(length, text.Length - (start - 1)));
             return tempMid;
         }
 

@@ -556,12 +556,12 @@ namespace VidyalayaWin
             }
         }
 
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
             string functionReturnValue = null;
             // Mid uses a 1-based start like VB. For example, Mid("ABCDE", 2, 3) gives "BCD". A
             // start below 1 or a length past the end throws ArgumentOutOfRangeException.
-            functionReturnValue = s.Substring(a - 1, b);
+            functionReturnValue = text.Substring(start - 1, length);
             return functionReturnValue;
         }
 

@@ -1839,10 +1839,10 @@ namespace VidyalayaWin
         /// VB-style Mid: 1-based start a and length b. For example, Mid("ABCD", 2, 2) returns "BC".
         /// It throws if the range runs past the end.
         /// </summary>
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
-            string ss = s.Substring(a - 1, b);
-            return ss;
+            string result = text.Substring(start - 1, length);
+            return result;
         }
 
         /// <summary>
@@ -3134,7 +3134,7 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                     // Each weighted exam starts 6 columns after the previous one (j += 6). The
                     // second exam's follow exams begin at Exam7.
                     k = j + 1;
-                    bool flag = false;
+                    bool hasFollowMarks = false;
 
                     foreach (DataRow dr2 in ds1.Tables[0].Rows)
                     {
@@ -3158,7 +3158,7 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
 
                         foreach (DataRow dr1 in ds2.Tables[0].Rows)
                         {
-                            flag = true;
+                            hasFollowMarks = true;
                             if (k == 1)
                             {
                                 SSQL = "insert into ExamAnusuchi1 (Resultcode,Stdid,divid,sid,subjectId,Exam" + k + ",Exam" +
@@ -3190,7 +3190,7 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                     }
                     // When a weighted exam has no follow marks, SA marks are taken from the merges
                     // of exams coded 1003 or 1006. If none exist, they come from the exam itself.
-                    if (flag == false)
+                    if (hasFollowMarks == false)
                     {
                         DataSet ds3 = new DataSet();
 

@@ -833,11 +833,11 @@ namespace VidyalayaWin
 			}
 		}
 
-		public string Mid(string s, int a, int b)
+		public string Mid(string text, int start, int length)
 		{
 			// This follows VB Mid with a 1-based start. Mid("abc,", 1, 3) returns "abc". A
 			// length past the end takes the rest of the text; a negative length throws.
-			string buf = s.Substring(a - 1, Math.Min(b, s.Length - a + 1));
+			string buf = text.Substring(start - 1, Math.Min(length, text.Length - start + 1));
 			return buf;
 		}
 

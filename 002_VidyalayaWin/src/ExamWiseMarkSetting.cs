@@ -1057,12 +1057,12 @@ namespace VidyalayaWin
         {
 
         }
-        public string Mid(string s, int a, int b)
+        public string Mid(string text, int start, int length)
         {
             try
             {
-                string i = s.Substring(a - 1, b);
-                return i;
+                string result = text.Substring(start - 1, length);
+                return result;
             }
             catch
             {

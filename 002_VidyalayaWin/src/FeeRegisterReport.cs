@@ -252,13 +252,13 @@ namespace VidyalayaWin
                 cmborderby.DisplayMember = "Text";
                 cmborderby.ValueMember = "Value";
                 // Values here must match enuOrderFeeCard, enuOrderRollNo and enuOrderGrno.
-                var item1 = new[] { 
+                var orderByItems = new[] { 
                     new { Text = "",Value=0},
                     new { Text = "Fee Card No.",Value=6},
                     new { Text = "Roll No",Value=7},
                     new { Text = "Gr No.",Value=8},
                 };
-                cmborderby.DataSource = item1;
+                cmborderby.DataSource = orderByItems;
     
             }
             catch (Exception Ex)

@@ -216,7 +216,7 @@ namespace VidyalayaWin
                 {
                     foreach (DataRow Dr in dt.Rows)
                     {
-                        Drow = (DataRow)Dr;
+                        Drow = Dr;
                         if (Drow[StdComboBox.DisplayMember.ToString()].ToString() == SettingValue.ToString())
                         {
                             StdComboBox.SelectedIndex = k;
@@ -235,7 +235,7 @@ namespace VidyalayaWin
                 {
                     foreach (DataRow Dr in dtt.Rows)
                     {
-                        Drow = (DataRow)Dr;
+                        Drow = Dr;
                         if (Drow[DivisioncomboBox.DisplayMember.ToString()].ToString() == SettingValue.ToString())
                         {
                             DivisioncomboBox.SelectedIndex = m;

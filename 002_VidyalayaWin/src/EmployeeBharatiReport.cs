@@ -363,15 +363,15 @@ namespace VidyalayaWin
                             // with the row value. If a part comes back as empty text, the SQL has
                             // two "+" signs next to each other.
                             SSQL = "Update adApplication set meritMark ="  
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"],true,(string)"")+"+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"], true, (string)"") + "+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, (string)"") + " Where AppId =" + dr["AppId"];
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"],true,"")+"+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"], true, "") + "+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, "") + " Where AppId =" + dr["AppId"];
                             DbConnectObj.GetDataSet(SSQL);
                         }
                         
@@ -379,18 +379,18 @@ namespace VidyalayaWin
                         #endregion Update
                         // SelectedIndex 0 ("All") adds no filter. Indexes 1 to 3 match the order
                         // of items2 in LoadCombo.
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }
@@ -444,32 +444,32 @@ namespace VidyalayaWin
                         foreach (DataRow dr in dsrec.Tables[0].Rows)
                         {
                             SSQL = "Update adApplication set meritMark ="
-                                      + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"], true, (string)"") + "+"
-                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, (string)"") + " Where AppId =" + dr["AppId"];
+                                      + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"], true, "") + "+"
+                                       + Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, "") + " Where AppId =" + dr["AppId"];
                             DbConnectObj.GetDataSet(SSQL);
                         }
                       
 
                         #endregion Update
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }
@@ -519,28 +519,28 @@ namespace VidyalayaWin
                             // afterwards for the same advertisement rewrites meritMark with the
                             // nine-column sum.
                             SSQL = "Update adApplication set meritMark ="
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,(string)"")+ "+" 
-                                      +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,(string)"")+ "+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,(string)"")+ "+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["TETMeritMark"], true, (string)"") + " Where AppId =" + dr["AppId"];
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,"")+ "+" 
+                                      +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,"")+ "+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,"")+ "+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["TETMeritMark"], true, "") + " Where AppId =" + dr["AppId"];
                             DbConnectObj.GetDataSet(SSQL);
                         }
                         
 
                         #endregion Update
 
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }
@@ -584,33 +584,33 @@ namespace VidyalayaWin
                         foreach (DataRow dr in dsrec.Tables[0].Rows)
                         {
                             SSQL = "Update adApplication set meritMark ="
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,(string)"")+"+"
-                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, (string)"") + " Where AppId =" + dr["AppId"];
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["sscMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["hscMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["degreeMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["BedMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["MedMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ExperienceMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["ComputerMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["PGMeritMark"],true,"")+"+"
+                                       +Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dr["skillMeritMark"], true, "") + " Where AppId =" + dr["AppId"];
                             DbConnectObj.GetDataSet(SSQL);
                         }
                        
 
                         #endregion Update
 
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }
@@ -651,18 +651,18 @@ namespace VidyalayaWin
                         }
 
 
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }
@@ -696,18 +696,18 @@ namespace VidyalayaWin
                             SelFormula = SelFormula + " and {adApplication.sscMeritMark} + {adApplication.HscMeritMark} + {adApplication.DegreeMeritMark} + {adApplication.PgMeritMark} + {adApplication.BedMeritMark} + {adApplication.MedMeritMark} + {adApplication.ExperienceMeritMark} + {adApplication.ComputerMeritMark} + {adApplication.skillMeritMark} <=  " + MeritFormulaNumber(txtMerit2.Text);
                         }
 
-                        if (CmbSortType.SelectedIndex == (int)0)
+                        if (CmbSortType.SelectedIndex == 0)
                         {
                         }
-                        else if (CmbSortType.SelectedIndex == (int)1)
+                        else if (CmbSortType.SelectedIndex == 1)
                         {
                             SelFormula = SelFormula + " and {adApplication.forInterview} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)2)
+                        else if (CmbSortType.SelectedIndex == 2)
                         {
                             SelFormula = SelFormula + " and {adApplication.interviewPresent} = 1 ";
                         }
-                        else if (CmbSortType.SelectedIndex == (int)3)
+                        else if (CmbSortType.SelectedIndex == 3)
                         {
                             SelFormula = SelFormula + " and {adApplication.selected} = 1 ";
                         }

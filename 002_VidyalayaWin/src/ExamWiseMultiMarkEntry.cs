@@ -158,7 +158,7 @@ namespace VidyalayaWin
             {
                 SSQL = "Select Convert(nvarchar(10),stdId) AS stdId,stdName from Standard where deptId = " + AppGlobel.Cache["DeptId"].ToString() + " order by stdOrder";
 
-                ds = (DataSet)DbConnectObj.GetDataSet(SSQL);
+                ds = DbConnectObj.GetDataSet(SSQL);
 
                 DbConnectObj.LoadDropDownListValuesWithQuery(CmbStandard, SSQL, "stdId", "stdName", "", 0, "", true);
 

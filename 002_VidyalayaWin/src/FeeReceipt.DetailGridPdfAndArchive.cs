@@ -179,7 +179,7 @@ namespace VidyalayaWin
                 //removing the event first
                 e.Control.KeyPress -= new KeyPressEventHandler(Column1_KeyPress);
                 // Only column 5, the fee amount, gets the digits-only key filter.
-                if (DetailGrid.CurrentCell.ColumnIndex == 5)
+                if (DetailGrid.CurrentCell.ColumnIndex == FEEAMOUNT)
                 {
                     TextBox txt = e.Control as TextBox;
                     if (txt != null)
@@ -223,12 +223,12 @@ namespace VidyalayaWin
               
                 DataSet ds = new DataSet();
 
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == FEEAMOUNT)
                 {
-                    if (CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[3].Value) > 0)
+                    if (CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEECHOICE_ID].Value) > 0)
                     {
                         SSQL = "";
-                        SSQL = SSQL + " Select (amount-exemption-paid) as remainamount from feeChoice  where FeeChoiceId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[3].Value);
+                        SSQL = SSQL + " Select (amount-exemption-paid) as remainamount from feeChoice  where FeeChoiceId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEECHOICE_ID].Value);
                         // ds is always new and empty at this point, so the query is always run.
                         if (CommonObj.Checknullds(ds) == false)
                         {
@@ -258,7 +258,7 @@ namespace VidyalayaWin
                                 DataSet dsTemp = new DataSet();
                                 double receipamt = 0;
                                 SSQL = "";
-                                SSQL = SSQL + " select feeamount from feeReceiptDetail where FeeReceiptDetailId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[0].Value);
+                                SSQL = SSQL + " select feeamount from feeReceiptDetail where FeeReceiptDetailId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEERECEIPTDETAIL_ID].Value);
                                 dsTemp = DbConnectObj.GetDataSet(SSQL);
                                 if (CommonObj.Checknullds(dsTemp))
                                 {

@@ -168,7 +168,7 @@ namespace VidyalayaWin
 				// The grid reuses its editing control, so the handler is removed first. Otherwise
 				// it would pile up on each edit or stay on columns other than 5.
 				e.Control.KeyPress -= new KeyPressEventHandler(Column1_KeyPress);
-				if (DetailGrid.CurrentCell.ColumnIndex == 5) //Desired Column
+				if (DetailGrid.CurrentCell.ColumnIndex == FEEAMOUNT) //Desired Column
 				{
 					System.Windows.Forms.TextBox tb = e.Control as TextBox;
 					if (tb != null)
@@ -207,14 +207,14 @@ namespace VidyalayaWin
 				// Validation is skipped while the form is exiting, so closing does not raise the
 				// amount message.
 				if (blnExit) return;
-				if (e.ColumnIndex == 5) //Desired Column
+				if (e.ColumnIndex == FEEAMOUNT) //Desired Column
 				{
-					if (CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[3].Value) > 0)
+					if (CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEECHOICE_ID].Value) > 0)
 					{
 						// The remaining amount is amount minus exemption minus paid on the fee
 						// choice in column 3. A row with no fee choice id (0) is never checked.
 						// For example, amount 5000, exemption 500 and paid 3000 leave 1500.
-						this.SSQL = " Select (amount-exemption-paid) as remainamount from feeChoice " + " where FeeChoiceId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[3].Value);
+						this.SSQL = " Select (amount-exemption-paid) as remainamount from feeChoice " + " where FeeChoiceId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEECHOICE_ID].Value);
 						this.ds = this.DbConnectObj.GetDataSet(SSQL);
 						string dtest;
 						// The edited text is read rather than the cell value, because the value is
@@ -247,7 +247,7 @@ namespace VidyalayaWin
 								// This stays 0 when the receipt detail row has no saved record, so
 								// the limit falls back to the remaining amount alone.
 								int iReceivedAmount = 0;
-								this.SSQL = " select feeamount from feeReceiptDetail where FeeReceiptDetailId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[0].Value);
+								this.SSQL = " select feeamount from feeReceiptDetail where FeeReceiptDetailId = " + CommonObj.checknullint(DetailGrid.Rows[e.RowIndex].Cells[FEERECEIPTDETAIL_ID].Value);
 								dsNew = this.DbConnectObj.GetDataSet(SSQL);
 								if (dsNew.Tables[0].Rows.Count > 0)
 								{

@@ -30,11 +30,11 @@ namespace VidyalayaWin
                 bool IsTotalAsTermTotal=false;
                 double GTermtot = 0;
                 double termtot = 0;
-                double[] numArray = new double[0];
+                double[] thresholds = new double[0];
                 Common objCommon = new Common();
-                string[] strArray2 = new string[0];
+                string[] grades = new string[0];
                 string subGradeString = "";
-                string str3 = "";
+                string markPrefix = "";
                 string[] terms = null;
                 DataSet ds1 = new DataSet();
                 DataSet ds2 = new DataSet();
@@ -220,19 +220,19 @@ namespace VidyalayaWin
                                     // after that comma. Example: "OM >= 90,A;OM >= 75,B;C" gives
                                     // thresholds 90, 75, 0 and grades A, B, C.
                                     terms = subGradeString.Split(';');
-                                    numArray = new double[terms.GetUpperBound(0) + 1];
-                                    strArray2 = new string[terms.GetUpperBound(0) + 1];
-                                    str3 = string.Empty;
-                                    str3 = "OM >= ";
+                                    thresholds = new double[terms.GetUpperBound(0) + 1];
+                                    grades = new string[terms.GetUpperBound(0) + 1];
+                                    markPrefix = string.Empty;
+                                    markPrefix = "OM >= ";
                                     for (int j = terms.GetLowerBound(0); j <= terms.GetUpperBound(0); j++)
                                     {
                                         string strFromSubjectGradeString = terms[j];
-                                        if (strFromSubjectGradeString.IndexOf(str3, 0) >= 0)
+                                        if (strFromSubjectGradeString.IndexOf(markPrefix, 0) >= 0)
                                         {
-                                            numArray[j] = objCommon.checknullint(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length)));
+                                            thresholds[j] = objCommon.checknullint(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length)));
                                             if (strFromSubjectGradeString.IndexOf(",") > 0)
                                             {
-                                                strArray2[j] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
+                                                grades[j] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
                                             }
                                         }
                                         else
@@ -241,7 +241,7 @@ namespace VidyalayaWin
                                             // takes the text after the last ';' of the whole
                                             // formula, whatever its own position, so the catch-all
                                             // grade is expected as the final entry.
-                                            strArray2[j] = subGradeString.Substring(subGradeString.LastIndexOf(";", subGradeString.Length) + 1);
+                                            grades[j] = subGradeString.Substring(subGradeString.LastIndexOf(";", subGradeString.Length) + 1);
                                         }
                                     }
                                 }
@@ -251,11 +251,11 @@ namespace VidyalayaWin
                                 {
                                     if (ModMain.gvarMarkinDecimal == 1 && IsTotalAsTermTotal == false)
                                     {
-                                        termGrade = GetSubjectGrade(numArray, strArray2, term1Forsubj);
+                                        termGrade = GetSubjectGrade(thresholds, grades, term1Forsubj);
                                     }
                                     else
                                     {
-                                        termGrade = GetSubjectGrade(numArray, strArray2, objCommon.RoundingNumber(term1Forsubj, 0));
+                                        termGrade = GetSubjectGrade(thresholds, grades, objCommon.RoundingNumber(term1Forsubj, 0));
                                     }
                                 }
                                 else
@@ -492,10 +492,10 @@ namespace VidyalayaWin
             try
             {
                 string strOverAllGradeFormula;
-                string[] strArray;
-                double[] numArray = new double[0];
-                string[] strArray2 = new string[0];
-                string str3;
+                string[] formulaParts;
+                double[] thresholds = new double[0];
+                string[] grades = new string[0];
+                string markPrefix;
                 string cond2 = "";
                 DataSet ds1 = new DataSet();
                 DataSet ds2 = new DataSet();
@@ -563,40 +563,40 @@ namespace VidyalayaWin
                     cond2 = "";
                     if (strOverAllGradeFormula.Length > 0)
                     {
-                        strArray = strOverAllGradeFormula.Split(';');
-                        numArray = new double[strArray.GetUpperBound(0) + 1];
-                        strArray2 = new string[strArray.GetUpperBound(0) + 1];
-                        str3 = string.Empty;
+                        formulaParts = strOverAllGradeFormula.Split(';');
+                        thresholds = new double[formulaParts.GetUpperBound(0) + 1];
+                        grades = new string[formulaParts.GetUpperBound(0) + 1];
+                        markPrefix = string.Empty;
                         // Here the marker has no trailing space, unlike "OM >= ". Example:
                         // "PERCENT >=75,A;PERCENT >=60,B;C" gives thresholds 75, 60, 0 and grades
                         // A, B, C.
-                        str3 = "PERCENT >=";
-                        for (v = strArray.GetLowerBound(0); v <= strArray.GetUpperBound(0); v++)
+                        markPrefix = "PERCENT >=";
+                        for (v = formulaParts.GetLowerBound(0); v <= formulaParts.GetUpperBound(0); v++)
                         {
-                            string strFromSubjectGradeString = strArray[v];
-                            if ( strFromSubjectGradeString.IndexOf(str3, 0) >= 0)
+                            string strFromSubjectGradeString = formulaParts[v];
+                            if ( strFromSubjectGradeString.IndexOf(markPrefix, 0) >= 0)
                             {
 								// The threshold is read with checknullDecimal, so decimal
 								// thresholds are allowed here.
-								numArray[v] = objCommon.checknullDecimal(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length)));
+								thresholds[v] = objCommon.checknullDecimal(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length)));
                                 if (strFromSubjectGradeString.IndexOf(",", 1) > 0)
                                 {
-                                    strArray2[v] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
+                                    grades[v] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
                                 }
                             }
                             else
                             {
                                 // An entry without the marker becomes the grade text as a whole,
                                 // not the last segment as in the subject formulas.
-                                strArray2[v] = strFromSubjectGradeString;
+                                grades[v] = strFromSubjectGradeString;
                             }
                         }
                         // With decimal marks the raw percentage is graded. Otherwise it is rounded
                         // to a whole number first.
                         if(ModMain.gvarMarkinDecimal == 1)
-                            cond2 = GetSubjectGrade(numArray, strArray2, objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["percentage"]));
+                            cond2 = GetSubjectGrade(thresholds, grades, objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["percentage"]));
                         else
-                            cond2 = GetSubjectGrade(numArray, strArray2, objCommon.RoundingNumber(objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["percentage"]),0));
+                            cond2 = GetSubjectGrade(thresholds, grades, objCommon.RoundingNumber(objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["percentage"]),0));
                     }
                     cond1 = "Update FinalResult set grade = '" + EscapeSqlText(cond2) + "' where sId = " + sid + " and resultId = " + Resultid + " and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                     dbCon.GetDataSet(cond1);
@@ -619,10 +619,10 @@ namespace VidyalayaWin
             try
             {
                 string strSubjectGradeFormula;
-                string[] strArray;
-                double[] numArray;
-                string[] strArray2;
-                string str3;
+                string[] formulaParts;
+                double[] thresholds;
+                string[] grades;
+                string markPrefix;
                 string cond2 = "";
                 DataSet ds1 = new DataSet();
                 DataSet ds2 = new DataSet();
@@ -671,24 +671,24 @@ namespace VidyalayaWin
                            cond2 = "";
                            if (strSubjectGradeFormula.Length > 0)
                            {
-                               strArray = strSubjectGradeFormula.Split(';');
-                               numArray = new double[strArray.GetUpperBound(0) + 1];
-                               strArray2 = new string[strArray.GetUpperBound(0) + 1];
-                               str3 = string.Empty;
+                               formulaParts = strSubjectGradeFormula.Split(';');
+                               thresholds = new double[formulaParts.GetUpperBound(0) + 1];
+                               grades = new string[formulaParts.GetUpperBound(0) + 1];
+                               markPrefix = string.Empty;
                                // This uses the same "OM >= n,grade" layout as the term grades.
-                               str3 = "OM >= ";
-                               for (v = strArray.GetLowerBound(0); v <= strArray.GetUpperBound(0); v++)
+                               markPrefix = "OM >= ";
+                               for (v = formulaParts.GetLowerBound(0); v <= formulaParts.GetUpperBound(0); v++)
                                {
-                                   string strFromSubjectGradeString = strArray[v];
-                                   if ( strFromSubjectGradeString.IndexOf(str3, 0) >= 0)
+                                   string strFromSubjectGradeString = formulaParts[v];
+                                   if ( strFromSubjectGradeString.IndexOf(markPrefix, 0) >= 0)
                                    {
                                        // int.Parse throws on a threshold that is not a whole
                                        // number, such as 33.5. The outer catch then stops the
                                        // method and leaves the remaining subjects ungraded.
-                                       numArray[v] = int.Parse(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(str3, 0) + str3.Length)));
+                                       thresholds[v] = int.Parse(Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length, strFromSubjectGradeString.IndexOf(",", 0) - (strFromSubjectGradeString.IndexOf(markPrefix, 0) + markPrefix.Length)));
                                        if (strFromSubjectGradeString.IndexOf(",", 1) > 0)
                                        {
-                                           strArray2[v] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
+                                           grades[v] = Mid(strFromSubjectGradeString, strFromSubjectGradeString.IndexOf(",", 0) + 1, strFromSubjectGradeString.Length - (strFromSubjectGradeString.IndexOf(",", 0) + 1));
                                        }
                                    }
                                    else
@@ -696,14 +696,14 @@ namespace VidyalayaWin
                                        // Mid is given a length of 1 here, so the catch-all grade
                                        // is one character taken after the last ';'. The threshold
                                        // for that entry stays 0.
-                                       strArray2[v] =  Mid(strSubjectGradeFormula, strSubjectGradeFormula.LastIndexOf(";") + 1, 1);
+                                       grades[v] =  Mid(strSubjectGradeFormula, strSubjectGradeFormula.LastIndexOf(";") + 1, 1);
                                    }
                                }
                                // The grade uses the Obtain of the first matching row.
                                if (ModMain.gvarMarkinDecimal == 1)
-                                   cond2 = GetSubjectGrade(numArray, strArray2, objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["obtain"]));
+                                   cond2 = GetSubjectGrade(thresholds, grades, objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["obtain"]));
                                else
-                                   cond2 = GetSubjectGrade(numArray, strArray2, objCommon.RoundingNumber(objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["obtain"]),0));
+                                   cond2 = GetSubjectGrade(thresholds, grades, objCommon.RoundingNumber(objCommon.checknullDecimal(ds1.Tables[0].Rows[0]["obtain"]),0));
                                
                                // This sets the grade on every row of the subject, optional rows
                                // with choice=0 included.

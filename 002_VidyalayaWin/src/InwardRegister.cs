@@ -145,8 +145,8 @@ namespace VidyalayaWin
                 CommonObj.ApplyColorScheme(this);
                 AppGlobel.Cache.Insert("EventMng", EventMng);
 
-                MDIMain obj2 = new MDIMain();
-                obj2.passList(DCObj);
+                MDIMain objMain = new MDIMain();
+                objMain.passList(DCObj);
                 SetLabelCaption();
                 lblFileName.Enabled = false;
                 txtFileName.Enabled = false;

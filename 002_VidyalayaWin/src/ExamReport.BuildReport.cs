@@ -100,9 +100,9 @@ namespace VidyalayaWin
                 // report list does not change which branch runs.
                 switch (CommonObj.checknullint(cmbreport.SelectedValue.ToString()))
                     {
-                    case 804:
-                    case 837:
-                    case 838:
+                    case (int)enuExamwise.enuCheckListForMarkEntry:
+                    case (int)enuExamwise.enuFailStudentList:
+                    case (int)enuExamwise.enuHallTicket:
 
                         #region "Generate Exam Reports"
 
@@ -130,25 +130,25 @@ namespace VidyalayaWin
 
                         // Only the checklist (804) needs a subject. The fail list (837) and hall
                         // ticket (838) share this branch and filter on exam only.
-                        if (cmbsubject.SelectedIndex <= 0 && CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 804)
+                        if (cmbsubject.SelectedIndex <= 0 && CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuCheckListForMarkEntry)
                         {
                             MessageBox.Show("Select The Subject !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             cmbsubject.Focus();
                             return;
                         }
 
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 804)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuCheckListForMarkEntry)
                         {
                             // Report files resolve as report root + "Report" + version + "\" +
                             // upper-case language + "\" + file name. A missing language or version
                             // folder means the file is not found at load time.
                             ReportPath = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + (AppGlobel.Cache["Lng"]).ToString().ToUpper() + "\\Exam_checkList.rpt";
                         }
-                        else if  (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 837)
+                        else if  (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuFailStudentList)
                         {
                             ReportPath = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + (AppGlobel.Cache["Lng"]).ToString().ToUpper() + "\\Exam_FailStudentList.rpt";
                         }
-                        else if  (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 838)
+                        else if  (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuHallTicket)
                         {
                             ReportPath = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + (AppGlobel.Cache["Lng"]).ToString().ToUpper() + "\\Exam_HallTicket.rpt";
                         }
@@ -176,7 +176,7 @@ namespace VidyalayaWin
                         SelFormula = SelFormula + " and {student.divId} = " + cmbdivision.SelectedValue;
 
 
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 804)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuCheckListForMarkEntry)
                         {
                             SelFormula = SelFormula + " and {markEntry.deptId} = " + cmbdept.SelectedValue;
                             SelFormula = SelFormula + " and {markEntry.examId} = " + cmbexam.SelectedValue;
@@ -191,11 +191,11 @@ namespace VidyalayaWin
                                 SelFormula = SelFormula + " and {markEntry.obtain} <= " + txtmarkto.Text;
                             }
                         }
-                        else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 837)
+                        else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuFailStudentList)
                         {
                             SelFormula = SelFormula + " and {FinalResult.ResultId} = " + cmbexam.SelectedValue;
                         }
-                        else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 838)
+                        else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuHallTicket)
                         {
                             SelFormula = SelFormula + " and {MarkSetting.ExamId} = " + cmbexam.SelectedValue;
                         }
@@ -217,7 +217,7 @@ namespace VidyalayaWin
 
                         // Only the hall ticket passes the remark text through as an extra report
                         // argument.
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 838)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuHallTicket)
                         {
                             if (AppGlobel.Cache["LngId"].ToString() == "2")
                             {
@@ -242,7 +242,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 805:
+                    case (int)enuExamwise.enuCheckListForMarkEntryMultiSubject:
 
                         #region "Checklist Multiple Subject"
 
@@ -335,8 +335,8 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 802:
-                    case 822:
+                    case (int)enuExamwise.enuSubjectwiseBlankMarksheet:
+                    case (int)enuExamwise.enuSubjectchoicewiseBlankMarksheet:
 
                         #region "Blank mark Entry Sheet subjectwise/ Barcode"
 
@@ -424,7 +424,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 803:
+                    case (int)enuExamwise.enuAllSubjectBlankMarksheet:
 
                         #region "Blank mark Entry Sheet all Subjectwise"
 
@@ -514,7 +514,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 813:
+                    case (int)enuExamwise.enuSubjectwiseResult:
 
                         #region "Subject Marksheet"
 
@@ -610,7 +610,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 806:
+                    case (int)enuExamwise.enuDivisionwiseResult:
 
                         #region "Student Reports "
 
@@ -717,7 +717,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 807:
+                    case (int)enuExamwise.enuDivisionwiseResultDetail:
 
                         #region "Resultsheet"
 
@@ -825,7 +825,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 818:
+                    case (int)enuExamwise.enuDivisionwiseResultGrade:
 
                         #region "Divisionwise Result Report with Grade"
 
@@ -933,9 +933,9 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 808:
-                    case 821:
-                    case 835:
+                    case (int)enuExamwise.enuStudentMarksheet:
+                    case (int)enuExamwise.enuStudentMarksheetWithPhoto:
+                    case (int)enuExamwise.enuStudentMarksheetWithPhoto_page2:
 
                         #region "Marksheet"
 
@@ -997,13 +997,13 @@ namespace VidyalayaWin
                         // report.
                         if (varRePrint == false)
                         {
-                            if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 821)
+                            if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto)
                             {
                                 ReportPath = ModMain.gStrReportPath + "reportUser\\" +
                                              (AppGlobel.Cache["Lng"]).ToString().ToUpper() +
                                              "\\EXAM_FULL_Marksheet_photo.rpt";
                             }
-                            else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 835)
+                            else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto_page2)
                             {
                                 ReportPath = ModMain.gStrReportPath + "reportUser\\" +
                                              (AppGlobel.Cache["Lng"]).ToString().ToUpper() +
@@ -1137,13 +1137,13 @@ namespace VidyalayaWin
                                  i <= CommonObj.checknullint(txtrollnoto.Text);
                                  i++)
                             {
-                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 821)
+                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto)
                                 {
                                     ReportPath = ModMain.gStrReportPath + "reportUser\\" +
                                                  (AppGlobel.Cache["Lng"]).ToString().ToUpper() +
                                                  "\\EXAM_PRINT_Marksheet_photo.rpt";
                                 }
-                                else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 835)
+                                else if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto_page2)
                                 {
                                     ReportPath = ModMain.gStrReportPath + "reportUser\\" +
                                                  (AppGlobel.Cache["Lng"]).ToString().ToUpper() +
@@ -1165,8 +1165,8 @@ namespace VidyalayaWin
 
                                 SelFormula = SelFormula + " and {resultEntry.showInMarksheet} = 1 ";
 
-                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 821 ||
-                                    CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 835)
+                                if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto ||
+                                    CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuStudentMarksheetWithPhoto_page2)
                                 {
                                     // Photo layouts read studentTemp, whose rows are tagged with
                                     // the user code. Filtering on it keeps other users' temp rows
@@ -1194,7 +1194,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 801:
+                    case (int)enuExamwise.enuExamSeatNoGenertion:
 
                         #region "Generate Seatno"
 
@@ -1276,7 +1276,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 811:
+                    case (int)enuExamwise.enuRankReportDivisionwise:
 
                         #region "Rank Report"
 
@@ -1375,8 +1375,8 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 819:
-                    case 820:
+                    case (int)enuExamwise.enuRankReportStandardwise:
+                    case (int)enuExamwise.enuRankReportDepartmentwise:
 
                         #region "Rank Report Standardwise/ Merit List"
 
@@ -1387,7 +1387,7 @@ namespace VidyalayaWin
                             return;
                         }
 
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 819)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuRankReportStandardwise)
                         {
                             if (!(cmbstandard.SelectedIndex > 0))
                             {
@@ -1413,7 +1413,7 @@ namespace VidyalayaWin
 
                         // 819 is the standardwise rank report and 820 the departmentwise merit
                         // list.
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 819)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuRankReportStandardwise)
                         {
                             ReportPath = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + (AppGlobel.Cache["Lng"]).ToString().ToUpper() + "\\Exam_RankReportStandardwise.rpt";
                         }
@@ -1474,7 +1474,7 @@ namespace VidyalayaWin
                         }
                         // The merit list filters on the rank stored in FinalResult, while the
                         // standardwise report filters on the rank held in studentTemp.
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 820)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuRankReportDepartmentwise)
                         {
                             if (txtrankfrom.Text != "")
                             {
@@ -1517,7 +1517,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 812:
+                    case (int)enuExamwise.enuSubjectwiseRank:
 
                         #region "Subjectwise Rank Report"
 
@@ -1622,7 +1622,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 815:
+                    case (int)enuExamwise.enuSTUDENTWISEFinalResultInDetail:
 
                         #region "StudentwiseFinalResultInDetail"
 
@@ -1855,7 +1855,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 816:
+                    case (int)enuExamwise.enuSubjectwiseFinalResultInDetail:
 
                         #region "SubjectwiseFinalResultInDetail"
 
@@ -2060,7 +2060,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 817:
+                    case (int)enuExamwise.enuResultStat:
 
                         #region "Exam Statistic Report"
 
@@ -2410,8 +2410,8 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 809:
-                    case 810:
+                    case (int)enuExamwise.enuBoardMarksheet:
+                    case (int)enuExamwise.enuBoardMarksheetWithPhoto:
 
                         #region "Gujarati Marksheet"
 
@@ -2523,7 +2523,7 @@ namespace VidyalayaWin
                             // Only the photo variant (810) picks a photo path. It falls back to
                             // NoImage.JPEG next to the executable when the student has no path.
                             // For 809 the variable is not set in this loop.
-                            if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 810)
+                            if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuBoardMarksheetWithPhoto)
                             {
                                 if (Brimeria.VidyalayaWinFramework.VbFunction.CheckNull(dataRow["PHOTOPATH"], false, String.Empty).ToString() != "")
                                 {
@@ -2656,7 +2656,7 @@ namespace VidyalayaWin
                         // varRePrint is only set in the marksheet branch. Here it still holds the
                         // false it was given at the start of the method, so the FULL layout is
                         // picked.
-                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == 810)
+                        if (CommonObj.checknullint(cmbreport.SelectedValue.ToString()) == (int)enuExamwise.enuBoardMarksheetWithPhoto)
                         {
                             if (varRePrint == false)
                             {
@@ -2701,7 +2701,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 814:
+                    case (int)enuExamwise.enuExamwiseSubjectMarks:
 
                         #region "Subjectwise Mark Report Exam wise"
 
@@ -2805,7 +2805,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 824:
+                    case (int)enuExamwise.enuSCEStudentwiseFinalResultInDetail:
 
                         #region "SCE Student wise Final Result"
 
@@ -2890,7 +2890,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 823:
+                    case (int)enuExamwise.enuSCEStudentwiseTermResultInDetail:
 
                         #region "SCE Student wise Term Result"
 
@@ -2973,7 +2973,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 834:
+                    case (int)enuExamwise.enuStudentListOptionalSubject:
 
                         #region "Optional Subject list"
 
@@ -3055,7 +3055,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 836:
+                    case (int)enuExamwise.enuMarkEntryConversion:
 
                         #region "Conversion Mark"
 
@@ -3116,8 +3116,8 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 839:
-                    case 840:
+                    case (int)enuExamwise.enuStudentCountPercentageGrade:
+                    case (int)enuExamwise.enuStudentCountSubjectMarkGrade:
 
                         #region "COUNTMARKGRADE"
 
@@ -3129,8 +3129,8 @@ namespace VidyalayaWin
 
                     #endregion
 
-                    case 843:
-                    case 844:
+                    case (int)enuExamwise.enuStudentCountPercentageGenderPercent:
+                    case (int)enuExamwise.enuStudentCountSubjectMarkGenderPercent:
 
                         #region "StudentCount Gender wise"
 
@@ -3141,7 +3141,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 842:
+                    case (int)enuExamwise.enuStudentCountCategoryGrade:
 
                         #region "StudentCount Category wise"
 
@@ -3151,7 +3151,7 @@ namespace VidyalayaWin
 
                         break;
 
-                    case 841:
+                    case (int)enuExamwise.enuDivisionwiseResultWithSubjectExam:
 
                         #region "Consolidate Result"
 

@@ -472,50 +472,50 @@ namespace VidyalayaWin
                     // unfilled, since the report change cleared it.
                     switch (CommonObj.checknullint(cmbreport.SelectedValue.ToString()))
                     {
-                        case 801:
-                        case 802:
-                        case 803:
-                        case 804:
-                        case 805:
-                        case 822:
-                        case 836:
-                        case 838:
+                        case (int)enuExamwise.enuExamSeatNoGenertion:
+                        case (int)enuExamwise.enuSubjectwiseBlankMarksheet:
+                        case (int)enuExamwise.enuAllSubjectBlankMarksheet:
+                        case (int)enuExamwise.enuCheckListForMarkEntry:
+                        case (int)enuExamwise.enuCheckListForMarkEntryMultiSubject:
+                        case (int)enuExamwise.enuSubjectchoicewiseBlankMarksheet:
+                        case (int)enuExamwise.enuMarkEntryConversion:
+                        case (int)enuExamwise.enuHallTicket:
                             SSQL = "select DIstinct iD,CDESC ,mstExam.OrderIndex from markSetting,mstExam  where markSetting.examId = mstExam.id  and stdId = " + cmbstandard.SelectedValue + " and mstExam.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstExam.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 806:
-                        case 807:
-                        case 808:
-                        case 809:
-                        case 810:
-                        case 812:
-                        case 813:
-                        case 815:
-                        case 816:
-                        case 817:
-                        case 818:
-                        case 821:
-                        case 835:
-                        case 837:
-                        case 839:
-                        case 840:
-                        case 841:
-                        case 842:
-                        case 843:
-                        case 844:
+                        case (int)enuExamwise.enuDivisionwiseResult:
+                        case (int)enuExamwise.enuDivisionwiseResultDetail:
+                        case (int)enuExamwise.enuStudentMarksheet:
+                        case (int)enuExamwise.enuBoardMarksheet:
+                        case (int)enuExamwise.enuBoardMarksheetWithPhoto:
+                        case (int)enuExamwise.enuSubjectwiseRank:
+                        case (int)enuExamwise.enuSubjectwiseResult:
+                        case (int)enuExamwise.enuSTUDENTWISEFinalResultInDetail:
+                        case (int)enuExamwise.enuSubjectwiseFinalResultInDetail:
+                        case (int)enuExamwise.enuResultStat:
+                        case (int)enuExamwise.enuDivisionwiseResultGrade:
+                        case (int)enuExamwise.enuStudentMarksheetWithPhoto:
+                        case (int)enuExamwise.enuStudentMarksheetWithPhoto_page2:
+                        case (int)enuExamwise.enuFailStudentList:
+                        case (int)enuExamwise.enuStudentCountPercentageGrade:
+                        case (int)enuExamwise.enuStudentCountSubjectMarkGrade:
+                        case (int)enuExamwise.enuDivisionwiseResultWithSubjectExam:
+                        case (int)enuExamwise.enuStudentCountCategoryGrade:
+                        case (int)enuExamwise.enuStudentCountPercentageGenderPercent:
+                        case (int)enuExamwise.enuStudentCountSubjectMarkGenderPercent:
                             // Here and in the result queries below, stdId is quoted as a string,
                             // while the mark-based query above passes it as a bare number.
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 823:
+                        case (int)enuExamwise.enuSCEStudentwiseTermResultInDetail:
                             // Only result codes 2001 and 2002 with IsAsPerSCE = 1 are offered for
                             // this report.
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.codeNo in ( 2001,2002) and ResultSetting.IsAsPerSCE = 1  and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 826:
-                        case 830:
+                        case (int)enuExamwise.enuSCESubjectwiseResult:
+                        case (int)enuExamwise.enuSCEAnusuchi14:
                             // These reports also reload the subject list with compulsory subjects
                             // only, replacing the full list loaded before the switch.
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.codeNo in ( 2001,2002) and ResultSetting.IsAsPerSCE = 1  and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
@@ -524,7 +524,7 @@ namespace VidyalayaWin
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbsubject, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
                         case 8:
-                        case 825:
+                        case (int)enuExamwise.enuSCESubjectwiseTernIndicators:
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.codeNo in ( 2001,2002) and ResultSetting.IsAsPerSCE = 1  and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             // The same as the case above, but with compulsory = 0, so only
@@ -532,7 +532,7 @@ namespace VidyalayaWin
                             SSQL = "select Id,cdesc from subSetting ,mstSubject  where subSetting.subId = mstSubject.Id  AND stdId = " + cmbstandard.SelectedValue + " and subSetting.compulsory =" + 0 +" and mstSubject.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by subSetting.subOrder ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbsubject, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 828:
+                        case (int)enuExamwise.enuSCEActivityWiseTermIndicator:
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.codeNo in ( 2001,2002) and ResultSetting.IsAsPerSCE = 1  and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             // For this report the subject box holds activities for the current
@@ -540,21 +540,21 @@ namespace VidyalayaWin
                             SSQL = "select ID,cdesc from mstActivity WHERE mstActivity.boardId= " + ModMain.gBoard + " and mstActivity.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstActivity.ORDERINDEX";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbsubject, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 824:
-                        case 829:
+                        case (int)enuExamwise.enuSCEStudentwiseFinalResultInDetail:
+                        case (int)enuExamwise.enuSCEFinalResultinGrade:
                             // Only result code 2003 is offered here, which sets these reports
                             // apart from the 2001/2002 group.
                             SSQL = "select DIstinct iD,cDESC ,mstResult.OrderIndex from resultSetting,mstResult  where resultSetting.resultId = mstresult.id  and stdId = '" + cmbstandard.SelectedValue + "' and mstResult.codeNo in (2003) and ResultSetting.IsAsPerSCE = 1  and mstResult.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 834:
+                        case (int)enuExamwise.enuStudentListOptionalSubject:
                             SSQL = "select m.id,m.cDesc from mstSubject m inner join SubSetting s on m.Id=s.subId and stdId=" + cmbstandard.SelectedValue + " and s.compulsory=0 and m.lngid=" + AppGlobel.Cache["LngId"].ToString();
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbsubject, SSQL, "Id", "cDesc", "", 0, "",false);
                             break;
-                        case 811:
-                        case 814:
-                        case 819:
-                        case 820:
+                        case (int)enuExamwise.enuRankReportDivisionwise:
+                        case (int)enuExamwise.enuExamwiseSubjectMarks:
+                        case (int)enuExamwise.enuRankReportStandardwise:
+                        case (int)enuExamwise.enuRankReportDepartmentwise:
                         case 827:
                         case 831:
                         case 832:
@@ -653,7 +653,7 @@ namespace VidyalayaWin
                     lstExam.Visible = false;
                     switch (CommonObj.checknullint(cmbreport.SelectedValue.ToString()))
                     {
-                        case 804:
+                        case (int)enuExamwise.enuCheckListForMarkEntry:
                             lblStatus.Enabled = false;
                             cmbstatus.Enabled = false;
                             lblRank.Enabled = false;
@@ -665,12 +665,12 @@ namespace VidyalayaWin
                             lblSubject.Enabled = true;
                             break;
                         case 8:
-                        case 802:
-                        case 813:
-                        case 822:
-                        case 826:
-                        case 830:
-                        case 836:
+                        case (int)enuExamwise.enuSubjectwiseBlankMarksheet:
+                        case (int)enuExamwise.enuSubjectwiseResult:
+                        case (int)enuExamwise.enuSubjectchoicewiseBlankMarksheet:
+                        case (int)enuExamwise.enuSCESubjectwiseResult:
+                        case (int)enuExamwise.enuSCEAnusuchi14:
+                        case (int)enuExamwise.enuMarkEntryConversion:
                             lblRank.Enabled = false;
                             lblRank1.Enabled = false;
                             lblrank2.Enabled = false;
@@ -679,8 +679,8 @@ namespace VidyalayaWin
                             cmbsubject.Enabled = true;
                             lblSubject.Enabled = true;
                             break;
-                        case 812:
-                        case 834:
+                        case (int)enuExamwise.enuSubjectwiseRank:
+                        case (int)enuExamwise.enuStudentListOptionalSubject:
                             lblStatus.Enabled = false;
                             cmbstatus.Enabled = false;
                             // chkPageBreak, lblRemarks, txtremark, txtmarkfrom and txtmarkto are
@@ -688,15 +688,15 @@ namespace VidyalayaWin
                             // chosen.
                             chkPageBreak.Enabled = false;
                             break;
-                        case 806:
-                        case 839:
-                        case 840:
-                        case 842:
+                        case (int)enuExamwise.enuDivisionwiseResult:
+                        case (int)enuExamwise.enuStudentCountPercentageGrade:
+                        case (int)enuExamwise.enuStudentCountSubjectMarkGrade:
+                        case (int)enuExamwise.enuStudentCountCategoryGrade:
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             break;
-                        case 843:
-                        case 844:
+                        case (int)enuExamwise.enuStudentCountPercentageGenderPercent:
+                        case (int)enuExamwise.enuStudentCountSubjectMarkGenderPercent:
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             lblMark.Enabled = false;
@@ -713,23 +713,23 @@ namespace VidyalayaWin
                             lblRemarks.Enabled = false;
                             txtremark.Enabled = false;
                             break;
-                        case 807:
+                        case (int)enuExamwise.enuDivisionwiseResultDetail:
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             break;
-                        case 808:
-                        case 809:
-                        case 810:
-                        case 821:
-                        case 835:
-                        case 837:
-                        case 838:
+                        case (int)enuExamwise.enuStudentMarksheet:
+                        case (int)enuExamwise.enuBoardMarksheet:
+                        case (int)enuExamwise.enuBoardMarksheetWithPhoto:
+                        case (int)enuExamwise.enuStudentMarksheetWithPhoto:
+                        case (int)enuExamwise.enuStudentMarksheetWithPhoto_page2:
+                        case (int)enuExamwise.enuFailStudentList:
+                        case (int)enuExamwise.enuHallTicket:
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             break;
-                        case 811:
-                        case 819:
-                        case 820:
+                        case (int)enuExamwise.enuRankReportDivisionwise:
+                        case (int)enuExamwise.enuRankReportStandardwise:
+                        case (int)enuExamwise.enuRankReportDepartmentwise:
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             lblStatus.Enabled = false;
@@ -741,7 +741,7 @@ namespace VidyalayaWin
                             // as it is.
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, sResultListQuery, "id", "cDesc", "", 0, "",false);
                             break;
-                        case 817:
+                        case (int)enuExamwise.enuResultStat:
                             string sResultQuery = "Select mstResult.* from mstResult where LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by mstResult.orderIndex ";
                             DbConnectObj.LoadDropDownListValuesWithQuery(cmbexam, sResultQuery, "id", "cDesc", "", 0, "",false);
                             if (AppGlobel.Cache["LngId"].ToString() == "2")
@@ -758,16 +758,16 @@ namespace VidyalayaWin
                             chkgroupbydivision.Visible = true;
                             chkgroupbydivision.Enabled = true;
                             break;
-                        case 814:
+                        case (int)enuExamwise.enuExamwiseSubjectMarks:
                             // Report 814 works from the checked list of exams, not the single exam
                             // box.
                             lstExam.Visible = true;
                             break;
 
 
-                        case 823:
-                        case 824:
-                        case 829:
+                        case (int)enuExamwise.enuSCEStudentwiseTermResultInDetail:
+                        case (int)enuExamwise.enuSCEStudentwiseFinalResultInDetail:
+                        case (int)enuExamwise.enuSCEFinalResultinGrade:
                             lblStatus.Enabled = false;
                             cmbstatus.Enabled = false;
                             chkPageBreak.Enabled = false;
@@ -779,8 +779,8 @@ namespace VidyalayaWin
                             lblSubject.Enabled = false;
                             cmbsubject.Enabled = false;
                             break;
-                        case 825:
-                        case 828:
+                        case (int)enuExamwise.enuSCESubjectwiseTernIndicators:
+                        case (int)enuExamwise.enuSCEActivityWiseTermIndicator:
                             lblStatus.Enabled = false;
                             cmbstatus.Enabled = false;
                             chkPageBreak.Enabled = false;
@@ -795,16 +795,16 @@ namespace VidyalayaWin
                             lblmark1.Enabled = false;
                             lblmark2.Enabled = false;
                             break;
-                        case 803:
-                        case 805:
-                        case 815:
-                        case 816:
-                        case 818:
+                        case (int)enuExamwise.enuAllSubjectBlankMarksheet:
+                        case (int)enuExamwise.enuCheckListForMarkEntryMultiSubject:
+                        case (int)enuExamwise.enuSTUDENTWISEFinalResultInDetail:
+                        case (int)enuExamwise.enuSubjectwiseFinalResultInDetail:
+                        case (int)enuExamwise.enuDivisionwiseResultGrade:
                         case 827:
                         case 831:
                         case 832:
                         case 833:
-                        case 841:
+                        case (int)enuExamwise.enuDivisionwiseResultWithSubjectExam:
                             break;
                     }
                 }

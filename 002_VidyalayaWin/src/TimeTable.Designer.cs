@@ -958,7 +958,7 @@ namespace VidyalayaWin
             this.DivisionwiseTimeTable.Click += new System.EventHandler(this.DivisionwiseTimeTable_Click);
             this.TeacherwiseTimeTable.Click += new System.EventHandler(this.TeacherwiseTimeTable_Click);
             // "Set By Teacher" arranges the chosen teacher's periods: SetInt64acherMenuItem_Click
-            // (SetByTeacherMenuItem_Click in TimeTable.9 has an empty body).
+            // (SetByTeacherMenuItem_Click in TimeTable.PrintAndCsvData has an empty body).
             this.SetByTeacherMenuItem.Click += new System.EventHandler(this.SetInt64acherMenuItem_Click);
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             ((System.ComponentModel.ISupportInitialize)(this.MainDataGridView)).EndInit();

@@ -50,10 +50,10 @@ namespace VidyalayaWin
                 // dtTimeTable rows, so the lecture counts further down still see the whole
                 // timetable.
                 Squery = "1=1 "
-                + ((bool)(DivisionComboBox.SelectedIndex > 0) ? " AND DivId = " + DivisionComboBox.SelectedValue : "")
-                + ((bool)(DayComboBox.SelectedIndex > 0) ? " AND DayNo = " + DayComboBox.SelectedIndex : "")
-                + ((bool)(PeriodFromTextBox.Text != "") ? " AND DayOrder >= " + PeriodFromTextBox.Text : "")
-                + ((bool)(PeriodToTextBox.Text != "") ? " AND DayOrder <= " + PeriodToTextBox.Text : "");
+                + ((DivisionComboBox.SelectedIndex > 0) ? " AND DivId = " + DivisionComboBox.SelectedValue : "")
+                + ((DayComboBox.SelectedIndex > 0) ? " AND DayNo = " + DayComboBox.SelectedIndex : "")
+                + ((PeriodFromTextBox.Text != "") ? " AND DayOrder >= " + PeriodFromTextBox.Text : "")
+                + ((PeriodToTextBox.Text != "") ? " AND DayOrder <= " + PeriodToTextBox.Text : "");
 
                 DataRow[] Result = dtTimeTableTeacher.Select(Squery);
 
@@ -74,7 +74,7 @@ namespace VidyalayaWin
                 // The class teacher workload is narrowed to the chosen division when one is
                 // selected. If no row matches, the full table is kept.
                 Squery1 = "1=1 "
-                + ((bool)(DivisionComboBox.SelectedIndex > 0) ? " AND DivId = " + DivisionComboBox.SelectedValue : "");
+                + ((DivisionComboBox.SelectedIndex > 0) ? " AND DivId = " + DivisionComboBox.SelectedValue : "");
 
                 Result = dtClassTeacher.Select(Squery1);
 

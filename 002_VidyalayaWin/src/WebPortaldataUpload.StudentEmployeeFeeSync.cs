@@ -33,7 +33,7 @@ namespace VidyalayaWin
                     // The limit is the base count plus extra capacity, with NULL read as 0; for
                     // example, 500 + 50 gives 550. If no settings row comes back, the limit stays
                     // at the 0 set just above.
-                    ds = ((dynamic)ServiceObj).WindowPortalGetQueryData("Select ISNULL(NoofStudent,0)  +ISNULL(StudentExtraCap,0) AS NoofStudent From sSetup.tOrgGroupSetting Where OrgGroupId=" + Utils.OrgGroupId);
+                    ds = ServiceObj.WindowPortalGetQueryData("Select ISNULL(NoofStudent,0)  +ISNULL(StudentExtraCap,0) AS NoofStudent From sSetup.tOrgGroupSetting Where OrgGroupId=" + Utils.OrgGroupId);
                     if (ds != null && CommonObj.Checknullds(ds)) NoofStudentLimit = CommonObj.checknullint(ds.Tables[0].Rows[0][0].ToString());
 
                     BatchId = CommonObj.checknullint(BatchComboBox.SelectedValue);
@@ -58,7 +58,7 @@ namespace VidyalayaWin
                         // The active-batch student count is read again on every pass, so each
                         // division is checked against the current count rather than the count
                         // taken before the loop.
-                        ds = ((dynamic)ServiceObj).WindowPortalGetQueryData("select COUNT(Id) from sstudent.tACademic Where batchid in (select BM.Id from ssEtup.tBatchMaster BM inner join sSetup.tOrgGroupBatchMaster OBM ON OBM.Id=BM.OrgGroupBatchId Where  OrgGroupId = " + Utils.OrgGroupId + " And BM.IsActive= 1)");
+                        ds = ServiceObj.WindowPortalGetQueryData("select COUNT(Id) from sstudent.tACademic Where batchid in (select BM.Id from ssEtup.tBatchMaster BM inner join sSetup.tOrgGroupBatchMaster OBM ON OBM.Id=BM.OrgGroupBatchId Where  OrgGroupId = " + Utils.OrgGroupId + " And BM.IsActive= 1)");
                         if (ds != null && CommonObj.Checknullds(ds)) NoofStudentActual = CommonObj.checknullint(ds.Tables[0].Rows[0][0].ToString());
 
                         // Reset for each division so that a stop raised by an earlier division is
@@ -164,7 +164,7 @@ namespace VidyalayaWin
                     }
                     StrXmlDoc += "</Table>";
 
-                    ((dynamic)ServiceObj).WindowPortalEmployeeMasterAdd(StrXmlDoc, WebOrgId);
+                    ServiceObj.WindowPortalEmployeeMasterAdd(StrXmlDoc, WebOrgId);
                     MessageBox.Show("Employee Data Updated !!!", MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     ModMainObj.CreateModuleActivationSummaryUserLog("Employee Data Sync", "", 1026, 5);
@@ -230,7 +230,7 @@ namespace VidyalayaWin
                     }
                     StrXmlDoc += "</Table>";
 
-                    ((dynamic)ServiceObj).WindowPortalFeeDetailAdd(StrXmlDoc, WebOrgId);
+                    ServiceObj.WindowPortalFeeDetailAdd(StrXmlDoc, WebOrgId);
 
                     // Reached only if the upload call returned without throwing.
                     MessageBox.Show("Student Fee Data Uploaded Successfully !!!", MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);

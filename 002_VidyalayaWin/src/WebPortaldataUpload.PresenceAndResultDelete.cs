@@ -340,7 +340,7 @@ namespace VidyalayaWin
                 // the application.
                 ServicePointManager.Expect100Continue = true;
                 // 768 and 3072 are TLS 1.1 and TLS 1.2, which the .NET 4.0 enum does not name
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | (SecurityProtocolType)768 | (SecurityProtocolType)3072;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json";

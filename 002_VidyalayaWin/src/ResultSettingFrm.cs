@@ -577,7 +577,7 @@ namespace VidyalayaWin
                 // the search query.
                 int index = FindGridView.SelectedCells[0].RowIndex;
                 // A non-numeric id throws here and is only logged.
-                j = (long)long.Parse(FindGridView.Rows[index].Cells[0].Value.ToString());
+                j = long.Parse(FindGridView.Rows[index].Cells[0].Value.ToString());
                 // A RowId of 0 is treated as no selection.
                 if (j == 0) return;
 

@@ -142,7 +142,7 @@ namespace VidyalayaWin
                 // The find panel is set to the form width minus 25 pixels and to a height that
                 // leaves room above and below. The grid's height is then taken from the OK
                 // button's position.
-                FindPanel.Width = CommonObj.checknullint(((Int32)(this.Width - 25)).ToString());
+                FindPanel.Width = CommonObj.checknullint((this.Width - 25).ToString());
                 FindPanel.Left = 13;
                 FindPanel.Height = this.Height - 75;
                 FindPanel.Visible = false;

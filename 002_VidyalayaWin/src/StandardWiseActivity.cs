@@ -339,7 +339,7 @@ namespace VidyalayaWin
                         // is written and the grade ends up with no activities for this type.
                         foreach (System.Data.DataRowView drvSelected in lstActivity.CheckedItems)
                         {
-                            object o = (object)drvSelected;
+                            object o = drvSelected;
                             DataRowView drSelected = o as DataRowView;
                             // GetMaxId is called for every row so each insert gets its own
                             // ActivityMappingId. All rows of one save share the RowID held in
@@ -385,7 +385,7 @@ namespace VidyalayaWin
                                 foreach (System.Data.DataRowView drvSelected in lstActivity.CheckedItems)
                                 {
 
-                                    object o = (object)drvSelected;
+                                    object o = drvSelected;
                                     DataRowView drSelected = o as DataRowView;
 
                                     SSQL = " Insert into ActivityMapping (ActivityMappingId,stdId,RowID,ActivityTypeId,orgid,deptId,ActivityId,addUser,addDate) values (" +

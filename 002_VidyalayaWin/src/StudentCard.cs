@@ -1030,7 +1030,7 @@ namespace VidyalayaWin
 
                 }
                
-                DetailGridView.Rows[rows + 4].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName_English, (float)(ModMain.gVarDefaultFontSize_English));
+                DetailGridView.Rows[rows + 4].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName_English, (float)(ModMain.gVarDefaultFontSize_English));
                 DetailGridView.Rows[rows + 4].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                   for (int i1 = 0; i1 <= ds.Tables[0].Rows.Count - 1; i1++)
                 {
@@ -1512,7 +1512,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -1639,7 +1639,7 @@ namespace VidyalayaWin
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
                   
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -1824,7 +1824,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -2015,7 +2015,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -2187,7 +2187,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -2350,7 +2350,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -2448,7 +2448,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);
@@ -2520,7 +2520,7 @@ namespace VidyalayaWin
 
                 for (int iCol = 0; iCol <= DetailGridView.Columns.Count - 1; iCol++)
                 {
-                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font((string)ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
+                    DetailGridView.Columns[iCol].DefaultCellStyle.Font = new Font(ModMain.gVarDefaultFontName, (float)(ModMain.gVarDefaultFontSize));
                     DetailGridView.Columns[iCol].HeaderCell.Style.Font = new Font(ModMain.gVarDefaultFontOptionalName, (float)ModMain.gVarDefaultFontOptionalSize);
                 }
                 CommonObj.ArrangeDatagrid(DetailGridView);

@@ -663,13 +663,13 @@ namespace VidyalayaWin
                 DetailGridView.ReadOnly = true;
                 // Each visible column gets 10% of the grid's width at the moment of the call.
                 // Because the grid uses Fill auto-size mode, these widths act as relative weights.
-                DetailGridView.Columns["Month"].Width = (int)(this.DetailGridView.Width * 10 / 100);
-                DetailGridView.Columns["Working Days"].Width = (int)(this.DetailGridView.Width *10 / 100);
-                DetailGridView.Columns["Total"].Width = (int)(this.DetailGridView.Width *10 / 100);
-                DetailGridView.Columns["Present"].Width = (int)(this.DetailGridView.Width * 10 / 100);
+                DetailGridView.Columns["Month"].Width = this.DetailGridView.Width * 10 / 100;
+                DetailGridView.Columns["Working Days"].Width = this.DetailGridView.Width *10 / 100;
+                DetailGridView.Columns["Total"].Width = this.DetailGridView.Width *10 / 100;
+                DetailGridView.Columns["Present"].Width = this.DetailGridView.Width * 10 / 100;
                 
-                DetailGridView.Columns["Absent"].Width = (int)(this.DetailGridView.Width * 10 / 100);
-                DetailGridView.Columns["Percentage"].Width = (int)(this.DetailGridView.Width * 10 / 100);
+                DetailGridView.Columns["Absent"].Width = this.DetailGridView.Width * 10 / 100;
+                DetailGridView.Columns["Percentage"].Width = this.DetailGridView.Width * 10 / 100;
             }
             catch (Exception ex)
             {

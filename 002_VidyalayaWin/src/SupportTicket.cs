@@ -201,7 +201,7 @@ namespace VidyalayaWin
 
                 // The form's event manager is put in the shared cache under "EventMng" so the
                 // toolbar can route its events here.
-                AppGlobel.Cache.Insert("EventMng", (object)EventMng);
+                AppGlobel.Cache.Insert("EventMng", EventMng);
 
                 MDIMain frm = new MDIMain();
                 // The empty DCObj list is handed to a new MDIMain instance, not to the running
@@ -273,7 +273,7 @@ namespace VidyalayaWin
 
                 // The event manager is inserted again on every activation. With several forms
                 // open, the cache then points at the manager of whichever form has focus.
-                AppGlobel.Cache.Insert("EventMng", (object)EventMng);
+                AppGlobel.Cache.Insert("EventMng", EventMng);
 
                 CommonObj.ApplyColorScheme(this);
             }
@@ -288,7 +288,7 @@ namespace VidyalayaWin
             try
             {
                 // Fill Product Name Combo
-                cmbProductId.DataSource = (object)null;
+                cmbProductId.DataSource = null;
                 cmbProductId.DisplayMember = "Title";
                 cmbProductId.ValueMember = "Id";
 
@@ -304,12 +304,12 @@ namespace VidyalayaWin
                 cmbProductId.DataSource = SupportNOTVanue;
 
                 // Fill Organization Combo
-                cmbOrganization.DataSource = (object)null;
+                cmbOrganization.DataSource = null;
                 SSQL = "select orgId,orgNameEng from Organization";
                 DbConnectObj.LoadDropDownListValuesWithQuery(cmbOrganization, SSQL, "orgId", "orgNameEng", string.Empty, 0, "", true);
 
                 // Fill Module Name Combo
-                cmbModule.DataSource = (object)null;
+                cmbModule.DataSource = null;
                 cmbModule.DisplayMember = "Title";
                 cmbModule.ValueMember = "Id";
 
@@ -353,7 +353,7 @@ namespace VidyalayaWin
 
 
                 // Fill SupportTicket Status Combo
-                cmbSupportTicketStatus.DataSource = (object)null;
+                cmbSupportTicketStatus.DataSource = null;
                 cmbSupportTicketStatus.DisplayMember = "Title";
                 cmbSupportTicketStatus.ValueMember = "Id";
 
@@ -371,7 +371,7 @@ namespace VidyalayaWin
                 cmbSupportTicketStatus.DataSource = SupportTicket;
 
                 // Fill Priority Combo
-                cmbSupportPriority.DataSource = (object)null;
+                cmbSupportPriority.DataSource = null;
                 cmbSupportPriority.DisplayMember = "Title";
                 cmbSupportPriority.ValueMember = "Id";
 
@@ -387,7 +387,7 @@ namespace VidyalayaWin
 
 
                 // Search Module
-                cmbSearchModule.DataSource = (object)null;
+                cmbSearchModule.DataSource = null;
                 cmbSearchModule.DisplayMember = "Title";
                 cmbSearchModule.ValueMember = "Id";
 
@@ -430,7 +430,7 @@ namespace VidyalayaWin
                 cmbSearchSupportCategory.DataSource = SearchSupportCategory;
 
                 // Search Status Combo
-                cmbSearchStatus.DataSource = (object)null;
+                cmbSearchStatus.DataSource = null;
                 cmbSearchStatus.DisplayMember = "Title";
                 cmbSearchStatus.ValueMember = "Id";
 
@@ -443,7 +443,7 @@ namespace VidyalayaWin
                 cmbSearchStatus.DataSource = SearchStatus;
 
                 // Search Priority Combo
-                cmbSearchPriority.DataSource = (object)null;
+                cmbSearchPriority.DataSource = null;
                 cmbSearchPriority.DisplayMember = "Title";
                 cmbSearchPriority.ValueMember = "Id";
 

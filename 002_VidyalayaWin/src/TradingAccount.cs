@@ -706,20 +706,20 @@ namespace VidyalayaWin
                     rs = DbConnectObj.GetDataSet(SSQL);
                     mStrGName = "";
                     // mStrGName is primed with the first row's group name, so the first pass sees
-                    // it differ from the empty str2 and writes a group header.
+                    // it differ from the empty prevGroupName and writes a group header.
                     if (CommonObj.Checknullds(rs))
                     {
                         mStrGName = rs.Tables[0].Rows[0]["Name"].ToString();
                     }
-                    string str2 = "";
+                    string prevGroupName = "";
                     foreach (DataRow DtRow in rs.Tables[0].Rows)
                     {
 
 
                         // A new group starts whenever the current name differs from the previous
-                        // row's name, which is tracked in str2. The header goes in the group-name
+                        // row's name, which is tracked in prevGroupName. The header goes in the group-name
                         // column and its running subtotal is reset.
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
 
                             // Row i is made a row of the grid's own first (see Common.Insertgridrow).
@@ -768,21 +768,21 @@ namespace VidyalayaWin
                             i = i + 1;
                         }
 
-                        // str2 becomes this row's group name and is compared against on the next
+                        // prevGroupName becomes this row's group name and is compared against on the next
                         // iteration. Checknullds is true here because the loop is running over
                         // rows.
                         if (CommonObj.Checknullds(rs))
                         {
-                            str2 = DtRow["Name"].ToString();
+                            prevGroupName = DtRow["Name"].ToString();
                         }
                         else
                         {
-                            str2 = "";
+                            prevGroupName = "";
                         }
                         // Here mStrGName was just set to this row's name, so this only fires if
                         // the names differ. When it does, the group subtotal is written on its own
                         // row.
-                        if ((str2 != mStrGName))
+                        if ((prevGroupName != mStrGName))
                         {
                             DetailGridView.Rows[i].Cells[5].Value = mDblBalance;
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
@@ -793,7 +793,7 @@ namespace VidyalayaWin
 
 
                     // These are closing-stock ledgers listed under the income side, read from
-                    // current balances. str2 still holds the last income group name, which decides
+                    // current balances. prevGroupName still holds the last income group name, which decides
                     // whether a "Closing Stock" header is inserted.
                     SSQL = " SELECT Groups.Gr_No, Groups.Name, Ledgers.L_No,  Ledgers.Name AS LName, Ledgers.Balance " +
                                " FROM Groups, Ledgers " +
@@ -807,7 +807,7 @@ namespace VidyalayaWin
                     }
                     foreach (DataRow DtRow in rs.Tables[0].Rows)
                     {
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             Common.Insertgridrow(DetailGridView, i);
 
@@ -858,15 +858,15 @@ namespace VidyalayaWin
                         }
                         if (CommonObj.Checknullds(rs))
                         {
-                            str2 = DtRow["Name"].ToString();
+                            prevGroupName = DtRow["Name"].ToString();
                         }
                         else
                         {
-                            str2 = "";
+                            prevGroupName = "";
                         }
-                        // mStrGName and str2 both hold the single closing-stock group name here,
+                        // mStrGName and prevGroupName both hold the single closing-stock group name here,
                         // so this subtotal row only appears if they differ.
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[5].Value = mDblBalance;
@@ -891,14 +891,14 @@ namespace VidyalayaWin
                     rs = DbConnectObj.GetDataSet(SSQL);
 
                     mStrGName = "";
-                    str2 = "";
+                    prevGroupName = "";
                     if (CommonObj.Checknullds(rs))
                     {
                         mStrGName = CommonObj.checknullstring(rs.Tables[0].Rows[0]["Name"]);
                     }
                     foreach (DataRow DtRow in rs.Tables[0].Rows)
                     {
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             // The "Opening Stock" header goes into row i, made a row of the grid's own first.
                             Common.Insertgridrow(DetailGridView, i);
@@ -951,13 +951,13 @@ namespace VidyalayaWin
 
                         if (CommonObj.Checknullds(rs))
                         {
-                            str2 = DtRow["Name"].ToString();
+                            prevGroupName = DtRow["Name"].ToString();
                         }
                         else
                         {
-                            str2 = "";
+                            prevGroupName = "";
                         }
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[2].Value = mDblBalance;
@@ -978,14 +978,14 @@ namespace VidyalayaWin
                           " And Ledgers.deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and Ledgers.accYear = '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' and Groups.LngId = " + AppGlobel.Cache["LngId"] + " AND Groups.MGroup = 4 and Groups.Trading =1  Order By Groups.Name,Ledgers.Name ";
                     rs = DbConnectObj.GetDataSet(SSQL);
                     mStrGName = "";
-                    str2 = "";
+                    prevGroupName = "";
                     if (CommonObj.Checknullds(rs))
                     {
                         mStrGName = CommonObj.checknullstring(rs.Tables[0].Rows[0]["Name"]);
                     }
                     foreach (DataRow DtRow in rs.Tables[0].Rows)
                     {
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             Common.Insertgridrow(DetailGridView, i);
 
@@ -1031,13 +1031,13 @@ namespace VidyalayaWin
 
                         if (CommonObj.Checknullds(rs))
                         {
-                            str2 = DtRow["Name"].ToString();
+                            prevGroupName = DtRow["Name"].ToString();
                         }
                         else
                         {
-                            str2 = "";
+                            prevGroupName = "";
                         }
-                        if (mStrGName != str2)
+                        if (mStrGName != prevGroupName)
                         {
                             Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[2].Value = mDblBalance;

@@ -53,9 +53,9 @@ namespace VidyalayaWin
                 {
                     Type type = dtSysPara.Columns[dr["Parameter"].ToString()].DataType;
                     decimal number;
-                    bool flag;
+                    bool boolValue;
                     string value = dr["Value"].ToString().Trim();
-                    if (type != typeof(string) && type != typeof(DateTime) && value != "" && !decimal.TryParse(value, out number) && !(type == typeof(bool) && bool.TryParse(value, out flag)))
+                    if (type != typeof(string) && type != typeof(DateTime) && value != "" && !decimal.TryParse(value, out number) && !(type == typeof(bool) && bool.TryParse(value, out boolValue)))
                     {
                         MessageBox.Show("Please enter a number for " + dr["Parameter"] + ".", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -64,9 +64,9 @@ namespace VidyalayaWin
                 foreach (DataRow dr in changed)
                 {
                     string value = dr["Value"].ToString().Trim();
-                    bool flag;
-                    if (bool.TryParse(value, out flag))
-                        value = flag ? "1" : "0";
+                    bool boolValue;
+                    if (bool.TryParse(value, out boolValue))
+                        value = boolValue ? "1" : "0";
                     using (SqlConnection Con = new SqlConnection(DbConnect.sConnStr))
                     using (SqlCommand Cmd = new SqlCommand("Update SysPara Set " + dr["Parameter"] + " = @Value", Con))
                     {

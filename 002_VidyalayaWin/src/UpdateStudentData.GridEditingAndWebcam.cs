@@ -349,10 +349,10 @@ namespace VidyalayaWin
             {
                 if ((this.DetailGridView.Rows.Count > 0) && (e.KeyData == Keys.Return))
                 {
-                    int num = 0;
+                    int previousColumnIndex = 0;
                     if (this.DetailGridView.CurrentCell.ColumnIndex > 0)
                     {
-                        num = this.DetailGridView.CurrentCell.ColumnIndex - 1;
+                        previousColumnIndex = this.DetailGridView.CurrentCell.ColumnIndex - 1;
                     }
                     int rowIndex = this.DetailGridView.CurrentCell.RowIndex;
                     // Enter moves to column 5 of the next row. On the last row, rowIndex + 1 is
@@ -380,10 +380,10 @@ namespace VidyalayaWin
         {
             try
             {
-                int num2;
-                int num3;
-                int num4;
-                int num5;
+                int left;
+                int top;
+                int width;
+                int height;
                 // The date box is emptied first so that a combo click never leaves an old date in
                 // the hidden box.
                 this.dateTextBox1.Text = "";
@@ -394,26 +394,26 @@ namespace VidyalayaWin
                     // are added. This places the editor over the cell only when the editor and the
                     // grid share the same parent control.
                     cellDisplayRectangle = this.DetailGridView.GetCellDisplayRectangle(iColumnIndex, iRowIndex, false);
-                    num2 = cellDisplayRectangle.X + this.DetailGridView.Left;
-                    num3 = cellDisplayRectangle.Y + this.DetailGridView.Top;
-                    num4 = cellDisplayRectangle.Width;
-                    num5 = cellDisplayRectangle.Height;
+                    left = cellDisplayRectangle.X + this.DetailGridView.Left;
+                    top = cellDisplayRectangle.Y + this.DetailGridView.Top;
+                    width = cellDisplayRectangle.Width;
+                    height = cellDisplayRectangle.Height;
                     // The combo starts from the cell's current text, and a null cell becomes an
                     // empty string through checknullstring.
                     this.comboBox1.Text = this.CommonObj.checknullstring(this.DetailGridView.Rows[iRowIndex].Cells[iColumnIndex].Value);
-                    this.comboBox1.SetBounds(num2, num3, num4, num5);
+                    this.comboBox1.SetBounds(left, top, width, height);
                     this.comboBox1.Visible = true;
                     this.comboBox1.Focus();
                 }
                 if (Type == "TextBox")
                 {
                     cellDisplayRectangle = this.DetailGridView.GetCellDisplayRectangle(iColumnIndex, iRowIndex, false);
-                    num2 = cellDisplayRectangle.X + this.DetailGridView.Left;
-                    num3 = cellDisplayRectangle.Y + this.DetailGridView.Top;
-                    num4 = cellDisplayRectangle.Width;
-                    num5 = cellDisplayRectangle.Height;
+                    left = cellDisplayRectangle.X + this.DetailGridView.Left;
+                    top = cellDisplayRectangle.Y + this.DetailGridView.Top;
+                    width = cellDisplayRectangle.Width;
+                    height = cellDisplayRectangle.Height;
                     this.dateTextBox1.Text = this.CommonObj.checknullstring(this.DetailGridView.Rows[iRowIndex].Cells[iColumnIndex].Value);
-                    this.dateTextBox1.SetBounds(num2, num3, num4, num5);
+                    this.dateTextBox1.SetBounds(left, top, width, height);
                     this.dateTextBox1.Visible = true;
                     this.dateTextBox1.Focus();
                 }
@@ -471,10 +471,10 @@ namespace VidyalayaWin
                 // visible.
                 if (this.DetailGridView.Rows.Count > 0)
                 {
-                    int num = 0;
+                    int previousColumnIndex = 0;
                     if (this.DetailGridView.CurrentCell.ColumnIndex > 0)
                     {
-                        num = this.DetailGridView.CurrentCell.ColumnIndex - 1;
+                        previousColumnIndex = this.DetailGridView.CurrentCell.ColumnIndex - 1;
                     }
                     int rowIndex = this.DetailGridView.CurrentCell.RowIndex;
                     if (e.KeyData == Keys.Return)
@@ -602,9 +602,9 @@ namespace VidyalayaWin
                     this.AuditHelperObj.ErrorLog(base.Name, MethodBase.GetCurrentMethod().ToString(), exception, true);
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                this.AuditHelperObj.ErrorLog(base.Name, MethodBase.GetCurrentMethod().ToString(), exception2, false);
+                this.AuditHelperObj.ErrorLog(base.Name, MethodBase.GetCurrentMethod().ToString(), exception, false);
             }
         }
 
@@ -631,14 +631,14 @@ namespace VidyalayaWin
                         // still starts at the device default.
                         if (this.videoSource.VideoCapabilities.Length > 0)
                         {
-                            string str = "0;0";
+                            string widestWidthAndIndex = "0;0";
                             for (int i = 0; i < this.videoSource.VideoCapabilities.Length; i++)
                             {
                                 Size frameSize = this.videoSource.VideoCapabilities[i].FrameSize;
-                                if (frameSize.Width > Convert.ToInt32(str.Split(new char[] { ';' })[0]))
+                                if (frameSize.Width > Convert.ToInt32(widestWidthAndIndex.Split(new char[] { ';' })[0]))
                                 {
                                     frameSize = this.videoSource.VideoCapabilities[i].FrameSize;
-                                    str = frameSize.Width.ToString() + ";" + i.ToString();
+                                    widestWidthAndIndex = frameSize.Width.ToString() + ";" + i.ToString();
                                 }
                             }
                             // The loop packs the widest width found so far and its index into one
@@ -646,7 +646,7 @@ namespace VidyalayaWin
                             // capability widths 640, 1280 and 800 the string ends as "1280;1", so
                             // capability 1 is used. When two entries share the widest width, the
                             // first one wins because the test is a strict greater-than.
-                            this.videoSource.VideoResolution = this.videoSource.VideoCapabilities[Convert.ToInt32(str.Split(new char[] { ';' })[1])];
+                            this.videoSource.VideoResolution = this.videoSource.VideoCapabilities[Convert.ToInt32(widestWidthAndIndex.Split(new char[] { ';' })[1])];
                         }
                     }
                     catch (Exception exception)
@@ -657,9 +657,9 @@ namespace VidyalayaWin
                     this.videoSource.Start();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                this.AuditHelperObj.ErrorLog(base.Name, MethodBase.GetCurrentMethod().ToString(), exception2, true);
+                this.AuditHelperObj.ErrorLog(base.Name, MethodBase.GetCurrentMethod().ToString(), exception, true);
             }
         }
 

@@ -51,7 +51,7 @@ namespace VidyalayaWin
                     Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
                     Workbook workbook = new Workbook();
                     Worksheet worksheet = new Worksheet();
-                    int num3 = 0;
+                    int rowIndex = 0;
                     // The sheet stays hidden while it is filled and is only shown at the end.
                     application.Visible = false;
                     workbook = application.Workbooks.Add(Missing.Value);
@@ -62,22 +62,22 @@ namespace VidyalayaWin
                     i = 1;
                     while (i <= count)
                     {
-                        num3 = 0;
+                        rowIndex = 0;
                         // The text format is applied before the value is written, so codes and
                         // phone numbers keep their leading zeros.
-                        worksheet.Cells[num3 + 1, i].NumberFormat = "@";
-                        worksheet.Cells[num3 + 1, i].Value = ds.Tables[0].Columns[i].ColumnName ?? "";
+                        worksheet.Cells[rowIndex + 1, i].NumberFormat = "@";
+                        worksheet.Cells[rowIndex + 1, i].Value = ds.Tables[0].Columns[i].ColumnName ?? "";
                         i++;
                     }
                     i = 1;
                     while (i <= count)
                     {
-                        num3 = 1;
+                        rowIndex = 1;
                         foreach (DataRow row in ds.Tables[0].Rows)
                         {
                             // Every data cell is set to text before it is filled, the date cells
                             // included.
-                            worksheet.Cells[num3 + 1, i].NumberFormat = "@";
+                            worksheet.Cells[rowIndex + 1, i].NumberFormat = "@";
                             // Date columns are found by reading the header written in row 1, not
                             // by column position. Only the two exact alias texts from the query
                             // match.
@@ -86,13 +86,13 @@ namespace VidyalayaWin
                                 // Birth and joining dates come back from the query as numbers.
                                 // They are converted to dates here, and a null value becomes an
                                 // empty string before checknullint turns it into a number.
-                                worksheet.Cells[num3 + 1, i].Value = VbFunction.NumberToDate((long) this.CommonObj.checknullint(VbFunction.CheckNull(row[i], true, "").ToString()));
+                                worksheet.Cells[rowIndex + 1, i].Value = VbFunction.NumberToDate((long) this.CommonObj.checknullint(VbFunction.CheckNull(row[i], true, "").ToString()));
                             }
                             else
                             {
-                                worksheet.Cells[num3 + 1, i].Value = VbFunction.CheckNull(row[i], true, "").ToString();
+                                worksheet.Cells[rowIndex + 1, i].Value = VbFunction.CheckNull(row[i], true, "").ToString();
                             }
-                            num3++;
+                            rowIndex++;
                         }
                         i++;
                     }
@@ -105,9 +105,8 @@ namespace VidyalayaWin
                     application.Visible = true;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                Exception exception = exception1;
                 // Only a "Class not registered" failure shows a message and is logged. Any other
                 // exception ends the export without notice.
                 if (exception.ToString().Contains("Class not registered"))

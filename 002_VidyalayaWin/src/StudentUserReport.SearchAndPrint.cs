@@ -786,31 +786,31 @@ namespace VidyalayaWin
                     strSql = strSql.TrimEnd(',');
                 }
 
-                string str1 = "Null";
-                string str2 = "";
+                string OrderByField = "Null";
+                string SrnoField = "";
 
                 if (lstorderbyto.Items.Count > 0)
                 {
                     // This takes the text after the last " ORDER BY ", which is the sort column
                     // list just built. For "... ORDER BY rollno, name" it yields "rollno, name",
                     // so SrNo counts rows in the same order the grid shows them.
-                    str1 = StringBetweenTwoString(strSql, " ORDER BY ");
+                    OrderByField = StringBetweenTwoString(strSql, " ORDER BY ");
                     // PARTITION BY 1 puts every row in one partition, so SrNo runs 1..N across the
                     // whole result, not restarting per group.
-                    str2 = "ROW_NUMBER() OVER(PARTITION BY 1 ORDER BY " + str1 + " ) as SrNo";
+                    SrnoField = "ROW_NUMBER() OVER(PARTITION BY 1 ORDER BY " + OrderByField + " ) as SrNo";
                 }
                 else
                 {
                     // With no sort fields chosen, the numbering follows no particular order. The
                     // rows are also returned without an ORDER BY.
-                    str2 = "ROW_NUMBER() OVER (ORDER BY (select Null )) as SrNo";
+                    SrnoField = "ROW_NUMBER() OVER (ORDER BY (select Null )) as SrNo";
                 }
 
 
                 // The select list carries the placeholder TempSrNo. It is swapped for a ROW_NUMBER
                 // expression only here, after the ORDER BY clause is complete, because the
                 // numbering reuses that clause's column list.
-                strSql = strSql.Replace("TempSrNo", str2);
+                strSql = strSql.Replace("TempSrNo", SrnoField);
 
                 // GetDataSet is expected to return the result as the first table. The grid binds
                 // to it directly.

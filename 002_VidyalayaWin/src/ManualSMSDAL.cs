@@ -987,14 +987,14 @@ namespace VidyalayaWin
 
                 }
 
-                string str3 = string.Empty;
+                string orderByClause = string.Empty;
                 if (!smsType.Equals("Custom Excel") && !smsType.Equals("Custom Excel Email"))
-                    str3 = " Order By stdOrder,divOrder,RollNo,GrNo";
+                    orderByClause = " Order By stdOrder,divOrder,RollNo,GrNo";
 
                 DataSet dsResult = null;
 
                 if (CommonObj.checknullstring(str) != "" && smsType != "Admisison Student")
-                    str = str + str3;
+                    str = str + orderByClause;
 
                 if (!smsType.Equals("Custom Excel") && !smsType.Equals("Custom Excel Email"))
                 {

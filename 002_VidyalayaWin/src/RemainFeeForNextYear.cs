@@ -77,7 +77,7 @@ namespace VidyalayaWin
         {
             try
             {
-                CommonObj.CenterMainFrame(HeadingPanel, (Form)this, null);
+                CommonObj.CenterMainFrame(HeadingPanel, this, null);
                 HeadingPanel.Top = 50;
 
                 KeyPreview = true;

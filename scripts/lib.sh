@@ -29,7 +29,7 @@ build_all() {
     install_tools
 }
 
-# The Utilities menu's outside tools (stand-ins) where MDIMain.11 starts them: calc.exe beside
+# The Utilities menu's outside tools (stand-ins) where MDIMain.UtilityMenu starts them: calc.exe beside
 # VidyalayaWin.exe (the working folder), the Gujarati keyboard and text pad in its "EXE Files".
 install_tools() {
     local bin="$ROOT/002_VidyalayaWin/bin/$CONFIG"

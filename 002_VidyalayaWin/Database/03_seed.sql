@@ -439,7 +439,7 @@ INSERT INTO Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActi
   VALUES (1, 'admin', 'ÅÈÑÍÒ•–—', 1, 1, 1, 0);
 INSERT INTO UserMapping (Id, UserId, orgid, deptid) VALUES (1, 1, 1, 1);
 
--- System parameters GetSystemPara (ModMain.4.cs) and the start read. "0"/"1" flags read as on when NULL, so those
+-- System parameters GetSystemPara (ModMain.ReportsLogsAndSystemPara.cs) and the start read. "0"/"1" flags read as on when NULL, so those
 -- are given, and examlocking, which OMR Paper Setting converts to a number; dId is not the licensed value, so the
 -- program shows "Demo Version". Other columns stay NULL (0).
 INSERT INTO SysPara (DefualtYear, viewStudent, changeYear, dId, printPreview, PrinterSetup, DefaultPaperSize, leftMargin, RightMargin, TopMargin, BottomMargin, QuickEntryMode, controlHelpLng, ShowTask, showBirthdateStudent, examOrderBy, FullNameFormat, FeeReceiptPrintCopy, CardServiceTax, BookPenaltyRate, bookDefaultDays, isSameDeptAdmissionAllowed, examlocking)
@@ -565,7 +565,7 @@ INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, report
 -- DepositeReceipt.RefreshCombo: its reports, reportGroup 1200 (enuDepositeReportName)
 INSERT INTO ReportMaster (reportGroup, reportName, ReportNo, reportOrder, reportSelect) VALUES
 (1200, 'Deposite Collection', 1201, 1, 1), (1200, 'Deposite Refund', 1202, 2, 1);
--- Receipt layouts a receipt book (ReceiptBookMaster, FeeStructure.ReportId) may name; FeeReceipt.3.cs prints ReportFee\\<Lng>\\<ReportUserName>.rpt
+-- Receipt layouts a receipt book (ReceiptBookMaster, FeeStructure.ReportId) may name; FeeReceipt.ToolbarEvents.cs prints ReportFee\\<Lng>\\<ReportUserName>.rpt
 INSERT INTO ReportMaster (reportGroup, ReportNo, reportName, reportOrder, reportSelect, ReportUserName) VALUES
 (1300, 1301, 'Fee full receipt', 1, 1, 'Fee_full_Receipt'), (1300, 1302, 'Fee print receipt', 2, 1, 'Fee_Print_Receipt'), (1300, 1303, 'Fee head receipt', 3, 1, 'Fee_Head_Receipt');
 -- ShowFeeDetail (the receipt's fee detail dialog): its Save button is enabled for a role with View_Access on the 'Save Show Fee' object of category 25; the administrator holds it.

@@ -1030,7 +1030,7 @@ namespace VidyalayaWin.Tests
             Session.Login();
             foreach (string table in new[] { "MstExam", "MstResult" })
             {
-                // mnuExam_ExamMaster / mnuExam_ResultMaster: MDIMain.10.cs sets the master and its table before Show.
+                // mnuExam_ExamMaster / mnuExam_ResultMaster: MDIMain.ExamMenu.cs sets the master and its table before Show.
                 MasterForm form = Session.Open(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuExamMaster, mvarMainTable = table, Text = table });
                 MDIMain.ChildForm = form;
                 try

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace VidyalayaWin.Tests
 {
-    // Fee: each screen opened as MDIMain.7.cs's handler opens it, against a student whose
+    // Fee: each screen opened as MDIMain.FeeMenu.cs's handler opens it, against a student whose
     // fees this class puts in (standard, division, receipt book, two fees and the student's choices).
     public class FeeTests : IDisposable
     {

@@ -8,7 +8,7 @@ using static VidyalayaWin.Tests.UtilityTests;
 
 namespace VidyalayaWin.Tests
 {
-    // Help menu and start-up pop-ups, each screen as MDIMain.13's handler opens it.
+    // Help menu and start-up pop-ups, each screen as MDIMain.WindowsMenu's handler opens it.
     public class HelpTests
     {
         static int Today => Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));

@@ -297,7 +297,7 @@ namespace VidyalayaWin.Tests
         public void MasterForm_KeepsTreasuryGradeCodesOnce()
         {
             Session.Login();
-            // mnuComputerPaybill_Code_5: MDIMain.9 opens MasterForm for the grade codes.
+            // mnuComputerPaybill_Code_5: MDIMain.PayRollMenu opens MasterForm for the grade codes.
             MasterForm form = Child(new MasterForm { mvarMasterName = MasterForm.enuMasterName.enuGradeCode, mvarMainTable = "mstGradeCode" });
             try
             {

@@ -250,9 +250,9 @@ namespace VidyalayaWin
                     cboLastboardResult.Items.Clear();
                     cboLastboardResult.DisplayMember = "Text";
                     cboLastboardResult.ValueMember = "Value";
-                    cboLastboardResult.Items.Add(new af<string, string>("--", "0"));
-                    cboLastboardResult.Items.Add(new af<string, string>("Pass", "1"));
-                    cboLastboardResult.Items.Add(new af<string, string>("Fail", "2"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("--", "0"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("Pass", "1"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("Fail", "2"));
                     cboLastboardResult.SelectedIndex = 0;
                 }
                 else
@@ -260,9 +260,9 @@ namespace VidyalayaWin
                     cboLastboardResult.Items.Clear();
                     cboLastboardResult.DisplayMember = "Text";
                     cboLastboardResult.ValueMember = "Value";
-                    cboLastboardResult.Items.Add(new af<string, string>("--", "0"));
-                    cboLastboardResult.Items.Add(new af<string, string>("ÍâÖ", "1"));
-                    cboLastboardResult.Items.Add(new af<string, string>("ÌâÍâÖ", "2"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("--", "0"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("ÍâÖ", "1"));
+                    cboLastboardResult.Items.Add(new ComboItem<string, string>("ÌâÍâÖ", "2"));
                     cboLastboardResult.SelectedIndex = 0;
                 }
 
@@ -273,9 +273,9 @@ namespace VidyalayaWin
                     CboTCExamFailTwice.Items.Clear();
                     CboTCExamFailTwice.DisplayMember = "Text";
                     CboTCExamFailTwice.ValueMember = "Value";
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("--", "0"));
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("Once", "1"));
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("Twice", "2"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("--", "0"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("Once", "1"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("Twice", "2"));
                     CboTCExamFailTwice.SelectedIndex = 0;
                 }
                 else
@@ -283,9 +283,9 @@ namespace VidyalayaWin
                     CboTCExamFailTwice.Items.Clear();
                     CboTCExamFailTwice.DisplayMember = "Text";
                     CboTCExamFailTwice.ValueMember = "Value";
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("--", "0"));
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("áë»", "1"));
-                    CboTCExamFailTwice.Items.Add(new af<string, string>("Ïë", "2"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("--", "0"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("áë»", "1"));
+                    CboTCExamFailTwice.Items.Add(new ComboItem<string, string>("Ïë", "2"));
                     CboTCExamFailTwice.SelectedIndex = 0;
                 }
                 

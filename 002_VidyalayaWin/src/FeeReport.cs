@@ -217,7 +217,7 @@ namespace VidyalayaWin
 
 		public void fillcombo()
 		{
-			m<string, int>[] comboItems;
+			ComboItem<string, int>[] comboItems;
 					
 			try {
 				
@@ -260,19 +260,19 @@ namespace VidyalayaWin
 				// value does not depend on which captions are shown. Value 0 is the empty first
 				// item.
 				if (AppGlobel.Cache["LngId"].ToString() == "2") {
-					comboItems = new m<string, int>[] { 
-                        new m<string, int>("", 0), 
-                        new m<string, int>("Ö»ýäÒ", 1), 
-                        new m<string, int>("ãÌÖ»ýäÒ", 2), 
-                        new m<string, int>("×âÛâ ÀíÅä ½¥ëÔ", 3) };
+					comboItems = new ComboItem<string, int>[] { 
+                        new ComboItem<string, int>("", 0), 
+                        new ComboItem<string, int>("Ö»ýäÒ", 1), 
+                        new ComboItem<string, int>("ãÌÖ»ýäÒ", 2), 
+                        new ComboItem<string, int>("×âÛâ ÀíÅä ½¥ëÔ", 3) };
 					
 					cmbactivestatus.DataSource = comboItems;
 				} else {
-					comboItems = new m<string, int>[] { 
-                        new m<string, int>("", 0), 
-                        new m<string, int>("Active", 1), 
-                        new m<string, int>("Passive", 2), 
-                        new m<string, int>("Left", 3) };
+					comboItems = new ComboItem<string, int>[] { 
+                        new ComboItem<string, int>("", 0), 
+                        new ComboItem<string, int>("Active", 1), 
+                        new ComboItem<string, int>("Passive", 2), 
+                        new ComboItem<string, int>("Left", 3) };
 					
 					cmbactivestatus.DataSource = comboItems;
 				}
@@ -292,10 +292,10 @@ namespace VidyalayaWin
 				{
 					// The order-by list has no empty item and always uses English captions,
 					// whatever language is active.
-					comboItems = new m<string, int>[] { 
-                        new m<string, int>("Active", 1), 
-                        new m<string, int>("Passive", 2),
-                        new m<string, int>("Left", 3) };
+					comboItems = new ComboItem<string, int>[] { 
+                        new ComboItem<string, int>("Active", 1), 
+                        new ComboItem<string, int>("Passive", 2),
+                        new ComboItem<string, int>("Left", 3) };
 					
 					cmborderby.DataSource = comboItems;
 				}

@@ -1105,7 +1105,7 @@ namespace VidyalayaWin
                 cmbTransactionType.ValueMember = "Value";
                 cmbTransactionTypeSearch.DisplayMember = "Text";
                 cmbTransactionTypeSearch.ValueMember = "Value";
-                m<string, string>[] VoucherType = { new m<string, string>("Contra", "0"), new m<string, string>("Receipt", "1"), new m<string, string>("Payment", "2"), new m<string, string>("Journal", "3") };
+                ComboItem<string, string>[] VoucherType = { new ComboItem<string, string>("Contra", "0"), new ComboItem<string, string>("Receipt", "1"), new ComboItem<string, string>("Payment", "2"), new ComboItem<string, string>("Journal", "3") };
                 cmbTransactionType.DataSource = VoucherType;
                 cmbTransactionTypeSearch.DataSource = VoucherType;
 

@@ -125,11 +125,11 @@ namespace VidyalayaWin
                 cmbstatus.ValueMember = "Value";
                 // The blank first entry carries value 0, so index 0 means no status filter. Values
                 // 1–3 are written into AdmissionStatusId.
-                m<string, string>[] arr = new m<string, string>[]{
-                 new m<string, string>("","0"),
-                new m<string, string>("YES","1"),
-                new m<string, string>("NO","2"),
-                new m<string, string>("PENDING","3")};
+                ComboItem<string, string>[] arr = new ComboItem<string, string>[]{
+                 new ComboItem<string, string>("","0"),
+                new ComboItem<string, string>("YES","1"),
+                new ComboItem<string, string>("NO","2"),
+                new ComboItem<string, string>("PENDING","3")};
                 cmbstatus.DataSource = arr;
 
 

@@ -5,9 +5,9 @@ namespace VidyalayaWin
     /// One combo-box entry: the caption shown (DisplayMember "Text") and the value kept
     /// (ValueMember "Value").
     /// </summary>
-    public class m<TText, TValue>
+    public class ComboItem<TText, TValue>
     {
-        public m(TText text, TValue value)
+        public ComboItem(TText text, TValue value)
         {
             Text = text;
             Value = value;
@@ -20,14 +20,6 @@ namespace VidyalayaWin
         public override string ToString()
         {
             return Text == null ? string.Empty : Text.ToString();
-        }
-    }
-
-    /// <summary>The same entry, under the name the certificate screens use.</summary>
-    public class af<TText, TValue> : m<TText, TValue>
-    {
-        public af(TText text, TValue value) : base(text, value)
-        {
         }
     }
     #endregion

@@ -9,8 +9,7 @@ namespace VidyalayaWin
 				System.Data.DataSet dsResult = new System.Data.DataSet();
 				if (!(CmbStandard.SelectedIndex > 0))
 				{
-					int argCommon8 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.MessageBox.Show("Select Standard !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon8, System.Windows.Forms.MessageBoxIcon.Hand);
+					System.Windows.Forms.MessageBox.Show("Select Standard !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					clsEventManager.Cancel = true;
 					clsEventManager.Handled = true;
 					clsEventManager.Skip = true;
@@ -21,8 +20,7 @@ namespace VidyalayaWin
 				
 				if (!(CmbResult.SelectedIndex > 0))
 				{
-					int argCommon9 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.MessageBox.Show("Select Result Type !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon9, System.Windows.Forms.MessageBoxIcon.Hand);
+					System.Windows.Forms.MessageBox.Show("Select Result Type !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					clsEventManager.Cancel = true;
 					clsEventManager.Handled = true;
 					clsEventManager.Skip = true;
@@ -65,8 +63,7 @@ namespace VidyalayaWin
 								ExamChoice = true;
 								if (CommonObj.checknullint(DG_Exam.Rows[kount].Cells["Weightage"].Value.ToString()) > 100)
 								{
-									int argCommon10 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-									System.Windows.Forms.MessageBox.Show("Weightage Can Not Be more than 100 !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon10, System.Windows.Forms.MessageBoxIcon.Asterisk);
+									System.Windows.Forms.MessageBox.Show("Weightage Can Not Be more than 100 !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 									clsEventManager.Cancel = true;
 									clsEventManager.Handled = true;
 									clsEventManager.Skip = true;
@@ -99,8 +96,7 @@ namespace VidyalayaWin
 				
 				if (!ExamChoice)
 				{
-					int argCommon11 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.MessageBox.Show("Select The Exam !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon11, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show("Select The Exam !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 					clsEventManager.Cancel = true;
 					clsEventManager.Handled = true;
 					clsEventManager.Skip = true;
@@ -113,8 +109,7 @@ namespace VidyalayaWin
 					{
 						if (!(FA1 && FA2 && SA1))
 						{
-							int argCommon12 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("FA1, FA2, SA1 SCE exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon12, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("FA1, FA2, SA1 SCE exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -125,8 +120,7 @@ namespace VidyalayaWin
 					{
 						if (!(FA3 && FA4 && SA2))
 						{
-							int argCommon13 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("FA3, FA4, SA2 SCE exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon13, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("FA3, FA4, SA2 SCE exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -137,8 +131,7 @@ namespace VidyalayaWin
 					{
 						if (!(FA1 && FA2 && SA1 && FA3 && FA4 && SA2))
 						{
-							int argCommon14 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("All Six SCE exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon14, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("All Six SCE exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -153,8 +146,7 @@ namespace VidyalayaWin
 					{
 						if (!(Creative1 && Written1 && Oral1))
 						{
-							int argCommon15 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("Creative1, Written1, Oral1 exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon15, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("Creative1, Written1, Oral1 exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -165,8 +157,7 @@ namespace VidyalayaWin
 					{
 						if (!(Creative2 && Written2 && Oral2))
 						{
-							int argCommon16 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("Creative2, Written2, Oral2 exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon16, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("Creative2, Written2, Oral2 exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -177,8 +168,7 @@ namespace VidyalayaWin
 					{
 						if (!(Creative1 && Written1 && Oral1 && Creative2 && Written2 && Oral2))
 						{
-							int argCommon17 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("All Six Primary exams are not selected !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon17, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("All Six Primary exams are not selected !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -193,8 +183,7 @@ namespace VidyalayaWin
 					{
 						if (!(System.Convert.ToInt32(DGExam_Details.Rows[kount].Cells["Maxi"].Value.ToString()) > 0))
 						{
-							int argCommon18 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("Maximum Mark Can Not Be Zero !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon18, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("Maximum Mark Can Not Be Zero !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -206,8 +195,7 @@ namespace VidyalayaWin
 					{
 						if (System.Convert.ToInt32(DGExam_Details.Rows[kount].Cells["Maxi"].Value.ToString()) < System.Convert.ToInt32(DGExam_Details.Rows[kount].Cells["Mini"].Value.ToString()))
 						{
-							int argCommon19 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("Minimum Mark Must Be Less Then Maximum Mark !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon19, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("Minimum Mark Must Be Less Then Maximum Mark !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -219,8 +207,7 @@ namespace VidyalayaWin
 					{
 						if (!string.Equals(CommonObj.checknullstring(DGExam_Details.Rows[kount].Cells["GradeString"].Value), "") && !string.Equals(CommonObj.Mid(DGExam_Details.Rows[kount].Cells["GradeString"].Value.ToString(), 1, 2), "OM"))
 						{
-							int argCommon20 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-							System.Windows.Forms.MessageBox.Show("Please Check Grade Formula !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon20, System.Windows.Forms.MessageBoxIcon.Asterisk);
+							System.Windows.Forms.MessageBox.Show("Please Check Grade Formula !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 							clsEventManager.Cancel = true;
 							clsEventManager.Handled = true;
 							clsEventManager.Skip = true;
@@ -231,8 +218,7 @@ namespace VidyalayaWin
 				
 				if (!(string.Equals(CommonObj.checknullstring(txtOverAllGrade.Text), "") || string.Equals(CommonObj.Mid(txtOverAllGrade.Text, 1, 7), "PERCENT")))
 				{
-					int argCommon21 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-					System.Windows.Forms.MessageBox.Show("Over All Grade Formula Plz Check  !!" + System.Environment.NewLine + txtOverAllGrade.Text, "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon21, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					System.Windows.Forms.MessageBox.Show("Over All Grade Formula Plz Check  !!" + System.Environment.NewLine + txtOverAllGrade.Text, "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 					clsEventManager.Cancel = true;
 					clsEventManager.Handled = true;
 					clsEventManager.Skip = true;
@@ -246,8 +232,7 @@ namespace VidyalayaWin
 					
 					if (CommonObj.Checknullds(dsResult))
 					{
-						int argCommon22 = (int)System.Windows.Forms.MessageBoxButtons.OK;
-						System.Windows.Forms.MessageBox.Show("ResultSetting Already Exist For Standard !!!", "Vidyalaya", (System.Windows.Forms.MessageBoxButtons)argCommon22, System.Windows.Forms.MessageBoxIcon.Asterisk);
+						System.Windows.Forms.MessageBox.Show("ResultSetting Already Exist For Standard !!!", "Vidyalaya", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 						clsEventManager.Cancel = true;
 						clsEventManager.Handled = true;
 						clsEventManager.Skip = true;

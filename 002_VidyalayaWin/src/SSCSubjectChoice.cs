@@ -573,15 +573,14 @@ namespace VidyalayaWin
                     CmbOrderBy.DisplayMember = "Text";
                     CmbOrderBy.ValueMember = "Value";
                     {
-                        var withBlock = CmbOrderBy;
-                        var _with1 = new[] { new { 
+                        var orderByItems = new[] { new { 
                             Text = "ÚâÁÓä ÌïÏÓ", 
                             Value = "1"
                         }, new { 
                             Text = "‘.áâÓ.ÌïÏÓ", 
                             Value = "2"
                         } };
-                        withBlock.DataSource = _with1;
+                        CmbOrderBy.DataSource = orderByItems;
                     }
                 }
                 else
@@ -590,15 +589,14 @@ namespace VidyalayaWin
                     CmbOrderBy.DisplayMember = "Text";
                     CmbOrderBy.ValueMember = "Value";
                     {
-                        var withBlock1 = CmbOrderBy;
-                        var _with2 = new[] { new { 
+                        var orderByItems = new[] { new { 
                             Text = "Roll No", 
                             Value = "1"
                         }, new { 
                             Text = "Gr No", 
                             Value = "2"
                         } };
-                        withBlock1.DataSource = _with2;
+                        CmbOrderBy.DataSource = orderByItems;
                     }
                 }
                 if (AppGlobel.Cache["LngId"].ToString() == "2")

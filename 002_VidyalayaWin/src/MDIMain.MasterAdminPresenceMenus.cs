@@ -41,8 +41,9 @@ namespace VidyalayaWin
                 // The sender must be a ToolStripMenuItem, or the cast throws and the catch below
                 // logs the error.
                 string mvarMenuName = ((ToolStripMenuItem)sender).Name;
-                // The check reads EventMng.MenuName as it stands at this point, before any branch
-                // below sets it.
+                // The rights check reads the clicked item's key, in bracket form (see below). A
+                // name shorter than 16 characters throws here, and the catch logs it.
+                EventMng.MenuName = mvarMenuName.Remove(15, 1).Insert(15, "(") + ")";
                 if (IsValidRightsonShortcutMenu(EventMng.MenuName) == false)
                 {
                     MdiMainPictureBox.Visible = true;
@@ -56,8 +57,7 @@ namespace VidyalayaWin
                     // caption, show it, then record the key in EventMng.
                     OrganizationMasterForm frmChild = new OrganizationMasterForm();
                     // Turns the item name into the key in bracket form. For example,
-                    // "mnuMaster_Entry_1" has '_' at index 15 and becomes "mnuMaster_Entry(1)". A
-                    // name shorter than 16 characters throws here, and the catch logs it.
+                    // "mnuMaster_Entry_1" has '_' at index 15 and becomes "mnuMaster_Entry(1)".
                     frmChild.mvarMenuName = mvarMenuName.Remove(15, 1).Insert(15, "(") + ")";
                     frmChild.Text = sender.ToString();
                     // CallChildForm closes every open child first, so only this screen stays open.

@@ -140,6 +140,36 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void Menu_MasterItem_ChecksTheRightOfTheItemClickedNotOfTheOpenScreen()
+        {
+            // A role holding City Master alone: with City Master open, Surname Master's handler (as a shortcut reaches it) refuses.
+            DbConnect db = new DbConnect();
+            db.MakeDSN();
+            long role = db.GetMaxId("RoleCode", "Roles"), user = db.GetMaxId("UserCode", "Users"), rights = db.GetMaxId("RightsCode", "Rights");
+            string name = "role" + role + "u" + user;
+            db.GetDataSet("Insert Into Roles (RoleCode, RoleDescription) Values (" + role + ", '" + name + "');" +
+                "Insert Into Rights (RightsCode, RoleCode, ObjectCode, View_Access) Select " + rights + ", " + role + ", ObjectCode, 1 From Object Where ObjectName = 'mnuMaster_Entry(19)';" +
+                "Insert Into Users (UserCode, UserName, Password, RoleCode, ORGID, DEPTID, isActive) Select " + user + ", '" + name + "', Password, " + role + ", 1, 1, 0 From Users Where UserCode = 1");
+            MDIMain main = LogIn(name, "admin123");
+            try
+            {
+                Assert.NotNull(main);
+                ToolStripMenuItem masters = (ToolStripMenuItem)main.menuStrip.Items["MasterToolStripMenuItem"];
+                Assert.Equal("CityMaster", Menu(main, "MasterToolStripMenuItem", "mnuMaster_Entry_19").Name);
+                using (new UiAnswer("OK"))
+                    typeof(MDIMain).GetMethod("MasterToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { masters.DropDownItems["mnuMaster_Entry_13"], EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Equal("CityMaster", main.MdiChildren.Single(f => !f.IsDisposed).Name);
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
+                db.GetDataSet("Delete From Users Where UserCode = " + user + "; Delete From Rights Where RoleCode = " + role + "; Delete From Roles Where RoleCode = " + role);
+            }
+        }
+
         // One item of each category menu the seed's version switches on, and the screen it opens in the window.
         // ICard: its category row names "ICardToolStripMenuItem", which Mono's case-sensitive Items[key] doesn't find
         // on "iCardToolStripMenuItem", so it gets no Object items; its designer item opens the screen.

@@ -328,6 +328,9 @@ namespace VidyalayaWin
                 {
                     modBackup.CompactDB();
                     MessageBox.Show("Dabase Compacted !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MdiMainPictureBox.Visible = true;
+                    treeView1.Visible = true;
+                    return;
                 }
                 else if (menuname.ToString().Equals("mnuUtility_Form_21"))
                 {

@@ -170,6 +170,27 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        [Fact]
+        public void Menu_CompactDatabase_OpensNoEmptyScreen()
+        {
+            // Compact Database (hidden from the menu, its handler as a shortcut reaches it) shows its message and opens no screen.
+            MDIMain main = LogIn("admin", "admin123");
+            try
+            {
+                Assert.NotNull(main);
+                using (new UiAnswer("OK"))
+                    typeof(MDIMain).GetMethod("UtilityToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { ((ToolStripMenuItem)main.menuStrip.Items["UtilityToolStripMenuItem"]).DropDownItems["mnuUtility_Form_14"], EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Empty(main.MdiChildren.Where(f => !f.IsDisposed));
+                Assert.True(Find<PictureBox>(main, "MdiMainPictureBox").Visible);
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    form.Dispose();
+            }
+        }
+
         // One item of each category menu the seed's version switches on, and the screen it opens in the window.
         // ICard: its category row names "ICardToolStripMenuItem", which Mono's case-sensitive Items[key] doesn't find
         // on "iCardToolStripMenuItem", so it gets no Object items; its designer item opens the screen.

@@ -335,10 +335,12 @@ namespace VidyalayaWin
                     }
                     else if (mnuName.ToString().Equals("mnuUtility_Form_14"))
                     {
-                        // Compacting has no return. After the message, control goes on to the
-                        // shared open at the end of the method.
+                        // Compacting opens no screen: after the message the main view shows again.
                         modBackup.CompactDB();
                         MessageBox.Show("Dabase Compacted !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        this.MdiMainPictureBox.Visible = true;
+                        this.treeView1.Visible = true;
+                        return;
                     }
                     else if (mnuName.ToString().Equals("mnuUtility_Form_21"))
                     {

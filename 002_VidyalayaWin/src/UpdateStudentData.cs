@@ -176,7 +176,7 @@ namespace VidyalayaWin
             {
                 // The event manager is given this menu name; the value differs from the public
                 // mvarMenuName field, which stays empty.
-                EventMng.mvarMenuName = "mnuEmployee_UpdateEmployeeData";
+                EventMng.mvarMenuName = "mnuStudent_UpdateStudentData";
 
                 MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmBlankForm;
                 MDIMainObj.UpdateToolbarStatus(MDIMain.mvarActiveFormMode, true);

@@ -62,9 +62,9 @@ namespace VidyalayaWin
                         sQuery = " REMOVESECURE from sFee.tWinfeeDetail Where  AcademicId In (Select AcademicId from sStudent.vStudentAcademic Where " + grno + " DivisionId = " + Did + " AND  OrgId = " + WebOrgId + ")";
                         ds = ServiceObj.WindowPortalGetQueryData(sQuery);
 
-                        sQuery = " REMOVESECURE from sCommunication.tViewResult Where   AcademicId In (Select AcademicId from sStudent.vStudentAcademic where  " + grno + "  DivisionId = " + Did + " AND OrgId = " + WebOrgId + ")";
-                        ds = ServiceObj.WindowPortalGetQueryData(sQuery);
                         sQuery = " REMOVESECURE from sCommunication.tViewResultDetail Where   ResultId IN (select ResultId from sCommunication.tViewResult Where AcademicId In (Select AcademicId from sStudent.vStudentAcademic Where " + grno + " DivisionId = " + Did + " AND  OrgId = " + WebOrgId + "))";
+                        ds = ServiceObj.WindowPortalGetQueryData(sQuery);
+                        sQuery = " REMOVESECURE from sCommunication.tViewResult Where   AcademicId In (Select AcademicId from sStudent.vStudentAcademic where  " + grno + "  DivisionId = " + Did + " AND OrgId = " + WebOrgId + ")";
                         ds = ServiceObj.WindowPortalGetQueryData(sQuery);
 
                         sQuery = " REMOVESECURE from sStudent.tStudentCommunication Where   StudentId in (Select StudentId From sStudent.vStudentAcademic Where " + grno + " DivisionId = " + Did + " AND OrgId = " + WebOrgId + " )";

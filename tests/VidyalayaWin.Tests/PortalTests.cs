@@ -50,6 +50,39 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void WebPortaldataUpload_DeleteStudentsTakesTheirResultsSubjectLinesToo()
+        {
+            Session.Login();
+            int dept = SmsTests.Class("Portal delete " + Tick, out _);
+            int web = Tick + 200000, did = unchecked(web * 100000 + dept);
+            long student = web * 1000000000L + 1;
+            Rows("Update Department Set WebOrgId = @p0 Where deptId = @p1", web, dept);
+            Rows("Insert Into sSetup.tBatchMaster (Id, OrgGroupBatchId, OrgId, Title, IsActive) Values (@p0, 1, @p0, '2026-2027', 1)", web);
+            // A student of the division on the portal, with a published result of one subject.
+            Rows("Insert Into sStudent.tStudentMaster (Id, OrgId, Number, Code) Values (@p0, @p1, 1, '1')", student, web);
+            Rows("Insert Into sStudent.tAcademic (Id, StudentId, OrgId, DivisionId) Values (@p0, @p0, @p1, @p2)", student, web, did);
+            Rows("Insert Into sCommunication.tViewResult (OrgId, ExamId, ResultTypeId, ResultId, AcademicId) Values (@p0, 1, 1, @p1, @p1)", web, student);
+            Rows("Insert Into sCommunication.tViewResultDetail (OrgId, ExamId, ResultTypeId, ResultId, SubjectCode) Values (@p0, 1, 1, @p1, 'MATH')", web, student);
+            WebPortaldataUpload form = Open(new WebPortaldataUpload { Text = "Web Portal Data Upload" });
+            try
+            {
+                Pick(form, "OrganizationComboBox", dept.ToString());
+                Pick(form, "StandardCoboBox", dept.ToString());
+                Pick(form, "DivisionComboBox", dept.ToString());
+                // The button the setting IsDelete "true" shows.
+                Field<Button>(form, "DeleteAllDataButton").Visible = true;
+                Click(form, "DeleteAllDataButton", "OK");
+                Assert.Empty(Rows("Select ResultId From sCommunication.tViewResult Where OrgId = @p0", web).Rows);
+                Assert.Empty(Rows("Select ResultId From sCommunication.tViewResultDetail Where OrgId = @p0", web).Rows);
+            }
+            finally
+            {
+                using (new UiAnswer("OK"))
+                    form.Close();
+            }
+        }
+
+        [Fact]
         public void AdminUtility_StudentWebExportOpensItsWorkbook()
         {
             Session.Login();

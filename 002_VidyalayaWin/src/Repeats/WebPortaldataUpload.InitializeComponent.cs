@@ -814,10 +814,10 @@ namespace VidyalayaWin
                         sQuery = " REMOVESECURE from sFee.tWinfeeDetail Where  AcademicId In (Select AcademicId from sStudent.vStudentAcademic Where " + GrString + " DivisionId = " + DivId + " AND  OrgId = " + WebOrgId + ")";
                         ds = ServiceObj.WindowPortalGetQueryData(sQuery);
 
-                        sQuery = " REMOVESECURE from sCommunication.tViewResult Where   AcademicId In (Select AcademicId from sStudent.vStudentAcademic where  " + GrString + "  DivisionId = " + DivId + " AND OrgId = " + WebOrgId + ")";
+                        sQuery = " REMOVESECURE from sCommunication.tViewResultDetail Where   ResultId IN (select ResultId from sCommunication.tViewResult Where AcademicId In (Select AcademicId from sStudent.vStudentAcademic Where " + GrString + " DivisionId = " + DivId + " AND  OrgId = " + WebOrgId + "))";
                         ds = ServiceObj.WindowPortalGetQueryData(sQuery);
 
-                        sQuery = " REMOVESECURE from sCommunication.tViewResultDetail Where   ResultId IN (select ResultId from sCommunication.tViewResult Where AcademicId In (Select AcademicId from sStudent.vStudentAcademic Where " + GrString + " DivisionId = " + DivId + " AND  OrgId = " + WebOrgId + "))";
+                        sQuery = " REMOVESECURE from sCommunication.tViewResult Where   AcademicId In (Select AcademicId from sStudent.vStudentAcademic where  " + GrString + "  DivisionId = " + DivId + " AND OrgId = " + WebOrgId + ")";
                         ds = ServiceObj.WindowPortalGetQueryData(sQuery);
 
                         sQuery = " REMOVESECURE from sStudent.tStudentCommunication Where   StudentId in (Select StudentId From sStudent.vStudentAcademic Where " + GrString + " DivisionId = " + DivId + " AND OrgId = " + WebOrgId + " )";

@@ -2123,7 +2123,7 @@ namespace VidyalayaWin
                 });
                 var serializedresult = JsonConvert.SerializeObject(deleterequest);
                 ServicePointManager.Expect100Continue = true;
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 WebClient client = new WebClient();
                 client.Headers["Content-type"] = "application/json";
                 client.Headers.Add("AuthenticationKey", Sapphire.Ohu.BaseFramework.Security.SecurityCryptography.EncryptString("YOUR_TOKEN_KEY"));

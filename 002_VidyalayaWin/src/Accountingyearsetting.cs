@@ -411,11 +411,11 @@ namespace VidyalayaWin
                     SSQL = " Insert into Ledgers (L_No,Name ,Type, orgId, deptId, Gr_No, DelType, Modify, AddUser, AddDate, accYear) values (3,";
                     if (AppGlobel.Cache["LngId"].ToString() == "2")
                     {
-                        SSQL += "'PROFIT AND LOSS ACCOUNT ','Cr',";
+                        SSQL += "'ÌÎâ- Ìç»×âÌ ¼âÈç','ÁÑâ',";
                     }
                     else
                     {
-                        SSQL += "'ÌÎâ- Ìç»×âÌ ¼âÈç','ÁÑâ',";
+                        SSQL += "'PROFIT AND LOSS ACCOUNT ','Cr',";
                     }
                     SSQL += "'" + AppGlobel.Cache["OrgId"].ToString() + "','" + AppGlobel.Cache["DeptId"].ToString() + "',1,'P','Y',1," + System.DateTime.Now.ToString("yyyyMMdd") + ",'" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "')";
                     DbConnectObj.GetDataSet(SSQL);

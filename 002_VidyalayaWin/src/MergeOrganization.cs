@@ -321,18 +321,18 @@ namespace VidyalayaWin
                 SSQL = " Insert into organization(orgId,orgName,orgNameEng,addUser,addDate,lngId) Values(";
                 SSQL = SSQL + "'" + pOrgId + "','" + txtname.Text.Replace("'", "''") + "','" + txtengname.Text.Replace("'", "''") + "','" + AppGlobel.Cache["UserCode"].ToString() + "','";
                 SSQL = SSQL + System.DateTime.Now.ToString("yyyyMMdd") + "','" + cmbsoftlng.SelectedValue + "')";
-                DbConnectObj.GetDataSet(SSQL);
+                DbConnectObj.GetDataSetWithErrorThrow(SSQL);
                 frm.Progressupdate();
 
                 SSQL = " Insert into Department(orgId,deptId,deptNameEng,deptName,AccYear,addUser,addDate) Values(";
                 SSQL = SSQL + "'" + pOrgId + "','" + pDeptId + "','Dept 1','Dept 1','";
                 SSQL = SSQL + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "','" + AppGlobel.Cache["UserCode"].ToString() + "','";
                 SSQL = SSQL + System.DateTime.Now.ToString("yyyyMMdd") + "')";
-                DbConnectObj.GetDataSet(SSQL);
+                DbConnectObj.GetDataSetWithErrorThrow(SSQL);
 
                 SSQL = "Insert into Ledgers (L_No,Name,Gr_No,Type,DelType,Modify,deptId,orgId,accyear )  Select L_No,Name,Gr_No,Type,DelType,Modify,";
                 SSQL = SSQL + pDeptId + "," + pOrgId + ",'" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' From P_Ledgers_" + cmbsoftlng.GetItemText(cmbsoftlng.SelectedItem).Substring(0, 3);
-                DbConnectObj.GetDataSet(SSQL);
+                DbConnectObj.GetDataSetWithErrorThrow(SSQL);
 
                 for (int i = 0; i < lstOrganiztion.Items.Count; i++)
                 {
@@ -351,7 +351,7 @@ namespace VidyalayaWin
                             SSQL = SSQL + "'" + DbConnectObj.GetMaxId("id", "StandardGroup", "").ToString() +  "','" + dr["codeNo"].ToString().Replace("'", "''") + "','" + dr["code"].ToString().Replace("'", "''") + "','" + dr["stdGrpNo"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + pDeptId + "','" + pOrgId + "','" + dr["stdGrpNo"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + AppGlobel.Cache["UserCode"].ToString() + "','" + System.DateTime.Now.ToString("yyyyMMdd") + "')";
-                            DbConnectObj.GetDataSet(SSQL);
+                            DbConnectObj.GetDataSetWithErrorThrow(SSQL);
                         }
                         
                         //Standard
@@ -367,7 +367,7 @@ namespace VidyalayaWin
                             SSQL = SSQL + pDeptId + "','" + pOrgId + "','" + dr["stdNo"].ToString().Replace("'", "''") + "','" + dr["stdGrpNo"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + dr["stdInwords"].ToString().Replace("'", "''") + "','" + dr["stdIndex"].ToString().Replace("'", "''") + "','" + dr["streamId"].ToString().Replace("'", "''") + "','" + dr["stdId"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + AppGlobel.Cache["UserCode"].ToString() + "','" + System.DateTime.Now.ToString("yyyyMMdd") + "')";
-                            DbConnectObj.GetDataSet(SSQL);
+                            DbConnectObj.GetDataSetWithErrorThrow(SSQL);
                         }
                         
                         // Emp
@@ -398,7 +398,7 @@ namespace VidyalayaWin
                             SSQL = SSQL + dr["kQualificationProId"].ToString().Replace("'", "''") + "','"+ dr["cYearEdu"].ToString().Replace("'", "''") + "','" + dr["cYearPro"].ToString().Replace("'", "''") + "','" + dr["cMainSubjectEdu"].ToString().Replace("'", "''") + "','" + dr["cMainSubjectPro"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + dr["cSubSubjectEdu"].ToString().Replace("'", "''") + "','"  + dr["cSubSubjectPro"].ToString().Replace("'", "''")+ "','" + dr["cResultEdu"].ToString().Replace("'", "''") + "','" + dr["cResultPro"].ToString().Replace("'", "''") + "','" + dr["cUnivercityEdu"].ToString().Replace("'", "''") + "','";
                             SSQL = SSQL + dr["cUnivercityPro"].ToString().Replace("'", "''") + "','" +  dr["id"].ToString().Replace("'", "''")+ "','" + dr["KSCHOOLDEPTID"].ToString().Replace("'", "''") + "','" + AppGlobel.Cache["UserCode"].ToString() + "','" + System.DateTime.Now.ToString("yyyyMMdd") + "')";
-                            DbConnectObj.GetDataSet(SSQL);
+                            DbConnectObj.GetDataSetWithErrorThrow(SSQL);
                         }
 
 
@@ -447,7 +447,7 @@ namespace VidyalayaWin
 
                             SSQL = SSQL + dr["roomNo"].ToString().Replace("'", "''") + "','" + dr["regularDay"].ToString().Replace("'", "''")  + "','" + dr["halfDay"].ToString().Replace("'", "''")  + "','" ;
                             SSQL = SSQL + dr["divId"].ToString().Replace("'", "''") + "','" + AppGlobel.Cache["UserCode"].ToString() + "','" + System.DateTime.Now.ToString("yyyyMMdd") + "')";
-                            DbConnectObj.GetDataSet(SSQL);
+                            DbConnectObj.GetDataSetWithErrorThrow(SSQL);
                         }
 
                         SSQL = "update standardGroup set oldStdGrpNo = 0 where orgId = " + (((DataRowView)(lstOrganiztion.Items[i])).Row.ItemArray[0]);
@@ -473,7 +473,7 @@ namespace VidyalayaWin
             }
             catch (Exception ex)
             {
-                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, false);
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex, true);
             }
         }
     }

@@ -733,6 +733,36 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void MergeOrganization_TellsTheUserOfAMergeThatStopsPartway()
+        {
+            Session.Login();
+            DbConnect db = new DbConnect();
+            int source = Convert.ToInt32(db.GetMaxId("orgId", "Organization", "")), std = Convert.ToInt32(db.GetMaxId("stdId", "Standard", ""));
+            Rows("Insert Into Organization (orgId, orgName, orgNameEng, lngId) Values (@p0, @p1, @p1, 1)", source, "Halted " + Tick);
+            Rows("Insert Into TrustMaster (TrustId, TrustName, LngId) Values (@p0, @p1, 1)", source, "Trust " + Tick);
+            Rows("Insert Into Standard (stdId, stdCode, stdName, orgId, stdNo, stdGrpNo) Values (@p0, 'V', 'Five', @p1, 5, 5)", std, source);
+            // A division with no class teacher: the look-up of its teacher fails.
+            Rows("Insert Into Division (divId, orgId, stdId, divName, divCode) Values (@p0, @p1, @p2, 'A', '5A')", db.GetMaxId("divId", "Division", ""), source, std);
+            MergeOrganization form = Open(new MergeOrganization { Text = "Merge Organization" });
+            try
+            {
+                Pick(form, "cmbsoftlng", 1);
+                Field<TextBox>(form, "txtengname").Text = "Half merged " + Tick;
+                Field<TextBox>(form, "txtname").Text = "Half merged " + Tick;
+                Pick(form, "cmbtrustname", source);
+                CheckedListBox list = Field<CheckedListBox>(form, "lstOrganiztion");
+                list.SetItemChecked(list.Items.Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["orgId"]) == source), true);
+                Click(form, "btnimport");
+                Assert.NotEmpty(Said);
+                Assert.DoesNotContain("Organization Merged Successfully !!!", Said);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ClassSetup_MakesEachStandardsDivisionsWithATeacherAndRefusesABlankStandard()
         {
             Session.Login();

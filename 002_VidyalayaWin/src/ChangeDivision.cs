@@ -696,10 +696,8 @@ namespace VidyalayaWin
                                     }
 
 
-                                    // The update filters only on sid, not on readDate. Each pass
-                                    // of the loop therefore rewrites every dpr row of the student,
-                                    // and the value from the last date is what remains.
-                                    SSQL = "update dpr set rowid=" + sTemp + "  where sid = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[0].Value.ToString());
+                                    // Only the student's row of this date takes the id.
+                                    SSQL = "update dpr set rowid=" + sTemp + "  where sid = " + CommonObj.checknullint(DetailGridView.Rows[i].Cells[0].Value.ToString()) + " and dpr.readdate = " + DR["readDate"];
                                     DbConnectObj.GetDataSet(SSQL);
                                 }
 

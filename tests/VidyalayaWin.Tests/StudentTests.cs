@@ -383,6 +383,28 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ChangeDivision_JoinsEachDaysPresenceToTheNewDivisionsRowOfThatDay()
+        {
+            Login();
+            int mover = Students(Std, Div, "DivDays" + Tick)[0], b = Students(Std, Div2, "InDiv2" + Tick)[0];
+            Exec("Insert Into dpr (RowId, sid, ReadDate) Values (13, {0}, 20260803), (14, {0}, 20260804), (83, {1}, 20260803), (84, {1}, 20260804)", mover, b);
+            ChangeDivision form = Open(new ChangeDivision());
+            try
+            {
+                Set(form, "StandardComboBox", Std);
+                Click(form, "ApplyButton");
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    if (Convert.ToInt32(row.Cells[0].Value) == mover) row.Cells[3].Value = Div2.ToString();
+                Save(form, "Yes", "OK");
+                Assert.Equal("20260803 83,20260804 84", Names("Select ReadDate, RowId From dpr Where sid = {0} Order By ReadDate", mover));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ChangeStandard_MovesTheTickedStudentsUnlessPresenceIsEntered()
         {
             Login();

@@ -1651,7 +1651,7 @@ namespace VidyalayaWin
                             };
                             ParaList.Add(para);
                         }
-                        if (BlindcheckBox.Checked == true)
+                        if (ThroatcheckBox.Checked == true)
                         {
                             para = new SqlParameter()
                             {
@@ -1671,7 +1671,7 @@ namespace VidyalayaWin
                             };
                             ParaList.Add(para);
                         }
-                        if (ThroatcheckBox.Checked == true)
+                        if (BlindcheckBox.Checked == true)
                         {
                             para = new SqlParameter()
                             {

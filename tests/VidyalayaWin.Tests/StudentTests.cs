@@ -139,7 +139,7 @@ namespace VidyalayaWin.Tests
             return string.Join(",", Rows(sql, args).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
-        internal static void Gr(StudentGr form, long grno, string name, int div)
+        internal static void Gr(StudentGr form, long grno, string name, int div, Action more = null)
         {
             AddAndSave(form, () =>
             {
@@ -147,6 +147,7 @@ namespace VidyalayaWin.Tests
                 Set(form, "SexComboBox", Sex); Set(form, "ReligionComboBox", Religion); Set(form, "CategoryComboBox", Category); Set(form, "PreSchTypComboBox", Std); Set(form, "BloodGroupComboBox", Std);
                 Set(form, "AdmissionStdComboBox", Std); Set(form, "CurrentStdComboBox", Std); Application.DoEvents(); Set(form, "CurrentDivComboBox", div);
                 Set(form, "BirthDateMaskTextBox", "01/06/2015"); Set(form, "AdmissionDateMaskTextBox", "10/06/2020"); Set(form, "CurrentDateMaskTextBox", "10/06/2026"); Set(form, "AdmissionYeartextBox", "2020"); Set(form, "CurrentYeartextBox", "2026");
+                more?.Invoke();
             });
         }
 
@@ -171,6 +172,22 @@ namespace VidyalayaWin.Tests
                 Set(form, "SearchGR1textBox", Std * 10L + 2); Set(form, "SearchGr2textBox", Std * 10L + 2);
                 Click(form, "SearchButton");
                 Assert.Contains("Ravi", Field<DataGridView>(form, "FindGridView").Rows[0].Cells["fullName"].Value.ToString());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentGr_SavesTheBlindBoxAsAnEyeDefect()
+        {
+            Login();
+            StudentGr form = Open(new StudentGr());
+            try
+            {
+                Gr(form, Std * 10L + 3, "Mira", Div, () => Field<CheckBox>(form, "BlindcheckBox").Checked = true);
+                Assert.Equal("1 0", Names("Select eyeDefect, ThroatDefect From Student Where grno = {0}3", Std));
             }
             finally
             {

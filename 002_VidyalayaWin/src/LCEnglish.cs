@@ -835,12 +835,11 @@ namespace VidyalayaWin
                             {
                                 txtName.Text = "";
                             }
-                            // Dates are stored as numbers and converted with NumberToDate.
-                            // long.Parse throws on a null column, and the catch below then leaves
-                            // the remaining fields unchanged.
-                            if (!string.IsNullOrEmpty(VbFunction.NumberToDate(long.Parse(ds.Tables[0].Rows[0]["birthdate"].ToString())).ToString()))
+                            // Dates are stored as numbers and converted with NumberToDate. A
+                            // missing date reads as 0, which NumberToDate turns into "".
+                            if (!string.IsNullOrEmpty(VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0]["birthdate"].ToString())).ToString()))
                             {
-                                this.txtDateOfBirth.Text = VbFunction.NumberToDate(long.Parse(ds.Tables[0].Rows[0]["birthdate"].ToString())).ToString();
+                                this.txtDateOfBirth.Text = VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0]["birthdate"].ToString())).ToString();
                             }
                             else
                             {
@@ -849,15 +848,15 @@ namespace VidyalayaWin
                             // The in-words birth date is filled only when a date of birth was set.
                             if (!string.IsNullOrEmpty(txtDateOfBirth.Text.ToString()))
                             {
-                                this.txtBDinWords.Text = NumberToWord.GetDateInWord(VbFunction.NumberToDate(long.Parse(ds.Tables[0].Rows[0]["birthdate"].ToString())), "Eng");
+                                this.txtBDinWords.Text = NumberToWord.GetDateInWord(VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0]["birthdate"].ToString())), "Eng");
                             }
                             else
                             {
                                 txtBDinWords.Text = "";
                             }
-                            if (!string.IsNullOrEmpty(VbFunction.NumberToDate(long.Parse(ds.Tables[0].Rows[0]["AdmissionDate"].ToString())).ToString()))
+                            if (!string.IsNullOrEmpty(VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0]["AdmissionDate"].ToString())).ToString()))
                             {
-                                this.txtadmissionDate.Text = VbFunction.NumberToDate(long.Parse(ds.Tables[0].Rows[0]["AdmissionDate"].ToString())).ToString();
+                                this.txtadmissionDate.Text = VbFunction.NumberToDate(CommonObj.checknullint(ds.Tables[0].Rows[0]["AdmissionDate"].ToString())).ToString();
                             }
                             else
                             {

@@ -106,6 +106,20 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
+        public void LCEnglish_StudentWithoutABirthDateReplacesTheOneLookedUpBefore()
+        {
+            int[] d = Division(1, 2);
+            Db.GetDataSet("Update Student Set birthdate = Null Where sId = " + d[3]);
+            LCEnglish form = Session.Open(new LCEnglish());
+            Add(form);
+            Type(form, "txtGrNo", d[2].ToString());
+            Type(form, "txtGrNo", d[3].ToString());
+            Save(form);
+            Assert.Equal("Shah  N2  F", Rows("Select StudentName From LcEngLISH Where sId = " + d[3]).Rows.Cast<DataRow>().Single()[0]);
+            form.Close();
+        }
+
+        [Fact]
         public void CE3_CBSETC_KeepsTheTransferCertificateAndRefusesItsNumberTwice()
         {
             int[] d = Division(1, 2);

@@ -653,10 +653,10 @@ namespace VidyalayaWin
                         }
 
                     }
+                    MessageBox.Show("StudentSelfAwareness Information Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DetailGridView.DataSource = null;
+                    FillGrid();
                 }
-                MessageBox.Show("StudentSelfAwareness Information Saved !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                DetailGridView.DataSource = null;
-                FillGrid();
                 clsEventManager.Cancel = true;
                 clsEventManager.Handled = true;
                 clsEventManager.Skip = true;

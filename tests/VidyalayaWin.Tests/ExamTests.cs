@@ -637,6 +637,28 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { school[2] + ":", school[3] + ":Often" }, Col("select concat(sid, ':', cDesc) from StudentSelfAwarness where SelfAwarenessId = " + statement + " order by sid"));
         }
 
+        [Fact]
+        public void StudentSelfAwareness_NoToTheSaveKeepsTheEdits()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int statement = Master("mstStudentSelfAwarness", "Helps-" + Tick);
+            Form form = Activated(Session.Open(new StudentSelfAwareness()));
+            try
+            {
+                Pick(form, "cmbStandard", school[0].ToString());
+                Pick(form, "CmbDivision", school[1].ToString());
+                DataGridView grid = Get<DataGridView>(form, "DetailGridView");
+                grid.Rows[0].Cells[statement.ToString()].Value = "Often";
+                Save(form, "No", "OK");
+                Assert.Equal("Often", Convert.ToString(grid.Rows[0].Cells[statement.ToString()].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // An activity type of the school's board with three activities; returns type, activities.
         static int[] Activities()
         {

@@ -270,21 +270,20 @@ namespace VidyalayaWin
             try
             {
                 var crReportDocument1 = crReportDocument = new ReportDocument();
-                var ParamDiscVal = new ParameterDiscreteValue();
-                var ParamVal = new ParameterValues();
                 // The document is also kept in crReportDocument, for the print and export
                 // buttons and the FormClosing handler.
                 crReportDocument1.Load(ReportName);
                 crReportDocument1.RecordSelectionFormula = ReportFormula;
 
                 // Each row of Parameter holds {parameter index as text, value}, and a non-numeric
-                // index makes int.Parse throw. One ParameterValues collection is reused and keeps
-                // growing, and the same ParameterDiscreteValue object is added each time. Because
-                // of this, the current values applied on each pass include every earlier entry.
+                // index makes int.Parse throw. Each pass applies new value objects, so a parameter
+                // gets only its own row's value.
                 for (var i = 0; i < Parameter.GetLength(0); i++)
                 {
                     var value = Parameter[i, 1];
                     var paramIndex = int.Parse(Parameter[i, 0]);
+                    var ParamDiscVal = new ParameterDiscreteValue();
+                    var ParamVal = new ParameterValues();
                     ParamDiscVal.Value = value;
                     ParamVal.Add(ParamDiscVal);
                     crReportDocument1.DataDefinition.ParameterFields[paramIndex].ApplyCurrentValues(ParamVal);

@@ -969,6 +969,27 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamReportScience_SummaryExportsEachParameterOnce()
+        {
+            Form form = ScienceReport(1101, new[,] { { 40 }, { 90 }, { 60 } }, out int[] school, out int[] subs);
+            try
+            {
+                Shown(form, 1101);
+                // The summary's month, subjects and types (its parameters 0 to 2) each with its own one value in the viewer's PDF.
+                Click(Application.OpenForms.OfType<CrystalReportForm>().Last(), "cmdPDF", "OK");
+                string pdf = System.IO.Directory.GetFiles(System.IO.Path.Combine(Application.StartupPath, "ExcelPDF"), "*.pdf").Single();
+                string text = System.Text.Encoding.ASCII.GetString(new iTextSharp.text.pdf.PdfReader(pdf).GetPageContent(1));
+                Assert.Equal(new[] { 1, 1, 1 }, new[] { "MonthName;", "SubjectName;", "ExamTypeName;" }.Select(n => text.Split(new[] { n }, StringSplitOptions.None).Length - 1));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ExamReportSCE_OkUsableAgainOnceTheCheckMessageCloses()
         {
             Session.Login();

@@ -507,8 +507,12 @@ namespace VidyalayaWin
                     }
                     else
                     {
+                        if (kk > DetailGridView2.Rows.Count - 1)
+                        {
+                            DetailGridView2.Rows.Add();
+                        }
                         DetailGridView2.Rows[kk].Cells[0].Value = i;
-                        DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView2.Rows[kk].Cells[1].Value.ToString() + "Folio Not Match";
+                        DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView2.Rows[kk].Cells[1].Value + "Folio Not Match";
                         blnChk = true;
                     }
 
@@ -520,8 +524,12 @@ namespace VidyalayaWin
                     }
                     if (mode == "" )
                     {
+                        if (kk > DetailGridView2.Rows.Count - 1)
+                        {
+                            DetailGridView2.Rows.Add();
+                        }
                         DetailGridView2.Rows[kk].Cells[0].Value = i;
-                        DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView2.Rows[kk].Cells[1].Value.ToString() + " Mode Not Entered";
+                        DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView2.Rows[kk].Cells[1].Value + " Mode Not Entered";
                         blnChk = true;
                     }
 

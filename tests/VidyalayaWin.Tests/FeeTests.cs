@@ -1590,6 +1590,39 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FolioImport_FoliosWithNoSlipOrNoModeListedAndEachChecked()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // Folio nos. with no slip and no receipt, and between them a slip of the student's whose mode the bank left blank.
+            int folio = Math.Max(Next("feereceipttemp", "feereceiptid + 0"), Next("FeeReceipt", "folioid")) + 100;
+            Exec("Insert Into feereceipttemp (feereceiptid, sid, ReceiptAmount) Values ('" + (folio + 1) + "', " + p.Sid + ", 500)");
+            DataGridView list = new DataGridView { AllowUserToAddRows = false };
+            foreach (string column in new[] { "FolioNo", "ReceiptNo", "FeeCardNo", "Name", "Class", "Amount", "Mode", "Date", "ChequeNo", "Bank" })
+                list.Columns[list.Columns.Add(column, column)].DefaultCellStyle.Font = list.Font;
+            list.Rows.Add(folio, 1, p.Card, "Shah Ravi", "Std" + p.Tick, 1100, "Cash", Today, "", "SBI");
+            list.Rows.Add(folio + 1, 2, p.Card, "Shah Ravi", "Std" + p.Tick, 500, "", Today, "", "SBI");
+            list.Rows.Add(folio + 2, 3, p.Card, "Shah Ravi", "Std" + p.Tick, 1500, "Cash", Today, "", "SBI");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            Answer(() => new ModMain().ExcelExport(list, "Paid" + p.Tick, true), "Excel");
+            string file = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "Book*.xlsx").OrderBy(System.IO.File.GetLastWriteTime).Last();
+            Assert.True(System.IO.File.GetLastWriteTime(file) >= before);
+            FolioImport form = Active(Session.Open(new FolioImport()));
+            try
+            {
+                Set(form, "txtPath", file);
+                Click(form, "btnImport");
+                Click(form, "btnCheck");
+                Assert.Equal(new[] { folio + ":Folio Not Match", (folio + 1) + ": Mode Not Entered", (folio + 2) + ":Folio Not Match" },
+                    Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void DepositeReceipt_ADepositRefundedOnce()
         {
             Session.Login();

@@ -415,7 +415,7 @@ namespace VidyalayaWin
                                 {
                                     objSMS.UpdateSMSHistory(Convert.ToInt64(detailWordArray[0]), "7");
                                 }
-                                else if (detailWordArray[1].Trim().Equals("FAILED e"))
+                                else if (detailWordArray[1].Trim().Equals("FAILED"))
                                 {
                                     objSMS.UpdateSMSHistory(Convert.ToInt64(detailWordArray[0]), "8");
                                 }

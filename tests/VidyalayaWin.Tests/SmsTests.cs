@@ -173,6 +173,20 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void SMSHistory_AFailedDeliveryKeptAsFailed()
+        {
+            Session.Login();
+            int id = Tick * 1000 + 4;
+            string mobile = "95" + (Tick % 100000 * 1000 + 4).ToString("D8");
+            Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, 0, 0, 'Fees due', @p1, 1, @p2, 'Custom', '0')", id, mobile, DateTime.Now);
+            // The gateway took it and reports it failed: the search the screen opens with keeps it as 8, what the FAILED filter asks for.
+            Gateway();
+            Rows("Insert Into portal.Sms (Login, Ref, MobileNo, MsgText, Status) Values ('vidyalaya', @p0, @p1, 'Fees due', 'FAILED')", id, mobile);
+            Open(new SMSHistory()).Close();
+            Assert.Equal("8", Value("Select status From SmsHistory Where id = @p0", id).ToString());
+        }
+
+        [Fact]
         public void SMSCredential_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
         {
             Session.Login();

@@ -2450,7 +2450,7 @@ namespace VidyalayaWin
               {
                 objDAL.UpdateSMSHistory(Convert.ToInt64(strResult1[0]), "7");
               }
-              else if (strResult1[1].Trim().Equals("FAILED e"))
+              else if (strResult1[1].Trim().Equals("FAILED"))
               {
                 objDAL.UpdateSMSHistory(Convert.ToInt64(strResult1[0]), "8");
               }

@@ -187,6 +187,20 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void UpdateHistory_AFailedDeliveryKeptAsFailed()
+        {
+            Session.Login();
+            int id = Tick * 1000 + 5;
+            string mobile = "95" + (Tick % 100000 * 1000 + 5).ToString("D8");
+            Rows("Insert Into SmsHistory (id, SID, GrNo, Message, MobileNo, AddUser, AddDate, SMSType, status) Values (@p0, 0, 0, 'Fees due', @p1, 1, @p2, 'Custom', '0')", id, mobile, DateTime.Now);
+            // The SMS menu's delivery-report pass (Common.UpdateHistory) keeps a failed SMS as 8.
+            Gateway();
+            Rows("Insert Into portal.Sms (Login, Ref, MobileNo, MsgText, Status) Values ('vidyalaya', @p0, @p1, 'Fees due', 'FAILED')", id, mobile);
+            Common.UpdateHistory();
+            Assert.Equal("8", Value("Select status From SmsHistory Where id = @p0", id).ToString());
+        }
+
+        [Fact]
         public void SMSCredential_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
         {
             Session.Login();

@@ -629,7 +629,7 @@ namespace VidyalayaWin
 							}
 							else
 							{
-								if (DetailGridView.Rows[b].Cells[c].Style.BackColor == Color.Red)
+								if (DetailGridView.Rows[b].Cells[c].Style.BackColor == Color.Red && ds.Tables[0].Rows[0]["present"].ToString() == "0")
 								{
 									SSQL = "Update MarkEntry Set present=0  " + " where sid = " + s_id + " and subId = " + DetailGridView.Rows[b].Cells[0].Value + " and stdId = " + Std_id + " and examId = " + DetailGridView.Columns[c].Name + "";
 									DbConnectObj.GetDataSet(SSQL);

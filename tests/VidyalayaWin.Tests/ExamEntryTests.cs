@@ -393,5 +393,27 @@ namespace VidyalayaWin.Tests
             }
             Assert.Equal(new[] { "36", "60" }, Col("select obtain from resultEntry where resultId = " + result + " and sid = " + school[4] + " order by subOrder"));
         }
+
+        [Fact]
+        public void DetailStudentResult_AFailingMarkSavedKeepsThePupilPresent()
+        {
+            Session.Login();
+            int[] school;
+            int[] ids = ResultTests.Generated(out school);
+            // The department's settings: fail in any exam, passing at 35% (the third pupil's 20 is painted red).
+            int[] setup = { Id(), Id() };
+            Sql("insert into ConfigurationSetup (Id, ConfigurationId, ItemValue, SOURCEID) values (" + setup[0] + ", 3, '1', 1), (" + setup[1] + ", 4, '35', 1)");
+            Form detail = Session.Open(new DetailStudentResult(school[4].ToString(), school[0], school[1], ids[0], "Result"));
+            try
+            {
+                Click(detail, "BtnSave", "Yes", "OK");
+            }
+            finally
+            {
+                detail.Close();
+                Sql("delete from ConfigurationSetup where Id in (" + setup[0] + ", " + setup[1] + ")");
+            }
+            Assert.Equal(new[] { "1", "1" }, Col("select present from markEntry where examId = " + ids[1] + " and sid = " + school[4] + " order by subId"));
+        }
     }
 }

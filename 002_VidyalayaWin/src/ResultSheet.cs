@@ -303,7 +303,7 @@ namespace VidyalayaWin
                                             }
                                             else if (CommonObj.checknullint(dsTemp.Tables[0].Rows[j]["choice"]) == 0 && CommonObj.checknullint(dsTemp.Tables[0].Rows[j]["obtain"]) == 0)
                                             {
-                                                SSQL = "Update RESULTSHEET" + AppGlobel.Cache["UserCode"].ToString() + " set SUB" + dsTemp.Tables[0].Rows[j]["subid"].ToString() + " =  where sId = " + dsInsert.Tables[0].Rows[i]["sid"].ToString() + " and resultid = " + dsInsert.Tables[0].Rows[i]["resultId"].ToString() + "";
+                                                SSQL = "Update RESULTSHEET" + AppGlobel.Cache["UserCode"].ToString() + " set SUB" + dsTemp.Tables[0].Rows[j]["subid"].ToString() + " = '' where sId = " + dsInsert.Tables[0].Rows[i]["sid"].ToString() + " and resultid = " + dsInsert.Tables[0].Rows[i]["resultId"].ToString() + "";
                                             }
                                             else
                                             {
@@ -974,7 +974,7 @@ namespace VidyalayaWin
                                             }
                                             else if (CommonObj.checknullint(dsTemp.Tables[0].Rows[j]["choice"]) == 0 && CommonObj.checknullint(dsTemp.Tables[0].Rows[j]["obtain"]) == 0)
                                             {
-                                                SSQL = "Update RESULTSHEET" + AppGlobel.Cache["UserCode"].ToString() + " set SUB" + dsTemp.Tables[0].Rows[j]["subid"].ToString() + " =  where sId = " + dsInsert.Tables[0].Rows[i]["sid"].ToString() + " and resultid = " + dsInsert.Tables[0].Rows[i]["resultId"].ToString() + "";
+                                                SSQL = "Update RESULTSHEET" + AppGlobel.Cache["UserCode"].ToString() + " set SUB" + dsTemp.Tables[0].Rows[j]["subid"].ToString() + " = '' where sId = " + dsInsert.Tables[0].Rows[i]["sid"].ToString() + " and resultid = " + dsInsert.Tables[0].Rows[i]["resultId"].ToString() + "";
                                             }
                                             else
                                             {

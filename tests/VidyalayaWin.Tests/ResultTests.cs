@@ -136,6 +136,35 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ResultSheet_ASubjectNotChosenIsLeftBlank()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            // The second pupil's first subject not chosen, no mark.
+            string[] subs = Col("select subId from resultEntry where resultId = " + result + " and sid = " + school[3] + " order by subOrder");
+            Sql("update resultEntry set choice = 0, obtain = 0 where resultId = " + result + " and sid = " + school[3] + " and subId = " + subs[0]);
+            Form form = Activated(Session.Open(new ResultSheet()));
+            try
+            {
+                Pick(form, "cmbdepartment", 1);
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbExam", result);
+                Click(form, "BtnOK", "OK");
+                Get<ListBox>(form, "Lb_fieldfrom").SelectedItem = "RollNo";
+                Click(form, "btnSend");
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(new[] { "80/90", "/50", "20/60" }, Rows("select coalesce(SUB" + subs[0] + ", 'none'), SUB" + subs[1] + " from RESULTSHEET1 order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
+        }
+
+        [Fact]
         public void ExamResultLock_LocksAResultAndExamAdministration_EX28_KeepsItFromDeletion()
         {
             Session.Login();

@@ -79,7 +79,7 @@ namespace VidyalayaWin
                     lstviewfieldfrom.Items.Insert(cInterviewDate, "Ìí»Óä ÁíÅâÒâ ÈâÓä¼");
                     lstviewfieldfrom.Items.Insert(cAppointmentDate, "×âÛâ ÁíÅâÒâ ÈâÓä¼");
                     lstviewfieldfrom.Items.Insert(cJobJoinDate, "ÀíÅÒâ ÈâÓä¼");
-                    lstviewfieldfrom.Items.Insert(cSchoolJoinDate, "áâ½ÛÌä ×âÛâ");
+                    lstviewfieldfrom.Items.Insert(cSchoolJoinDate, "áâ½ÛÌä ×âÛ");
                     lstviewfieldfrom.Items.Insert(cLeavingDate, "sÃâëÍ ÍëÒ ÈâÓä¼");
                     lstviewfieldfrom.Items.Insert(cRetierDate, "ÀíÅÒâ »âÓÇ");
                     lstviewfieldfrom.Items.Insert(cStopPayDate, "ÀâëÅÒâÌä ÌâëïË");
@@ -385,6 +385,7 @@ namespace VidyalayaWin
                         RSTR += "ileavingDAte,";
                         break;
                     case "Retire Date":
+                    case "áâ½ÛÌä ×âÛ":
                         RSTR += "iRetireDate,";
                         break;
                     case "Stop Pay Date":

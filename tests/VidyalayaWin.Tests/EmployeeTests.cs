@@ -449,6 +449,29 @@ namespace VidyalayaWin.Tests
         }
     
         [Fact]
+        public void EmployeeUserReport_TheRegionalRetireDateFieldShowsTheRetireDate()
+        {
+            Session.Login();
+            string language = AppGlobel.Cache["LngId"].ToString();
+            AppGlobel.Cache.Insert("LngId", "2");
+            EmployeeUserReport form = Child(new EmployeeUserReport());
+            try
+            {
+                // The field at Retire Date's place in the list (34, as in the English list), then View.
+                ListBox from = Field<ListBox>(form, "lstviewfieldfrom");
+                from.SelectedIndex = 34;
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(from, new object[] { EventArgs.Empty });
+                Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
+                Assert.Equal("IRetiREDate", Field<DataGridView>(form, "FindGridView").Columns[1].Name);
+            }
+            finally
+            {
+                form.Close();
+                AppGlobel.Cache.Insert("LngId", language);
+            }
+        }
+
+        [Fact]
         public void UpdateEmployeeData_UpdatesOneFieldOfManyEmployees()
         {
             Session.Login();

@@ -1125,13 +1125,13 @@ namespace VidyalayaWin
                             year = CommonObj.checknullint(CmbYear.Text) - 1;
                         else
                             year = CommonObj.checknullint(CmbYear.Text);
-                        SSQL = "select " + SqlNumber(DetailGridView.Rows[selectedrow].Cells[i].Value) + ",PresentDays from pyPaybill where kEmpId = " + SqlNumber(DetailGridView.Rows[selectedrow].Cells[0].Value) + " and IMONTH=" + month + 1 + " and IYEAR =" + year;
+                        SSQL = "select " + SqlNumber(DetailGridView.Rows[selectedrow].Cells[i].Value) + ",PresentDays from pyPaybill where kEmpId = " + SqlNumber(DetailGridView.Rows[selectedrow].Cells[0].Value) + " and IMONTH=" + (month + 1) + " and IYEAR =" + year;
                         ds1 = DbConnectObj.GetDataSet(SSQL);
                         double pre, prec;
                         if (CommonObj.Checknullds(ds1))
                         {
                             pre = double.Parse(ds1.Tables[0].Rows[0][0].ToString());
-                            prec = double.Parse(ds1.Tables[0].Rows[0][0].ToString());
+                            prec = double.Parse(ds1.Tables[0].Rows[0][1].ToString());
                         }
                         else
                         {

@@ -591,6 +591,47 @@ namespace VidyalayaWin.Tests
             Assert.Equal("10320:5160:15480:21.5", Convert.ToDouble(rows.Rows[0]["ieBasic"]) + ":" + Convert.ToDouble(rows.Rows[0]["ieDa"]) + ":" + Convert.ToDouble(rows.Rows[0]["iNetPay"]) + ":" + rows.Rows[0]["PresentDays"]);
         }
 
+        // A fixed-salary employee's HRA acts on the present days: October's 600 for 20 of November's 25 days is 480.
+        [Fact]
+        public void NonGrantedPayElement_AnActionOnElementGoesByTheNextMonthsPresentDays()
+        {
+            Session.Login();
+            long emp = Employee("Fixed" + Tick, 20000);
+            Sql("update Emp set FixSalary=1 where Id=" + emp);
+            PayElements(new object[] { "ieBasic", 1, "No Action", "Nothing", "0" }, new object[] { "ieHRA", 1, "Action On", "Basic", "0" },
+                        new object[] { "ieTotalEarning", 1, "No Action", "Nothing", "0" }, new object[] { "idTotalDeduction", 2, "No Action", "Nothing", "0" });
+            WorkingDays days = Child(new WorkingDays());
+            try
+            {
+                foreach (DataGridViewRow row in Field<DataGridView>(days, "DetailGridView").Rows)
+                    row.Cells["Days"].Value = "25";
+                Toolbar(days, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+            }
+            finally
+            {
+                days.Close();
+            }
+            Sql("update department set IsBioMatrics=0 where deptId=1");
+            Month("November");
+            Month("October");
+            Sql("update pyPaybill set ieHRA=600 where iMonth=10 and kEmpId=" + emp);
+            NonGrantedPayElement form = Child(new NonGrantedPayElement());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "October";
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow mine = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["empid"].Value) == emp.ToString());
+                mine.Cells[4].Value = "20";
+                typeof(DataGridView).GetMethod("OnCellValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, mine.Index) });
+                Assert.Equal(480.0, Convert.ToDouble(mine.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "ieHRA").Index].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // mnuEmployee_NonGrantedPaybill: the month of the first year generated, leave pulled, saved.
         static void Month(string month)
         {

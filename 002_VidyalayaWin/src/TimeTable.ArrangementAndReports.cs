@@ -29,8 +29,8 @@ namespace VidyalayaWin
                         ReplaceThisLabel.Text = RemainDivisiondataGridView.Rows[e.RowIndex].Cells[1].Value.ToString() + "-" + RemainDivisiondataGridView.Rows[e.RowIndex].Cells[2].Value.ToString();
                         replaceDayNo = CommonObj.checknullint(RemainDivisiondataGridView.Rows[e.RowIndex].Tag.ToString());
                         replaceDayOrder = CommonObj.checknullint(RemainDivisiondataGridView.Rows[e.RowIndex].Cells[1].Tag.ToString());
-                        // The division id is read from the tag of grid column 2. Column 2 of the
-                        // timetable row is EmpId and column 4 is SubId.
+                        // The division id is read from the tag of grid column 2. The teacher and
+                        // subject are read from the timetable row's EmpId and SubId.
                         List<DataRow> lst = dtTimeTable.AsEnumerable()
                         .Where(x => x.Field<Int64>("DivId") == Int64.Parse(RemainDivisiondataGridView.Columns[2].Tag.ToString()))
                         .Where(x => x.Field<Int64>("DayNo") == replaceDayNo)
@@ -39,8 +39,8 @@ namespace VidyalayaWin
                         // value they had.
                         if (lst.Count > 0)
                         {
-                            replaceEmpId = Int64.Parse(lst[0][2].ToString());
-                            replaceSubId = Int64.Parse(lst[0][4].ToString());
+                            replaceEmpId = Int64.Parse(lst[0]["EmpId"].ToString());
+                            replaceSubId = Int64.Parse(lst[0]["SubId"].ToString());
                         }
                     }
                     else if (string.IsNullOrEmpty(WithLabel.Text.ToString()) && ((string.IsNullOrEmpty(ReplaceThisLabel.Text.ToString()) ? true : false) != (string.IsNullOrEmpty(WithLabel.Text.ToString()) ? true : false)))
@@ -54,8 +54,8 @@ namespace VidyalayaWin
                         .Where(x => x.Field<Int64>("DayOrder") == WithDayOrder).ToList();
                         if (lst.Count > 0)
                         {
-                            withEmpId = Int64.Parse(lst[0][2].ToString());
-                            WithSubId = Int64.Parse(lst[0][4].ToString());
+                            withEmpId = Int64.Parse(lst[0]["EmpId"].ToString());
+                            WithSubId = Int64.Parse(lst[0]["SubId"].ToString());
                         }
                     }
                 }
@@ -233,17 +233,17 @@ namespace VidyalayaWin
                 dc = dtpTemp.Columns.Add("DayName", typeof(string));
                 for (int i = 0; i < RemainDivisiondataGridView.Rows.Count; i++)
                 {
-                    // Rows are tried as candidate slots: the row Tag holds the period index, and
-                    // +1 turns it into DayOrder, while Cells[1].Tag holds DayNo. Only unlocked
-                    // slots (LockNo=0) in any division are kept.
-                    DataRow[] drw = dtTimeTable.Select(" DayNo=" + RemainDivisiondataGridView.Rows[i].Cells[1].Tag + " And DayOrder=" + (Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Tag.ToString()) + 1) + " AND LockNo=0");
+                    // Rows are tried as candidate slots: the row Tag holds DayNo and Cells[1].Tag
+                    // (the day-period cell, after the checkbox column) holds DayOrder. Only
+                    // unlocked slots (LockNo=0) in any division are kept.
+                    DataRow[] drw = dtTimeTable.Select(" DayNo=" + RemainDivisiondataGridView.Rows[i].Tag + " And DayOrder=" + Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Cells[1].Tag) + " AND LockNo=0");
                     if (drw.Length > 0)
                         dw = drw.CopyToDataTable();
                     // dw is not reset per row, so when Select finds nothing it still holds the
                     // rows of an earlier slot, and that earlier data decides this row.
                     if (dw.Rows.Count > 0)
                     {
-                        DataRow[] dwr = dw.Select("EmpId = " + replaceEmpId + " AND DayNo=" + RemainDivisiondataGridView.Rows[i].Cells[1].Tag + " And DayOrder=" + (Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Tag.ToString()) + 1));
+                        DataRow[] dwr = dw.Select("EmpId = " + replaceEmpId + " AND DayNo=" + RemainDivisiondataGridView.Rows[i].Tag + " And DayOrder=" + Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Cells[1].Tag));
                         dwt = new DataTable();
                         if (dwr.Length > 0)
                             dwt = dwr.CopyToDataTable();
@@ -253,8 +253,8 @@ namespace VidyalayaWin
                         if (dwt.Rows.Count == 0 && replaceEmpId != 0)
                         {
                             drc = dtP.NewRow();
-                            drc["DayNo"] = RemainDivisiondataGridView.Rows[i].Cells[1].Tag;
-                            drc["DayOrder"] = Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Tag) + 1;
+                            drc["DayNo"] = RemainDivisiondataGridView.Rows[i].Tag;
+                            drc["DayOrder"] = Convert.ToInt16(RemainDivisiondataGridView.Rows[i].Cells[1].Tag);
                             drc["LockNo"] = 0;
                             dtP.Rows.Add(drc);
                         }

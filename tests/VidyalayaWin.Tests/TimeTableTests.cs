@@ -293,6 +293,48 @@ namespace VidyalayaWin.Tests
             Assert.Equal(From(2) + " 1," + From(2) + " 1," + From(3), summary["Mon"] + " " + summary["Tue"] + " " + summary["Wed"]);
         }
 
+        // Division A's remaining periods: Dave's Monday first period picked to be replaced; the
+        // arrangement proposes the division's other 16 periods, in each of which Dave is free.
+        [Fact]
+        public void TimeTable_ArrangementProposesThePeriodsTheReplacedTeacherIsFree()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 4);
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            table.Close();
+            Run("Update ttTimeTable Set subId = " + Id(7000) + ", empId = " + Id(9000) + " Where TimeTableCode = " + Id(11000) + " And divId = " + Id(60000) + " And dayno = 2 And dayOrder = 1");
+            table = Open();
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Menu(table, "ShowTimeTableMenuItem").PerformClick();
+                    Pick(table, "OrganizationcomboBox", "TT " + dept);
+                    Pick(table, "ClassComboBox", "Std " + dept);
+                    Pick(table, "DivisionComboBox", "A");
+                    // The remaining periods panel open (as the Show button opens it on a clash), then refreshed.
+                    Field<Panel>(table, "RemainPanel").Visible = true;
+                    Field<Button>(table, "UpdateReaminButton").PerformClick();
+                }
+                DataGridView remain = Field<DataGridView>(table, "RemainDivisiondataGridView");
+                DataGridViewRow monday = remain.Rows.Cast<DataGridViewRow>().First(r => "2".Equals(r.Tag));
+                monday.Cells[0].Value = true;
+                remain.CurrentCell = monday.Cells[0];
+                typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(remain, new object[] { new DataGridViewCellEventArgs(0, monday.Index) });
+                Field<Button>(table, "ArrangementButton").PerformClick();
+                string[] proposed = ((DataTable)Field<DataGridView>(table, "RemainTeacherdataGridView").DataSource).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                Assert.Equal(16, proposed.Distinct().Count());
+                Assert.DoesNotContain("Mon-1", proposed);
+            }
+            finally
+            {
+                table.Close();
+            }
+        }
+
         // Generating again after the divisions get a fourth regular period adds the new periods
         // and keeps every period already given.
         [Fact]

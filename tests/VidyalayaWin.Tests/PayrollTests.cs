@@ -611,10 +611,9 @@ namespace VidyalayaWin.Tests
             {
                 days.Close();
             }
-            Sql("update department set IsBioMatrics=0 where deptId=1");
-            Month("November");
-            Month("October");
-            Sql("update pyPaybill set ieHRA=600 where iMonth=10 and kEmpId=" + emp);
+            // October's bill with an HRA of 600 and November's, each for the 25 days, of the first year.
+            string year = DbConnect.CurrentDBName.Substring(9, 9);
+            Sql("insert into pyPaybill (kEmpId,iMonth,iYear,accYear,orgId,deptId,ieBasic,ieHRA,PresentDays) values (" + emp + ",10," + year.Substring(0, 4) + ",'" + year + "',1,1,20000,600,25),(" + emp + ",11," + year.Substring(0, 4) + ",'" + year + "',1,1,20000,600,25)");
             NonGrantedPayElement form = Child(new NonGrantedPayElement());
             try
             {

@@ -49,7 +49,7 @@ namespace VidyalayaWin
                     this.lstorderbyfrom.Items.Insert(cInterviewDate, "Ìí»Óä ÁíÅâÒâ ÈâÓä¼");
                     this.lstorderbyfrom.Items.Insert(cAppointmentDate, "×âÛâ ÁíÅâÒâ ÈâÓä¼");
                     this.lstorderbyfrom.Items.Insert(cJobJoinDate, "ÀíÅÒâ ÈâÓä¼");
-                    this.lstorderbyfrom.Items.Insert(cSchoolJoinDate, "áâ½ÛÌä ×âÛâ");
+                    this.lstorderbyfrom.Items.Insert(cSchoolJoinDate, "áâ½ÛÌä ×âÛ");
                     this.lstorderbyfrom.Items.Insert(cLeavingDate, "sÃâëÍ ÍëÒ ÈâÓä¼");
                     this.lstorderbyfrom.Items.Insert(cRetierDate, "ÀíÅÒâ »âÓÇ");
                     this.lstorderbyfrom.Items.Insert(cStopPayDate, "ÀâëÅÒâÌä ÌâëïË");

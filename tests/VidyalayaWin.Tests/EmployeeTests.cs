@@ -463,6 +463,10 @@ namespace VidyalayaWin.Tests
                 typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(from, new object[] { EventArgs.Empty });
                 Toolbar(form, MDIMain.enuToolbarButtons.btnView, MDIMain.enuFormMode.fmBlankForm);
                 Assert.Equal("IRetiREDate", Field<DataGridView>(form, "FindGridView").Columns[1].Name);
+                // The sort list's field at that place sorts by the retire date too.
+                string order = "";
+                form.setOrderBy(Field<ListBox>(form, "lstorderbyfrom").Items[34].ToString(), ref order);
+                Assert.Equal("iRetireDate,", order);
             }
             finally
             {

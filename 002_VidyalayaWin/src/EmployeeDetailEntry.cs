@@ -1340,7 +1340,11 @@ namespace VidyalayaWin
                 }
                 if (CommonObj.checknullint(DetailGridView.Rows[R_kalam80U].Cells["Total"].Value) > 1000000)
                 {
-                    DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Total"].Value = (Math.Round(30 / 100 * (double)Checknullint(DetailGridView.Rows[R_kalam89IArearsRelief].Cells["Total"].Value.ToString())));
+                    DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Total"].Value = (Math.Round(30 / 100d * (double)Checknullint(DetailGridView.Rows[R_kalam89IArearsRelief].Cells["Total"].Value.ToString())));
+                }
+                else
+                {
+                    DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Total"].Value = (0);
                 }
                 DetailGridView.Rows[R_Surcharge].Cells["Total"].Value = (Checknullint(DetailGridView.Rows[R_kalam89IArearsRelief].Cells["Total"].Value.ToString())
                             + Checknullint(DetailGridView.Rows[R_RemainIncomeTaxAfter89I].Cells["Total"].Value.ToString()));

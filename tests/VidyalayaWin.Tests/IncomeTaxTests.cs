@@ -181,6 +181,27 @@ namespace VidyalayaWin.Tests
                 form.Close();
             }
         }
+
+        // Above 1000000 (basic 800000, DA 50%, less the GPF: 1120000) the tax of 148500 bears a surcharge of 30%.
+        [Fact]
+        public void EmployeeDetailEntry_AddsTheSurchargeToTheTaxOfAnIncomeAbove1000000()
+        {
+            Session.Login();
+            long[] emp = PayrollTests.Bill("July", 800000, 32000);
+            EmployeeDetailEntry form = Child(new EmployeeDetailEntry());
+            try
+            {
+                Field<ComboBox>(form, "CmbEmployee").SelectedValue = (int)emp[0];
+                Click(form, "btnimportdata", "OK");
+                Toolbar(form, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode, "Yes", "OK");
+                DataRow row = Rows("select * from empTaxEntry where empId=" + emp[0]).Rows[0];
+                Assert.Equal(new[] { 1120000.0, 148500.0, 44550.0, 193050.0 }, new[] { "T_netTaxableIncome", "T_TitalIncomeTax", "T_Surcharge", "T_RemainIncomeTaxAfterSurcharge" }.Select(c => Convert.ToDouble(row[c])));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     
         [Fact]
         public void EmployeeDetailEntry_ImportsTheYearsSalaryFromThePaybill()

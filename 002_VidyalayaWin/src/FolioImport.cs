@@ -497,10 +497,14 @@ namespace VidyalayaWin
                             blnChk = true;
                         }                        
                         AmtR = CommonObj.checknullint(Math.Round(Convert.ToDecimal(DetailGridView1.Rows[j].Cells[S_AMOUNT].Value.ToString()), 0).ToString());
-                        if (AmtR != CommonObj.checknullint(Math.Round(Convert.ToDecimal(DetailGridView1.Rows[j].Cells[S_AMOUNT].Value.ToString()), 0).ToString()))
+                        if (AmtR != CommonObj.checknullint(Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[0]["ReceiptAmount"].ToString()), 0).ToString()))
                         {
+                            if (kk > DetailGridView2.Rows.Count - 1)
+                            {
+                                DetailGridView2.Rows.Add();
+                            }
                             DetailGridView2.Rows[kk].Cells[0].Value = i;
-                            DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView1.Rows[kk].Cells[1].Value.ToString() + "Amount Not Match";
+                            DetailGridView2.Rows[kk].Cells[1].Value = DetailGridView2.Rows[kk].Cells[1].Value + "Amount Not Match";
                             blnChk = true;
                         }
                         DetailGridView1.Rows[j].Cells[S_ReceiptId].Value = VbFunction.CheckNull(ds.Tables[0].Rows[0]["feereceiptid"], true, "").ToString();

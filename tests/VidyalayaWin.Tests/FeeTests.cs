@@ -1590,19 +1590,22 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
-        public void FolioImport_FoliosWithNoSlipOrNoModeListedAndEachChecked()
+        public void FolioImport_FoliosWithNoSlipNoModeOrAnotherAmountListedAndEachChecked()
         {
             Session.Login();
             Pupil p = new Pupil();
-            // Folio nos. with no slip and no receipt, and between them a slip of the student's whose mode the bank left blank.
+            // Folio nos. with no slip and no receipt, and between them a slip of the student's whose mode the bank left blank;
+            // last a slip of 500 the bank lists as paid 400.
             int folio = Math.Max(Next("feereceipttemp", "feereceiptid + 0"), Next("FeeReceipt", "folioid")) + 100;
             Exec("Insert Into feereceipttemp (feereceiptid, sid, ReceiptAmount) Values ('" + (folio + 1) + "', " + p.Sid + ", 500)");
+            Exec("Insert Into feereceipttemp (feereceiptid, sid, ReceiptAmount) Values ('" + (folio + 3) + "', " + p.Sid + ", 500)");
             DataGridView list = new DataGridView { AllowUserToAddRows = false };
             foreach (string column in new[] { "FolioNo", "ReceiptNo", "FeeCardNo", "Name", "Class", "Amount", "Mode", "Date", "ChequeNo", "Bank" })
                 list.Columns[list.Columns.Add(column, column)].DefaultCellStyle.Font = list.Font;
             list.Rows.Add(folio, 1, p.Card, "Shah Ravi", "Std" + p.Tick, 1100, "Cash", Today, "", "SBI");
             list.Rows.Add(folio + 1, 2, p.Card, "Shah Ravi", "Std" + p.Tick, 500, "", Today, "", "SBI");
             list.Rows.Add(folio + 2, 3, p.Card, "Shah Ravi", "Std" + p.Tick, 1500, "Cash", Today, "", "SBI");
+            list.Rows.Add(folio + 3, 4, p.Card, "Shah Ravi", "Std" + p.Tick, 400, "Cash", Today, "", "SBI");
             DateTime before = DateTime.Now.AddSeconds(-1);
             Answer(() => new ModMain().ExcelExport(list, "Paid" + p.Tick, true), "Excel");
             string file = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "Book*.xlsx").OrderBy(System.IO.File.GetLastWriteTime).Last();
@@ -1613,7 +1616,7 @@ namespace VidyalayaWin.Tests
                 Set(form, "txtPath", file);
                 Click(form, "btnImport");
                 Click(form, "btnCheck");
-                Assert.Equal(new[] { folio + ":Folio Not Match", (folio + 1) + ": Mode Not Entered", (folio + 2) + ":Folio Not Match" },
+                Assert.Equal(new[] { folio + ":Folio Not Match", (folio + 1) + ": Mode Not Entered", (folio + 2) + ":Folio Not Match", (folio + 3) + ":Amount Not Match" },
                     Field<DataGridView>(form, "DetailGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value));
             }
             finally

@@ -223,16 +223,15 @@ namespace VidyalayaWin
                     SSQL = SSQL + " and student.Name like '" + NameTextBox.Text.Replace("'", "''") + "%'";
 
 
-                // Index 0 is the "-Select-" entry, yet it still sorts by register number. Each
-                // later index sorts by the column named in the next entry of the list filled in
-                // FillCombo, so the shown text and the sort it gives are off by one entry.
-                if (OrderByComboBox.SelectedIndex == 0)
+                // Positions match the list filled in FillCombo. Index 0 is the "-Select-" entry,
+                // which sorts by register number, the same as "By GR.No".
+                if (OrderByComboBox.SelectedIndex <= 1)
                     SSQL += " ORDER BY GRNO ";
-                else if (OrderByComboBox.SelectedIndex == 1)
-                    SSQL += " ORDER BY ROLLNO ";
                 else if (OrderByComboBox.SelectedIndex == 2)
-                    SSQL += " ORDER BY surnameENG ";
+                    SSQL += " ORDER BY ROLLNO ";
                 else if (OrderByComboBox.SelectedIndex == 3)
+                    SSQL += " ORDER BY surnameENG ";
+                else if (OrderByComboBox.SelectedIndex == 4)
                     SSQL += " ORDER BY nameENG ";
 
 

@@ -320,6 +320,7 @@ namespace VidyalayaWin
                 if (CommonObj.Checknullds(ys))
                 {
                     MessageBox.Show("Year Already Added !!! ", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
                 // Every later step reads the year from txtNextYear, so the old year typed here
                 // replaces the computed next year.

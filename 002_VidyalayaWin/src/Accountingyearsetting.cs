@@ -371,10 +371,23 @@ namespace VidyalayaWin
                 SSQL = "update pyPayBill set accYear = '" + txtUpdateAs.Text.Trim().Replace("'", "''") + "' where accYear = '" + cmbChangeAccountingYear.Text.Replace("'", "''") + "' and deptId = " + AppGlobel.Cache["DeptId"].ToString();
                 DbConnectObj.GetDataSet(SSQL);
 
+                // The department's own year is renamed with its ledgers.
+                using (System.Data.SqlClient.SqlConnection Con = new System.Data.SqlClient.SqlConnection(DbConnect.sConnStr))
+                using (System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand("update department set accyear = @NewYear where accyear = @OldYear and deptId = @DeptId", Con))
+                {
+                    Cmd.Parameters.AddWithValue("@NewYear", txtUpdateAs.Text.Trim());
+                    Cmd.Parameters.AddWithValue("@OldYear", cmbChangeAccountingYear.Text.Trim());
+                    Cmd.Parameters.AddWithValue("@DeptId", CommonObj.checknullint(AppGlobel.Cache["DeptId"].ToString()));
+                    Con.Open();
+                    Cmd.ExecuteNonQuery();
+                }
+
                 if (CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() == cmbChangeAccountingYear.Text.Trim())
                 {
                     CommonObj.gVarAccountYear = txtUpdateAs.Text.Trim();
                     ModMain.gVarAccountYear_ = CommonObj.gVarAccountYear;
+                    ModMain.gDatAccSDate = DateTime.Parse("01/04/" + CommonObj.gVarAccountYear.Split('-')[0]);
+                    ModMain.gDatAccEDate = DateTime.Parse("31/03/" + CommonObj.gVarAccountYear.Split('-')[1]);
                 }
 
                 mdimain.MDIMainText("VIDYALAYA       Acd : "

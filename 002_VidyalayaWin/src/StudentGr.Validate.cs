@@ -994,7 +994,7 @@ namespace VidyalayaWin
                         para = new SqlParameter()
                         {
                             ParameterName = "@rInActiveDate",
-                            Value = CommonObj.checknullint(InActiveDateTextBox.Text),
+                            Value = VbFunction.DateToNumber(InActiveDateTextBox.Text),
                             SqlDbType = System.Data.SqlDbType.BigInt
                         };
                         ParaList.Add(para);
@@ -1084,7 +1084,7 @@ namespace VidyalayaWin
                         para = new SqlParameter()
                         {
                             ParameterName = "@rDateOfLeaving",
-                            Value = CommonObj.checknullint(LeftDateMaskTextBox.Text),
+                            Value = VbFunction.DateToNumber(LeftDateMaskTextBox.Text),
                             SqlDbType = System.Data.SqlDbType.BigInt
                         };
                         ParaList.Add(para);

@@ -800,13 +800,17 @@ namespace VidyalayaWin
                         {
 
 
-                            SSQL = "SELECT * FROM StudentActivity  where studentid = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " and Date =" + VbFunction.DateToNumber(txtDate.Text) + " and ActivityId=" + cmbActivity.SelectedValue + " and details like '" + DetailGridView.Rows[i].Cells[6].Value.ToString().Replace("'", "''") + "' and deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and orgid=" + AppGlobel.Cache["OrgId"].ToString();
+                            // The record is found by the details it was listed with (the row's text may have
+                            // been changed since); once saved, the row lists what was saved.
+                            DataRow ListedRow = ((DataRowView)DetailGridView.Rows[i].DataBoundItem).Row;
+                            string sListedDetails = ListedRow["details", DataRowVersion.Original].ToString().Replace("'", "''");
+                            SSQL = "SELECT * FROM StudentActivity  where studentid = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " and Date =" + VbFunction.DateToNumber(txtDate.Text) + " and ActivityId=" + cmbActivity.SelectedValue + " and details like '" + sListedDetails + "' and deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and orgid=" + AppGlobel.Cache["OrgId"].ToString();
 
                             DsTemp = DbConnectObj.GetDataSet(SSQL);
 
                             if (DsTemp.Tables[0].Rows.Count > 0)
                             {
-                                SSQL = " Update StudentActivity set ActivityId = " + cmbActivity.SelectedValue + " ,Date = " + VbFunction.DateToNumber(txtDate.Text) + " ,Details = '" + DetailGridView.Rows[i].Cells[6].Value.ToString().Replace("'", "''") + "' ,StudentId = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " ,Remark = '" + DetailGridView.Rows[i].Cells[8].Value.ToString().Replace("'", "''") + "' ,OrgId = " + AppGlobel.Cache["OrgId"].ToString() + " ,DeptId = " + AppGlobel.Cache["DeptId"].ToString() + " ,EditUser = " + AppGlobel.Cache["UserCode"].ToString() + " ,EditDate = " + System.DateTime.Now.ToString("yyyyMMdd") + " ,DetailSMS = '" + DetailGridView.Rows[i].Cells[7].Value.ToString().Replace("'", "''") + "' where studentid = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " and Date =" + VbFunction.DateToNumber(txtDate.Text) + " and ActivityId=" + cmbActivity.SelectedValue + " and details like '" + DetailGridView.Rows[i].Cells[6].Value.ToString().Replace("'", "''") + "' and deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and orgid=" + AppGlobel.Cache["OrgId"].ToString();
+                                SSQL = " Update StudentActivity set ActivityId = " + cmbActivity.SelectedValue + " ,Date = " + VbFunction.DateToNumber(txtDate.Text) + " ,Details = '" + DetailGridView.Rows[i].Cells[6].Value.ToString().Replace("'", "''") + "' ,StudentId = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " ,Remark = '" + DetailGridView.Rows[i].Cells[8].Value.ToString().Replace("'", "''") + "' ,OrgId = " + AppGlobel.Cache["OrgId"].ToString() + " ,DeptId = " + AppGlobel.Cache["DeptId"].ToString() + " ,EditUser = " + AppGlobel.Cache["UserCode"].ToString() + " ,EditDate = " + System.DateTime.Now.ToString("yyyyMMdd") + " ,DetailSMS = '" + DetailGridView.Rows[i].Cells[7].Value.ToString().Replace("'", "''") + "' where studentid = " + DetailGridView.Rows[i].Cells[1].Value.ToString() + " and Date =" + VbFunction.DateToNumber(txtDate.Text) + " and ActivityId=" + cmbActivity.SelectedValue + " and details like '" + sListedDetails + "' and deptId = " + AppGlobel.Cache["DeptId"].ToString() + " and orgid=" + AppGlobel.Cache["OrgId"].ToString();
 
                                 DbConnectObj.GetDataSet(SSQL);
                             }
@@ -839,6 +843,7 @@ namespace VidyalayaWin
                                 DbConnectObj.InsertDT(DsTemp, "StudentActivity");
 
                             }
+                            ListedRow.AcceptChanges();
                         }
                     }
                 }

@@ -196,6 +196,22 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StudentGr_SavesTheInactiveDateOfAnInactiveStudent()
+        {
+            Login();
+            StudentGr form = Open(new StudentGr());
+            try
+            {
+                Gr(form, Std * 10L + 4, "Lata", Div, () => { Field<CheckBox>(form, "ActivecheckBox").Checked = false; Set(form, "InActiveDateTextBox", "15/07/2026"); });
+                Assert.Equal("0 20260715", Names("Select ACTIVE, inActiveDate From Student Where grno = {0}4", Std));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void StudentGr_TakesARollNoFreeInTheDivision()
         {
             Login();
@@ -414,6 +430,31 @@ namespace VidyalayaWin.Tests
                     if (Convert.ToInt32(row.Cells[0].Value) == mover) row.Cells[3].Value = Div2.ToString();
                 Save(form, "Yes", "OK");
                 Assert.Equal("20260803 83,20260804 84", Names("Select ReadDate, RowId From dpr Where sid = {0} Order By ReadDate", mover));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ChangeDivision_ListsTheStudentsInTheOrderChosen()
+        {
+            Login();
+            int[] ids = Students(Std, Div, "Order1" + Tick, "Order2" + Tick);
+            Exec("Update Student Set surnameEng = Case sId When {0} Then 'Amin' Else 'Zala' End, nameEng = Case sId When {0} Then 'Zubin' Else 'Anil' End Where sId In ({0}, {1})", ids[0], ids[1]);
+            ChangeDivision form = Open(new ChangeDivision());
+            try
+            {
+                Set(form, "StandardComboBox", Std);
+                string listed = "";
+                foreach (string order in new[] { "Surname", "Name" })
+                {
+                    Field<ComboBox>(form, "OrderByComboBox").SelectedItem = order;
+                    Click(form, "ApplyButton");
+                    listed += "|" + string.Join(",", Field<DataGridView>(form, "DetailGridView").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[0].Value)).Where(ids.Contains));
+                }
+                Assert.Equal("|" + ids[0] + "," + ids[1] + "|" + ids[1] + "," + ids[0], listed);
             }
             finally
             {
@@ -647,6 +688,35 @@ namespace VidyalayaWin.Tests
                 Assert.Contains("Select the Student !!!", Shown);
                 Assert.Equal("First prize " + Tick + " 20260815 " + activity + ",Second prize " + Tick + " 20260815 " + activity,
                     Names("Select Details, Date, ActivityId From StudentActivity Where StudentId = {0} Order By id", ids[0]));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void StudentActivityDetailMass_ChangesTheListedDetailsInPlace()
+        {
+            Login();
+            int activity = Std + 5;
+            Exec("Insert Into mstActivity (Id, Code, codeNo, cDesc, LngId, ORDERINDEX) Values ({0}, 'M', {0}, 'Music{0}', 1, 2)", activity);
+            int sid = Students(Std2, Div3, "Mass" + Tick)[0];
+            // The screen lists the activities of today.
+            Exec("Insert Into StudentActivity (Id, ActivityId, Date, Details, StudentId, OrgId, DeptId) Select isnull(max(Id),0)+1, {0}, {1}, 'Sang', {2}, 1, 1 From StudentActivity", activity, DateTime.Now.ToString("yyyyMMdd"), sid);
+            StudentActivityDetailMass form = Open(new StudentActivityDetailMass());
+            try
+            {
+                Set(form, "cmbActivity", activity); Set(form, "cmbStandard", Std2); Set(form, "CmbDivision", Div3);
+                foreach (DataGridViewRow row in Field<DataGridView>(form, "DetailGridView").Rows)
+                    row.Cells["Choice"].Value = Convert.ToInt32(row.Cells["SID"].Value) == sid;
+                foreach (string detail in new[] { "Sang well", "Sang best" })
+                {
+                    Set(form, "txtactivitydetailamass", detail);
+                    Click(form, "btnAdd");
+                    Save(form, "Yes", "OK");
+                }
+                Assert.Equal("Sang best", Names("Select Details From StudentActivity Where StudentId = {0}", sid));
             }
             finally
             {

@@ -209,6 +209,33 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ChangeYearForm_LeavesAnOldYearWhoseDatabaseIsThereAlone()
+        {
+            Session.Login();
+            YearDatabase("Vidyalaya2024-2025");
+            // The screen works in that year's database here, so a year process run by mistake stays in it.
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2024-2025");
+            Rows("Update Department Set accyear = '2026-2027' Where deptId = 1");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            try
+            {
+                Field<TextBox>(form, "txtoldacdyear").Text = "2024-2025";
+                // The screen's Create Old button (kept out of sight by its designer).
+                using (Answer("Yes", "OK"))
+                    typeof(ChangeYearForm).GetMethod("btncreateold_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Contains("Year Already Added !!! ", Said);
+                Assert.Equal("2026-2027", Value("Select accyear From Department Where deptId = 1"));
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        [Fact]
         public void Accountingyearsetting_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
         {
             Session.Login();
@@ -227,6 +254,37 @@ namespace VidyalayaWin.Tests
                 Click(form, "btnChange");
                 Assert.Equal("2025-2026", Value("Select accyear From Department Where deptId = @p0", dept));
                 Assert.Equal(new[] { new DateTime(2025, 4, 1), new DateTime(2026, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        [Fact]
+        public void Accountingyearsetting_RenamingTheYearInUseRenamesItForTheDepartmentAndTheSession()
+        {
+            Session.Login();
+            int dept = Department("Rename " + Tick);
+            string year = ModMain.gVarAccountYear_;
+            Rows("Insert Into Ledgers (L_No, Name, deptId, orgId, accyear) Values (1, 'Cash', @p0, 1, @p1)", dept, year);
+            Rows("Update Department Set accyear = @p1 Where deptId = @p0", dept, year);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            MDIMain main = Open(new MDIMain());
+            Accountingyearsetting form = Open(new Accountingyearsetting { Text = "Accounting Year Setting" });
+            try
+            {
+                ComboBox years = Field<ComboBox>(form, "cmbChangeAccountingYear");
+                years.SelectedIndex = years.FindStringExact(year);
+                Field<TextBox>(form, "txtUpdateAs").Text = "2030-2031";
+                // The screen's UpdateSelected button (its group kept out of sight by the designer).
+                using (Answer("Yes", "OK"))
+                    typeof(Accountingyearsetting).GetMethod("btnUpdateSelected_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("2030-2031", Value("Select accyear From Ledgers Where deptId = @p0", dept));
+                Assert.Equal("2030-2031", Value("Select accyear From Department Where deptId = @p0", dept));
+                Assert.Equal(new[] { new DateTime(2030, 4, 1), new DateTime(2031, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
             }
             finally
             {

@@ -1674,10 +1674,12 @@ namespace VidyalayaWin
           case "VidyalayaWin.DateTextBox":
             dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat(oDataOperator.clsDataObj.DataControl.Text, sFormat).ToString());
             Sqlvalues += VbFunction.DateToNumber(GetDataWithFormat(oDataOperator.clsDataObj.DataControl.Text, sFormat).ToString()).ToString() + ",";
+            Insertfield += oDataOperator.clsDataObj.DataFieldName.ToString() + ",";
             break;
           case "VidyalayaWin.NumberTextBox":
             dicFields.Add(oDataOperator.clsDataObj.DataFieldName.ToString(), GetDataWithFormat(oDataOperator.clsDataObj.DataControl.Text, sFormat).ToString());
             Sqlvalues += AddInsertParameter(insertCommand, GetDataWithFormat(oDataOperator.clsDataObj.DataControl.Text, sFormat).ToString()) + ",";
+            Insertfield += oDataOperator.clsDataObj.DataFieldName.ToString() + ",";
             break;
           default:
             break;

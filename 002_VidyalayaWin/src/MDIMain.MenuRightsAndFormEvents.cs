@@ -802,10 +802,10 @@ namespace VidyalayaWin
                                     }
                                 }
                             }
-                            else
+                            else if (clsEventManager.Cancel == false)
                             {
-                                // When validation handled or cancelled the save, the form is still
-                                // cleared through EventMng_AfterSaveClear.
+                                // When validation handled the save itself, the form is cleared
+                                // through EventMng_AfterSaveClear; a cancelled save keeps it.
                                 AfterSaveClear aftersave = new AfterSaveClear(EventMng_AfterSaveClear);
                                 aftersave();
                             }

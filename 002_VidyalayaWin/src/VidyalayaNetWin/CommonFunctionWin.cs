@@ -930,7 +930,7 @@ namespace VidyalayaNetWin
                                                                                                                                                                                                                                                                                                                                                                                                                                     if ((int)getChar == 254)
                                                                                                                                                                                                                                                                                                                                                                                                                                         getChar = '■';
             if ((int)chr > 0)
-                if (chr != 'Z' || chr != 'z')
+                if (chr != 'Z' && chr != 'z')
                     ZBool = false;
 
             return getChar;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VidyalayaWin.Tests
@@ -50,6 +52,38 @@ namespace VidyalayaWin.Tests
         {
             Assert.Equal(optionalOk, common.CheckNotRequiredDateFieldValidation(text));
             Assert.Equal(requiredOk, common.CheckRequiredDateFieldValidation(text));
+        }
+
+        // The toolbar's generic save of a new row (MDIMain's EventMng_SaveGlobal): a date box's column
+        // goes into the insert beside its value.
+        [Fact]
+        public void GlobalSaveData_InsertsADateBoxUnderItsColumn()
+        {
+            Session.Login();
+            string name = "Date box " + MastersTests.Tick;
+            clsEventManager eventMng = new clsEventManager { AddUser = 1, AddDate = 20260101 };
+            eventMng.DataControls.MainTable = "Holiday";
+            AppGlobel.Cache.Insert("EventMng", eventMng);
+            List<clsDataManager> controls = new List<clsDataManager>();
+            foreach (var (control, field) in new (Control, string)[] { (new TextBox { Text = new DbConnect().GetMaxId("HolidayId", "Holiday").ToString() }, "HolidayId"), (new TextBox { Text = name }, "Name"), (new DateTextBox { Text = "02/11/2026" }, "FromDate"), (new DateTextBox { Text = "03/11/2026" }, "ToDate") })
+            {
+                clsDataManager manager = new clsDataManager();
+                manager.Add(control, field);
+                controls.Add(manager);
+            }
+            Assert.Empty(MastersTests.Said(() => common.GlobalSaveData(controls, MDIMain.enuFormMode.fmAddMode)));
+            DataTable rows = MastersTests.Rows("Select FromDate, ToDate From Holiday Where Name = '" + name + "'");
+            Assert.Equal("20261102 20261103", rows.Rows[0]["FromDate"] + " " + rows.Rows[0]["ToDate"]);
+        }
+
+        // The Gujarati keyboard of the text boxes: Z marks the key typed after it, and that key alone.
+        [Fact]
+        public void SulekhKeyBoard_KeepsTheZFlagForTheNextKeyOnly()
+        {
+            VidyalayaNetWin.CommonFunctionWin.sulekhKeyBoard('z');
+            Assert.True(VidyalayaNetWin.CommonFunctionWin.ZBool);
+            VidyalayaNetWin.CommonFunctionWin.sulekhKeyBoard('a');
+            Assert.False(VidyalayaNetWin.CommonFunctionWin.ZBool);
         }
 
         [Theory]

@@ -42,6 +42,28 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Save on a screen whose own check refuses it (Group Insurance Category with its code No. rubbed
+        // out, which its check can't read): nothing is saved, and the screen stays in add mode with what
+        // was typed, so it can be put right and saved.
+        [Fact]
+        public void Save_RefusedByTheScreensCheck_StaysInAddModeWithTheEntry()
+        {
+            Session.Login();
+            GroupInsuranceCategory form = EmployeeTests.Child(new GroupInsuranceCategory());
+            try
+            {
+                string name = "Class K " + MastersTests.Tick;
+                MastersTests.AddAndSave(form, () => { MastersTests.Set(form, "TxtNo", ""); MastersTests.Set(form, "txtCode", "K" + MastersTests.Tick); MastersTests.Set(form, "TxtGICategory", name); });
+                Assert.Equal(MDIMain.enuFormMode.fmAddMode, MDIMain.mvarActiveFormMode);
+                Assert.Equal(name, MastersTests.Field<TextBox>(form, "TxtGICategory").Text);
+                Assert.Empty(MastersTests.Rows("Select Id From mstGICategory Where cDesc = '" + name + "'").Rows);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void AuditHelper_AppendsEachErrorAndDebugLineToTheDaysLog()
         {

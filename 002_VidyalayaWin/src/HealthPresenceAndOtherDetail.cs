@@ -377,6 +377,14 @@ namespace VidyalayaWin
                     cmbExam.Focus();
                     return;
                 }
+                if (CommonObj.GetExamLockStatus(CommonObj.checknullint(cmbStandard.SelectedValue.ToString()), CommonObj.checknullint(cmbExam.SelectedValue.ToString()), 2))
+                {
+                    MessageBox.Show("Can not Edit !!! " + Environment.NewLine + "Result Locked", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    clsEventManager.Cancel = true;
+                    clsEventManager.Handled = true;
+                    clsEventManager.Skip = true;
+                    return;
+                }
                 if (MessageBox.Show("Do You Want To Save Health,Presence And Other Detail ??", "Vidyalaya", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Cursor.Current = Cursors.WaitCursor;

@@ -643,7 +643,7 @@ namespace VidyalayaWin
 						ds = DbConnectObj.GetDataSet(SSQL);
 						if (CommonObj.Checknullds(ds))
 						{
-							if (DetailGridView.Rows[b].Cells[c].Style.BackColor == Color.Blue)
+							if (DetailGridView.Rows[b].Cells.Cast<DataGridViewCell>().Where(x => x.ColumnIndex >= 2 && x.ColumnIndex < DetailGridView.Columns.Count - 5).All(x => x.Style.BackColor == Color.Blue))
 							{
 								SSQL = "Update resultEntry Set choice=0,obtainKrupa=0,obtainSiddhi=0,obtainSpecial=0  " + " where sid = " + s_id + " and subId = " + DetailGridView.Rows[b].Cells[0].Value + " and stdId = " + Std_id + " and resultId = " + Exam_id + "";
 								DbConnectObj.GetDataSet(SSQL);

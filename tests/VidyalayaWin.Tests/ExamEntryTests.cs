@@ -252,6 +252,11 @@ namespace VidyalayaWin.Tests
                 Save(form, "Yes", "OK");
                 Assert.Empty(Col("select id from CBSEStatusCode where sid = " + school[2]));
                 Pick(form, "cmbExam", result);
+                // The result locked once the grid is shown: refused, nothing saved.
+                Sql("insert into ExamLock (Id, Locked, StdId, Type) values (" + result + ", 1, " + school[0] + ", 2)");
+                Save(form, "Yes", "OK");
+                Sql("delete from ExamLock where Id = " + result);
+                Assert.Empty(Col("select id from CBSEStatusCode where sid = " + school[2]));
                 Save(form, "Yes", "OK");
             }
             finally
@@ -414,6 +419,36 @@ namespace VidyalayaWin.Tests
                 Sql("delete from ConfigurationSetup where Id in (" + setup[0] + ", " + setup[1] + ")");
             }
             Assert.Equal(new[] { "1", "1" }, Col("select present from markEntry where examId = " + ids[1] + " and sid = " + school[4] + " order by subId"));
+        }
+
+        [Fact]
+        public void DetailStudentResult_SubjectChosenInAnEarlierExamStaysChosen()
+        {
+            Session.Login();
+            int[] school;
+            int[] ids = ResultTests.Generated(out school);
+            // A second exam of the result, after the first, in which the first pupil took neither subject;
+            // the pupil has no subject choice rows left to decide it.
+            int exam = Id();
+            Sql("insert into mstExam (Id, cDesc, LngId, OrderIndex, codeNo) values (" + exam + ", 'Exam " + exam + "', 1, 2, 2)");
+            Sql("insert into resultWeightage (resultId, stdId, examId, weightage, GradeFormula, deptId, orgId) values (" + ids[0] + ", " + school[0] + ", " + exam + ", 0, 'PERCENT >= 60,A;PERCENT >= 35,B;C', 1, 1)");
+            foreach (string subject in Col("select subId from markEntry where examId = " + ids[1] + " and sid = " + school[2]))
+            {
+                Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + school[0] + ", " + exam + ", " + subject + ", 100, 1, 1, 1)");
+                Sql("insert into markEntry (sid, stdId, examId, subId, obtain, maxiMark, Present, choice, deptId, orgId) values (" + school[2] + ", " + school[0] + ", " + exam + ", " + subject + ", 0, 100, 1, 0, 1, 1)");
+            }
+            Sql("delete from subChoice where sId = " + school[2]);
+            Form detail = Session.Open(new DetailStudentResult(school[2].ToString(), school[0], school[1], ids[0], "Result"));
+            try
+            {
+                Click(detail, "BtnSave", "Yes", "OK");
+            }
+            finally
+            {
+                detail.Close();
+            }
+            // Both subjects chosen in the first exam (80 and 90): still chosen for the result.
+            Assert.Equal(new[] { "1", "1" }, Col("select choice from resultEntry where resultId = " + ids[0] + " and sid = " + school[2] + " order by subId"));
         }
     }
 }

@@ -158,6 +158,14 @@ namespace VidyalayaWin
                 {
 
                 }
+                if ((ParameterValue != null) && (ParameterValue != ""))
+                {
+                    // The single value goes to the parameter at position pindex, and only when
+                    // ParameterValue is non-empty. This runs before the viewer is given the
+                    // document, and it is outside the inner try blocks, so a bad pindex is sent to
+                    // the outer catch and logged. The viewer, print and PDF steps below are then skipped.
+                    crReportDocument.DataDefinition.ParameterFields[pindex].ApplyCurrentValues(ParamVal);
+                }
                 try
                 {
                     crystalReportViewer1.ReportSource = crReportDocument;
@@ -167,14 +175,6 @@ namespace VidyalayaWin
                 catch
                 {
 
-                }
-                if ((ParameterValue != null) && (ParameterValue != ""))
-                {
-                    // The single value goes to the parameter at position pindex, and only when
-                    // ParameterValue is non-empty. This runs after the viewer has been given the
-                    // document, and it is outside the inner try blocks, so a bad pindex is sent to
-                    // the outer catch and logged. The print and PDF steps below are then skipped.
-                    crReportDocument.DataDefinition.ParameterFields[pindex].ApplyCurrentValues(ParamVal);
                 }
                 try
                 {

@@ -47,7 +47,7 @@ namespace VidyalayaWin
         nID);
 
         [DllImport("avicap32.dll")]
-        public static extern bool capGetDriverDescriptionA(long wDriver, string lpszName, Int32 cbName, string lpszVer, Int32 cbVer);
+        public static extern bool capGetDriverDescriptionA(Int32 wDriver, System.Text.StringBuilder lpszName, Int32 cbName, System.Text.StringBuilder lpszVer, Int32 cbVer);
 
         [DllImport("user32", EntryPoint = "SendMessage")]
         public static extern long sendmessage(long hwnd, long wMsg, long wParam, ref object lParam);

@@ -872,6 +872,11 @@ namespace VidyalayaWin
                             // match updates nothing, and no message is shown.
                             SSQL = " Update ST set ST.compulsory = " + CommonObj.checknullint(FindGridView.Rows[iRCnt].Cells["compulsory"].Value) + " , ST.Practical_sub = " + CommonObj.checknullint(FindGridView.Rows[iRCnt].Cells["Practical_Sub"].Value) + " , ST.subOrder= " + CommonObj.checknullint(FindGridView.Rows[iRCnt].Cells["subOrder"].Value) + " From subSetting ST Where ST.deptId = " + AppGlobel.Cache["DeptId"] + " and ST.subSettingId = " + CommonObj.checknullint(FindGridView.Rows[iRCnt].Cells["subSettingId"].Value) + " and ST.stdId = (Select stdid from Standard S where S.stdId=ST.stdid and S.stdName = '" + Convert.ToString(CommonObj.checknullstring(FindGridView.Rows[iRCnt].Cells["stdName"].Value)).Replace("'", "''") + "') and ST.subId = (select subId from mstSubject MS where MS. id = ST.subid  and MS.LngId = " + AppGlobel.Cache["LngId"] + " and MS.cDesc = '" + Convert.ToString(CommonObj.checknullstring(FindGridView.Rows[iRCnt].Cells["cdesc"].Value)).Replace("'", "''") + "')";
                             DbConnectObj.GetDataSet(SSQL);
+                            // Marks and results take the new order too, keyed by standard and subject,
+                            // as the single save updates them.
+                            DataRowView RowData = (DataRowView)FindGridView.Rows[iRCnt].DataBoundItem;
+                            foreach (string Table in new[] { "markSetting", "markEntry", "resultSetting", "resultEntry" })
+                                modExam.ExamData("UPDATE " + Table + " SET subOrder = @p0 WHERE STDID = @p1 AND SUBID = @p2", CommonObj.checknullint(FindGridView.Rows[iRCnt].Cells["subOrder"].Value), CommonObj.checknullint(RowData["stdId"]), CommonObj.checknullint(RowData["subId"]));
                         }
                     }
                     // Reloading shows the stored values, so the grid matches the database after

@@ -1234,6 +1234,9 @@ namespace VidyalayaWin
 										DbConnectObj.GetDataSet("UPDATE M SET PR = 0 " + " From MarkEntry M Where SubId=" + rowInner["id"].ToString() + " And StdId=" + cmbStandard.SelectedValue + " And ExamId=" + dr["ExamId"].ToString());
 										SSQL = "select COUNT(sid) from Markentry Where SubId=" + rowInner["id"].ToString() + " And StdId=" + cmbStandard.SelectedValue + " And ExamId=" + dr["ExamId"].ToString() + " And Present=1 And Sid In (Select sid from student where stdid= " + cmbStandard.SelectedValue + ")";
 										ds = DbConnectObj.GetDataSet(SSQL);
+										// The count of present pupils is the divisor; each present pupil's mark is then ranked against the others.
+										intPR = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0][0], true));
+										ds = modExam.ExamData("select Sid,Obtain from Markentry Where SubId=@p0 And StdId=@p1 And ExamId=@p2 And Present=1 And Sid In (Select sid from student where stdid=@p1)", rowInner["id"], cmbStandard.SelectedValue, dr["ExamId"]);
 										foreach (DataRow dr1 in ds.Tables[0].Rows)
 										{
 											SSQL = "select COUNT(sid) From MarkEntry Where SubId=" + rowInner["id"].ToString() + " And StdId=" + cmbStandard.SelectedValue + " And Obtain <  " + dr1["Obtain"].ToString() + " And ExamId=" + dr["ExamId"].ToString() + " and Present = 1 And Sid In (Select sid from student where stdid= " + cmbStandard.SelectedValue + ")";
@@ -1241,9 +1244,6 @@ namespace VidyalayaWin
 											ds1 = DbConnectObj.GetDataSet(SSQL);
 											if (ds1.Tables[0].Rows.Count > 0)
 											{
-												// intPR is still 0 at this point, because it is only
-												// set after this loop. The division therefore works
-												// on an integer zero.
 												SSQL = "Update M Set PR=" + string.Format("{00:00.00}", (CommonObj.checknullint(VbFunction.CheckNull(ds1.Tables[0].Rows[0][0], true)) * 100) / intPR) + " FROM  MarkEntry M Where Sid=" + dr1["Sid"].ToString() + " And SubId=" + rowInner["id"].ToString() + " And StdId=" + cmbStandard.SelectedValue + " And ExamId=" + dr["ExamId"].ToString() + " And Present = 1 And Sid In (Select sid from student where stdid= " + cmbStandard.SelectedValue + ")";
 												DbConnectObj.GetDataSet(SSQL);
 											}
@@ -1255,10 +1255,8 @@ namespace VidyalayaWin
 							SSQL = "select COUNT(sid) from (Select Distinct Sid From TempMarkEntry) TempMarkEntry";
 							ds = DbConnectObj.GetDataSet(SSQL);
 							intPR = CommonObj.checknullint(VbFunction.CheckNull(ds.Tables[0].Rows[0][0], true));
-							// ds is replaced with an empty DataSet and this query is never run, so
-							// the loop below does nothing.
 							SSQL = "select AVG(per) AS AvgPer,sid from TempMarkEntry group by sid Order By AVG(per) Desc";
-							ds = new DataSet();
+							ds = DbConnectObj.GetDataSet(SSQL);
 							foreach (DataRow dr1 in ds.Tables[0].Rows)
 							{
 								SSQL = "select COUNT(sid) from (Select Distinct Sid,avg(Per) AS Per From TempMarkEntry Group by Sid  having avg(Per) < " + dr1["AvgPer"].ToString() + " )  TempMarkEntry" + " Order by AVG(per) desc";
@@ -1266,7 +1264,7 @@ namespace VidyalayaWin
 								ds1 = DbConnectObj.GetDataSet(SSQL);
 								if (ds1.Tables[0].Rows.Count > 0)
 								{
-									SSQL = "Update TempMarkEntry Set PR=" + string.Format("{00.00}", (CommonObj.checknullint(VbFunction.CheckNull(dr1[0], true)) * 100) / intPR, "00.00") + " where Sid=" + dr1["Sid"].ToString();
+									SSQL = "Update TempMarkEntry Set PR=" + string.Format("{0:00.00}", (CommonObj.checknullint(VbFunction.CheckNull(ds1.Tables[0].Rows[0][0], true)) * 100) / intPR) + " where Sid=" + dr1["Sid"].ToString();
 									DbConnectObj.GetDataSet(SSQL);
 								}
 							}

@@ -332,6 +332,35 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StandardWiseSubject_BulkOrderSaveReachesMarksAndResults()
+        {
+            Session.Login();
+            int[] school = School(1);
+            int[] subs = Subjects(2);
+            ResultFor(school[0], new[] { school[2] }, subs, new[,] { { 40, 50 } });
+            for (int j = 0; j < 2; j++)
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 1, " + (j + 1) + ", 1)");
+            Form form = Activated(Session.Open(new StandardWiseSubjectMaster()));
+            try
+            {
+                // The toolbar's View, the standard searched, the two subjects' orders swapped in the grid and saved at once.
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Pick(form, "SearchStandardComboBox", school[0]);
+                Click(form, "SearchButton");
+                foreach (DataRow row in ((DataTable)Get<DataGridView>(form, "FindGridView").DataSource).Rows)
+                    row["subOrder"] = 3 - Convert.ToInt32(row["subOrder"]);
+                Click(form, "btnSaveOrderIndex", "Yes", "OK");
+            }
+            finally
+            {
+                form.Close();
+            }
+            string[] tables = { "subSetting", "markSetting", "markEntry", "resultSetting" };
+            Assert.Equal(tables.Select(t => t + " 2/1"), tables.Select(t => t + " " + string.Join("/", Col("select subOrder from " + t + " where stdId = " + school[0] + " and subId in (" + subs[0] + ", " + subs[1] + ") order by subId"))));
+        }
+
+        [Fact]
         public void ExamReportForm_PrintsTheResultRowsOfTheDivision()
         {
             Session.Login();
@@ -1037,6 +1066,24 @@ namespace VidyalayaWin.Tests
                 Get<Control>(form, "txtExamDateFrom").Text = "01/01/" + Get<ComboBox>(form, "cmbYear").Text;
                 Get<Control>(form, "txtExamDateTo").Text = "12/12/" + Get<ComboBox>(form, "cmbYear").Text;
                 Assert.Equal(new[] { "40", "30", "90", "80", "60", "70" }, Marks(Shown(form, 1107), "", "rollno, subId", "obtain"));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ExamReportScience_MonthwiseWithPercentileRanksEachPupil()
+        {
+            Form form = ScienceReport(1103, new[,] { { 40, 30 }, { 90, 80 }, { 60, 70 } }, out int[] school, out int[] subs);
+            try
+            {
+                // With PR Calculation ticked, each pupil's percentile: the share of the three pupils below its average.
+                Get<CheckBox>(form, "chkPRCalc").Checked = true;
+                Assert.Equal(new[] { "0", "66", "33" }, Marks(Shown(form, 1103), "SubId = " + subs[0], "rollno", "PR"));
             }
             finally
             {

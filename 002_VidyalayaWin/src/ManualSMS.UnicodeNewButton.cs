@@ -183,10 +183,8 @@ namespace VidyalayaWin
                             int sid = CommonObj.checknullint(grdStudentDetail.Rows[i].Cells["sid"].Value.ToString());
                             string GRNo = string.Empty;
 
-                            // This runs for every grid row, checked or not. After the loop,
-                            // strMessage holds the escaped message of the last grid row, and the
-                            // typed-in numbers below reuse it. With an empty grid it stays an
-                            // empty string.
+                            // This runs for every grid row, checked or not; the typed-in
+                            // numbers below get the typed message instead.
                             strMessage = SecurityElement.Escape(grdStudentDetail.Rows[i].Cells["message"].Value.ToString());
                             if (chkChoice.Checked)
                             {
@@ -269,7 +267,7 @@ namespace VidyalayaWin
                                 SmsHistoryId = SmsHistoryId + 1;
                                 // Unlike the grid entries, this element has no UNICODE attribute
                                 // and no FROM, whichever vendor is configured.
-                                xml = xml + "<SMS TEXT=\"" + strMessage + "\" ID=\"1\" TEMPID=\"" + TempId + "\">";
+                                xml = xml + "<SMS TEXT=\"" + SecurityElement.Escape(txtMessage.Text) + "\" ID=\"1\" TEMPID=\"" + TempId + "\">";
                                 xml = xml + "<ADDRESS TO=\"" + vall + "\" MID=\"" + SmsHistoryId + "\" SEQ=\"" +
                                 SmsHistoryId + "\"/>";
                                 xml = xml + "</SMS>";

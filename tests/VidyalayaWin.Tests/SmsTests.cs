@@ -110,6 +110,33 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ManualSMS_UnicodeNewSendsTheTypedMessageToTypedNumbers()
+        {
+            Session.Login();
+            string host = Common.GetSettingFromAppConfig("SmsMobiuiXmlUrl").Replace("/sms/xml", "");
+            new SmsConfiguration().SetSMSURL(host + "/sms/send?username=vidyalaya", host + "/sms/credit?username=vidyalaya&password=sms123", 1, "vidyalaya", "sms123", "VIDYAL",
+                host + "/sms/xml", "127.0.0.1", "2525", 0, "school@vidyalaya.local", "mail123", "school@vidyalaya.local", "PE1");
+            Rows("Update SMSTemplate Set TEMPID = 'T21' Where SMSTypeId = 21");
+            ManualSMS form = Open(new ManualSMS());
+            try
+            {
+                // No student searched (an empty grid): the typed-in number gets the typed (Unicode) message.
+                string mobile = "93" + (Tick % 100000 * 1000 + 6).ToString("D8");
+                Pick(form, "ddlSMSType", 21);
+                Field<TextBox>(form, "txtMessage").Text = "\u0AB6\u0ABE\u0AB3\u0ABE closed " + Tick;
+                Field<TextBox>(form, "MobileNoTextBox1").Text = mobile;
+                Click(form, "cmdUnicodeNew");
+                Assert.Equal("\u0AB6\u0ABE\u0AB3\u0ABE closed " + Tick, Value("Select MsgText From portal.Sms Where MobileNo = @p0", mobile));
+            }
+            finally
+            {
+                form.Close();
+                Rows("Update SMSTemplate Set TEMPID = NULL Where SMSTypeId = 21");
+                Gateway();
+            }
+        }
+
+        [Fact]
         public void SMSTemplate_SavesEachTypesMessage()
         {
             Session.Login();

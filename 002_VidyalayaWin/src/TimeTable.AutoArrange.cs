@@ -215,7 +215,7 @@ namespace VidyalayaWin
                         List<DataRow> lstdtTimeTableDEmpCountTemp = (from dr1 in dtTimeTableDEmpCountTemp.AsEnumerable()
                                                                      where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
                                                                      where dr1.Field<long>("EmpId") == long.Parse(dtTimeTableTemp.Rows[i]["EmpId"].ToString())
-                                                                     where dr1.Field<int>("Cnt") % 3 == 0 
+                                                                     where dr1.Field<int>("Cnt") > 0 && dr1.Field<int>("Cnt") % 3 == 0 
                                                                      select dr1).ToList<DataRow>();
                         if (lstdtTimeTableDEmpCountTemp.Count > 0)
                         {
@@ -360,7 +360,7 @@ namespace VidyalayaWin
                                             List<DataRow> lstdtTimeTableDempCountTemp1 = (from dr1 in dtTimeTableDEmpCountTemp.AsEnumerable()
                                                                                           where dr1.Field<int>("DayNo") == long.Parse(dtTimeTableTemp.Rows[i]["DayNo"].ToString())
                                                                                           where dr1.Field<long>("EmpId") == long.Parse(dt.Rows[int.Parse(j.ToString())]["EmpId"].ToString())
-                                                                                          where dr1.Field<int>("Cnt") % 3 == 0 
+                                                                                          where dr1.Field<int>("Cnt") > 0 && dr1.Field<int>("Cnt") % 3 == 0 
                                                                                           select dr1).ToList<DataRow>();
                                             if (lstdtTimeTableDempCountTemp1.Count > 0)
                                             {

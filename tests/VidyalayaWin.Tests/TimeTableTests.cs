@@ -360,6 +360,35 @@ namespace VidyalayaWin.Tests
             Assert.Equal(4, Periods(" And empId > 0"));
         }
 
+        // Auto arrange with five periods a day and four subjects of one lecture each, all Dave's:
+        // after his third period on Monday he is free for the fourth and takes the fifth.
+        [Fact]
+        public void TimeTable_AutoArrangeGivesATeacherTheNextPeriodAfterHisFreeOne()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            Run("Insert Into mstSubject (Id, Code, cDesc, SortName, LngId) Values (" + Id(12000) + ", 'EN', 'English " + dept + "', 'EN', 1)");
+            Run("Insert Into mstSubject (Id, Code, cDesc, SortName, LngId) Values (" + Id(13000) + ", 'HI', 'Hindi " + dept + "', 'HI', 1)");
+            Run("Update Division Set regularday = '5' Where deptId = " + dept);
+            foreach (int subject in new[] { 7000, 8000, 12000, 13000 })
+                WorkLoad(Id(60000), Id(subject), Id(9000), 1);
+            TimeTable table = Open();
+            try
+            {
+                using (new UiAnswer("OK"))
+                {
+                    Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+                    Menu(table, "AutoArrangeTimeTableMenuItem").PerformClick();
+                }
+            }
+            finally
+            {
+                table.Close();
+            }
+            Assert.Equal(new[] { "2 1", "2 2", "2 3", "2 5" }, Rows("Select dayno, dayOrder From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId = " + Id(9000) + " Order By dayno, dayOrder")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
         // Arranging by class teacher: Dave teaches both of his divisions, never two at once, and
         // only in the periods asked for.
         [Fact]

@@ -458,7 +458,7 @@ namespace VidyalayaWin
             }
             catch (Exception ex)
             {
-                AuditHelperObj.ErrorLog(Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex, false);
+                AuditHelperObj.ErrorLog(Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex, true);
             }
         }
 

@@ -506,7 +506,7 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "subId = '" + ds.Tables[0].Rows[i]["subId"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "compulsory = '" + ds.Tables[0].Rows[i]["compulsory"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "OrgId = '" + WebOrgId + "' ";
-                        StrXmlDoc = StrXmlDoc + "suborder = '" + ds.Tables[0].Rows[i]["compulsory"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "suborder = '" + ds.Tables[0].Rows[i]["suborder"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "Practical_sub = '" + ds.Tables[0].Rows[i]["Practical_sub"].ToString() + "' ";
 
                         StrXmlDoc += "/>\r\n";

@@ -1870,7 +1870,7 @@ namespace VidyalayaWin
     byte UpdDlt;
     string ID = string.Empty;
     sInsertSQL = "INSERT INTO " + EventMng.DataControls.MainTable + " (";
-    for (int ColNo = 1; ColNo <= Dgv.Columns.Count; ColNo++)
+    for (int ColNo = 1; ColNo < Dgv.Columns.Count; ColNo++)
     {
       if (Dgv.Columns[ColNo].DataPropertyName != "")
       {
@@ -1878,6 +1878,7 @@ namespace VidyalayaWin
           sInsertSQL += Dgv.Columns[ColNo].DataPropertyName;
         else
           sInsertSQL += ", " + Dgv.Columns[ColNo].DataPropertyName;
+        bFirstField = false;
       }
     }
 
@@ -1886,7 +1887,7 @@ namespace VidyalayaWin
     sUpdateSQL = "UPDATE " + EventMng.DataControls.MainTable + " SET ";
     sDeleteSQL = "DELETE FROM " + EventMng.DataControls.MainTable + " ";
 
-    for (int RowNo = 1; RowNo <= Dgv.Rows.Count; RowNo++)
+    for (int RowNo = 1; RowNo < Dgv.Rows.Count; RowNo++)
     {
       sValueValue = Dgv.Rows[RowNo].Cells[RequiredColumn].Value.ToString();
       ID = Dgv.Rows[RowNo].Cells[RowIdColumn].Value.ToString();

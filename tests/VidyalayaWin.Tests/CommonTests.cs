@@ -94,5 +94,22 @@ namespace VidyalayaWin.Tests
         {
             Assert.Equal(kept, common.CheckMobileNo(text));
         }
+
+        // The old flexgrid save (GenerateSQLs): a grid of bound columns and rows runs through without
+        // reading past its last column or row.
+        [Fact]
+        public void GenerateSQLs_RunsOverEveryColumnAndRow()
+        {
+            Session.Login();
+            DataGridView dgv = new DataGridView { AllowUserToAddRows = false };
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "o", ValueType = typeof(string) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name", ValueType = typeof(string) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "Id", DataPropertyName = "HolidayId", ValueType = typeof(int) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "UpdDlt", DataPropertyName = "", ValueType = typeof(int) });
+            dgv.Rows.Add("", "First", "", "0");
+            dgv.Rows.Add("", "Second", "", "0");
+            Common grid = new Common { RequiredColumn = 1, RowIdColumn = 2, UpdateDeleteColumn = 3, SQLDelete = 2, sqlUpdate = 1 };
+            grid.GenerateSQLs(dgv);
+        }
     }
 }

@@ -321,15 +321,16 @@ namespace VidyalayaWin
                     Sds = null;
                     string checkSql = "";
 
-                    // Either procedure already existing stops the whole run with nothing executed.
-                    // Scripts are only run against a database that has neither procedure.
+                    // A procedure already there is not installed again; the run stops only when
+                    // both are there, so one missing after an earlier failed run still gets installed.
+                    bool bFeeReceiptThere = false, bOptionalFeeThere = false;
                     checkSql = "select * from sysobjects where type='P' and name='FeeReceiptSummaryForWebGet'";
                     Sds = DbConnectObj.GetDataSet(checkSql);
 
                     if (CommonObj.Checknullds(Sds))
                     {
                         MessageBox.Show("FeeReceiptSummaryForWebGet" + " is already there in " + DbConnect.CurrentDBName + " Database. ", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
+                        bFeeReceiptThere = true;
                     }
 
                     checkSql = "select * from sysobjects where type='P' and name='OptionalFeeSummaryForWebGet'";
@@ -338,19 +339,23 @@ namespace VidyalayaWin
                     if (CommonObj.Checknullds(Sds))
                     {
                         MessageBox.Show("OptionalFeeSummaryForWebGet" + " is already there in " + DbConnect.CurrentDBName + " Database. ", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
+                        bOptionalFeeThere = true;
                     }
+
+                    if (bFeeReceiptThere && bOptionalFeeThere)
+                        return;
 
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     // OptionalFeeSummaryForWebGet is executed first and FeeReceiptSummaryForWebGet
-                    // second. If the first script throws, the second is never run.
+                    // second, each only when it is not there yet. If the first script throws, the
+                    // second is never run.
                     scriptFile = System.AppDomain.CurrentDomain.BaseDirectory + "SP\\" + "OptionalFeeSummaryForWebGet.sql";
-                    if (CommonObj.checknullstring(scriptFile) != "")
+                    if (!bOptionalFeeThere && CommonObj.checknullstring(scriptFile) != "")
                         VersionUpdate.ExecuteScript(scriptFile);
 
 
                     scriptFile = System.AppDomain.CurrentDomain.BaseDirectory + "SP\\" + "FeeReceiptSummaryForWebGet.sql";
-                    if (CommonObj.checknullstring(scriptFile) != "")
+                    if (!bFeeReceiptThere && CommonObj.checknullstring(scriptFile) != "")
                         VersionUpdate.ExecuteScript(scriptFile);
 
                     // Resetting the cursor here and in the catch block keeps the wait cursor from

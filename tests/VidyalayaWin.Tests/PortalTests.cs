@@ -100,6 +100,46 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Execute SP after an earlier run installed only OptionalFeeSummaryForWebGet: the one still missing is
+        // installed. A database of its own holds that state; the test's FeeReceipt script removes a marker holiday.
+        [Fact]
+        public void AdminUtility_ExecuteSPInstallsTheProcedureStillMissing()
+        {
+            Session.Login();
+            int marker = 900000 + Tick;
+            // The scripts where the screen looks for them.
+            string dir = AppDomain.CurrentDomain.BaseDirectory + "SP\\";
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(dir + "OptionalFeeSummaryForWebGet.sql", "Select 1");
+            System.IO.File.WriteAllText(dir + "FeeReceiptSummaryForWebGet.sql", "Delete From Holiday Where HolidayId = " + marker);
+            Rows("Delete From Holiday Where HolidayId = @p0", marker);
+            Rows("Insert Into Holiday (HolidayId, Name) Values (@p0, 'SP marker')", marker);
+            if (Rows("Select name From sys.databases Where name = 'h4spcheck'").Rows.Count > 0)
+                Rows("Drop Database h4spcheck");
+            Rows("Create Database h4spcheck");
+            Rows("Create Procedure h4spcheck.OptionalFeeSummaryForWebGet() Do 0");
+            string conn = DbConnect.sConnStr;
+            frmAdminUtility form = Open(new frmAdminUtility { Text = "Admin Utility" });
+            try
+            {
+                // The group the designer keeps hidden.
+                Field<GroupBox>(form, "grpWebExportData").Visible = true;
+                DbConnect.sConnStr = new System.Data.SqlClient.SqlConnectionStringBuilder(conn) { InitialCatalog = "h4spcheck" }.ConnectionString;
+                Click(form, "cmdExecuteSP", "Yes", "OK");
+                DbConnect.sConnStr = conn;
+                Assert.Contains("Sucessfully Execution Done !!", Said);
+                Assert.Empty(Rows("Select HolidayId From Holiday Where HolidayId = @p0", marker).Rows);
+            }
+            finally
+            {
+                DbConnect.sConnStr = conn;
+                form.Close();
+                Rows("Drop Database h4spcheck");
+                Rows("Delete From Holiday Where HolidayId = @p0", marker);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void SupportTicket_RaisesTicketsOnTheCrmAndRefusesWithoutContact()
         {

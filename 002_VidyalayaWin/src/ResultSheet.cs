@@ -613,6 +613,9 @@ namespace VidyalayaWin
                 // order.
                 SSQL = "  select distinct subid,sortName as subjectName ,resultEntry.subOrder from resultEntry,mstSubject where mstSubject.Id = resultEntry.subId and stdid = " + cmbStandard.SelectedValue + " and resultId = " + CmbExam.SelectedValue + " and mstSubject.LngId = " + AppGlobel.Cache["LngId"].ToString() + " order by resultEntry.subOrder ";
                 ds = DbConnectObj.GetDataSet(SSQL);
+                // Kept for ArrangeDetailGrid, which binds each subject caption to its SUB<subId>
+                // column.
+                DsFordyncmiccolumn = ds;
                 if (CommonObj.Checknullds(ds) == true)
                 {
                     for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -677,6 +680,21 @@ namespace VidyalayaWin
                         colSelect.HeaderText = _ColumnName;
                         colSelect.ValueType = System.Type.GetType("System.String");
                         FindGridView.Columns.Add(colSelect);
+                    }
+                }
+                // A subject column shows its caption but binds to the view query's SUB<subId>
+                // column, found through the subject list FillView kept.
+                if (CommonObj.Checknullds(DsFordyncmiccolumn) == true)
+                {
+                    for (int j = 1; j < FindGridView.Columns.Count; j++)
+                    {
+                        foreach (DataRow subjectRow in DsFordyncmiccolumn.Tables[0].Rows)
+                        {
+                            if (subjectRow["SubjectName"].ToString() == FindGridView.Columns[j].Name)
+                            {
+                                FindGridView.Columns[j].DataPropertyName = "SUB" + subjectRow["subid"].ToString();
+                            }
+                        }
                     }
                 }
                 // Every column gets the default body font and the optional header font from

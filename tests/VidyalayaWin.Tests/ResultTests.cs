@@ -164,6 +164,47 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "80/90", "/50", "20/60" }, Rows("select coalesce(SUB" + subs[0] + ", 'none'), SUB" + subs[1] + " from RESULTSHEET1 order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
         }
 
+        // The shared database keeps earlier runs' rows: the ids given from here on pass all that Id() gave before.
+        static void PastEarlierRuns()
+        {
+            string last = Col("select coalesce(max(m), 0) from (select max(sId) m from Student where sId % 1000 = 0 union all select max(stdId) from Standard where stdId % 1000 = 0"
+                + " union all select max(divId) from Division where divId % 1000 = 0 union all select max(Id) from mstSubject union all select max(Id) from mstExam union all select max(Id) from mstResult"
+                + " union all select max(ROWId) from ResultSetting union all select max(RowId) from markSetting union all select max(subChoiceId) from subChoice) t").Single();
+            while (Id() <= Convert.ToInt64(last)) { }
+        }
+
+        [Fact]
+        public void ResultSheet_AChosenSubjectFieldShowsEachPupilsMarkInThatSubject()
+        {
+            Session.Login();
+            PastEarlierRuns();
+            int[] school;
+            int result = Generated(out school)[0];
+            string[] subs = Col("select subId from resultEntry where resultId = " + result + " and sid = " + school[2] + " order by subOrder");
+            Sql("update mstSubject set sortName = 'Maths " + subs[1] + "' where Id = " + subs[1]);
+            Form form = Activated(Session.Open(new ResultSheet()));
+            try
+            {
+                Pick(form, "cmbdepartment", 1);
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbExam", result);
+                Click(form, "BtnOK", "OK");
+                foreach (string field in new[] { "RollNo", "Maths " + subs[1] })
+                {
+                    Get<ListBox>(form, "Lb_fieldfrom").SelectedItem = field;
+                    Click(form, "btnSend");
+                }
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.Equal(new[] { "1/90", "2/50", "3/60" }, Get<DataGridView>(form, "FindGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RollNo"].Value + "/" + r.Cells["Maths " + subs[1]].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         [Fact]
         public void ExamResultLock_LocksAResultAndExamAdministration_EX28_KeepsItFromDeletion()
         {

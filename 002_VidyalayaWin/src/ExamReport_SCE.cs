@@ -2721,10 +2721,11 @@ Where ST.DivId = " + divid + " And RE.Resultid = " + ResultID;
                 xSQL = xSQL + " and student.deptId = " + cmbdept.SelectedValue;
                 xSQL = xSQL + " and stdId = " + cmbstandard.SelectedValue;
                 xSQL = xSQL + " and divId = " + cmbdivision.SelectedValue;
-                // Both roll-number bounds are used unconditionally here, so this report needs both
-                // boxes filled.
-                xSQL = xSQL + " and rollno>= " + txtrollnofrom.Text;
-                xSQL = xSQL + " and rollno<= " + txtrollnoto.Text;
+                // Each roll-number bound is added only when its box is filled.
+                if (txtrollnofrom.Text != "")
+                    xSQL = xSQL + " and rollno>= " + txtrollnofrom.Text;
+                if (txtrollnoto.Text != "")
+                    xSQL = xSQL + " and rollno<= " + txtrollnoto.Text;
                 ds1 = DbConnectObj.GetDataSet(xSQL);
 
                 // Working days default to the standard's month totals from stdTerm.

@@ -164,20 +164,10 @@ namespace VidyalayaWin.Tests
             Assert.Equal(new[] { "80/90", "/50", "20/60" }, Rows("select coalesce(SUB" + subs[0] + ", 'none'), SUB" + subs[1] + " from RESULTSHEET1 order by sid").Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1]));
         }
 
-        // The shared database keeps earlier runs' rows: the ids given from here on pass all that Id() gave before.
-        static void PastEarlierRuns()
-        {
-            string last = Col("select coalesce(max(m), 0) from (select max(sId) m from Student where sId % 1000 = 0 union all select max(stdId) from Standard where stdId % 1000 = 0"
-                + " union all select max(divId) from Division where divId % 1000 = 0 union all select max(Id) from mstSubject union all select max(Id) from mstExam union all select max(Id) from mstResult"
-                + " union all select max(ROWId) from ResultSetting union all select max(RowId) from markSetting union all select max(subChoiceId) from subChoice) t").Single();
-            while (Id() <= Convert.ToInt64(last)) { }
-        }
-
         [Fact]
         public void ResultSheet_AChosenSubjectFieldShowsEachPupilsMarkInThatSubject()
         {
             Session.Login();
-            PastEarlierRuns();
             int[] school;
             int result = Generated(out school)[0];
             string[] subs = Col("select subId from resultEntry where resultId = " + result + " and sid = " + school[2] + " order by subOrder");
@@ -203,6 +193,33 @@ namespace VidyalayaWin.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void ExamReportSCE_Anusuchi8_2WithoutRollNumbersCountsEveryPupilsPresence()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            Sql("update mstResult set codeNo = 2003 where Id = " + result);
+            Sql("update ResultSetting set IsAsPerSCE = 1 where resultId = " + result);
+            Form form = Session.Open(new ExamReport_SCE());
+            try
+            {
+                Pick(form, "cmbreport", 7017);
+                Pick(form, "cmbdept", 1);
+                Pick(form, "cmbstandard", school[0]);
+                Pick(form, "cmbdivision", school[1]);
+                Pick(form, "cmbexam", result);
+                Click(form, "btnok");
+                foreach (CrystalReportForm report in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    report.Close();
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal(school.Skip(2).Select(s => s.ToString()), Col("select sId from studentTemp where addUser = 1 order by sId"));
         }
 
         [Fact]

@@ -231,8 +231,8 @@ namespace VidyalayaWin
         {
             try
             {
-                // The standard check only rejects an empty selection.
-                if (StandardComboBox.SelectedIndex < 0)
+                // Index 0 of the standard list counts as no standard chosen.
+                if (StandardComboBox.SelectedIndex <= 0)
                 {
                     MessageBox.Show("Select The Standard !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     clsEventManager.Cancel = true;

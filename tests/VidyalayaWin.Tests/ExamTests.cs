@@ -361,6 +361,34 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void StandardWiseSubject_NoStandardChosenRefused()
+        {
+            Session.Login();
+            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
+            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
+                Id();
+            int subject = Subjects(1)[0];
+            Form form = Activated(Session.Open(new StandardWiseSubjectMaster()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(form, "SubjectNameComboBox", subject);
+                // The standard list left on its blank first entry.
+                Get<ComboBox>(form, "StandardComboBox").SelectedIndex = 0;
+                Save(form);
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Empty(Col("select stdId from subSetting where subId = " + subject));
+        }
+
+        [Fact]
         public void ExamReportForm_PrintsTheResultRowsOfTheDivision()
         {
             Session.Login();

@@ -16,8 +16,8 @@ namespace VidyalayaWin
         /// <summary>
         /// Replaces every setting for the selected result and standard: the existing rows are
         /// deleted first, then one row per subject grid row is inserted. If an exception is thrown
-        /// partway through, it is only logged, and rows already deleted or inserted stay as they
-        /// are.
+        /// partway through, it is logged and shown and the save is cancelled, so the form keeps the
+        /// setting; rows already deleted or inserted stay as they are.
         /// </summary>
         public void EventMng_Save()
         {
@@ -124,7 +124,8 @@ namespace VidyalayaWin
             }
             catch (Exception ex)
             {
-                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex);
+                clsEventManager.Cancel = true;
+                AuditHelperObj.ErrorLog(this.Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex, true);
             }
         }
         #endregion

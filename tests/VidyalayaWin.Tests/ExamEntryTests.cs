@@ -354,6 +354,46 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ResultSetting_AFailedSaveLeavesTheFormInAddMode()
+        {
+            Session.Login();
+            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
+            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
+                Id();
+            int[] school = School(1);
+            int[] subs = Subjects(2);
+            int exam = Master("mstExam", "Term exam " + Id(), ", codeNo", ", 1");
+            int result = Master("mstResult", "Annual " + Id(), ", codeNo", ", 1");
+            for (int j = 0; j < 2; j++)
+            {
+                Sql("insert into subSetting (subSettingId, stdId, subId, compulsory, subOrder, deptId) values (" + Id() + ", " + school[0] + ", " + subs[j] + ", 1, " + (j + 1) + ", 1)");
+                Sql("insert into markSetting (RowId, stdId, examId, subId, maxi, deptId, orgId, subOrder) values (" + Id() + ", " + school[0] + ", " + exam + ", " + subs[j] + ", 100, 1, 1, " + (j + 1) + ")");
+            }
+            Form form = Activated(Session.Open(new ResultSetting()));
+            MDIMain.ChildForm = form;
+            try
+            {
+                clsEventManager.Handled = false;
+                clsEventManager.Cancel = false;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnAdd);
+                MDIMain.mvarActiveFormMode = MDIMain.enuFormMode.fmAddMode;
+                Pick(form, "CmbStandard", school[0].ToString());
+                Pick(form, "CmbResult", result);
+                foreach (DataGridViewRow row in Get<DataGridView>(form, "DG_Exam").Rows)
+                    row.Cells["Choice"].Value = 1;
+                // The second subject's grade formula longer than its column holds: that row cannot be written.
+                Get<DataGridView>(form, "DGExam_Details").Rows[1].Cells["GradeString"].Value = "OM >= 60,A;" + string.Concat(Enumerable.Repeat("OM >= 35,B;", 30)) + "C";
+                Save(form);
+                // The failed save is not taken for a saved one: the form stays in add mode with the setting on it.
+                Assert.Equal(MDIMain.enuFormMode.fmAddMode, MDIMain.mvarActiveFormMode);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void DivisionWiseResultInDetail_ResultShownAndACorrectedMarkSaved()
         {
             Session.Login();

@@ -662,9 +662,9 @@ namespace VidyalayaWin
                 int iSpecial;
 				for (int b = 0; b < DetailGridView.Rows.Count; b++)
 				{
-                    iSiddhi = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSiddhi"].Value.ToString(), true, DefaultValue: "").ToString());
-                    iKrupa = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainKrupa"].Value.ToString(), true, DefaultValue: "").ToString());
-                    iSpecial = CommonObj.checknullint(VbFunction.CheckNull(DetailGridView.Rows[b].Cells["obtainSpecial"].Value.ToString(), true, DefaultValue: "").ToString());
+                    iSiddhi = CommonObj.checknullint(VbFunction.CheckNull(Convert.ToString(DetailGridView.Rows[b].Cells["obtainSiddhi"].Value), true, DefaultValue: "").ToString());
+                    iKrupa = CommonObj.checknullint(VbFunction.CheckNull(Convert.ToString(DetailGridView.Rows[b].Cells["obtainKrupa"].Value), true, DefaultValue: "").ToString());
+                    iSpecial = CommonObj.checknullint(VbFunction.CheckNull(Convert.ToString(DetailGridView.Rows[b].Cells["obtainSpecial"].Value), true, DefaultValue: "").ToString());
                     
                     SSQL = "Update resultEntry set obtainKrupa =" + iKrupa + " ,obtainSiddhi=" + iSiddhi + " ,obtainSpecial=" + iSpecial + " where sid = " + s_id + " and subId = " + DetailGridView.Rows[b].Cells["Subid"].Value.ToString() + " and stdId = " + Std_id + " and resultId = " + Exam_id + "";
 						DbConnectObj.GetDataSet(SSQL);

@@ -462,6 +462,33 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void DetailStudentResult_SubjectWithoutResultRowSavesAndRegenerates()
+        {
+            Session.Login();
+            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
+            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
+                Id();
+            int[] school;
+            int[] ids = ResultTests.Generated(out school);
+            // A subject added to the result's setting after it was generated: no result row of the pupil for it.
+            int extra = Subjects(1)[0];
+            Sql("insert into ResultSetting (ROWId, resultId, stdId, subId, Maxi, Mini, SiddhiMaxi, KrupaMaxi, specialMaxi, miniForGrace, showInMarksheet, ShowSubGrade, SubGradeString, deptId, orgId, subOrder, SHOWGRADE, SHOWRANKNO, Include, ReportwithDecimal)" +
+                " values (" + Id() + ", " + ids[0] + ", " + school[0] + ", " + extra + ", 100, 35, 0, 0, 0, '0', '1', '1', 'OM >= 60,A;OM >= 35,B;C', 1, 1, 3, 1, 1, 1, 0)");
+            Form detail = Session.Open(new DetailStudentResult(school[2].ToString(), school[0], school[1], ids[0], "Result"));
+            try
+            {
+                // The first subject's exam mark corrected from 80 to 85.
+                Get<DataGridView>(detail, "DetailGridView").Rows[0].Cells[2].Value = "85";
+                Click(detail, "BtnSave", "Yes", "OK");
+            }
+            finally
+            {
+                detail.Close();
+            }
+            Assert.Equal("175.00", Convert.ToDecimal(Col("select TotalObtain from finalResult where resultId = " + ids[0] + " and sid = " + school[2]).Single()).ToString("0.00"));
+        }
+
+        [Fact]
         public void DetailStudentResult_SubjectChosenInAnEarlierExamStaysChosen()
         {
             Session.Login();

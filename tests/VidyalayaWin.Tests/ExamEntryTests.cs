@@ -357,9 +357,6 @@ namespace VidyalayaWin.Tests
         public void ResultSetting_AFailedSaveLeavesTheFormInAddMode()
         {
             Session.Login();
-            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
-            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
-                Id();
             int[] school = School(1);
             int[] subs = Subjects(2);
             int exam = Master("mstExam", "Term exam " + Id(), ", codeNo", ", 1");
@@ -465,9 +462,6 @@ namespace VidyalayaWin.Tests
         public void DetailStudentResult_SubjectWithoutResultRowSavesAndRegenerates()
         {
             Session.Login();
-            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
-            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
-                Id();
             int[] school;
             int[] ids = ResultTests.Generated(out school);
             // A subject added to the result's setting after it was generated: no result row of the pupil for it.

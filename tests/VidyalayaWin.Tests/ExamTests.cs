@@ -364,9 +364,6 @@ namespace VidyalayaWin.Tests
         public void StandardWiseSubject_NoStandardChosenRefused()
         {
             Session.Login();
-            // Ids of this run's own: each run starts Id() at 2000000 again on the shared database.
-            for (int skip = int.Parse(Tick) % 100000; skip > 0; skip--)
-                Id();
             int subject = Subjects(1)[0];
             Form form = Activated(Session.Open(new StandardWiseSubjectMaster()));
             MDIMain.ChildForm = form;

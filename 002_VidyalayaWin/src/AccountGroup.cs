@@ -548,10 +548,9 @@ namespace VidyalayaWin
                         }
                     }
 
-                    // Only ledgers of the current account year block the delete. A group used only
-                    // by ledgers in other years passes this check.
-                    SSQL = "Select * from ledgers Where Gr_No in (Select Gr_No From Groups Where Gr_no = '" + CommonObj.checknullint(NoTextBox.Text) + "' and LngId = '" + AppGlobel.Cache["LngId"] + "') " +
-                              " AND accYear='" + CommonObj.gVarAccountYear + "'";
+                    // Ledgers of any account year block the delete, since the group is shared by
+                    // every year kept in this database.
+                    SSQL = "Select * from ledgers Where Gr_No in (Select Gr_No From Groups Where Gr_no = '" + CommonObj.checknullint(NoTextBox.Text) + "' and LngId = '" + AppGlobel.Cache["LngId"] + "') ";
 
                     DS= DbConnectObj.GetDataSet(SSQL);
 

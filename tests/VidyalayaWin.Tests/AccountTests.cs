@@ -588,7 +588,7 @@ namespace VidyalayaWin.Tests
                 Apply(summary, from, To).Where(r => r[1] != "").Select(r => string.Join("|", r.Skip(1).Take(6))));
         }
 
-        // A group is deleted only when no ledger of the year uses it and it is not one the program keeps.
+        // A group is deleted only when no ledger uses it and it is not one the program keeps.
         [Theory]
         [InlineData(false, false, 0)]
         [InlineData(true, false, 1)]
@@ -605,6 +605,19 @@ namespace VidyalayaWin.Tests
             using (new UiAnswer("Yes", "OK"))
                 main.FormEvent(MDIMain.enuToolbarButtons.btnDelete);
             Assert.Equal(left, Rows("Select 1 From Groups Where Gr_No = " + g).Rows.Count);
+        }
+
+        // A group a ledger of an earlier account year still uses is kept.
+        [Fact]
+        public void AccountGroup_Delete_KeepsAGroupAnEarlierYearsLedgerUses()
+        {
+            int g = Group("Old", 4, 0);
+            db.GetDataSet("Insert Into Ledgers (L_No, Name, Gr_No, Type, deptId, orgId, accYear) Values (1, 'Rent', " + g + ", 'DR', " + dept + ", 1, '2020-2021')");
+            AccountGroup form = Open(new AccountGroup());
+            Find<TextBox>(form, "NoTextBox").Text = g.ToString();
+            using (new UiAnswer("Yes", "OK"))
+                main.FormEvent(MDIMain.enuToolbarButtons.btnDelete);
+            Assert.Single(Rows("Select 1 From Groups Where Gr_No = " + g).Rows);
         }
     }
 }

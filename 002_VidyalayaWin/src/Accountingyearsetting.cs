@@ -158,8 +158,8 @@ namespace VidyalayaWin
 
                 CommonObj.gVarAccountYear = cmbChangeAccountingYear.Text.Trim();
                 ModMain.gVarAccountYear_ = cmbChangeAccountingYear.Text.Trim();
-                ModMain.gDatAccSDate = DateTime.Parse("01/04/" + CommonObj.gVarAccountYear.Split('-')[0]);
-                ModMain.gDatAccEDate = DateTime.Parse("31/03/" + CommonObj.gVarAccountYear.Split('-')[1]);
+                ModMain.gDatAccSDate = DateTime.ParseExact("01/04/" + CommonObj.gVarAccountYear.Split('-')[0], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                ModMain.gDatAccEDate = DateTime.ParseExact("31/03/" + CommonObj.gVarAccountYear.Split('-')[1], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
 
                 ((MDIMain)Application.OpenForms["MDIMain"]).MDIMainText("VIDYALAYA       Acd : "
@@ -386,8 +386,8 @@ namespace VidyalayaWin
                 {
                     CommonObj.gVarAccountYear = txtUpdateAs.Text.Trim();
                     ModMain.gVarAccountYear_ = CommonObj.gVarAccountYear;
-                    ModMain.gDatAccSDate = DateTime.Parse("01/04/" + CommonObj.gVarAccountYear.Split('-')[0]);
-                    ModMain.gDatAccEDate = DateTime.Parse("31/03/" + CommonObj.gVarAccountYear.Split('-')[1]);
+                    ModMain.gDatAccSDate = DateTime.ParseExact("01/04/" + CommonObj.gVarAccountYear.Split('-')[0], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ModMain.gDatAccEDate = DateTime.ParseExact("31/03/" + CommonObj.gVarAccountYear.Split('-')[1], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 mdimain.MDIMainText("VIDYALAYA       Acd : "

@@ -409,10 +409,10 @@ namespace VidyalayaWin
                     // belong to the new year. The same values are written on every pass.
                     CommonObj.gVarAccountYear = txtNextYear.Text.Trim();
                     ModMain.gVarAccountYear_ = CommonObj.gVarAccountYear;
-                    // The dates are parsed with the current culture. Read day-first, 2024-2025
-                    // gives 1 April 2024 to 31 March 2025.
-                    ModMain.gDatAccSDate = System.DateTime.Parse("01/04/" + CommonObj.gVarAccountYear.Split('-')[0]);
-                    ModMain.gDatAccEDate = System.DateTime.Parse("31/03/" + CommonObj.gVarAccountYear.Split('-')[1]);
+                    // The dates are read as dd/MM/yyyy whatever the culture, so 2024-2025 gives
+                    // 1 April 2024 to 31 March 2025.
+                    ModMain.gDatAccSDate = System.DateTime.ParseExact("01/04/" + CommonObj.gVarAccountYear.Split('-')[0], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ModMain.gDatAccEDate = System.DateTime.ParseExact("31/03/" + CommonObj.gVarAccountYear.Split('-')[1], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     MdiMainObj.MDIMainText("VIDYALAYA       Acad : " + ModMain.gVarAcademicYear_ + "     Acc : " + ModMain.gVarAccountYear_ + "  /  " + AppGlobel.Cache["DepartmentName"].ToString() + "  /  " + AppGlobel.Cache["OrganizationName"].ToString());
                 }
                 //'20 jul 2011 added for change deptIdWise acdeic year also
@@ -1057,11 +1057,10 @@ namespace VidyalayaWin
                     // DelelteNewYearRecord relies on both when it trims tblTran.
                     CommonObj.gVarAccountYear = txtNextYear.Text.Trim();
                     ModMain.gVarAccountYear_ = CommonObj.gVarAccountYear;
-                    // DateTime.Parse uses the current culture. A day-first culture reads 2024-2025
-                    // as 1 April 2024 to 31 March 2025, and a month-first culture cannot parse
-                    // "31/03".
-                    ModMain.gDatAccSDate = System.DateTime.Parse("01/04/" + CommonObj.gVarAccountYear.Split('-')[0]);
-                    ModMain.gDatAccEDate = System.DateTime.Parse("31/03/" + CommonObj.gVarAccountYear.Split('-')[1]);
+                    // The dates are read as dd/MM/yyyy whatever the culture, so 2024-2025 gives
+                    // 1 April 2024 to 31 March 2025.
+                    ModMain.gDatAccSDate = System.DateTime.ParseExact("01/04/" + CommonObj.gVarAccountYear.Split('-')[0], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ModMain.gDatAccEDate = System.DateTime.ParseExact("31/03/" + CommonObj.gVarAccountYear.Split('-')[1], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     MdiMainObj.MDIMainText("VIDYALAYA       Acad : " + ModMain.gVarAcademicYear_ + "     Acc : " + ModMain.gVarAccountYear_.Trim() + "  /  " + AppGlobel.Cache["DepartmentName"].ToString() + "  /  " + AppGlobel.Cache["OrganizationName"].ToString());
                 }
                 //8 Aug 2011 Added
@@ -1210,8 +1209,8 @@ namespace VidyalayaWin
         }
         /// <summary>
         /// This runs sp_CreateNewYear in master with the source name, target name and target
-        /// folder. Any failure is logged and not rethrown, so the caller goes on to the cleanup
-        /// step.
+        /// folder. A failure is logged and rethrown, so the caller stops before the cleanup step
+        /// and tells the user.
         /// </summary>
         private void callXMLSp(string SourceDBName, string TargetDBName, string TargetPath)
         {
@@ -1235,10 +1234,14 @@ namespace VidyalayaWin
                 // The connection opens master because the procedure is looked up there at the
                 // start of CreateNewYear_SQLWithSP.
                 dsStd = DbConnectObj.GetDatasetFromSpwithconnstring("sp_CreateNewYear", objLst, "server=" + DbConnect.ServerName + "; database=master; UID=" + DbConnect.DBUserName + "; Password=" + DbConnect.DBPassword + "; Max Pool Size=150");
+                // GetDatasetFromSpwithconnstring logs a failed procedure and returns null.
+                if (dsStd == null)
+                    throw new Exception("Year " + TargetDBName + " could not be created by sp_CreateNewYear !!!");
             }
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
         }
 

@@ -543,12 +543,11 @@ namespace VidyalayaWin
                     // The accounting period comes from ModMain.gVarAccountYear_, not from the
                     // accYear column selected above. The value must have a four-digit year at
                     // position 0 and another at position 5. For example, the shape "AAAA-BBBB"
-                    // gives a period from 1 April AAAA to 31 March BBBB. The strings are
-                    // day-first, so Parse reads them correctly only under a day-first culture. A
-                    // shorter value throws, and the catch below ends the method before SetFont
-                    // runs.
-                    ModMain.gDatAccSDate = System.DateTime.Parse("01/04/" + ((ModMain.gVarAccountYear_.Substring(0, 4))).ToString());
-                    ModMain.gDatAccEDate = System.DateTime.Parse("31/3/" + ((ModMain.gVarAccountYear_.Substring(5, 4))).ToString());
+                    // gives a period from 1 April AAAA to 31 March BBBB. The strings are read as
+                    // dd/MM/yyyy whatever the culture. A shorter value throws, and the catch below
+                    // ends the method before SetFont runs.
+                    ModMain.gDatAccSDate = System.DateTime.ParseExact("01/04/" + ((ModMain.gVarAccountYear_.Substring(0, 4))).ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                    ModMain.gDatAccEDate = System.DateTime.ParseExact("31/03/" + ((ModMain.gVarAccountYear_.Substring(5, 4))).ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 // SetFont runs whether or not either query returned a row.
                 ModMain obj = new ModMain();

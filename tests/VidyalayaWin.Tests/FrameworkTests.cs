@@ -64,6 +64,26 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Under a month-first culture (en-US) the session's account year still runs 1 April to 31 March.
+        [Fact]
+        public void GETORGNAME_UnderAMonthFirstCultureGivesTheAccountYearFromAprilToMarch()
+        {
+            Session.Login();
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                ModMain.gDatAccSDate = ModMain.gDatAccEDate = DateTime.MinValue;
+                MDIMain.GETORGNAME(1);
+                string year = ModMain.gVarAccountYear_;
+                Assert.Equal(new[] { new DateTime(int.Parse(year.Substring(0, 4)), 4, 1), new DateTime(int.Parse(year.Substring(5, 4)), 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void AuditHelper_AppendsEachErrorAndDebugLineToTheDaysLog()
         {

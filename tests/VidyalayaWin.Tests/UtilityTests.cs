@@ -235,6 +235,72 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Creating a year under a month-first culture (en-US): the account year still runs 1 April to
+        // 31 March and the work tables are cleared before the copy. When the server's copy fails (its
+        // source year isn't on the server), the user is told so and not that the year was created.
+        [Fact]
+        public void ChangeYearForm_CreatingAYearUnderAMonthFirstCultureClearsTheWorkTablesAndAFailedCopyIsNotReportedAsDone()
+        {
+            Session.Login();
+            YearDatabase("Vidyalaya2081-2082");
+            // The screen works in that copy here; the year it takes as current has no database.
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2081-2082");
+            DbConnect.CurrentDBName = "Vidyalaya2082-2083";
+            Rows("Insert Into DeleteRecord (TableName, Id) Values ('Student', 1)");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                // The screen's Create New button through the server procedure (kept out of sight by its designer).
+                using (Answer("Yes", "OK"))
+                    typeof(ChangeYearForm).GetMethod("btncreatespnew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { new DateTime(2083, 4, 1), new DateTime(2084, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+                Assert.Empty(Rows("Select Id From DeleteRecord").Rows);
+                Assert.DoesNotContain("Year Successfully Created !!! ", Said);
+                Assert.NotEmpty(Said.Where(s => s.Contains("2083-2084")));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        // Adding an old year under a month-first culture (en-US): its account year runs 1 April to
+        // 31 March and the work tables are cleared.
+        [Fact]
+        public void ChangeYearForm_AddingAnOldYearUnderAMonthFirstCultureFinishesTheYearProcess()
+        {
+            Session.Login();
+            YearDatabase("Vidyalaya2081-2082");
+            // The screen works in that copy here, so the year process stays in it.
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2081-2082");
+            Rows("Insert Into DeleteRecord (TableName, Id) Values ('Student', 1)");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Field<TextBox>(form, "txtoldacdyear").Text = "2079-2080";
+                using (Answer("Yes", "OK"))
+                    typeof(ChangeYearForm).GetMethod("btncreateold_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { new DateTime(2079, 4, 1), new DateTime(2080, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+                Assert.Empty(Rows("Select Id From DeleteRecord").Rows);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
         [Fact]
         public void Accountingyearsetting_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
         {
@@ -288,6 +354,42 @@ namespace VidyalayaWin.Tests
             }
             finally
             {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        // Under a month-first culture (en-US) the changed and the renamed account year still run
+        // 1 April to 31 March.
+        [Fact]
+        public void Accountingyearsetting_UnderAMonthFirstCultureTheYearRunsFromAprilToMarch()
+        {
+            Session.Login();
+            // A department of its own whose ledgers an earlier run left are deleted first.
+            int dept = 20999000;
+            Rows("Delete From Ledgers Where deptId = @p0", dept);
+            Rows("Insert Into Ledgers (L_No, Name, deptId, orgId, accyear) Values (1, 'Cash', @p0, 1, '2025-2026'), (1, 'Cash', @p0, 1, '2026-2027')", dept);
+            AppGlobel.Cache.Insert("DeptId", dept.ToString());
+            MDIMain main = Open(new MDIMain());
+            Accountingyearsetting form = Open(new Accountingyearsetting { Text = "Accounting Year Setting" });
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                ComboBox years = Field<ComboBox>(form, "cmbChangeAccountingYear");
+                years.SelectedIndex = years.FindStringExact("2025-2026");
+                Click(form, "btnChange");
+                Assert.Equal(new[] { new DateTime(2025, 4, 1), new DateTime(2026, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+                years.SelectedIndex = years.FindStringExact("2025-2026");
+                Field<TextBox>(form, "txtUpdateAs").Text = "2032-2033";
+                using (Answer("Yes", "OK"))
+                    typeof(Accountingyearsetting).GetMethod("btnUpdateSelected_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { new DateTime(2032, 4, 1), new DateTime(2033, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 form.Dispose();
                 main.Dispose();
                 Session.Login();

@@ -242,10 +242,10 @@ namespace VidyalayaWin.Tests
         public void ChangeYearForm_CreatingAYearUnderAMonthFirstCultureClearsTheWorkTablesAndAFailedCopyIsNotReportedAsDone()
         {
             Session.Login();
-            YearDatabase("Vidyalaya2081-2082");
+            YearDatabase("Vidyalaya2019-2020");
             // The screen works in that copy here; the year it takes as current has no database.
-            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2081-2082");
-            DbConnect.CurrentDBName = "Vidyalaya2082-2083";
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2019-2020");
+            DbConnect.CurrentDBName = "Vidyalaya2020-2021";
             Rows("Insert Into DeleteRecord (TableName, Id) Values ('Student', 1)");
             MDIMain main = Open(new MDIMain());
             ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
@@ -256,10 +256,10 @@ namespace VidyalayaWin.Tests
                 // The screen's Create New button through the server procedure (kept out of sight by its designer).
                 using (Answer("Yes", "OK"))
                     typeof(ChangeYearForm).GetMethod("btncreatespnew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal(new[] { new DateTime(2083, 4, 1), new DateTime(2084, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+                Assert.Equal(new[] { new DateTime(2021, 4, 1), new DateTime(2022, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
                 Assert.Empty(Rows("Select Id From DeleteRecord").Rows);
                 Assert.DoesNotContain("Year Successfully Created !!! ", Said);
-                Assert.NotEmpty(Said.Where(s => s.Contains("2083-2084")));
+                Assert.NotEmpty(Said.Where(s => s.Contains("2021-2022")));
             }
             finally
             {
@@ -276,9 +276,9 @@ namespace VidyalayaWin.Tests
         public void ChangeYearForm_AddingAnOldYearUnderAMonthFirstCultureFinishesTheYearProcess()
         {
             Session.Login();
-            YearDatabase("Vidyalaya2081-2082");
+            YearDatabase("Vidyalaya2019-2020");
             // The screen works in that copy here, so the year process stays in it.
-            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2081-2082");
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2019-2020");
             Rows("Insert Into DeleteRecord (TableName, Id) Values ('Student', 1)");
             MDIMain main = Open(new MDIMain());
             ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
@@ -286,10 +286,10 @@ namespace VidyalayaWin.Tests
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             try
             {
-                Field<TextBox>(form, "txtoldacdyear").Text = "2079-2080";
+                Field<TextBox>(form, "txtoldacdyear").Text = "2017-2018";
                 using (Answer("Yes", "OK"))
                     typeof(ChangeYearForm).GetMethod("btncreateold_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal(new[] { new DateTime(2079, 4, 1), new DateTime(2080, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
+                Assert.Equal(new[] { new DateTime(2017, 4, 1), new DateTime(2018, 3, 31) }, new[] { ModMain.gDatAccSDate, ModMain.gDatAccEDate });
                 Assert.Empty(Rows("Select Id From DeleteRecord").Rows);
             }
             finally

@@ -617,11 +617,11 @@ namespace VidyalayaWin
                         StrXmlDoc = StrXmlDoc + "<" + RootNode + " ";
                         StrXmlDoc = StrXmlDoc + "Id = '" + ds.Tables[0].Rows[i]["Id"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "Code = '" + ds.Tables[0].Rows[i]["Code"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "FirstName = '" + ds.Tables[0].Rows[i]["cNameEng"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "LastName = '" + ds.Tables[0].Rows[i]["csurnameEng"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "MiddleName = '" + ds.Tables[0].Rows[i]["cFatherEng"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "FirstName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cNameEng"].ToString()) + "' ";
+                        StrXmlDoc = StrXmlDoc + "LastName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["csurnameEng"].ToString()) + "' ";
+                        StrXmlDoc = StrXmlDoc + "MiddleName = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["cFatherEng"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "MobileNumber = '" + ds.Tables[0].Rows[i]["MobileNo"].ToString() + "' ";
-                        StrXmlDoc = StrXmlDoc + "PersonalEmail = '" + ds.Tables[0].Rows[i]["EmpEmail"].ToString() + "' ";
+                        StrXmlDoc = StrXmlDoc + "PersonalEmail = '" + ReplaceXMLSymbols(ds.Tables[0].Rows[i]["EmpEmail"].ToString()) + "' ";
                         StrXmlDoc = StrXmlDoc + "StatusId = '" + ds.Tables[0].Rows[i]["active"].ToString() + "' ";
                         StrXmlDoc = StrXmlDoc + "OrgId = '" + WebOrgId + "' ";
                         StrXmlDoc = StrXmlDoc + "dateofbirth = '" + ds.Tables[0].Rows[i]["ibirthdate"].ToString() + "' ";
@@ -1330,6 +1330,7 @@ namespace VidyalayaWin
                 string Id = string.Empty,AcademicID=string.Empty;
                 long id1 = 0,academicID1=0;
                 int ROWID = 1;
+                List<string> LocalUpdates = new List<string>();
                 string strMessageSql = string.Empty;
                 sQuery = "select LngId from Organization  Org INNER JOIN Department Dpt ON Org.OrgId =  Dpt.OrgId And Dpt.Deptid =" + OrganizationComboBox.SelectedValue;
                 ds = CF.GetDataSet(sQuery);
@@ -1451,13 +1452,15 @@ namespace VidyalayaWin
                     StrXmlDoc = StrXmlDoc + " StatusId2 = '" + ds.Tables[0].Rows[i]["bleft"].ToString() + "' ";
                     StrXmlDoc = StrXmlDoc + " AdmissionCategoryId = '" + WebOrgId + "00001' ";
                     StrXmlDoc += "/>";
-                    CF.GetDataSet("Update Student Set WebUpdateFlg=0, AcademicId=" + academicID1 + ",StudentId=" + id1 + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
+                    LocalUpdates.Add("Update Student Set WebUpdateFlg=0, AcademicId=" + academicID1 + ",StudentId=" + id1 + "  where Sid=" + ds.Tables[0].Rows[i]["Sid"].ToString());
                 }
                 StrXmlDoc += "</Table>";
                 ServiceObj.WindowPortalStudentMasterAdd(StrXmlDoc, WebOrgId);
+                foreach (string UpdateQuery in LocalUpdates)
+                    CF.GetDataSet(UpdateQuery);
                 #endregion
                 #region " Student Communication XML "
-                sQuery = "select sId,StudentId,address1,address2,city,Dist,CASE WHEN ISNUMERIC(pincode)=1 THEN pincode ELSE 0 END as pincode,StudentEmail, MobileNo,Isnull(WebUpdateFlg,0) as WebUpdateFlg from Student where " + strMessageSql + " 1=1 And Active = 1 and bleft = 0";
+                sQuery = "select sId,StudentId,address1,address2,city,Dist,CASE WHEN ISNUMERIC(pincode)=1 THEN pincode ELSE 0 END as pincode,StudentEmail, MobileNo,Isnull(WebUpdateFlg,0) as WebUpdateFlg from Student where " + strMessageSql + " 1=1 And deptId = " + OrganizationComboBox.SelectedValue + " And Active = 1 and bleft = 0";
                 if (StandardCoboBox.SelectedIndex > 0)
                 {
                     sQuery = sQuery + " And stdId = " + StdId;
@@ -1490,7 +1493,7 @@ namespace VidyalayaWin
                 ServiceObj.WindowPortalStudentCommunicationAdd(StrXmlDoc, WebOrgId);
                 #endregion
                 #region " Student Other XML "
-                sQuery = " select Student.StudentId,Student.birthdate,Student.sexId,Student.height,Student.weight,Student.fatherName,Student.MotherName, Student.StudentEmail,Student.MobileNo,Student.caste,Student.subcaste,Student.birthDateWord, Student.fatherOccupationId,Isnull(Student.WebUpdateFlg,0) as WebUpdateFlg,mstBloodGroup.cDesc from Student,mstBloodGroup where " + strMessageSql + "  mstBloodGroup.Id=Student.bloodgroupId  And Student.Active = 1 and Student.bleft = 0";
+                sQuery = " select Student.StudentId,Student.birthdate,Student.sexId,Student.height,Student.weight,Student.fatherName,Student.MotherName, Student.StudentEmail,Student.MobileNo,Student.caste,Student.subcaste,Student.birthDateWord, Student.fatherOccupationId,Isnull(Student.WebUpdateFlg,0) as WebUpdateFlg,mstBloodGroup.cDesc from Student,mstBloodGroup where " + strMessageSql + "  mstBloodGroup.Id=Student.bloodgroupId  And Student.Active = 1 and Student.bleft = 0 And Student.deptId = " + OrganizationComboBox.SelectedValue;
                 if (StandardCoboBox.SelectedIndex > 0)
                 {
                     sQuery = sQuery + " And student.stdId = " + StdId;

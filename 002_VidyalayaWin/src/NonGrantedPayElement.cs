@@ -798,7 +798,7 @@ namespace VidyalayaWin
                                         }
                                         else if (Common.getmonthid(cmbMonth.Text, "1") == 2)
                                         {
-                                            if (j < 31)
+                                            if (j - 5 <= getNumberOfDays(2, CommonObj.checknullint(CmbYear.Text)))
                                             {
                                                 var dt1 = new DateTime(CommonObj.checknullint(CmbYear.Text), Common.getmonthid(cmbMonth.Text, "1"), CommonObj.checknullint(j - 5));
                                                 Day = dt1.ToString("dddd");
@@ -813,7 +813,7 @@ namespace VidyalayaWin
                                             }
                                         }
 
-                                        if (Day == "sat" && status == "HD" && isAbsentLateDays == 1)
+                                        if (Day == CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DayOfWeek.Saturday) && status == "HD" && isAbsentLateDays == 1)
                                         {
                                             tot_NoPunch = tot_NoPunch - .5;
                                         }
@@ -1083,7 +1083,8 @@ namespace VidyalayaWin
                     }
                     else if (salary == 0 && ds.Tables[0].Rows[j]["Param"].ToString() == "Fix Value")
                     {
-                        if (ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Basic" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Nothing")
+                        if (ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Basic" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Nothing"
+                            || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Basic + GPay" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Basic + GPay + DA" || ds.Tables[0].Rows[j]["EffectFrom"].ToString() == "Total Earning")
                             if (CommonObj.checknullint(DetailGridView.Rows[selectedrow].Cells[i].Value) == 0)
                             {
                                 DetailGridView.Rows[selectedrow].Cells[i].Value = ds.Tables[0].Rows[j]["PayElementValue"].ToString();
@@ -1315,7 +1316,7 @@ namespace VidyalayaWin
                     sLRVals = sFM.Split(';');
                     sCompVal = new double[sLRVals.GetUpperBound(0) + 1];
                     sCompValPer = new string[sLRVals.GetUpperBound(0) + 1];
-                    for (long i = sLRVals.GetLowerBound(0); i < sLRVals.GetUpperBound(0); i++)
+                    for (long i = sLRVals.GetLowerBound(0); i <= sLRVals.GetUpperBound(0); i++)
                     {
                         string isplittedby = sLRVals[i];
                         if (!(isplittedby.IndexOf(strCompare, 0) < 0))
@@ -1329,7 +1330,7 @@ namespace VidyalayaWin
                         }
                         else
                         {
-                            sCompValPer[i] = Mid(sFM, sFM.LastIndexOf(";") + 1, 1);
+                            sCompValPer[i] = Mid(sFM, sFM.LastIndexOf(";") + 1, sFM.Length - sFM.LastIndexOf(";"));
                         }
                     }
                 }

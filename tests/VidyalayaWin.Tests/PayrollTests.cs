@@ -631,6 +631,45 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // A fixed value on Total Earning: Generate puts the 500 in, and 20 of the 25 days pay 400 of it.
+        [Fact]
+        public void NonGrantedPayElement_AFixValueOnTotalEarningGoesByThePresentDays()
+        {
+            Session.Login();
+            long emp = Employee("Conveyance" + Tick, 20000);
+            PayElements(new object[] { "ieBasic", 1, "No Action", "Nothing", "0" }, new object[] { "ieConv", 1, "Fix Value", "Total Earning", "500" },
+                        new object[] { "ieTotalEarning", 1, "No Action", "Nothing", "0" }, new object[] { "idTotalDeduction", 2, "No Action", "Nothing", "0" });
+            WorkingDays days = Child(new WorkingDays());
+            try
+            {
+                foreach (DataGridViewRow row in Field<DataGridView>(days, "DetailGridView").Rows)
+                    row.Cells["Days"].Value = "25";
+                Toolbar(days, MDIMain.enuToolbarButtons.btnSave, MDIMain.enuFormMode.fmEditMode);
+            }
+            finally
+            {
+                days.Close();
+            }
+            NonGrantedPayElement form = Child(new NonGrantedPayElement());
+            try
+            {
+                Field<ComboBox>(form, "CmbYear").SelectedIndex = 0;
+                Field<ComboBox>(form, "cmbMonth").SelectedItem = "December";
+                Click(form, "btnGenerate");
+                DataGridView grid = Field<DataGridView>(form, "DetailGridView");
+                DataGridViewRow mine = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["empid"].Value) == emp.ToString());
+                int conv = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "ieConv").Index;
+                Assert.Equal(500.0, Convert.ToDouble(mine.Cells[conv].Value));
+                mine.Cells[4].Value = "20";
+                typeof(DataGridView).GetMethod("OnCellValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, mine.Index) });
+                Assert.Equal(400.0, Convert.ToDouble(mine.Cells[conv].Value));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
         // mnuEmployee_NonGrantedPaybill: the month of the first year generated, leave pulled, saved.
         static void Month(string month)
         {
@@ -674,12 +713,12 @@ namespace VidyalayaWin.Tests
             }
         }
 
-        // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches.
+        // The slab rule "Formula" elements (professional tax) take: the first slab the amount reaches, else the last entry.
         [Theory]
         [InlineData(15000, "200")]
         [InlineData(12000, "200")]
         [InlineData(8000, "80")]
-        [InlineData(5999, null)]
+        [InlineData(5999, "0")]
         public void GetRangeValue_PaysTheSlabTheAmountReaches(double amount, string expected)
         {
             Assert.Equal(expected, NonGrantedPayElement.GetRangeValue("FM >= 12000,200;FM >= 6000,80;0", "FM >=", amount));

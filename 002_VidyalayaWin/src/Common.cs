@@ -1899,9 +1899,9 @@ namespace VidyalayaWin
 
         if (ID.Length == 0 && UpdDlt != SQLDelete)
           sExecSQL = sInsertSQL + GenerateForInsert(RowNo, Dgv) + ")";
-        else if (ID.Length == 0 && UpdDlt == SQLDelete)
+        else if (ID.Length != 0 && UpdDlt == SQLDelete)
           sExecSQL = sDeleteSQL + GenerateForWhere(RowNo, Dgv);
-        else if (ID.Length == 0 && UpdDlt == sqlUpdate)
+        else if (ID.Length != 0 && UpdDlt == sqlUpdate)
           sExecSQL = sUpdateSQL + GenerateForUpdate(RowNo, Dgv);
       }
       else
@@ -1911,9 +1911,9 @@ namespace VidyalayaWin
 
         if (ID.Length == 0 && UpdDlt != SQLDelete)
           sExecSQL = sInsertSQL + GenerateForInsert(RowNo, Dgv) + ")";
-        else if (ID.Length == 0 && UpdDlt == SQLDelete)
+        else if (ID.Length != 0 && UpdDlt == SQLDelete)
           sExecSQL = sDeleteSQL + GenerateForWhere(RowNo, Dgv);
-        else if (ID.Length == 0 && UpdDlt == sqlUpdate)
+        else if (ID.Length != 0 && UpdDlt == sqlUpdate)
           sExecSQL = sUpdateSQL + GenerateForUpdate(RowNo, Dgv);
 
       }
@@ -1931,7 +1931,9 @@ namespace VidyalayaWin
     string strSQL = string.Empty;
     string strTemp = string.Empty;
     for (int i = 1; i < Dgv.Columns.Count; i++)
-    { //also ignore first column<o> and required column
+    { //also ignore first column<o> and, as the column list does, a column bound to no field
+      if (Dgv.Columns[i].DataPropertyName == "")
+        continue;
       if (Dgv.Columns[i].ValueType == Type.GetType("System.DateTime"))
         strTemp = VbFunction.DateToNumber(Dgv.Rows[lRow].Cells[i].Value.ToString()).ToString();
       else if (Dgv.Columns[i].ValueType == Type.GetType("System.Boolean"))
@@ -1944,7 +1946,10 @@ namespace VidyalayaWin
       else
         strTemp = QuoteSqlText(Dgv.Rows[lRow].Cells[i].Value.ToString());
       
-      strSQL = strSQL + " , " + strTemp;
+      if (strSQL == "")
+        strSQL = strTemp;
+      else
+        strSQL = strSQL + " , " + strTemp;
     }
     strSQL = strSQL + "," + AppGlobel.Cache["UserCode"] + "," + VbFunction.DateToNumber(DateTime.Now.Date.ToString()).ToString();
     return strSQL;
@@ -1962,7 +1967,9 @@ namespace VidyalayaWin
     string strTemp = string.Empty;
 
     for (int i = 1; i < Dgv.Columns.Count; i++)
-    { //also ignore first column<o> and required column
+    { //also ignore first column<o> and, as the column list does, a column bound to no field
+      if (Dgv.Columns[i].DataPropertyName == "")
+        continue;
       if (Dgv.Columns[i].ValueType == Type.GetType("System.DateTime"))
         strTemp = VbFunction.DateToNumber(Dgv.Rows[lRow].Cells[i].Value.ToString()).ToString();
       else if (Dgv.Columns[i].ValueType == Type.GetType("System.Boolean"))
@@ -1998,7 +2005,7 @@ namespace VidyalayaWin
     string strSQL = string.Empty;
     object varData;
     varData = Dgv.Rows[lRow].Cells[RowIdColumn].Value;
-    strSQL = Dgv.Columns[RowIdColumn + 1].DataPropertyName + " = " + GetColDataWithFormat(varData, Dgv.Columns[RowIdColumn + 1]).ToString();
+    strSQL = Dgv.Columns[RowIdColumn].DataPropertyName + " = " + GetColDataWithFormat(varData, Dgv.Columns[RowIdColumn]).ToString();
 
     if (!string.IsNullOrEmpty(strSQL.Trim()))
       strSQL = " Where " + strSQL;
@@ -2417,6 +2424,7 @@ namespace VidyalayaWin
         string[] strResult1;
         strResult = respContent.Split('\n');
         long id = 0;
+        bool reported = false;
         for (int i = 0; i <= strResult.Length - 1; i++)
         {
 
@@ -2425,6 +2433,7 @@ namespace VidyalayaWin
           {
             if (long.TryParse(strResult1[0].ToString(), out id))
             {
+              reported = true;
               if (strResult1[1].Trim().Equals("DELIVRD"))
               {
                 objDAL.UpdateSMSHistory(Convert.ToInt64(strResult1[0]), "1");
@@ -2480,7 +2489,9 @@ namespace VidyalayaWin
         {
 
         }
-        else
+        // The next batch is asked for only after one that held reports: an answer without any (an error,
+        // an empty body) would be asked for again without end.
+        else if (reported)
         {
           UpdateHistory();
         }

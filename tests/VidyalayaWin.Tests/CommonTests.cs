@@ -111,5 +111,24 @@ namespace VidyalayaWin.Tests
             Common grid = new Common { RequiredColumn = 1, RowIdColumn = 2, UpdateDeleteColumn = 3, SQLDelete = 2, sqlUpdate = 1 };
             grid.GenerateSQLs(dgv);
         }
+
+        // Its insert and update of a row: a value for each bound column, in the column list's order (no comma
+        // ahead of the first, none for the unbound column), and the update's where on the row id's own column.
+        [Fact]
+        public void GenerateForInsertAndUpdate_NameEachBoundColumnOnce()
+        {
+            Session.Login();
+            DataGridView dgv = new DataGridView { AllowUserToAddRows = false };
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "o", ValueType = typeof(string) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "Name", DataPropertyName = "Name", ValueType = typeof(string) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "Id", DataPropertyName = "HolidayId", ValueType = typeof(int) });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "UpdDlt", DataPropertyName = "", ValueType = typeof(int) });
+            dgv.Rows.Add("", "First", "5", "1");
+            Common grid = new Common { RequiredColumn = 1, RowIdColumn = 2, UpdateDeleteColumn = 3, SQLDelete = 2, sqlUpdate = 1 };
+            Assert.StartsWith("'First' , '5',", grid.GenerateForInsert(0, dgv));
+            string update = grid.GenerateForUpdate(0, dgv);
+            Assert.StartsWith("Name = 'First' , HolidayId = '5',EditUser=", update);
+            Assert.EndsWith(" Where HolidayId = 5", update);
+        }
     }
 }

@@ -227,6 +227,34 @@ namespace VidyalayaWin.Tests
             Assert.Equal("8", Value("Select status From SmsHistory Where id = @p0", id).ToString());
         }
 
+        // An answer of the delivery-report address that is neither reports nor END (here the gateway's credit
+        // answer) is asked for once, not again and again.
+        [Fact]
+        public void UpdateHistory_AnAnswerWithoutReportsIsAskedForOnce()
+        {
+            Session.Login();
+            Gateway();
+            // The setting changed where Mono's configuration system keeps it (it reads no file again).
+            object system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            System.Configuration.KeyValueConfigurationElement url = ((System.Configuration.Configuration)system.GetType().GetField("cfg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(system)).AppSettings.Settings["SmsDeliveryReportUrl"];
+            string kept = url.Value;
+            url.Value = kept.Replace("/sms/dr?", "/sms/credit?");
+            try
+            {
+                int before = Convert.ToInt32(Value("Select Count(*) From SmsResponse Where ResponseStr Like 'logonyes%'"));
+                // On a thread of a small stack, so that asking without end ends soon.
+                System.Threading.Thread asking = new System.Threading.Thread(Common.UpdateHistory, 256 * 1024);
+                asking.Start();
+                Assert.True(asking.Join(TimeSpan.FromSeconds(120)));
+                Assert.Equal(before + 1, Convert.ToInt32(Value("Select Count(*) From SmsResponse Where ResponseStr Like 'logonyes%'")));
+            }
+            finally
+            {
+                url.Value = kept;
+            }
+        }
+
         [Fact]
         public void SMSCredential_StoresTheGatewayAndAddsCreditAndRefusesWithoutUrl()
         {

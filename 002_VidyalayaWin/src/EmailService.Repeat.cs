@@ -60,39 +60,48 @@ namespace VidyalayaWin
 
                 for (int i = 0; i < dt1.Rows.Count; i++)
                 {
-                    mm = new MailMessage();
-                    MailColl = new MailAddressCollection();
-                    if (dt1.Rows[i]["EmailAddress"] == DBNull.Value)
-                        continue;
-                    MailColl.Add(dt1.Rows[i]["EmailAddress"].ToString());
-
-                    if (dt1.Columns.Contains("AttachMent") && !string.IsNullOrEmpty(dt1.Rows[i]["AttachMent"].ToString()))
+                    try
                     {
-                        Attachment attachment = new Attachment(dt1.Rows[i]["AttachMent"].ToString());
-                        mm.Attachments.Add(attachment);
-                    }
+                        mm = new MailMessage();
+                        MailColl = new MailAddressCollection();
+                        if (dt1.Rows[i]["EmailAddress"] == DBNull.Value)
+                            continue;
+                        MailColl.Add(dt1.Rows[i]["EmailAddress"].ToString());
 
-                    mm.Subject = Subject;
-                    mm.From = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
-                    mm.Body = dt1.Rows[i]["BodyMsg"].ToString();
-                    mm.IsBodyHtml = true;
-                    mm.ReplyTo = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
-                    foreach (MailAddress Mail in MailColl)
+                        if (dt1.Columns.Contains("AttachMent") && !string.IsNullOrEmpty(dt1.Rows[i]["AttachMent"].ToString()))
+                        {
+                            Attachment attachment = new Attachment(dt1.Rows[i]["AttachMent"].ToString());
+                            mm.Attachments.Add(attachment);
+                        }
+
+                        mm.Subject = Subject;
+                        mm.From = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
+                        mm.Body = dt1.Rows[i]["BodyMsg"].ToString();
+                        mm.IsBodyHtml = true;
+                        mm.ReplyTo = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
+                        foreach (MailAddress Mail in MailColl)
+                        {
+                            mm.To.Add(Mail);
+                        }
+
+                        smtp.Host = DecryptURL(ds.Tables[0].Rows[0]["SMTPServer"].ToString());
+                        smtp.Port = CommonObj.checknullint(ds.Tables[0].Rows[0]["SMTPPort"].ToString());
+                        if (CommonObj.checknullint(ds.Tables[0].Rows[0]["EnableSSL"].ToString()) == 1)
+                            smtp.EnableSsl = true;
+                        else
+                            smtp.EnableSsl = false;
+                        smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                        smtp.Send(mm);
+                        mm.Dispose();
+                    }
+                    // A row that cannot be mailed stops none of the rows after it; its error is kept on the row,
+                    // so the caller can tell which mails went.
+                    catch (Exception ex)
                     {
-                        mm.To.Add(Mail);
+                        dt1.Rows[i].RowError = ex.Message;
                     }
-
-                    smtp.Host = DecryptURL(ds.Tables[0].Rows[0]["SMTPServer"].ToString());
-                    smtp.Port = CommonObj.checknullint(ds.Tables[0].Rows[0]["SMTPPort"].ToString());
-                    if (CommonObj.checknullint(ds.Tables[0].Rows[0]["EnableSSL"].ToString()) == 1)
-                        smtp.EnableSsl = true;
-                    else
-                        smtp.EnableSsl = false;
-                    smtp.Credentials = new System.Net.NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
-                    smtp.Send(mm);
-                    mm.Dispose();
                 }
-                return 1;
+                return dt1.HasErrors ? 0 : 1;
             }
             catch
             {

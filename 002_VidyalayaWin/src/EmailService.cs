@@ -57,39 +57,48 @@ namespace VidyalayaWin
                 ds = GetEmailConfiguration();
                 for (int j = 0; j < dt1.Rows.Count; j++)
                 {
-                    mailMessage = new MailMessage();
-                    mc = new MailAddressCollection();
-                    if (dt1.Rows[j]["EmailAddress"] == DBNull.Value)
-                        continue;
-                    mc.Add(dt1.Rows[j]["EmailAddress"].ToString());
-                    if (dt1.Columns.Contains("AttachMent") == true && !string.IsNullOrEmpty(dt1.Rows[j]["AttachMent"].ToString()))
+                    try
                     {
-                        System.Net.Mail.Attachment attachment;
-                        attachment = new System.Net.Mail.Attachment(dt1.Rows[j]["AttachMent"].ToString());
-                        mailMessage.Attachments.Add(attachment);
-                    }
-                    mailMessage.Subject = Subject;
-                    mailMessage.From = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
-                    mailMessage.Body = dt1.Rows[j]["BodyMsg"].ToString();
-                    mailMessage.IsBodyHtml = true;
-                    mailMessage.ReplyTo = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
+                        mailMessage = new MailMessage();
+                        mc = new MailAddressCollection();
+                        if (dt1.Rows[j]["EmailAddress"] == DBNull.Value)
+                            continue;
+                        mc.Add(dt1.Rows[j]["EmailAddress"].ToString());
+                        if (dt1.Columns.Contains("AttachMent") == true && !string.IsNullOrEmpty(dt1.Rows[j]["AttachMent"].ToString()))
+                        {
+                            System.Net.Mail.Attachment attachment;
+                            attachment = new System.Net.Mail.Attachment(dt1.Rows[j]["AttachMent"].ToString());
+                            mailMessage.Attachments.Add(attachment);
+                        }
+                        mailMessage.Subject = Subject;
+                        mailMessage.From = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
+                        mailMessage.Body = dt1.Rows[j]["BodyMsg"].ToString();
+                        mailMessage.IsBodyHtml = true;
+                        mailMessage.ReplyTo = new MailAddress(DecryptURL(ds.Tables[0].Rows[0]["FromMail"].ToString()));
 
 
-                    foreach (MailAddress address in mc)
-                    {
-                        mailMessage.To.Add(address);
+                        foreach (MailAddress address in mc)
+                        {
+                            mailMessage.To.Add(address);
+                        }
+                        client.Host = DecryptURL(ds.Tables[0].Rows[0]["SMTPServer"].ToString());
+                        client.Port = CommonObj.checknullint(ds.Tables[0].Rows[0]["SMTPPort"].ToString());
+                        if (CommonObj.checknullint(ds.Tables[0].Rows[0]["EnableSSL"].ToString()) == 1)
+                            client.EnableSsl = true;
+                        else
+                            client.EnableSsl = false;
+                        client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
+                        client.Send(mailMessage);
+                        mailMessage.Dispose();
                     }
-                    client.Host = DecryptURL(ds.Tables[0].Rows[0]["SMTPServer"].ToString());
-                    client.Port = CommonObj.checknullint(ds.Tables[0].Rows[0]["SMTPPort"].ToString());
-                    if (CommonObj.checknullint(ds.Tables[0].Rows[0]["EnableSSL"].ToString()) == 1)
-                        client.EnableSsl = true;
-                    else
-                        client.EnableSsl = false;
-                    client.Credentials = new NetworkCredential(DecryptURL(ds.Tables[0].Rows[0]["SendUserName"].ToString()), DecryptURL(ds.Tables[0].Rows[0]["SendPassword"].ToString()));
-                    client.Send(mailMessage);
-                    mailMessage.Dispose();
+                    // A row that cannot be mailed stops none of the rows after it; its error is kept on the row,
+                    // so the caller can tell which mails went.
+                    catch (Exception ex)
+                    {
+                        dt1.Rows[j].RowError = ex.Message;
+                    }
                 }
-                return 1;
+                return dt1.HasErrors ? 0 : 1;
             }
             catch
             {

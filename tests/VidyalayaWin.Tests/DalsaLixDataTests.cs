@@ -60,6 +60,23 @@ namespace VidyalayaWin.Tests
             Assert.Contains("Subject: Result", sent[0]);
         }
 
+        // 002's copy (VidyalayaWin.EmailService): a row that cannot be mailed stops none of the rows after it; it
+        // is marked with its error, and 0 tells that not every mail went.
+        [Fact]
+        public void SendEmail_OfVidyalayaWinSendsTheRowsAfterOneThatFails()
+        {
+            Session.Login();
+            DataTable mails = new DataTable();
+            mails.Columns.Add("EmailAddress");
+            mails.Columns.Add("BodyMsg");
+            string to = "parent" + DateTime.Now.Ticks + "@vidyalaya.local";
+            mails.Rows.Add("no address", "Result day is Monday");
+            mails.Rows.Add(to, "Result day is Monday");
+            Assert.Equal(0, new VidyalayaWin.EmailService().SendEmail(mails, "Result"));
+            Assert.Single(Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("RUN_DIR"), "mail")).Where(f => File.ReadAllText(f).Contains(to)));
+            Assert.Equal(new object[] { "no address" }, mails.GetErrors().Select(r => r["EmailAddress"]));
+        }
+
         [Fact]
         public void SetSMSURL_StoresWhatGetSMSURLReadsBack()
         {

@@ -357,9 +357,9 @@ namespace VidyalayaWin
                     }
                     else  // If Ledger Account Not Exist
                     {
-                        // Closing balances are updated first, so the BALANCE values copied below
-                        // are current. This uses the cached department, not the row's deptId.
-                        modAccount.UpdateClosingBalance(ModMain.gDatAccSDate, ModMain.gDatAccEDate, CommonObj.checknullint(AppGlobel.Cache["DeptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim(), 0, "", true, false);
+                        // This department's closing balances are updated first, so the BALANCE
+                        // values copied below are current.
+                        modAccount.UpdateClosingBalance(ModMain.gDatAccSDate, ModMain.gDatAccEDate, CommonObj.checknullint(dr["deptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim(), 0, "", true, false);
                         // For example, a ledger closing at 5000 gets a new-year row with
                         // OP_BALANCE 5000 and BALANCE 5000.
                         SSQL = "Insert into Ledgers (L_No,Name,Gr_No,Type,DelType,Modify,OP_BALANCE,BALANCE,CAPITALSHARE,deptId,orgId,accyear ) " +
@@ -368,7 +368,7 @@ namespace VidyalayaWin
                         DbConnectObj.GetDataSet(SSQL);
 
                         // Here gVarAccountYear is passed still carrying any "Acc :" prefix.
-                        modAccount.SetCapitalAc(CommonObj.checknullint(AppGlobel.Cache["DeptId"].ToString()), CommonObj.gVarAccountYear);
+                        modAccount.SetCapitalAc(CommonObj.checknullint(dr["deptId"].ToString()), CommonObj.gVarAccountYear);
 
                         // Groups 26 to 29, and the MGroup 3 and 4 groups below, open the new year
                         // at zero. Only rows of the new accyear are changed.
@@ -994,10 +994,9 @@ namespace VidyalayaWin
                     else  // If Ledger Account Not Exist
                     {
                         fpro.Progressupdate();
-                        // Closing balances are brought up to date before the copy, so the BALANCE
-                        // values copied below are this year's closing figures. It uses the
-                        // department from the cache, not this row's deptId.
-                        modAccount.UpdateClosingBalance(ModMain.gDatAccSDate, ModMain.gDatAccEDate, CommonObj.checknullint(AppGlobel.Cache["DeptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim(), 0, "", true, false);
+                        // This department's closing balances are brought up to date before the
+                        // copy, so the BALANCE values copied below are this year's closing figures.
+                        modAccount.UpdateClosingBalance(ModMain.gDatAccSDate, ModMain.gDatAccEDate, CommonObj.checknullint(dr["deptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim(), 0, "", true, false);
                         fpro.Progressupdate();
                         // Each ledger is copied with its balances under the new accyear. For
                         // example, a ledger with BALANCE 5000 in 2023-2024 gets a 2024-2025 row
@@ -1010,7 +1009,7 @@ namespace VidyalayaWin
 
                         // The "Acc :" prefix is stripped here, while CreateNewYear_SQL passes
                         // gVarAccountYear unchanged at this step.
-                        modAccount.SetCapitalAc(CommonObj.checknullint(AppGlobel.Cache["DeptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim());
+                        modAccount.SetCapitalAc(CommonObj.checknullint(dr["deptId"].ToString()), CommonObj.gVarAccountYear.Replace("Acc :", "").Trim());
                         // Ledgers in groups 26 to 29 start the new year at zero. These updates
                         // only touch rows of the new accyear, so the old year keeps its figures.
                         SSQL = "Update Ledgers Set Op_Balance =0,Balance=0  Where Gr_No = " + 26 + " And deptId = " + dr["deptId"].ToString() + " and Ledgers.accYear = '" + txtNextYear.Text + "'";
@@ -1260,391 +1259,392 @@ namespace VidyalayaWin
                 DataSet tables = new DataSet();
                 string sess, connectionString1;
                 int i;
-                // NewYrFlg is set to '1' at the start and cleared near the end. If a step throws
-                // in between, the catch only logs, so the flag stays '1' in the new database.
+                // NewYrFlg is set to '1' at the start and cleared near the end. If a step fails in
+                // between, the catch logs it and passes it on to the caller, and the flag stays '1'
+                // in the new database.
                 SSQL = " update syspara set NewYrFlg ='1',changeYear = 0,VIEWSTUDENT = 0 ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
                 //Delete Record
                 SSQL = " delete inwardRegister from inwardRegister ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete OutwardRegister from OutwardRegister ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Student
                 SSQL = " Delete student From student ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete StudentOtherDetails from StudentOtherDetails ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete StudentTCDetail FRom StudentTCDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete studentActivity From studentActivity  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete studentAdmission From studentAdmission ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete StudentEnquiry From StudentEnquiry ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete sscSubChoice From sscSubChoice ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Self Attendance
                 SSQL = " Delete StudentSelfAwarness from StudentSelfAwarness ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ShiftAllocation from ShiftAllocation ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
                 //self Attendance
 
                 SSQL = " WHILE (1=1) BEGIN     DELETE TOP(1000) FROM DPR     IF @@ROWCOUNT < 1 BREAK END ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete HOLIDAY From holiday ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete mprAvg From mprAvg ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Folloup
                 SSQL = " Delete PROFolloup FRom PROFolloup ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete PROFolloupDetail FRom PROFolloupDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Fee
                 SSQL = " WHILE (1=1) BEGIN     DELETE TOP(1000) FROM feechoice     IF @@ROWCOUNT < 1 BREAK END ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete feeReceipt From FeeReceipt ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete feeReceiptDetail From feeReceiptDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete FeeReceiptTemp From FeeReceiptTemp ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete FeeReceiptDetailTemp From FeeReceiptDetailTemp ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete Feerefund From Feerefund ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Result
                 SSQL = " Delete finalResult From finalResult ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // resultEntry is emptied in batches of 1000. Its identity is reseeded further
                 // down.
                 SSQL = " WHILE (1=1) BEGIN     DELETE TOP(1000) FROM resultEntry     IF @@ROWCOUNT < 1 BREAK END ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " WHILE (1=1) BEGIN     DELETE TOP(1000) FROM MarkEntry     IF @@ROWCOUNT < 1 BREAK END ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // This runs after the batched loop has already emptied MarkEntry, so normally it
                 // deletes nothing.
                 SSQL = " Delete From MarkEntry";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete subChoice From subChoice ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ResultStatastic from ResultStatastic ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ProjectMarkEntry from ProjectMarkEntry ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ResultStatasticDetail from ResultStatasticDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //for CCE Exam Grade
                 SSQL = " Delete BoardMarksheet from BoardMarksheet ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete CoScholasticEvaluation from CoScholasticEvaluation ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete CoScholasticEvaluationGrade from CoScholasticEvaluationGrade ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete SelfAwarness from SelfAwarness ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete CBSEStatusCode from CBSEStatusCode ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ActivityMappingEntry from ActivityMappingEntry ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ScholasticEvaluationGrade from ScholasticEvaluationGrade ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ScholasticResultIndicator from ScholasticResultIndicator ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // CoScholasticEvaluationGrade is deleted a second time. Deleting from an already
                 // empty table has no effect.
                 SSQL = " Delete CoScholasticEvaluationGrade from CoScholasticEvaluationGrade ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ExamPrimaryAnusuchiA from ExamPrimaryAnusuchiA ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ExamPrimaryAnusuchiB from ExamPrimaryAnusuchiB ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ExamPrimaryAnusuchiC from ExamPrimaryAnusuchiC ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ExamPrimaryMarksheet from ExamPrimaryMarksheet ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete ResultIndicator From ResultIndicator ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // 03 Jan 2012 added
                 SSQL = " Delete From SMSHistory ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Patrak
                 SSQL = " delete LC from Lc ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete CHAracter from Character ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete FirstTrial from FirstTrial ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete Bonafied from Bonafied ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete Birth from Birth ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete Caste from Caste ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete TravelPass from TravelPass ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Delete Record Patrak English
                 SSQL = " delete LCEnglish from LcEnglish ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete CharacterEng from CharacterEng ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete FirstTrialEng from FirstTrialEng ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete BonafiedEng from BonafiedEng ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete BirthEng from BirthEng ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete CasteEng from CasteEng ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Delete Record Patrak A & B
                 SSQL = " delete PatrakA from PatrakA ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete PatrakADetail from PatrakADetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Added For Add Year Through ACS 10 Sep 2010
                 SSQL = " delete patrak5 from patrak5 ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Delete Cash Book
 
                 SSQL = " delete itemInward from itemInward  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete itemInwardDetail from itemInwardDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Item OutWard
                 SSQL = " delete itemOutward from itemOutward  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete itemOutwardDetail from itemOutwardDetail  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Item Issue
                 SSQL = " delete itemIssue from itemIssue  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete itemIssueDetail from itemIssueDetail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Item lib
                 SSQL = " delete libBookIssue from libBookIssue  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
                 ////Update Identity into First
                 SSQL = " DBCC CHECKIDENT ('MarkEntry', RESEED, 0) ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " DBCC CHECKIDENT ('ResultEntry', RESEED, 0) ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " DBCC CHECKIDENT ('FeeReceiptDetailTemp', RESEED, 0) ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " DBCC CHECKIDENT ('ttTimeTable', RESEED, 0) ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
 
                 ////Item Payroll
                 SSQL = " delete pyRecordType1 from pyRecordType1  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType10 from pyRecordType10 ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType10Detail from pyRecordType10Detail  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType12 from pyRecordType12 ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType12Detail from pyRecordType12Detail ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType3 from pyRecordType3  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType3Detail from pyRecordType3Detail  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType5 from pyRecordType5  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete pyRecordType5Detail from pyRecordType5Detail  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete empTaxEntry from empTaxEntry  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
 
                 //Addmission Committe
                 SSQL = " delete adApplication from adApplication  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete adCommittee from adCommittee  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete adEntry from adEntry  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //09 Jul 2012 for remove working day and leave data
                 SSQL = " Delete WorkingDays from WorkingDays ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " Delete LeaveEntry from LeaveEntry ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //To avoid Negative balance issue
                 SSQL = " Delete tblTran_Detail from tblTran_Detail ,tblTran  where tblTran.T_No = tblTran_Detail.T_No  and (tblTran.accYear <> '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' OR tblTran.tDate < " + VbFunction.DateToNumber(ModMain.gDatAccSDate.ToString()).ToString() + ")";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Headers outside the new account year, or dated before its start, go after their
                 // details.
                 SSQL = " Delete tblTran from tblTran   where   (tblTran.accYear <> '" + CommonObj.gVarAccountYear.Replace("Acc :", "").Trim() + "' OR tblTran.tDate <  " + VbFunction.DateToNumber(ModMain.gDatAccSDate.ToString()).ToString() + ")";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // The ImportFlg column is added if it is missing, so the update of it below does
                 // not fail on older databases.
                 SSQL = " IF NOT EXISTS( SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS    WHERE TABLE_NAME = 'tblTran'  AND  COLUMN_NAME = 'ImportFlg')  begin  Alter table tblTran add ImportFlg int default 0  end ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // The column view is used to test whether ScholasticEvaluation exists, so the
                 // delete runs only in databases that have that table.
                 SSQL = " IF  EXISTS (SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME ='ScholasticEvaluation')    BEGIN   delete from ScholasticEvaluation  END ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = "  UPDATE tblTran SET IMPORTFLG = null ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // 22-Feb-2010 Added For Implement Next Year
                 SSQL = "  delete Ledgers from Ledgers where accYear <> '" + txtNextYear.Text + "'";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = "  delete pyPaybill from pyPaybill where accYear <> '" + txtNextYear.Text + "'";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Every department and organization in the new database is set to the new year,
                 // whichever department the session belongs to.
                 SSQL = " update Department set accYear =  '" + txtNextYear.Text + "'";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = "   update organization set acdYear =  '" + txtNextYear.Text + "'";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //ChallanEntry
                 SSQL = " delete ChallanEntry from ChallanEntry  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // OMR Attendance
                 SSQL = "  delete OMRPaperSetting from OMRPaperSetting ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete OMRScanHistory from OMRScanHistory  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete OMRScanHistory_check from OMRScanHistory_check  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
                 // OMR Attendance
 
                 // 07 Apr 2012 CCE Report
                 SSQL = "  delete ResultSCEFASArange from ResultSCEFASArange ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ResultSCEOptionalSubjectGrade from ResultSCEOptionalSubjectGrade  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = " delete ResultSCESubjectGrade from ResultSCESubjectGrade  ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 //Remove all BatchId and AcademicId from student table
                 SSQL = "  Update Student Set BatchId=0,AcademicId= 0 ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
                 //Remove all BatchId and AcademicId from student table
 
                 // Rempove IDB Exe Hostory And User Log //
                 SSQL = "  delete ttUserLog from ttUserLog ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = "  delete ttExcelExportLog from ttExcelExportLog";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 SSQL = "  delete ClientCommunication from ClientCommunication";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // The MaxSid column is added first if it is missing, so the update below can write
                 // to it.
                 SSQL = " IF NOT EXISTS( SELECT 1 FROM INFORMATION_SCHEMA.COLUMNS  WHERE TABLE_NAME = 'syspara'  AND  COLUMN_NAME = 'MaxSid')  begin  Alter table syspara add MaxSid int default 0  end ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // This stores the highest sid from the previous year, read before the copy. When
                 // that year had no students, it is whatever checknullint makes of an empty string.
                 SSQL = "  Update Syspara set MaxsId = " + CommonObj.checknullint(gMaxSid) + "";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Clearing NewYrFlg marks the cleanup as finished. It is reached only if none of
                 // the steps above threw.
                 SSQL = "  update syspara set NewYrFlg = null ";
-                DbConnectObj.GetDataSetWithConnectionString(SSQL, connectionString);
+                NewYearSql(SSQL, connectionString);
 
                 // Added To select Last Year for selecting Organization
                 AcademicYearComboBox.Text = txtNextYear.Text;
@@ -1687,8 +1687,20 @@ namespace VidyalayaWin
             catch (System.Exception ex)
             {
                 AuditHelperObj.ErrorLog(this.Name, MethodBase.GetCurrentMethod().ToString(), ex, false);
+                throw;
             }
 
+        }
+
+        /// <summary>
+        /// This runs one statement in the new year's database. GetDataSetWithConnectionString logs a
+        /// failed statement and returns null, so that is thrown here, and the year is not reported
+        /// as created.
+        /// </summary>
+        private void NewYearSql(string sql, string connectionString)
+        {
+            if (DbConnectObj.GetDataSetWithConnectionString(sql, connectionString) == null)
+                throw new Exception("The new year could not be cleared at: " + sql.Trim() + " !!!");
         }
     }
 }

@@ -301,6 +301,77 @@ namespace VidyalayaWin.Tests
             }
         }
 
+        // Adding a year carries into it the closing balance of each department's ledgers, not only the
+        // session department's: a ledger of another department opening at 1000 with 500 received in the
+        // year (its stored balance not yet brought up to date) opens the added year at 1500.
+        [Fact]
+        public void ChangeYearForm_AddingAYearCarriesEveryDepartmentsClosingBalances()
+        {
+            Session.Login();
+            YearDatabase("Vidyalaya2019-2020");
+            // The screen works in that copy here, so the year process stays in it.
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2019-2020");
+            int dept = 29640000;
+            string year = ModMain.gVarAccountYear_;
+            foreach (string table in new[] { "Department", "Ledgers", "tblTran", "tblTran_Detail" })
+                Rows("Delete From " + table + " Where deptId = @p0", dept);
+            Rows("Insert Into Department (deptId, orgId, deptName, deptNameEng, DeptOrder) Values (@p0, 1, 'Other', 'Other', @p0)", dept);
+            Rows("Insert Into Ledgers (L_No, Name, Gr_No, Type, Op_Balance, Balance, deptId, orgId, accYear) Values (1, 'Cash', 7, 'DR', 1000, 1000, @p0, 1, @p1)", dept, year);
+            Rows("Insert Into tblTran (T_No, deptId, orgId, accYear, tDate, V_Type, V_No) Values (@p0, @p0, 1, @p1, @p2, 'Re', 1)", dept, year, year.Substring(0, 4) + "0701");
+            Rows("Insert Into tblTran_Detail (T_No, L_No, Amount, To_By, deptId, accYear) Values (@p0, 1, 500, 'By', @p0, @p1)", dept, year);
+            AppGlobel.Cache.Insert("AccountCrText", "CR");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            try
+            {
+                Field<TextBox>(form, "txtoldacdyear").Text = "2016-2017";
+                using (Answer("Yes", "OK"))
+                    typeof(ChangeYearForm).GetMethod("btncreateold_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1500m, Convert.ToDecimal(Value("Select Op_Balance From Ledgers Where deptId = @p0 And accYear = '2016-2017'", dept)));
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+            }
+        }
+
+        // Creating a year whose copied database lacks a table the year's cleanup empties there: the
+        // user is told, and is neither told the year was created nor moved into it.
+        [Fact]
+        public void ChangeYearForm_AYearWhoseCleanupFailsIsNotReportedAsCreated()
+        {
+            Session.Login();
+            YearDatabase("Vidyalaya2019-2020");
+            // The screen works in that copy here, and creates the year before it from it.
+            DbConnect.sConnStr = DbConnect.sConnStr.Replace(DbConnect.CurrentDBName, "Vidyalaya2019-2020");
+            DbConnect.CurrentDBName = "Vidyalaya2019-2020";
+            // (The year made from it lacks the table too: the copy takes only the tables it lacks.)
+            Rows("Drop Table ClientCommunication");
+            MDIMain main = Open(new MDIMain());
+            ChangeYearForm form = Open(new ChangeYearForm { Text = "Change Year" });
+            try
+            {
+                Field<TextBox>(form, "txtNextYear").Text = "2018-2019";
+                // The year process the Create buttons run once their checks pass (a button refuses a
+                // year whose database is there, as it is after the first run).
+                using (Answer("OK"))
+                    typeof(ChangeYearForm).GetMethod("CreateNewYear_SQLWithSP", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.DoesNotContain("Year Successfully Created !!! ", Said);
+                Assert.NotEmpty(Said.Where(s => s.Contains("ClientCommunication")));
+                Assert.Equal("Vidyalaya2019-2020", DbConnect.CurrentDBName);
+            }
+            finally
+            {
+                form.Dispose();
+                main.Dispose();
+                Session.Login();
+                // The table back in the copy.
+                YearDatabase("Vidyalaya2019-2020");
+            }
+        }
+
         [Fact]
         public void Accountingyearsetting_ChangesTheDepartmentsAccountingYearAndRefusesWithoutOne()
         {

@@ -402,7 +402,7 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Closing the form writes the grid's teacher and subject changes back through UpdateData.
-        /// Failures are only logged and never stop the close.
+        /// A failed write is shown to the user by UpdateData, and does not stop the close.
         /// </summary>
         private void TimeTable_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -464,9 +464,9 @@ namespace VidyalayaWin
 
         /// <summary>
         /// Stages dtCSV in a temp table, then updates only empId and subId on the matching
-        /// ttTimeTable rows.
+        /// ttTimeTable rows. A failure there is shown to the user, and false is returned.
         /// </summary>
-        private void UpdateData(DataTable dtCSV)
+        private bool UpdateData(DataTable dtCSV)
         {
             try
             {
@@ -510,7 +510,8 @@ namespace VidyalayaWin
                     }
                         catch (Exception ex1)
                     {
-                        AuditHelperObj.ErrorLog(Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex1, false);
+                        AuditHelperObj.ErrorLog(Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex1, true);
+                        return false;
                     }
                     finally
                     {
@@ -520,10 +521,12 @@ namespace VidyalayaWin
                         connection.Close();
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 AuditHelperObj.ErrorLog(Name, System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex, false);
+                return false;
             }
         }
 

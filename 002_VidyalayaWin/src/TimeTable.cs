@@ -487,10 +487,10 @@ namespace VidyalayaWin
                 // loaded.
                 if (dtTimeTable.Rows.Count > 0)
                 {
-                    // The success message shows only when UpdateData returns without an exception;
-                    // a failure skips it and is logged by the catch.
-                    UpdateData(dtTimeTable);
-                    MessageBox.Show("Local Database Updated Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // The success message shows only when UpdateData reports the write done; a
+                    // failure is shown by UpdateData instead.
+                    if (UpdateData(dtTimeTable))
+                        MessageBox.Show("Local Database Updated Successfully !!!", "Vidyalaya", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {

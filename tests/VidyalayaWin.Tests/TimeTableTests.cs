@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -474,6 +475,34 @@ namespace VidyalayaWin.Tests
                 table.Close();
             }
             Assert.Equal(new[] { Id(9000) + " " + Id(7000) + " 4" }, Rows("Select empId, subId, Count(*) From ttTimeTable Where TimeTableCode = " + Id(11000) + " And deptId = " + dept + " And empId > 0 Group By empId, subId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
+        }
+
+        // The server out of reach when the grid's changes are written back (Update Local DB, or
+        // closing the screen): the user is told, and not that the database was updated.
+        [Fact]
+        public void TimeTable_AWriteBackTheServerDoesNotTakeIsShownNotReportedAsDone()
+        {
+            School();
+            Run("Insert Into mstTimeTableCode (Id, Code, CDESC, Lngid, OrderIndex) Values (" + Id(11000) + ", 'R', 'Regular " + dept + "', 1, 1)");
+            WorkLoad(Id(60000), Id(7000), Id(9000), 4);
+            TimeTable table = Open();
+            using (new UiAnswer("OK"))
+                Menu(table, "GenerateTimeTableMenuItem").PerformClick();
+            string connection = DbConnect.sConnStr;
+            DbConnect.sConnStr = new System.Data.SqlClient.SqlConnectionStringBuilder(connection) { DataSource = "127.0.0.1,1", ConnectTimeout = 2 }.ConnectionString;
+            try
+            {
+                Field<Panel>(table, "ViewPanel").Visible = true;
+                List<string> said = Said(() => Field<Button>(table, "UpdateLocalDB").PerformClick());
+                Assert.NotEmpty(said);
+                Assert.DoesNotContain("Local Database Updated Successfully !!!", said);
+                Assert.NotEmpty(Said(() => table.Close()));
+            }
+            finally
+            {
+                DbConnect.sConnStr = connection;
+                table.Dispose();
+            }
         }
 
         // Arranging by teacher for Dave's lectures in both divisions: never two at once.

@@ -774,18 +774,18 @@ namespace VidyalayaWin
 					sFormula = sFormula + " and {student.divId} = " + cmbDivision.SelectedValue;
 				}
 				
-				// Index 0, the blank entry, means active students. Index 1, shown as Active,
-				// selects ACTIVE = 0 and not left. Index 2, shown as Passive, selects students who
-				// have left. The index does not line up with the captions.
-				if (cmbActiveStatus.SelectedIndex == 0)
+				// Index 0, the blank entry, and index 1, shown as Active, select active students.
+				// Index 2, shown as Passive, selects ACTIVE = 0 and not left. Index 3, shown as
+				// Left, selects students who have left.
+				if (cmbActiveStatus.SelectedIndex <= 1)
 				{
 					sFormula = sFormula + " and {STUDENT.ACTIVE} = 1 ";
 				}
-				else if (cmbActiveStatus.SelectedIndex == 1)
+				else if (cmbActiveStatus.SelectedIndex == 2)
 				{
 					sFormula = sFormula + " and {STUDENT.ACTIVE} = 0 and {STUDENT.bLeft} = 0  ";
 				}
-				else if (cmbActiveStatus.SelectedIndex == 2)
+				else if (cmbActiveStatus.SelectedIndex == 3)
 				{
 					sFormula = sFormula + " and {STUDENT.bLeft} = 1  ";
 				}
@@ -1011,15 +1011,15 @@ namespace VidyalayaWin
 				{
 					SSQL = SSQL + " and student.rollNo <= " + CommonObj.checknullint(txtRollnoTo.Text);
 				}
-				if (cmbActiveStatus.SelectedIndex == 0)
+				if (cmbActiveStatus.SelectedIndex <= 1)
 				{
 					SSQL = SSQL + " and STUDENT.ACTIVE = 1 ";
 				}
-				else if (cmbActiveStatus.SelectedIndex == 1)
+				else if (cmbActiveStatus.SelectedIndex == 2)
 				{
 					SSQL = SSQL + " and STUDENT.ACTIVE = 0 and STUDENT.bLeft = 0  ";
 				}
-				else if (cmbActiveStatus.SelectedIndex == 2)
+				else if (cmbActiveStatus.SelectedIndex == 3)
 				{
 					SSQL = SSQL + " and STUDENT.bLeft = 1  ";
 				}

@@ -1119,6 +1119,31 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ExamReportScience_MonthwiseOfTheStatusChosen()
+        {
+            Form form = ScienceReport(1103, new[,] { { 40 }, { 90 }, { 60 } }, out int[] school, out int[] subs);
+            try
+            {
+                // The second pupil passive (not active, not left), the third left: Active, Passive and Left each show its own.
+                Sql("update Student set active = 0, bLeft = 0 where sId = " + school[3]);
+                Sql("update Student set active = 0, bLeft = 1 where sId = " + school[4]);
+                ComboBox status = Get<ComboBox>(form, "cmbActiveStatus");
+                status.SelectedIndex = 1;
+                Assert.Equal(new[] { "40" }, Marks(Shown(form, 1103), "", "rollno", "obtain"));
+                status.SelectedIndex = 2;
+                Assert.Equal(new[] { "90" }, Marks(Shown(form, 1103), "", "rollno", "obtain"));
+                status.SelectedIndex = 3;
+                Assert.Equal(new[] { "60" }, Marks(Shown(form, 1103), "", "rollno", "obtain"));
+            }
+            finally
+            {
+                foreach (Form open in Application.OpenForms.OfType<CrystalReportForm>().ToArray())
+                    open.Close();
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ExamReportScience_RankReportShownWithRanksByMarks()
         {
             Form form = ScienceReport(1106, new[,] { { 40, 70 }, { 90, 70 }, { 60, 50 } }, out int[] school, out int[] subs);

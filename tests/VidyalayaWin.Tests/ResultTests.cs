@@ -136,6 +136,35 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void ResultSheet_AllStudentsChosenShowsTheInactiveToo()
+        {
+            Session.Login();
+            int[] school;
+            int result = Generated(out school)[0];
+            // The third pupil no longer active.
+            Sql("update Student set active = 0 where sId = " + school[4]);
+            Form form = Activated(Session.Open(new ResultSheet()));
+            try
+            {
+                Pick(form, "cmbdepartment", 1);
+                Pick(form, "cmbStandard", school[0]);
+                Pick(form, "CmbDivision", school[1]);
+                Pick(form, "CmbExam", result);
+                Click(form, "BtnOK", "OK");
+                Get<ListBox>(form, "Lb_fieldfrom").SelectedItem = "RollNo";
+                Click(form, "btnSend");
+                Get<ComboBox>(form, "CmbStudentStatus").SelectedItem = "All";
+                MDIMain.ChildForm = form;
+                new MDIMain().FormEvent(MDIMain.enuToolbarButtons.btnView);
+                Assert.Equal(new[] { "1", "2", "3" }, Get<DataGridView>(form, "FindGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RollNo"].Value.ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ResultSheet_ASubjectNotChosenIsLeftBlank()
         {
             Session.Login();

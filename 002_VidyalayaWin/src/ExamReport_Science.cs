@@ -699,7 +699,7 @@ namespace VidyalayaWin
 						sFormula = "1=1" + FormulaString() + sFormula;
 						if (CommonObj.checknullint(cmbSelectReport.SelectedValue.ToString()) == (int)enuExamwise.enuSciMonthwiseExamtypewise)
 						{
-							if (this.chkPRCalc.Checked == true)
+							if (this.chkPRCalc.Checked == false)
 							{
 								rptFile = ModMain.gStrReportPath + "Report" + Common.getversion() + "\\" + AppGlobel.Cache["Lng"] + "\\Exam_ScienceMonthwiseExamtypewise.rpt";
 							}

@@ -1109,6 +1109,9 @@ namespace VidyalayaWin.Tests
                 // With PR Calculation ticked, each pupil's percentile: the share of the three pupils below its average.
                 Get<CheckBox>(form, "chkPRCalc").Checked = true;
                 Assert.Equal(new[] { "0", "66", "33" }, Marks(Shown(form, 1103), "SubId = " + subs[0], "rollno", "PR"));
+                // ... and shown in the layout that prints it.
+                object report = typeof(CrystalReportForm).GetField("crReportDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Application.OpenForms.OfType<CrystalReportForm>().Last());
+                Assert.Equal("Exam_ScienceMonthwiseExamtypewise_PR", report.GetType().GetField("name", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report));
             }
             finally
             {

@@ -679,9 +679,10 @@ namespace VidyalayaWin
 							toOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
-						// Stores the difference between the two indexes. For example, orderIndex 4
-						// to 7 gives 3. When a lookup finds nothing, that side counts as 0.
-						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex - fromOrderIndex) + " where feeReceiptId = " + feereceiptId;
+						// Stores the number of months from the first index to the last, both
+						// counted. For example, orderIndex 4 to 7 gives 4 and a single month 1. A
+						// receipt with no monthly fee finds nothing and stores 0.
+						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex > 0 ? toOrderIndex - fromOrderIndex + 1 : 0) + " where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
 					}
 				}

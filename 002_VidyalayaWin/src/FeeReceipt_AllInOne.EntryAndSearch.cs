@@ -1313,7 +1313,9 @@ namespace VidyalayaWin
 							toOrderIndex = int.Parse(VbFunction.CheckNull(tables.Tables[0].Rows[0][0], true, ("")).ToString());
 							connect.GetDataSet(vAR);
 						}
-						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex - fromOrderIndex) + " where feeReceiptId = " + feereceiptId;
+						// The months from the first index to the last, both counted (4 to 7 gives
+						// 4, a single month 1); 0 when the receipt has no monthly fee.
+						vAR = " Update feeReceipt  set noOfMonth = " + (toOrderIndex > 0 ? toOrderIndex - fromOrderIndex + 1 : 0) + " where feeReceiptId = " + feereceiptId;
 						connect.GetDataSet(vAR);
 					}
 				}

@@ -283,6 +283,37 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FeeReceipt_TheMonthsAReceiptPaysCountedFromItsFirstToItsLast()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // SysPara: the month range shown on the receipt, the pupil's head the monthly one (its fees orderIndex 1 and 2).
+            int show = ModMain.gvarShowMonthNameInReceipt, monthly = ModMain.gvarMonthlyFeeHeadCode;
+            ModMain.gvarShowMonthNameInReceipt = 1;
+            ModMain.gvarMonthlyFeeHeadCode = p.Head;
+            FeeReceipt form = Session.Open(new FeeReceipt());
+            try
+            {
+                // The first month alone, then both.
+                Receipt(form, p, 1, 400, 0);
+                Receipt(form, p, 2, 300, 500);
+                Func<string[]> months = () => Rows("Select noOfMonth From FeeReceipt Where sId = " + p.Sid + " Order By FeeReceiptNo").Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+                Assert.Equal(new[] { "1", "2" }, months());
+                // Fee Receipt (All In One) counts them the same way.
+                Exec("Update FeeReceipt Set noOfMonth = Null Where sId = " + p.Sid);
+                foreach (DataRow r in Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows)
+                    FeeReceipt_AllInOne.updateMonthNameAndPreDefineHead(Convert.ToInt64(r[0]));
+                Assert.Equal(new[] { "1", "2" }, months());
+            }
+            finally
+            {
+                ModMain.gvarShowMonthNameInReceipt = show;
+                ModMain.gvarMonthlyFeeHeadCode = monthly;
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FeeReceiptPrint_TheSavedReceiptsHeadsForItsReport()
         {
             Session.Login();

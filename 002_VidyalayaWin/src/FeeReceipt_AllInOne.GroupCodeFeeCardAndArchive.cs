@@ -169,9 +169,10 @@ namespace VidyalayaWin
                                 p = DbConnectObj.GetDataSet(SSQL);
                                 // The typed amount is spread over the instalments in order-index
                                 // order. Each instalment takes the smaller of its due amount and
-                                // what is left, until the amount runs out. For example, 1500 over
-                                // dues of 1000 and 800 gives 1000 and 500. An amount of 0 or less
-                                // leaves BalanceAmt at 0, so every due is filled in full.
+                                // what is left, until the amount runs out; the instalments after
+                                // that are not listed. For example, 1500 over dues of 1000, 800
+                                // and 600 gives 1000 and 500. An amount of 0 or less leaves
+                                // BalanceAmt at 0, so every due is filled in full.
                                 long BalanceAmt = 0;
                                 NetAmt = 0;
                                 if (txtAmount.Text == "")
@@ -187,6 +188,7 @@ namespace VidyalayaWin
                                 DetailGrid.Rows.Clear();
                                 foreach (DataRow Dr in p.Tables[0].Rows)
                                 {
+                                    if (BalanceAmt <= 0 && CommonObj.checknullint(txtAmount.Text) > 0) break;
                                     DetailGrid.Rows.Add();
                                     DetailGrid.Rows[i].Cells[3].Value = Dr["feeChoiceId"].ToString();
                                     DetailGrid.Rows[i].Cells[4].Value = Dr["feeName"].ToString();
@@ -214,9 +216,7 @@ namespace VidyalayaWin
                                         }
                                         else
                                         {
-                                            // Rows after the balance is used up still show their
-                                            // full due, and it is added to NetAmt. So in this list
-                                            // branch NetAmt is not limited to the typed amount.
+                                            // Reached only with no amount typed: each due in full.
                                             DetailGrid.Rows[i].Cells[5].Value = Dr["FeeAmount"].ToString();
                                             NetAmt = NetAmt + CommonObj.checknullint(DetailGrid.Rows[i].Cells[5].Value);
                                         }

@@ -390,6 +390,48 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FeeReceiptAllInOne_AListOfFeeCodesTakesNoMoreThanTheAmountTyped()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            // SysPara: fee codes on the receipt, each fee's amount filled in.
+            int[] was = { ModMain.gVarActivateFeeGroup, ModMain.gVarActivateCombineFeeGroup, ModMain.gVarFeeAmountBlank };
+            ModMain.gVarActivateFeeGroup = 1;
+            ModMain.gVarActivateCombineFeeGroup = ModMain.gVarFeeAmountBlank = 0;
+            FeeReceipt_AllInOne form = Session.Open(new FeeReceipt_AllInOne());
+            try
+            {
+                // 600 typed, then the codes 1.2 (both fees, 1000 and 500 due): the 600 goes to the first alone.
+                string[] shown = null;
+                AddAndSave(form, () =>
+                {
+                    Pick(Field<ComboBox>(form, "CBOORG"), 1);
+                    Pick(Field<ComboBox>(form, "cboFeeSt"), p.Book);
+                    Set(form, "txtReceiptDate", Today);
+                    Set(form, "txtGrNo", p.Card.ToString());
+                    Call(form, "txtGrNo_Leave", null, EventArgs.Empty);
+                    Set(form, "txtAmount", "600");
+                    Call(form, "txtAmount_Leave", null, EventArgs.Empty);
+                    Set(form, "txtGroupCodeFrom", "1.2");
+                    Call(form, "txtGroupCode_Leave", null, EventArgs.Empty);
+                    shown = Field<DataGridView>(form, "DetailGrid").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Amount"].Value) != "")
+                        .Select(r => r.Cells[3].Value + ":" + r.Cells["Amount"].Value).Concat(new[] { Field<Control>(form, "txtReceiptAmount").Text }).ToArray();
+                    Field<ComboBox>(form, "cboPaymentType").SelectedIndex = 1;
+                    Pick(Field<ComboBox>(form, "cboLedger"), p.Ledger);
+                }, "OK");
+                Assert.Equal(new[] { p.Choice1 + ":600", "600" }, shown);
+                Assert.Equal(new[] { 400m, 500m }, p.Dues());
+            }
+            finally
+            {
+                ModMain.gVarActivateFeeGroup = was[0];
+                ModMain.gVarActivateCombineFeeGroup = was[1];
+                ModMain.gVarFeeAmountBlank = was[2];
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void FeeReceiptAllInOne_ATypedAmountSpreadOverTwoBooksNoFurther()
         {
             Session.Login();

@@ -745,12 +745,11 @@ namespace VidyalayaWin
                                 Common.Insertgridrow(DetailGridView, i);
                                 DetailGridView.Rows[i].Cells[3].Value = DtRow["LName"].ToString();
                                 DetailGridView.Rows[i].Cells[6].Value = DtRow["L_No"].ToString();
-                                DetailGridView.Rows[i].Cells[5].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                                DetailGridView.Rows[i].Cells[5].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 // mDblBalance is the per-group subtotal and mDblTotalIncome is the
-                                // side total. Both take the unnegated balance while the cell shows
-                                // it negated.
+                                // side total. Both take the balance the cell shows.
                                 mDblTotalIncome = mDblTotalIncome + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 i = i + 1;
                             }
@@ -761,7 +760,7 @@ namespace VidyalayaWin
                             Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[3].Value = DtRow["LName"].ToString();
                             DetailGridView.Rows[i].Cells[6].Value = DtRow["L_No"].ToString();
-                            DetailGridView.Rows[i].Cells[5].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                            DetailGridView.Rows[i].Cells[5].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
                             mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             mDblTotalIncome = mDblTotalIncome + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
@@ -835,8 +834,8 @@ namespace VidyalayaWin
 
                                 DetailGridView.Rows[i].Cells[4].Value = DtRow["LName"].ToString();
                                 DetailGridView.Rows[i].Cells[8].Value = DtRow["L_No"].ToString();
-                                // Closing-stock ledger amounts are shown unnegated, unlike the
-                                // income ledgers above.
+                                // Closing-stock ledger amounts are shown as stored, as the
+                                // income ledgers above are.
                                 DetailGridView.Rows[i].Cells[5].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
@@ -924,7 +923,7 @@ namespace VidyalayaWin
 
                                 DetailGridView.Rows[i].Cells[1].Value = DtRow["LName"].ToString();
                                 DetailGridView.Rows[i].Cells[9].Value = DtRow["L_No"].ToString();
-                                DetailGridView.Rows[i].Cells[2].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                                DetailGridView.Rows[i].Cells[2].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 // Opening stock counts toward the expense total, while mDblBalance
@@ -939,7 +938,7 @@ namespace VidyalayaWin
 
                             DetailGridView.Rows[i].Cells[1].Value = DtRow["LName"].ToString();
                             DetailGridView.Rows[i].Cells[9].Value = DtRow["L_No"].ToString();
-                            DetailGridView.Rows[i].Cells[2].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                            DetailGridView.Rows[i].Cells[2].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
                             mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             mDblTotalExpense = mDblTotalExpense + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
@@ -1008,7 +1007,7 @@ namespace VidyalayaWin
 
                                 DetailGridView.Rows[i].Cells[1].Value = DtRow["LName"].ToString();
                                 DetailGridView.Rows[i].Cells[9].Value = DtRow["L_No"].ToString();
-                                DetailGridView.Rows[i].Cells[2].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                                DetailGridView.Rows[i].Cells[2].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 DetailGridView.Rows[i].Cells[mark].Value = 1;
                                 mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                                 mDblTotalExpense = mDblTotalExpense + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
@@ -1021,7 +1020,7 @@ namespace VidyalayaWin
 
                             DetailGridView.Rows[i].Cells[1].Value = DtRow["LName"].ToString();
                             DetailGridView.Rows[i].Cells[9].Value = DtRow["L_No"].ToString();
-                            DetailGridView.Rows[i].Cells[2].Value = -1 * CommonObj.checknullDecimal(DtRow["Balance"].ToString());
+                            DetailGridView.Rows[i].Cells[2].Value = CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
                             mDblBalance = mDblBalance + CommonObj.checknullDecimal(DtRow["Balance"].ToString());
                             mDblTotalExpense = mDblTotalExpense + CommonObj.checknullDecimal(DtRow["Balance"].ToString());

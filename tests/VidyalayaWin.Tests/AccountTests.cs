@@ -445,6 +445,9 @@ namespace VidyalayaWin.Tests
             string[][] lines = Apply(detail, From, To);
             Assert.Equal(new[] { "Opening Stock", "Purchases" + dept, "Gross Profit :", "Stock", "Books bought", "Sales" + dept, "Book sales", "Closing Stock", "Stock" },
                 new[] { 0, 1, 3, 4 }.SelectMany(c => lines.Skip(1).Select(r => r[c])).Where(t => t != ""));
+            // Each ledger's amount as the summary shows it: the stock's opening and purchases on the left, sales and the closing stock on the right.
+            Assert.Equal(new[] { "Stock 1000", "Books bought 800", "Book sales 1200", "Stock 1500" }, lines.Skip(1).Where(r => r[1] != "").Select(r => r[1] + " " + r[2])
+                .Concat(lines.Skip(1).Where(r => r[6] + r[8] != "").Select(r => r[3] + r[4] + " " + r[5])));
             Assert.Equal("2700.00 2700.00", Find<Label>(detail, "LblExpencesTotal").Text + " " + Find<Label>(detail, "lblIncomeTotal").Text);
 
             string[][] pl = Apply(Open(new ProfitandlossAccount()), From, To);

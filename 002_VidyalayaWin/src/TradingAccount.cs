@@ -716,9 +716,10 @@ namespace VidyalayaWin
                     {
 
 
-                        // A new group starts whenever the current name differs from the previous
-                        // row's name, which is tracked in prevGroupName. The header goes in the group-name
-                        // column and its running subtotal is reset.
+                        // A new group starts whenever the previous row's group, kept in
+                        // mStrGName, differs from this row's, which the previous row put in
+                        // prevGroupName. The header goes in the group-name column and its running
+                        // subtotal is reset.
                         if (mStrGName != prevGroupName)
                         {
 
@@ -767,22 +768,22 @@ namespace VidyalayaWin
                             i = i + 1;
                         }
 
-                        // prevGroupName becomes this row's group name and is compared against on the next
-                        // iteration. Checknullds is true here because the loop is running over
-                        // rows.
-                        if (CommonObj.Checknullds(rs))
+                        // prevGroupName becomes the next row's group name, or "" after the last
+                        // row, and is compared against on the next iteration.
+                        if (rs.Tables[0].Rows.IndexOf(DtRow) + 1 < rs.Tables[0].Rows.Count)
                         {
-                            prevGroupName = DtRow["Name"].ToString();
+                            prevGroupName = rs.Tables[0].Rows[rs.Tables[0].Rows.IndexOf(DtRow) + 1]["Name"].ToString();
                         }
                         else
                         {
                             prevGroupName = "";
                         }
-                        // Here mStrGName was just set to this row's name, so this only fires if
-                        // the names differ. When it does, the group subtotal is written on its own
+                        // Here mStrGName was just set to this row's name, so this fires on the
+                        // last row of each group. The group subtotal is then written on its own
                         // row.
                         if ((prevGroupName != mStrGName))
                         {
+                            Common.Insertgridrow(DetailGridView, i);
                             DetailGridView.Rows[i].Cells[5].Value = mDblBalance;
                             DetailGridView.Rows[i].Cells[mark].Value = 1;
                             i = i + 1;
@@ -792,8 +793,8 @@ namespace VidyalayaWin
 
 
                     // These are closing-stock ledgers listed under the income side, read from
-                    // current balances. prevGroupName still holds the last income group name, which decides
-                    // whether a "Closing Stock" header is inserted.
+                    // current balances. prevGroupName is left "" by the income rows, so a
+                    // "Closing Stock" header is inserted.
                     SSQL = " SELECT Groups.Gr_No, Groups.Name, Ledgers.L_No,  Ledgers.Name AS LName, Ledgers.Balance " +
                                " FROM Groups, Ledgers " +
                                " WHERE  Groups.Gr_No = Ledgers.Gr_No " +

@@ -462,6 +462,24 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void AC12_TradingAccountWithDetail_EachIncomeGroupUnderItsHeaderWithItsSubtotal()
+        {
+            // The year's books, and uniforms sold for 300 (a second trading income group).
+            TheYearsBooks();
+            int cash = Convert.ToInt32(Rows("Select L_No From Ledgers Where Name = 'Cash' And deptId = " + dept).Rows[0][0]);
+            int uniforms = Ledger("Uniforms sold", Group("Uniforms", 3, 1), "CR", 0);
+            using (EmployeeTests.Answer("OK"))
+                Voucher("Re", "29/06/" + year.Substring(0, 4), (cash, 300, 0), (uniforms, 0, 300));
+            TradingAccount detail = Open(new TradingAccount());
+            Find<CheckBox>(detail, "chkwithdetail").Checked = true;
+            string[][] lines = Apply(detail, From, To);
+            // Each income group's header, its ledgers, its subtotal; then the closing stock.
+            Assert.Equal(new[] { "Sales" + dept + " ", "Book sales 1200", " 1200", "Uniforms" + dept + " ", "Uniforms sold 300", " 300", "Closing Stock ", "Stock 1500" },
+                lines.Skip(1).Where(r => r[3] + r[4] + r[5] != "").Select(r => r[3] + r[4] + " " + r[5]));
+            Assert.Equal("3000.00 3000.00", Find<Label>(detail, "LblExpencesTotal").Text + " " + Find<Label>(detail, "lblIncomeTotal").Text);
+        }
+
+        [Fact]
         public void AC12_TradingAccount_WithoutAStockLedger_StillShowsTheExpensesAndTheGrossProfit()
         {
             Ledger("Capital", 6, "CR", 10000);

@@ -859,7 +859,10 @@ namespace VidyalayaWin
                                 rpt.DiscardSavedData();
                                 rpt.EnableParameterPrompting = false;
 
+                                // Each slip is written to the path Browse gave, under the
+                                // student's GR no.
                                 pdfname = grno.ToString().Trim();
+                                rpt.ExportOptions.DiskFileName = txtPath.Text + pdfname + ".pdf";
                                 rpt.Export(false);
                     }
                 }

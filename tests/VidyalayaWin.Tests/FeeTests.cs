@@ -1775,6 +1775,40 @@ namespace VidyalayaWin.Tests
         }
 
         [Fact]
+        public void FolioDeletePdf_TheTickedStudentsSlipWrittenUnderItsGrNo()
+        {
+            Session.Login();
+            Pupil p = new Pupil();
+            int card2, choice2;
+            int sid2 = p.Another(out card2, out choice2);
+            int folio = Slips(p);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "folio" + p.Tick);
+            System.IO.Directory.CreateDirectory(dir);
+            // MnuFee_Form_25: FolioDelete; the folio ticked, the book, the class lists its slips, the second student unticked, the path (as Browse gives it), PDF.
+            FolioDelete form = Active(Session.Open(new FolioDelete()));
+            try
+            {
+                CheckedListBox folios = Field<CheckedListBox>(form, "LstFolio");
+                for (int i = 0; i < folios.Items.Count; i++)
+                    folios.SetItemChecked(i, ((DataRowView)folios.Items[i])["id"].ToString() == folio.ToString());
+                Pick(Field<ComboBox>(form, "cmbFeeSt"), p.Book);
+                Pick(Field<ComboBox>(form, "cmbStandard"), p.Std);
+                Pick(Field<ComboBox>(form, "cmbDivision"), p.Div);
+                StudentRow(Field<DataGridView>(form, "DetailGridView"), sid2, "sid").Cells["Choice"].Value = false;
+                Set(form, "txtPath", System.IO.Path.Combine(dir, "Test"));
+                Click(form, "btnPDF");
+                Assert.Equal("PDF File Exported !!!", Said.Last());
+                // The first student's slip alone (his GR no is his sid), in the folder chosen.
+                Assert.Equal(new[] { "Test" + p.Sid + ".pdf" }, System.IO.Directory.GetFiles(dir).Select(System.IO.Path.GetFileName));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ShowFeeDetail_TheStudentsFeesCorrectedFromTheReceipt()
         {
             Session.Login();

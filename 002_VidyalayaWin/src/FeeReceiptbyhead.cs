@@ -2174,7 +2174,7 @@ namespace VidyalayaWin
                             TFy = CommonObj.checknullint(VbFunction.CheckNull(ds1.Tables[0].Rows[0][0], true, "").ToString());
                             DbConnectObj.GetDataSet(SSQL);
                         }
-                        SSQL = " Update feeReceipt  set noOfMonth = " + (TFy-FMy) + " where feeReceiptId = " + feereceiptId;
+                        SSQL = " Update feeReceipt  set noOfMonth = " + (TFy > 0 ? TFy - FMy + 1 : 0) + " where feeReceiptId = " + feereceiptId;
 
 
                         DbConnectObj.GetDataSet(SSQL);

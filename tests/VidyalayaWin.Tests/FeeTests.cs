@@ -304,6 +304,12 @@ namespace VidyalayaWin.Tests
                 foreach (DataRow r in Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows)
                     FeeReceipt_AllInOne.updateMonthNameAndPreDefineHead(Convert.ToInt64(r[0]));
                 Assert.Equal(new[] { "1", "2" }, months());
+                // ... and Fee Receipt (By Head).
+                Exec("Update FeeReceipt Set noOfMonth = Null Where sId = " + p.Sid);
+                using (FeeReceiptbyhead byHead = new FeeReceiptbyhead())
+                    foreach (DataRow r in Rows("Select FeeReceiptId From FeeReceipt Where sId = " + p.Sid).Rows)
+                        byHead.updateMonthNameAndPreDefineHead(Convert.ToInt64(r[0]));
+                Assert.Equal(new[] { "1", "2" }, months());
             }
             finally
             {

@@ -7,9 +7,6 @@ install_missing
 build_all
 trap stop_all EXIT
 rm -rf "$RUN/mariadb" "$RUN/database.loaded" "$RUN/mail"
-start_mariadb
-load_database
-start_standins
 
 RUNNER="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)"
 TESTS="$ROOT/tests/VidyalayaWin.Tests/bin/$CONFIG/VidyalayaWin.Tests.dll"
